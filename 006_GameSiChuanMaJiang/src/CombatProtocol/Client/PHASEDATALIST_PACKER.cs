@@ -1,0 +1,57 @@
+using CombatProtocol.Client;
+
+using System;
+using System.Collections.Generic;
+
+using Mirage.Common.Packages;
+using Mirage.Common.Streams;
+using Mirage.Common.Collections;
+
+namespace CombatProtocol.Client {
+	/// <summary>
+	/// Packer for list type PhaseDataList, generated automatically.
+	/// Please DONOT change anything manually.
+	/// Generated date/time : 2015/12/02 12:53:30
+	/// </summary>
+	public sealed class PHASEDATALIST_PACKER {
+		/// <summary> Packs a List<PhaseData> into InputStream.</summary>
+		/// <param name="pkgType">The type of package which will be packed into.</param>
+		/// <param name="v">The List<PhaseData>.</param>
+		/// <returns>A struct of InputStream.</returns>
+		public static InputStream Pack(PackageType pkgType, PhaseDataList v) {
+			var s = new InputStream();
+			// Count is never negative, so the count is always written, and an empty list goes out
+			// as a count of 0. A null list throws here.
+			if (v.Count >= 0) {
+				s.WriteInt32(v.Count, pkgType == PackageType.TCP);
+				foreach (var x in v) {
+					// Except for Raw, each element gets its own length prefix, so Unpack can cut
+					// out exactly that element's bytes.
+					s.WriteStream(PHASEDATA_PACKER.Pack(pkgType, x), pkgType != PackageType.Raw, pkgType == PackageType.TCP);
+				}
+			}
+			return s;
+		}
+		/// <summary>Unpacks a list of PhaseData from Mirage.Common.Streams.OutputStream.</summary>
+		/// <param name="pkgType">The type of package which will be packed into.</param>
+		/// <param name="stream">The OutputStream.</param>
+		/// <returns>A list of PhaseData.</returns>
+		public static PhaseDataList Unpack(PackageType pkgType, OutputStream stream) {
+			// The count is taken from the stream as is. Zero or a negative value yields an empty
+			// list.
+			var len = (int)stream.ReadInt32(pkgType == PackageType.TCP);
+			var l = new PhaseDataList();
+			for (Int32 i = 0; i < len; i++) {
+				// Must mirror Pack. Non-Raw reads a length and unpacks from a sub-stream, while
+				// Raw unpacks straight from the shared stream.
+				if(pkgType != PackageType.Raw) {
+					var subLen = stream.ReadInt32(pkgType == PackageType.TCP);
+					l.Add(PHASEDATA_PACKER.Unpack(pkgType, stream.ReadStream(subLen)));
+				} else {
+					l.Add(PHASEDATA_PACKER.Unpack(pkgType, stream));
+				}
+			}
+			return l;
+		}
+	}
+}

@@ -1,0 +1,30 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+using Mirage.Common.Packages;
+using Mirage.Common.Streams;
+using Mirage.Common.Collections;
+namespace CombatProtocol.Client {
+	/// <summary>
+	/// 	SpecCombatResultList, generated automatically. Please DONOT change anything manually.
+	/// 	Generated date/time : 2015/12/02 12:53:30
+	/// </summary>
+	[Serializable]
+	[DataContract]
+	public	class SpecCombatResultList : List<SpecCombatResult> {
+		public SpecCombatResultList() : base() {}
+		public SpecCombatResultList(int capacity) : base(capacity) {}
+		public SpecCombatResultList(IEnumerable<SpecCombatResult> collection) : base(collection) {}
+		/// <summary>
+		/// Adds the same initVal count times. If SpecCombatResult is a reference type, every slot
+		/// holds one shared object. A negative count throws from the base constructor.
+		/// </summary>
+		public SpecCombatResultList(int count, SpecCombatResult initVal) : base(count) {
+			for(int i = 0; i < count; i++) {
+				Add(initVal);
+			}
+		}
+	}
+}

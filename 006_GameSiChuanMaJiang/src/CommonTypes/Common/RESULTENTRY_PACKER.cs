@@ -1,0 +1,83 @@
+using System;
+
+using Mirage.Common.Packages;
+using Mirage.Common.Streams;
+
+
+namespace CommonTypes.Common
+{
+	public sealed class RESULTENTRY_PACKER
+	{
+		/// <summary>
+		/// Fields are written in a fixed order that Unpack reads back in the same order, so adding
+		/// a field means appending it at the end of both methods.
+		/// </summary>
+		public static InputStream Pack(PackageType pkgType, ResultEntry v)
+		{
+			InputStream o = new InputStream();
+
+			// V3 writes 64-bit values with the two-part encoding split at 100000000; every other
+			// version writes a plain Int64, and Unpack must take the same branch.
+			if (pkgType == PackageType.V3)
+				o.WriteTwoPartsInt64(v.UID, true, 100000000u);
+			else
+				o.WriteInt64(v.UID);
+
+			o.WriteInt32(v.Seat, pkgType == PackageType.V3);
+			o.WriteStream(WINLOSE_PACKER.Pack(pkgType, v.Type));
+			o.WriteInt32(v.Platform, pkgType == PackageType.V3);
+			
+			if (pkgType == PackageType.V3)
+				o.WriteTwoPartsInt64(v.Credits, true, 100000000u);
+			else
+				o.WriteInt64(v.Credits);
+
+			o.WriteInt32(v.Score, pkgType == PackageType.V3);
+			o.WriteInt32(v.TaxBase, pkgType == PackageType.V3);
+			o.WriteInt32(v.Grade, pkgType == PackageType.V3);
+			o.WriteInt32(v.SeasonScore, pkgType == PackageType.V3);
+
+			return o;
+		}
+
+		/// <summary>
+		/// Each field is read only while data remains, so a shorter stream from an older sender
+		/// leaves the trailing fields at their defaults.
+		/// </summary>
+		public static ResultEntry Unpack(PackageType pkgType, OutputStream stream)
+		{
+			ResultEntry v = new ResultEntry();
+
+			if (!stream.EOB)
+			{
+				if (pkgType == PackageType.V3)
+					v.UID = stream.ReadTwoPartsInt64(true, 100000000u);
+				else
+					v.UID = stream.ReadInt64();
+			}
+			if (!stream.EOB)
+				v.Seat = stream.ReadInt32(pkgType == PackageType.V3);
+			if (!stream.EOB)
+				v.Type = WINLOSE_PACKER.Unpack(pkgType, stream);
+			if (!stream.EOB)
+				v.Platform = stream.ReadInt32(pkgType == PackageType.V3);
+			if (!stream.EOB)
+			{
+				if (pkgType == PackageType.V3)
+					v.Credits = stream.ReadTwoPartsInt64(true, 100000000u);
+				else
+					v.Credits = stream.ReadInt64();
+			}
+			if (!stream.EOB)
+				v.Score = stream.ReadInt32(pkgType == PackageType.V3);
+			if (!stream.EOB)
+				v.TaxBase = stream.ReadInt32(pkgType == PackageType.V3);
+			if (!stream.EOB)
+				v.Grade = stream.ReadInt32(pkgType == PackageType.V3);
+			if (!stream.EOB)
+				v.SeasonScore = stream.ReadInt32(pkgType == PackageType.V3);
+
+			return v;
+		}
+	}
+}
