@@ -120,7 +120,7 @@ namespace Mirage.Common.Streams
             put(part, 4);
         }
 
-        public void WriteInt64(Int64 v, Boolean reverse)
+        public void WriteInt64(Int64 v, Boolean reverse = false)
         {
             Byte[] part = BitConverter.GetBytes(v);
             if (reverse)

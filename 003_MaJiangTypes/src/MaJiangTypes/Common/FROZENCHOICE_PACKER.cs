@@ -11,11 +11,11 @@ public sealed class FROZENCHOICE_PACKER {
 		// The type stream is appended without a length prefix, so Unpack reads the type byte
 		// directly.
 		NewStream.WriteStream(FROZENTYPE_PACKER.Pack(pkgType, v.Type), false, false);
-		NewStream.WriteInt32(v.Tile1, pkgType == PackageType.Readable);
-		NewStream.WriteInt32(v.Tile2, pkgType == PackageType.Readable);
-		NewStream.WriteInt32(v.Tile3, pkgType == PackageType.Readable);
-		NewStream.WriteInt32(v.Tile4, pkgType == PackageType.Readable);
-		NewStream.WriteInt32(v.Special, pkgType == PackageType.Readable);
+		NewStream.WriteInt32(v.Tile1, pkgType == PackageType.WebSocket);
+		NewStream.WriteInt32(v.Tile2, pkgType == PackageType.WebSocket);
+		NewStream.WriteInt32(v.Tile3, pkgType == PackageType.WebSocket);
+		NewStream.WriteInt32(v.Tile4, pkgType == PackageType.WebSocket);
+		NewStream.WriteInt32(v.Special, pkgType == PackageType.WebSocket);
 
 		return (NewStream);
 		}
@@ -27,11 +27,11 @@ public sealed class FROZENCHOICE_PACKER {
 	public static FrozenChoice Unpack(PackageType pkgType, OutputStream stream) {
 		FrozenChoice v = new FrozenChoice();
 		if (!stream.EOB) v.Type = FROZENTYPE_PACKER.Unpack(pkgType, stream);
-		if (!stream.EOB) v.Tile1 = stream.ReadInt32(pkgType == PackageType.Readable);
-		if (!stream.EOB) v.Tile2 = stream.ReadInt32(pkgType == PackageType.Readable);
-		if (!stream.EOB) v.Tile3 = stream.ReadInt32(pkgType == PackageType.Readable);
-		if (!stream.EOB) v.Tile4 = stream.ReadInt32(pkgType == PackageType.Readable);
-		if (!stream.EOB) v.Special = stream.ReadInt32(pkgType == PackageType.Readable);
+		if (!stream.EOB) v.Tile1 = stream.ReadInt32(pkgType == PackageType.WebSocket);
+		if (!stream.EOB) v.Tile2 = stream.ReadInt32(pkgType == PackageType.WebSocket);
+		if (!stream.EOB) v.Tile3 = stream.ReadInt32(pkgType == PackageType.WebSocket);
+		if (!stream.EOB) v.Tile4 = stream.ReadInt32(pkgType == PackageType.WebSocket);
+		if (!stream.EOB) v.Special = stream.ReadInt32(pkgType == PackageType.WebSocket);
 
 		return (v);
 		}

@@ -2,7 +2,6 @@ using System.Runtime.Serialization;
 using System.Collections.Generic;
 using Mirage.Common.Packages;
 using Mirage.Common.Streams;
-using Mirage.Common.Packers;
 using Mirage.Common.Json;
 
 namespace PokerTypes.Common
@@ -55,7 +54,7 @@ namespace PokerTypes.Common
             InputStream stream = new InputStream();
             if (v.Count >= 0)
             {
-                stream.WriteInt32(v.Count, pkgType == PackageType.PACK_PACKAGE_STREAMING);
+                stream.WriteInt32(v.Count, pkgType == PackageType.WebSocket);
                 foreach (CardIdList list in v)
                 {
                     // Each list's stream is appended directly after the count. Unpack reads the
@@ -68,7 +67,7 @@ namespace PokerTypes.Common
 
         public static CardIdGroup Unpack(PackageType pkgType, OutputStream stream)
         {
-            int count = stream.ReadInt32(pkgType == PackageType.PACK_PACKAGE_STREAMING);
+            int count = stream.ReadInt32(pkgType == PackageType.WebSocket);
             CardIdGroup v = new CardIdGroup();
             for (int i = 0; i < count; i++)
             {

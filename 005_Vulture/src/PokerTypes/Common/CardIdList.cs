@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Mirage.Common.Packages;
 using Mirage.Common.Streams;
 using System.Runtime.Serialization;
-using Mirage.Common.Packers;
 using Mirage.Common.Json;
 
 namespace PokerTypes.Common
@@ -55,7 +54,7 @@ namespace PokerTypes.Common
             // Always true, because a List count is never negative.
             if (v.Count >= 0)
             {
-                stream.WriteInt32(v.Count, pkgType == PackageType.PACK_PACKAGE_STREAMING);
+                stream.WriteInt32(v.Count, pkgType == PackageType.WebSocket);
                 foreach (byte value in v)
                 {
                     stream.WriteByte(value);
@@ -67,7 +66,7 @@ namespace PokerTypes.Common
         public static CardIdList Unpack(PackageType pkgType, OutputStream stream)
         {
             // Unpack must use the same pkgType as Pack, or the count is decoded differently.
-            int count = stream.ReadInt32(pkgType == PackageType.PACK_PACKAGE_STREAMING);
+            int count = stream.ReadInt32(pkgType == PackageType.WebSocket);
             CardIdList v = new CardIdList();
             for (int i = 0; i < count; i++)
             {

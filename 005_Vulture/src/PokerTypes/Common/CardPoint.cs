@@ -1,7 +1,5 @@
-using Mirage.Common.Binary;
 using Mirage.Common.Packages;
 using Mirage.Common.Streams;
-using Mirage.Common.Packers;
 using Mirage.Common.Json;
 
 namespace PokerTypes.Common

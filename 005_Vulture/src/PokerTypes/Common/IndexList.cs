@@ -2,7 +2,6 @@ using System.Runtime.Serialization;
 using System.Collections.Generic;
 using Mirage.Common.Packages;
 using Mirage.Common.Streams;
-using Mirage.Common.Packers;
 using Mirage.Common.Json;
 
 namespace PokerTypes.Common
@@ -52,10 +51,10 @@ namespace PokerTypes.Common
             InputStream stream = new InputStream();
             if (v.Count >= 0)
             {
-                stream.WriteInt32(v.Count, pkgType == PackageType.PACK_PACKAGE_STREAMING);
+                stream.WriteInt32(v.Count, pkgType == PackageType.WebSocket);
                 foreach (int value in v)
                 {
-                    stream.WriteInt32(value, pkgType == PackageType.PACK_PACKAGE_STREAMING);
+                    stream.WriteInt32(value, pkgType == PackageType.WebSocket);
                 }
             }
             return stream;
@@ -63,13 +62,13 @@ namespace PokerTypes.Common
 
         public static IndexList Unpack(PackageType pkgType, OutputStream stream)
         {
-            int count = stream.ReadInt32(pkgType == PackageType.PACK_PACKAGE_STREAMING);
+            int count = stream.ReadInt32(pkgType == PackageType.WebSocket);
             IndexList v = new IndexList();
             for (int i = 0; i < count; i++)
             {
                 // Reading and writing must use the same pkgType, because it sets the integer
                 // encoding for both the count and the values.
-                v.Add(stream.ReadInt32(pkgType == PackageType.PACK_PACKAGE_STREAMING));
+                v.Add(stream.ReadInt32(pkgType == PackageType.WebSocket));
             }
             return v;
         }

@@ -293,13 +293,13 @@ namespace AntiCheatProtocol.Client
 			public byte[] Pack(PackageType pkgType)
 			{
 				InputStream ostm = new InputStream();
-				// The RAW flag is passed to each write and must match the one used by the read in
+				// The WebSocket flag is passed to each write and must match the one used by the read in
 				// Unpack.
-				ostm.WriteInt32(number, pkgType == PackageType.RAW);
-				ostm.WriteInt32(seat, pkgType == PackageType.RAW);
-				// For every type except STANDARD, the game data is written with a length prefix,
+				ostm.WriteInt32(number, pkgType == PackageType.WebSocket);
+				ostm.WriteInt32(seat, pkgType == PackageType.WebSocket);
+				// For every type except Default, the game data is written with a length prefix,
 				// and Unpack reads that length before the data.
-				ostm.WriteStream(GAMEDATA_PACKER.Pack(pkgType, game), pkgType != PackageType.STANDARD, pkgType == PackageType.RAW);
+				ostm.WriteStream(GAMEDATA_PACKER.Pack(pkgType, game), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
 				return ostm.CloneBuffer();
 			}
 			
@@ -311,20 +311,20 @@ namespace AntiCheatProtocol.Client
 					
 					// Each field is read only while data remains, so a short body keeps the
 					// defaults for the missing trailing fields.
-					if (!istm.EOB) number = istm.ReadInt32(pkg.Type == PackageType.RAW);
-					if (!istm.EOB) seat = istm.ReadInt32(pkg.Type == PackageType.RAW);
+					if (!istm.EOB) number = istm.ReadInt32(pkg.Type == PackageType.WebSocket);
+					if (!istm.EOB) seat = istm.ReadInt32(pkg.Type == PackageType.WebSocket);
 					if (!istm.EOB)
 					{
-						if (pkg.Type != PackageType.STANDARD)
+						if (pkg.Type != PackageType.Default)
 						{
 							// Reads exactly game_len bytes as the game data, so the inner unpacker
 							// cannot read past them.
-							int game_len = istm.ReadInt32(pkg.Type == PackageType.RAW);
+							int game_len = istm.ReadInt32(pkg.Type == PackageType.WebSocket);
 							game = GAMEDATA_PACKER.Unpack(pkg.Type, istm.ReadStream(game_len));
 						}
 						else
 						{
-							// STANDARD carries no length, so the game data is unpacked from the
+							// Default carries no length, so the game data is unpacked from the
 							// rest of the stream.
 							game = GAMEDATA_PACKER.Unpack(pkg.Type, istm);
 						}

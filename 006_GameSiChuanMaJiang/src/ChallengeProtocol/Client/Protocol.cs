@@ -3,7 +3,6 @@ using Mirage.Common;
 using Mirage.Common.Interfaces;
 using Mirage.Common.Packages;
 using Mirage.Common.Streams;
-using Mirage.Client.Controllers;
 using BigInt = System.UInt32;
 
 #pragma warning disable 1591
@@ -60,7 +59,7 @@ namespace ChallengeProtocol.Client {
 
 			/// <summary>
 			/// The same flag is passed for every field and follows whether the package type is
-			/// GameSrv, so one message packs in one of two forms depending on its destination.
+			/// WebSocket, so one message packs in one of two forms depending on its destination.
 			/// </summary>
 			public byte[] Pack(PackageType pkgType) {
 				InputStream stream = new InputStream();
@@ -68,8 +67,8 @@ namespace ChallengeProtocol.Client {
 				// Field order on the wire is options then priceMultiple, and Unpack reads them in
 				// this same order, so a new field must be appended after both in Pack and in
 				// Unpack.
-				stream.WriteString(options, pkgType == PackageType.GameSrv);
-				stream.WriteInt32(priceMultiple, pkgType == PackageType.GameSrv);
+				stream.WriteString(options, pkgType == PackageType.WebSocket);
+				stream.WriteInt32(priceMultiple, pkgType == PackageType.WebSocket);
 				return stream.CloneBuffer();
 			}
 
@@ -88,11 +87,11 @@ namespace ChallengeProtocol.Client {
 				// writes fewer fields still unpacks; any missing field keeps its default, with
 				// options empty and priceMultiple zero.
 				if(!stream.EOB) {
-					options = stream.ReadString(pkg.Type == PackageType.GameSrv);
+					options = stream.ReadString(pkg.Type == PackageType.WebSocket);
 				}
 
 				if(!stream.EOB) {
-					priceMultiple = stream.ReadInt32(pkg.Type == PackageType.GameSrv);
+					priceMultiple = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 				}
 
 				return true;

@@ -84,11 +84,11 @@ namespace ChallengeProtocol.Client
             public byte[] Pack(PackageType pkgType)
             {
                 InputStream packages = new InputStream();
-                // The two flags must mirror Unpack: any non-NORMAL type writes a length prefix,
-                // and TINY selects the compact integer form that ReadInt32 expects on the other
+                // The two flags must mirror Unpack: any non-Default type writes a length prefix,
+                // and WebSocket selects the compact integer form that ReadInt32 expects on the other
                 // side.
-                packages.WriteStream(GameTypes.Common.CHALLENGECONFIG_PACKER.Pack(pkgType, config), pkgType != PackageType.NORMAL, pkgType == PackageType.TINY );
-                packages.WriteStream(GameTypes.Common.CHALLENGEPROGRESS_PACKER.Pack(pkgType, progress), pkgType != PackageType.NORMAL, pkgType == PackageType.TINY );
+                packages.WriteStream(GameTypes.Common.CHALLENGECONFIG_PACKER.Pack(pkgType, config), pkgType != PackageType.Default, pkgType == PackageType.WebSocket );
+                packages.WriteStream(GameTypes.Common.CHALLENGEPROGRESS_PACKER.Pack(pkgType, progress), pkgType != PackageType.Default, pkgType == PackageType.WebSocket );
                 // Fields are written in declaration order, config then progress, and Unpack reads
                 // them in that same order; reordering either side breaks the other.
                 return packages.CloneBuffer();
@@ -103,13 +103,13 @@ namespace ChallengeProtocol.Client
                     // still unpacks as true.
                     if (!os.EOB)
                     {
-                        if (pkg.Type != PackageType.NORMAL )
+                        if (pkg.Type != PackageType.Default )
                         {
-                            // Outside NORMAL packages each nested struct is framed by a length
+                            // Outside Default packages each nested struct is framed by a length
                             // prefix, so the body is cut to exactly that many bytes before the
-                            // packer sees it; NORMAL packages hand the packer the shared stream
+                            // packer sees it; Default packages hand the packer the shared stream
                             // and rely on it to stop at the right place.
-                            int length = os.ReadInt32(pkg.Type == PackageType.TINY );
+                            int length = os.ReadInt32(pkg.Type == PackageType.WebSocket );
                             this.config = GameTypes.Common.CHALLENGECONFIG_PACKER.Unpack(pkg.Type, os.ReadStream(length));
                         }
                         else
@@ -117,9 +117,9 @@ namespace ChallengeProtocol.Client
                     }
                     if (!os.EOB)
                     {
-                        if (pkg.Type != PackageType.NORMAL )
+                        if (pkg.Type != PackageType.Default )
                         {
-                            int length = os.ReadInt32(pkg.Type == PackageType.TINY );
+                            int length = os.ReadInt32(pkg.Type == PackageType.WebSocket );
                             this.progress = GameTypes.Common.CHALLENGEPROGRESS_PACKER.Unpack(pkg.Type, os.ReadStream(length));
                         }
                         else
@@ -154,7 +154,7 @@ namespace ChallengeProtocol.Client
             public byte[] Pack(PackageType pkgType)
             {
                 InputStream packages = new InputStream();
-                packages.WriteStream(GameTypes.Common.CHALLENGEPROGRESS_PACKER.Pack(pkgType, progress), pkgType != PackageType.NORMAL, pkgType == PackageType.TINY );
+                packages.WriteStream(GameTypes.Common.CHALLENGEPROGRESS_PACKER.Pack(pkgType, progress), pkgType != PackageType.Default, pkgType == PackageType.WebSocket );
                 return packages.CloneBuffer();
             }
             public bool Unpack(IPackage pkg)
@@ -164,9 +164,9 @@ namespace ChallengeProtocol.Client
                     OutputStream os = new OutputStream(pkg.Body );
                     if (!os.EOB)
                     {
-                        if (pkg.Type != PackageType.NORMAL )
+                        if (pkg.Type != PackageType.Default )
                         {
-                            int length = os.ReadInt32(pkg.Type == PackageType.TINY );
+                            int length = os.ReadInt32(pkg.Type == PackageType.WebSocket );
                             this.progress = GameTypes.Common.CHALLENGEPROGRESS_PACKER.Unpack(pkg.Type, os.ReadStream(length));
                         }
                         else
@@ -297,7 +297,7 @@ namespace ChallengeProtocol.Client
             public byte[] Pack(PackageType pkgType)
             {
                 InputStream packages = new InputStream();
-                packages.WriteStream(GameTypes.Common.CHALLENGEPROGRESS_PACKER.Pack(pkgType, progress), pkgType != PackageType.NORMAL, pkgType == PackageType.TINY );
+                packages.WriteStream(GameTypes.Common.CHALLENGEPROGRESS_PACKER.Pack(pkgType, progress), pkgType != PackageType.Default, pkgType == PackageType.WebSocket );
                 return packages.CloneBuffer();
             }
             public bool Unpack(IPackage pkg)
@@ -307,9 +307,9 @@ namespace ChallengeProtocol.Client
                     OutputStream os = new OutputStream(pkg.Body );
                     if (!os.EOB)
                     {
-                        if (pkg.Type != PackageType.NORMAL )
+                        if (pkg.Type != PackageType.Default )
                         {
-                            int length = os.ReadInt32(pkg.Type == PackageType.TINY );
+                            int length = os.ReadInt32(pkg.Type == PackageType.WebSocket );
                             this.progress = GameTypes.Common.CHALLENGEPROGRESS_PACKER.Unpack(pkg.Type, os.ReadStream(length));
                         }
                         else
@@ -343,10 +343,10 @@ namespace ChallengeProtocol.Client
             public byte[] Pack(PackageType pkgType)
             {
                 InputStream packages = new InputStream();
-                // The seat goes first and unframed, using the compact form only for TINY; Unpack
+                // The seat goes first and unframed, using the compact form only for WebSocket; Unpack
                 // reads it before the game data, so the order is fixed.
-                packages.WriteInt32(this.seat, pkgType == PackageType.TINY );
-                packages.WriteStream(GameTypes.Common.GAMEDATA_PACKER.Pack(pkgType, game), pkgType != PackageType.NORMAL, pkgType == PackageType.TINY );
+                packages.WriteInt32(this.seat, pkgType == PackageType.WebSocket );
+                packages.WriteStream(GameTypes.Common.GAMEDATA_PACKER.Pack(pkgType, game), pkgType != PackageType.Default, pkgType == PackageType.WebSocket );
                 return packages.CloneBuffer();
             }
             public bool Unpack(IPackage pkg)
@@ -355,14 +355,14 @@ namespace ChallengeProtocol.Client
                 {
                     OutputStream os = new OutputStream(pkg.Body );
                     // If the body is empty, seat stays at its default of 0.
-                    if (!os.EOB) this.seat = os.ReadInt32(pkg.Type == PackageType.TINY );
+                    if (!os.EOB) this.seat = os.ReadInt32(pkg.Type == PackageType.WebSocket );
                     if (!os.EOB)
                     {
-                        if (pkg.Type != PackageType.NORMAL )
+                        if (pkg.Type != PackageType.Default )
                         {
-                            // Game data is framed with a length only outside NORMAL packages,
+                            // Game data is framed with a length only outside Default packages,
                             // matching the WriteStream flags in Pack.
-                            int length = os.ReadInt32(pkg.Type == PackageType.TINY );
+                            int length = os.ReadInt32(pkg.Type == PackageType.WebSocket );
                             this.game = GameTypes.Common.GAMEDATA_PACKER.Unpack(pkg.Type, os.ReadStream(length));
                         }
                         else
@@ -422,7 +422,7 @@ namespace ChallengeProtocol.Client
             public byte[] Pack(PackageType pkgType)
             {
                 InputStream packages = new InputStream();
-                packages.WriteStream(GameTypes.Common.CHALLENGEPROGRESS_PACKER.Pack(pkgType, progress), pkgType != PackageType.NORMAL, pkgType == PackageType.TINY );
+                packages.WriteStream(GameTypes.Common.CHALLENGEPROGRESS_PACKER.Pack(pkgType, progress), pkgType != PackageType.Default, pkgType == PackageType.WebSocket );
                 return packages.CloneBuffer();
             }
             public bool Unpack(IPackage pkg)
@@ -432,9 +432,9 @@ namespace ChallengeProtocol.Client
                     OutputStream os = new OutputStream(pkg.Body );
                     if (!os.EOB)
                     {
-                        if (pkg.Type != PackageType.NORMAL )
+                        if (pkg.Type != PackageType.Default )
                         {
-                            int length = os.ReadInt32(pkg.Type == PackageType.TINY );
+                            int length = os.ReadInt32(pkg.Type == PackageType.WebSocket );
                             this.progress = GameTypes.Common.CHALLENGEPROGRESS_PACKER.Unpack(pkg.Type, os.ReadStream(length));
                         }
                         else
@@ -467,7 +467,7 @@ namespace ChallengeProtocol.Client
             public byte[] Pack(PackageType pkgType)
             {
                 InputStream packages = new InputStream();
-                packages.WriteStream(GameTypes.Common.CHALLENGEPROGRESS_PACKER.Pack(pkgType, progress), pkgType != PackageType.NORMAL, pkgType == PackageType.TINY );
+                packages.WriteStream(GameTypes.Common.CHALLENGEPROGRESS_PACKER.Pack(pkgType, progress), pkgType != PackageType.Default, pkgType == PackageType.WebSocket );
                 return packages.CloneBuffer();
             }
             public bool Unpack(IPackage pkg)
@@ -477,9 +477,9 @@ namespace ChallengeProtocol.Client
                     OutputStream os = new OutputStream(pkg.Body );
                     if (!os.EOB)
                     {
-                        if (pkg.Type != PackageType.NORMAL )
+                        if (pkg.Type != PackageType.Default )
                         {
-                            int length = os.ReadInt32(pkg.Type == PackageType.TINY );
+                            int length = os.ReadInt32(pkg.Type == PackageType.WebSocket );
                             this.progress = GameTypes.Common.CHALLENGEPROGRESS_PACKER.Unpack(pkg.Type, os.ReadStream(length));
                         }
                         else

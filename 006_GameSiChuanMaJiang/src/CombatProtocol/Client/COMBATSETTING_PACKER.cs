@@ -1,6 +1,5 @@
 using Mirage.Common.Packages;
 using Mirage.Common.Streams;
-using Mirage.Common.Collections;
 
 namespace CombatProtocol.Client {
 	/// <summary>
@@ -17,27 +16,27 @@ namespace CombatProtocol.Client {
 			// Field order here is the wire layout. Unpack reads fields in the same order, so any
 			// added, removed or reordered field must change in both methods together.
 			var s = new InputStream();
-			s.WriteString(v.OpenningDesc, pkgType == PackageType.TCP);
-			s.WriteString(v.TotalCombatDesc, pkgType == PackageType.TCP);
-			s.WriteInt32(v.SignUpFee, pkgType == PackageType.TCP);
-			s.WriteInt32(v.StartRemainTime, pkgType == PackageType.TCP);
-			s.WriteInt32(v.SignedCombaters, pkgType == PackageType.TCP);
-			s.WriteInt32(v.MinCombaters, pkgType == PackageType.TCP);
-			s.WriteInt32(v.MaxCombaters, pkgType == PackageType.TCP);
+			s.WriteString(v.OpenningDesc, pkgType == PackageType.WebSocket);
+			s.WriteString(v.TotalCombatDesc, pkgType == PackageType.WebSocket);
+			s.WriteInt32(v.SignUpFee, pkgType == PackageType.WebSocket);
+			s.WriteInt32(v.StartRemainTime, pkgType == PackageType.WebSocket);
+			s.WriteInt32(v.SignedCombaters, pkgType == PackageType.WebSocket);
+			s.WriteInt32(v.MinCombaters, pkgType == PackageType.WebSocket);
+			s.WriteInt32(v.MaxCombaters, pkgType == PackageType.WebSocket);
 			// Nested lists are appended with no outer length prefix. Each list's own leading count
 			// marks where it ends.
 			s.WriteStream(PHASEDATALIST_PACKER.Pack(pkgType, v.Phases), false, false);
 			s.WriteStream(COMBATREWARDLIST_PACKER.Pack(pkgType, v.Rewards), false, false);
 			s.WriteStream(CoreTypes.Common.STRINGLIST_PACKER.Pack(pkgType, v.Specs), false, false);
 			s.WriteStream(CommonTypes.Common.CHARGEUNITS_PACKER.Pack(pkgType, v.SignUpUnit), false, false);
-			s.WriteString(v.DisplayName, pkgType == PackageType.TCP);
+			s.WriteString(v.DisplayName, pkgType == PackageType.WebSocket);
 			s.WriteStream(CommonTypes.Common.RANKINGCLASSES_PACKER.Pack(pkgType, v.CombatClass), false, false);
-			// Float and bool writes take no TCP flag, unlike the Int32 and string writes around
+			// Float and bool writes take no WebSocket flag, unlike the Int32 and string writes around
 			// them.
 			s.WriteFloat32(v.DiscountRate);
-			s.WriteInt32(v.SignUpBeforeStartTime, pkgType == PackageType.TCP);
+			s.WriteInt32(v.SignUpBeforeStartTime, pkgType == PackageType.WebSocket);
 			s.WriteBool(v.SignUpAsCheckIn);
-			s.WriteString(v.RankingURL, pkgType == PackageType.TCP);
+			s.WriteString(v.RankingURL, pkgType == PackageType.WebSocket);
 			return s;
 		}
 		/// <summary>Unpack a Mirage.Common.Streams.OutputStream into a struct of type CombatSetting.</summary>
@@ -49,23 +48,23 @@ namespace CombatProtocol.Client {
 			// remaining fields at their defaults, so new fields only stay optional when appended
 			// at the end.
 			var v = new CombatSetting();
-			if(!stream.EOB) { v.OpenningDesc = stream.ReadString(pkgType == PackageType.TCP); }
-			if(!stream.EOB) { v.TotalCombatDesc = stream.ReadString(pkgType == PackageType.TCP); }
-			if(!stream.EOB) { v.SignUpFee = stream.ReadInt32(pkgType == PackageType.TCP); }
-			if(!stream.EOB) { v.StartRemainTime = stream.ReadInt32(pkgType == PackageType.TCP); }
-			if(!stream.EOB) { v.SignedCombaters = stream.ReadInt32(pkgType == PackageType.TCP); }
-			if(!stream.EOB) { v.MinCombaters = stream.ReadInt32(pkgType == PackageType.TCP); }
-			if(!stream.EOB) { v.MaxCombaters = stream.ReadInt32(pkgType == PackageType.TCP); }
+			if(!stream.EOB) { v.OpenningDesc = stream.ReadString(pkgType == PackageType.WebSocket); }
+			if(!stream.EOB) { v.TotalCombatDesc = stream.ReadString(pkgType == PackageType.WebSocket); }
+			if(!stream.EOB) { v.SignUpFee = stream.ReadInt32(pkgType == PackageType.WebSocket); }
+			if(!stream.EOB) { v.StartRemainTime = stream.ReadInt32(pkgType == PackageType.WebSocket); }
+			if(!stream.EOB) { v.SignedCombaters = stream.ReadInt32(pkgType == PackageType.WebSocket); }
+			if(!stream.EOB) { v.MinCombaters = stream.ReadInt32(pkgType == PackageType.WebSocket); }
+			if(!stream.EOB) { v.MaxCombaters = stream.ReadInt32(pkgType == PackageType.WebSocket); }
 			if(!stream.EOB) {v.Phases =  PHASEDATALIST_PACKER.Unpack(pkgType, stream);}
 			if(!stream.EOB) {v.Rewards =  COMBATREWARDLIST_PACKER.Unpack(pkgType, stream);}
 			if(!stream.EOB) {v.Specs =  CoreTypes.Common.STRINGLIST_PACKER.Unpack(pkgType, stream);}
 			if(!stream.EOB) {v.SignUpUnit =  CommonTypes.Common.CHARGEUNITS_PACKER.Unpack(pkgType, stream);}
-			if(!stream.EOB) { v.DisplayName = stream.ReadString(pkgType == PackageType.TCP); }
+			if(!stream.EOB) { v.DisplayName = stream.ReadString(pkgType == PackageType.WebSocket); }
 			if(!stream.EOB) {v.CombatClass =  CommonTypes.Common.RANKINGCLASSES_PACKER.Unpack(pkgType, stream);}
 			if(!stream.EOB) { v.DiscountRate = stream.ReadFloat32(); }
-			if(!stream.EOB) { v.SignUpBeforeStartTime = stream.ReadInt32(pkgType == PackageType.TCP); }
+			if(!stream.EOB) { v.SignUpBeforeStartTime = stream.ReadInt32(pkgType == PackageType.WebSocket); }
 			if(!stream.EOB) { v.SignUpAsCheckIn = stream.ReadBool(); }
-			if(!stream.EOB) { v.RankingURL = stream.ReadString(pkgType == PackageType.TCP); }
+			if(!stream.EOB) { v.RankingURL = stream.ReadString(pkgType == PackageType.WebSocket); }
 			return v;
 		}
 	}

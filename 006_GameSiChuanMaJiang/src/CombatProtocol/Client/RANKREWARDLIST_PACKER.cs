@@ -5,7 +5,6 @@ using System.Collections.Generic;
 
 using Mirage.Common.Packages;
 using Mirage.Common.Streams;
-using Mirage.Common.Collections;
 
 namespace CombatProtocol.Client {
 	/// <summary>
@@ -23,11 +22,11 @@ namespace CombatProtocol.Client {
 			// Count is never negative, so the count is always written, and an empty list goes out
 			// as a count of 0. A null list throws here.
 			if (v.Count >= 0) {
-				s.WriteInt32(v.Count, pkgType == PackageType.TCP);
+				s.WriteInt32(v.Count, pkgType == PackageType.WebSocket);
 				foreach (var x in v) {
-					// Except for Raw, each element gets its own length prefix, so Unpack can cut
+					// Except for Default, each element gets its own length prefix, so Unpack can cut
 					// out exactly that element's bytes.
-					s.WriteStream(RANKREWARD_PACKER.Pack(pkgType, x), pkgType != PackageType.Raw, pkgType == PackageType.TCP);
+					s.WriteStream(RANKREWARD_PACKER.Pack(pkgType, x), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
 				}
 			}
 			return s;
@@ -39,13 +38,13 @@ namespace CombatProtocol.Client {
 		public static RankRewardList Unpack(PackageType pkgType, OutputStream stream) {
 			// The count is taken from the stream as is. Zero or a negative value yields an empty
 			// list.
-			var len = (int)stream.ReadInt32(pkgType == PackageType.TCP);
+			var len = (int)stream.ReadInt32(pkgType == PackageType.WebSocket);
 			var l = new RankRewardList();
 			for (Int32 i = 0; i < len; i++) {
-				// Must mirror Pack. Non-Raw reads a length and unpacks from a sub-stream, while
-				// Raw unpacks straight from the shared stream.
-				if(pkgType != PackageType.Raw) {
-					var subLen = stream.ReadInt32(pkgType == PackageType.TCP);
+				// Must mirror Pack. Non-Default reads a length and unpacks from a sub-stream, while
+				// Default unpacks straight from the shared stream.
+				if(pkgType != PackageType.Default) {
+					var subLen = stream.ReadInt32(pkgType == PackageType.WebSocket);
 					l.Add(RANKREWARD_PACKER.Unpack(pkgType, stream.ReadStream(subLen)));
 				} else {
 					l.Add(RANKREWARD_PACKER.Unpack(pkgType, stream));

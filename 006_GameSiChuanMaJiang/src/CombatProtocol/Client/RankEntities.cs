@@ -5,7 +5,6 @@ using System.Runtime.Serialization;
 
 using Mirage.Common.Packages;
 using Mirage.Common.Streams;
-using Mirage.Common.Collections;
 namespace CombatProtocol.Client {
 	/// <summary>
 	/// 	RankEntities, generated automatically. Please DONOT change anything manually.

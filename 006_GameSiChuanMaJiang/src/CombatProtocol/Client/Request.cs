@@ -1,6 +1,5 @@
 using System;
 
-using Mirage.Common.Exceptions;
 using Mirage.Common.Packages;
 using Mirage.Common.Streams;
 using Mirage.Common.Interfaces;

@@ -325,7 +325,7 @@ namespace CombatProtocol.Client
 				// For non-binary package types, the nested setting is written with a length
 				// prefix. The XML flag selects the text form of that prefix. Binary writes the
 				// nested bytes with no prefix.
-				stream__.WriteStream(COMBATSETTING_PACKER.Pack(pkgType, this.setting), pkgType != PackageType.TYPE_BINARY, pkgType == PackageType.TYPE_XML);
+				stream__.WriteStream(COMBATSETTING_PACKER.Pack(pkgType, this.setting), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
 				return stream__.CloneBuffer();
 			}
 
@@ -341,9 +341,9 @@ namespace CombatProtocol.Client
 					{
 						// Non-binary bodies carry a length before the nested setting, matching the
 						// prefix written in Pack. The nested decoder then reads only that slice.
-						if (pkg.Type != PackageType.TYPE_BINARY)
+						if (pkg.Type != PackageType.Default)
 						{
-							int bufferLength__ = stream__.ReadInt32(pkg.Type == PackageType.TYPE_XML);
+							int bufferLength__ = stream__.ReadInt32(pkg.Type == PackageType.WebSocket);
 							this.setting = COMBATSETTING_PACKER.Unpack(pkg.Type, stream__.ReadStream(bufferLength__));
 						}
 						else
@@ -397,10 +397,10 @@ namespace CombatProtocol.Client
 			{
 				InputStream stream__ = new InputStream();
 
-				stream__.WriteInt32(this.userCount, pkgType == PackageType.TYPE_XML);
-				stream__.WriteInt32(this.combaterCount, pkgType == PackageType.TYPE_XML);
-				stream__.WriteInt32(this.combatCount, pkgType == PackageType.TYPE_XML);
-				stream__.WriteInt32(this.nearestTime, pkgType == PackageType.TYPE_XML);
+				stream__.WriteInt32(this.userCount, pkgType == PackageType.WebSocket);
+				stream__.WriteInt32(this.combaterCount, pkgType == PackageType.WebSocket);
+				stream__.WriteInt32(this.combatCount, pkgType == PackageType.WebSocket);
+				stream__.WriteInt32(this.nearestTime, pkgType == PackageType.WebSocket);
 				return stream__.CloneBuffer();
 			}
 
@@ -416,22 +416,22 @@ namespace CombatProtocol.Client
 
 					if (!stream__.EOB)
 					{
-						this.userCount = stream__.ReadInt32(pkg.Type == PackageType.TYPE_XML);
+						this.userCount = stream__.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 
 					if (!stream__.EOB)
 					{
-						this.combaterCount = stream__.ReadInt32(pkg.Type == PackageType.TYPE_XML);
+						this.combaterCount = stream__.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 
 					if (!stream__.EOB)
 					{
-						this.combatCount = stream__.ReadInt32(pkg.Type == PackageType.TYPE_XML);
+						this.combatCount = stream__.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 
 					if (!stream__.EOB)
 					{
-						this.nearestTime = stream__.ReadInt32(pkg.Type == PackageType.TYPE_XML);
+						this.nearestTime = stream__.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -475,12 +475,12 @@ namespace CombatProtocol.Client
 			{
 				InputStream stream__ = new InputStream();
 
-				stream__.WriteInt32(this.seconds, pkgType == PackageType.TYPE_XML);
+				stream__.WriteInt32(this.seconds, pkgType == PackageType.WebSocket);
 				// Booleans are written without the XML flag that the integer and string writers
 				// take, so their encoding does not depend on the package type.
 				stream__.WriteBool(this.checkedin);
-				stream__.WriteString(this.specToken, pkgType == PackageType.TYPE_XML);
-				stream__.WriteString(this.specRecord, pkgType == PackageType.TYPE_XML);
+				stream__.WriteString(this.specToken, pkgType == PackageType.WebSocket);
+				stream__.WriteString(this.specRecord, pkgType == PackageType.WebSocket);
 				return stream__.CloneBuffer();
 			}
 
@@ -495,7 +495,7 @@ namespace CombatProtocol.Client
 
 					if (!stream__.EOB)
 					{
-						this.seconds = stream__.ReadInt32(pkg.Type == PackageType.TYPE_XML);
+						this.seconds = stream__.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 
 					if (!stream__.EOB)
@@ -505,12 +505,12 @@ namespace CombatProtocol.Client
 
 					if (!stream__.EOB)
 					{
-						this.specToken = stream__.ReadString(pkg.Type == PackageType.TYPE_XML);
+						this.specToken = stream__.ReadString(pkg.Type == PackageType.WebSocket);
 					}
 
 					if (!stream__.EOB)
 					{
-						this.specRecord = stream__.ReadString(pkg.Type == PackageType.TYPE_XML);
+						this.specRecord = stream__.ReadString(pkg.Type == PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -592,7 +592,7 @@ namespace CombatProtocol.Client
 			{
 				InputStream stream__ = new InputStream();
 
-				stream__.WriteInt32(this.count, pkgType == PackageType.TYPE_XML);
+				stream__.WriteInt32(this.count, pkgType == PackageType.WebSocket);
 				return stream__.CloneBuffer();
 			}
 
@@ -604,7 +604,7 @@ namespace CombatProtocol.Client
 
 					if (!stream__.EOB)
 					{
-						this.count = stream__.ReadInt32(pkg.Type == PackageType.TYPE_XML);
+						this.count = stream__.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -731,9 +731,9 @@ namespace CombatProtocol.Client
 				InputStream stream__ = new InputStream();
 
 				// Only the nested start data gets the length prefix in non-binary types.
-				stream__.WriteStream(COMBATSTARTDATA_PACKER.Pack(pkgType, this.data), pkgType != PackageType.TYPE_BINARY, pkgType == PackageType.TYPE_XML);
-				stream__.WriteInt32(this.countDown, pkgType == PackageType.TYPE_XML);
-				stream__.WriteString(this.specToken, pkgType == PackageType.TYPE_XML);
+				stream__.WriteStream(COMBATSTARTDATA_PACKER.Pack(pkgType, this.data), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
+				stream__.WriteInt32(this.countDown, pkgType == PackageType.WebSocket);
+				stream__.WriteString(this.specToken, pkgType == PackageType.WebSocket);
 				// The result list is written with no length prefix in every package type, so
 				// Unpack reads it directly from the stream.
 				stream__.WriteStream(SPECCOMBATRESULTLIST_PACKER.Pack(pkgType, this.specRecords), false, false);
@@ -750,9 +750,9 @@ namespace CombatProtocol.Client
 					// MSG_RefreshCombatSetting.Unpack.
 					if (!stream__.EOB)
 					{
-						if (pkg.Type != PackageType.TYPE_BINARY)
+						if (pkg.Type != PackageType.Default)
 						{
-							int bufferLength__ = stream__.ReadInt32(pkg.Type == PackageType.TYPE_XML);
+							int bufferLength__ = stream__.ReadInt32(pkg.Type == PackageType.WebSocket);
 							this.data = COMBATSTARTDATA_PACKER.Unpack(pkg.Type, stream__.ReadStream(bufferLength__));
 						}
 						else
@@ -763,12 +763,12 @@ namespace CombatProtocol.Client
 
 					if (!stream__.EOB)
 					{
-						this.countDown = stream__.ReadInt32(pkg.Type == PackageType.TYPE_XML);
+						this.countDown = stream__.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 
 					if (!stream__.EOB)
 					{
-						this.specToken = stream__.ReadString(pkg.Type == PackageType.TYPE_XML);
+						this.specToken = stream__.ReadString(pkg.Type == PackageType.WebSocket);
 					}
 
 					// The list is read in place with no length, so its decoder must stop at its
@@ -872,8 +872,8 @@ namespace CombatProtocol.Client
 			{
 				InputStream stream__ = new InputStream();
 
-				stream__.WriteInt32(this.number, pkgType == PackageType.TYPE_XML);
-				stream__.WriteInt32(this.combaterCount, pkgType == PackageType.TYPE_XML);
+				stream__.WriteInt32(this.number, pkgType == PackageType.WebSocket);
+				stream__.WriteInt32(this.combaterCount, pkgType == PackageType.WebSocket);
 				return stream__.CloneBuffer();
 			}
 
@@ -885,12 +885,12 @@ namespace CombatProtocol.Client
 
 					if (!stream__.EOB)
 					{
-						this.number = stream__.ReadInt32(pkg.Type == PackageType.TYPE_XML);
+						this.number = stream__.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 
 					if (!stream__.EOB)
 					{
-						this.combaterCount = stream__.ReadInt32(pkg.Type == PackageType.TYPE_XML);
+						this.combaterCount = stream__.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -931,7 +931,7 @@ namespace CombatProtocol.Client
 			{
 				InputStream stream__ = new InputStream();
 
-				stream__.WriteInt32(this.count, pkgType == PackageType.TYPE_XML);
+				stream__.WriteInt32(this.count, pkgType == PackageType.WebSocket);
 				return stream__.CloneBuffer();
 			}
 
@@ -943,7 +943,7 @@ namespace CombatProtocol.Client
 
 					if (!stream__.EOB)
 					{
-						this.count = stream__.ReadInt32(pkg.Type == PackageType.TYPE_XML);
+						this.count = stream__.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -998,16 +998,16 @@ namespace CombatProtocol.Client
 
 				// The position of seat before game must match the first read in Unpack. Moving
 				// either one breaks decoding of every field after it.
-				stream__.WriteInt32(this.seat, pkgType == PackageType.TYPE_XML);
+				stream__.WriteInt32(this.seat, pkgType == PackageType.WebSocket);
 				// Both nested structures, game and info, use the length prefix in non-binary
 				// types. The trailing list does not.
-				stream__.WriteStream(GameTypes.Common.GAMEDATA_PACKER.Pack(pkgType, this.game), pkgType != PackageType.TYPE_BINARY, pkgType == PackageType.TYPE_XML);
-				stream__.WriteInt32(this.phase, pkgType == PackageType.TYPE_XML);
-				stream__.WriteInt32(this.rank, pkgType == PackageType.TYPE_XML);
-				stream__.WriteStream(COMBATSTARTDATA_PACKER.Pack(pkgType, this.info), pkgType != PackageType.TYPE_BINARY, pkgType == PackageType.TYPE_XML);
-				stream__.WriteInt32(this.elapsed, pkgType == PackageType.TYPE_XML);
-				stream__.WriteInt32(this.gameCount, pkgType == PackageType.TYPE_XML);
-				stream__.WriteString(this.specToken, pkgType == PackageType.TYPE_XML);
+				stream__.WriteStream(GameTypes.Common.GAMEDATA_PACKER.Pack(pkgType, this.game), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
+				stream__.WriteInt32(this.phase, pkgType == PackageType.WebSocket);
+				stream__.WriteInt32(this.rank, pkgType == PackageType.WebSocket);
+				stream__.WriteStream(COMBATSTARTDATA_PACKER.Pack(pkgType, this.info), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
+				stream__.WriteInt32(this.elapsed, pkgType == PackageType.WebSocket);
+				stream__.WriteInt32(this.gameCount, pkgType == PackageType.WebSocket);
+				stream__.WriteString(this.specToken, pkgType == PackageType.WebSocket);
 				stream__.WriteStream(SPECCOMBATRESULTLIST_PACKER.Pack(pkgType, this.specRecords), false, false);
 				return stream__.CloneBuffer();
 			}
@@ -1024,14 +1024,14 @@ namespace CombatProtocol.Client
 
 					if (!stream__.EOB)
 					{
-						this.seat = stream__.ReadInt32(pkg.Type == PackageType.TYPE_XML);
+						this.seat = stream__.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 
 					if (!stream__.EOB)
 					{
-						if (pkg.Type != PackageType.TYPE_BINARY)
+						if (pkg.Type != PackageType.Default)
 						{
-							int bufferLength__ = stream__.ReadInt32(pkg.Type == PackageType.TYPE_XML);
+							int bufferLength__ = stream__.ReadInt32(pkg.Type == PackageType.WebSocket);
 							this.game = GameTypes.Common.GAMEDATA_PACKER.Unpack(pkg.Type, stream__.ReadStream(bufferLength__));
 						}
 						else
@@ -1042,19 +1042,19 @@ namespace CombatProtocol.Client
 
 					if (!stream__.EOB)
 					{
-						this.phase = stream__.ReadInt32(pkg.Type == PackageType.TYPE_XML);
+						this.phase = stream__.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 
 					if (!stream__.EOB)
 					{
-						this.rank = stream__.ReadInt32(pkg.Type == PackageType.TYPE_XML);
+						this.rank = stream__.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 
 					if (!stream__.EOB)
 					{
-						if (pkg.Type != PackageType.TYPE_BINARY)
+						if (pkg.Type != PackageType.Default)
 						{
-							int bufferLength__ = stream__.ReadInt32(pkg.Type == PackageType.TYPE_XML);
+							int bufferLength__ = stream__.ReadInt32(pkg.Type == PackageType.WebSocket);
 							this.info = COMBATSTARTDATA_PACKER.Unpack(pkg.Type, stream__.ReadStream(bufferLength__));
 						}
 						else
@@ -1065,17 +1065,17 @@ namespace CombatProtocol.Client
 
 					if (!stream__.EOB)
 					{
-						this.elapsed = stream__.ReadInt32(pkg.Type == PackageType.TYPE_XML);
+						this.elapsed = stream__.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 
 					if (!stream__.EOB)
 					{
-						this.gameCount = stream__.ReadInt32(pkg.Type == PackageType.TYPE_XML);
+						this.gameCount = stream__.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 
 					if (!stream__.EOB)
 					{
-						this.specToken = stream__.ReadString(pkg.Type == PackageType.TYPE_XML);
+						this.specToken = stream__.ReadString(pkg.Type == PackageType.WebSocket);
 					}
 
 					if (!stream__.EOB)
@@ -1122,8 +1122,8 @@ namespace CombatProtocol.Client
 			{
 				InputStream stream__ = new InputStream();
 
-				stream__.WriteInt32(this.gameCount, pkgType == PackageType.TYPE_XML);
-				stream__.WriteInt32(this.currentRank, pkgType == PackageType.TYPE_XML);
+				stream__.WriteInt32(this.gameCount, pkgType == PackageType.WebSocket);
+				stream__.WriteInt32(this.currentRank, pkgType == PackageType.WebSocket);
 				return stream__.CloneBuffer();
 			}
 
@@ -1135,12 +1135,12 @@ namespace CombatProtocol.Client
 
 					if (!stream__.EOB)
 					{
-						this.gameCount = stream__.ReadInt32(pkg.Type == PackageType.TYPE_XML);
+						this.gameCount = stream__.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 
 					if (!stream__.EOB)
 					{
-						this.currentRank = stream__.ReadInt32(pkg.Type == PackageType.TYPE_XML);
+						this.currentRank = stream__.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -1189,7 +1189,7 @@ namespace CombatProtocol.Client
 				// XML writes the uid in two parts split by 100000000 rather than as one 64-bit
 				// number. The divisor must stay identical to the one in Unpack, or the value
 				// changes on the round trip.
-				if (pkgType == PackageType.TYPE_XML)
+				if (pkgType == PackageType.WebSocket)
 				{
 					stream__.WriteTwoPartsInt64(this.uid, true, 100000000);
 				}
@@ -1198,10 +1198,10 @@ namespace CombatProtocol.Client
 					// Binary and other non-XML types write the uid as a plain 64-bit integer.
 					stream__.WriteInt64(this.uid, false);
 				}
-				stream__.WriteInt32(this.rank, pkgType == PackageType.TYPE_XML);
-				stream__.WriteInt32(this.phase, pkgType == PackageType.TYPE_XML);
-				stream__.WriteInt32(this.gameCount, pkgType == PackageType.TYPE_XML);
-				stream__.WriteInt32(this.elapsedTime, pkgType == PackageType.TYPE_XML);
+				stream__.WriteInt32(this.rank, pkgType == PackageType.WebSocket);
+				stream__.WriteInt32(this.phase, pkgType == PackageType.WebSocket);
+				stream__.WriteInt32(this.gameCount, pkgType == PackageType.WebSocket);
+				stream__.WriteInt32(this.elapsedTime, pkgType == PackageType.WebSocket);
 				return stream__.CloneBuffer();
 			}
 
@@ -1215,7 +1215,7 @@ namespace CombatProtocol.Client
 					{
 						// The XML branch must mirror Pack: it uses two-part decoding with the same
 						// 100000000 divisor.
-						if (pkg.Type == PackageType.TYPE_XML)
+						if (pkg.Type == PackageType.WebSocket)
 						{
 							this.uid = stream__.ReadTwoPartsInt64(true, 100000000);
 						}
@@ -1227,22 +1227,22 @@ namespace CombatProtocol.Client
 
 					if (!stream__.EOB)
 					{
-						this.rank = stream__.ReadInt32(pkg.Type == PackageType.TYPE_XML);
+						this.rank = stream__.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 
 					if (!stream__.EOB)
 					{
-						this.phase = stream__.ReadInt32(pkg.Type == PackageType.TYPE_XML);
+						this.phase = stream__.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 
 					if (!stream__.EOB)
 					{
-						this.gameCount = stream__.ReadInt32(pkg.Type == PackageType.TYPE_XML);
+						this.gameCount = stream__.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 
 					if (!stream__.EOB)
 					{
-						this.elapsedTime = stream__.ReadInt32(pkg.Type == PackageType.TYPE_XML);
+						this.elapsedTime = stream__.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -1284,8 +1284,8 @@ namespace CombatProtocol.Client
 			{
 				InputStream stream__ = new InputStream();
 
-				stream__.WriteInt32(this.number, pkgType == PackageType.TYPE_XML);
-				stream__.WriteInt32(this.gameCount, pkgType == PackageType.TYPE_XML);
+				stream__.WriteInt32(this.number, pkgType == PackageType.WebSocket);
+				stream__.WriteInt32(this.gameCount, pkgType == PackageType.WebSocket);
 				return stream__.CloneBuffer();
 			}
 
@@ -1297,12 +1297,12 @@ namespace CombatProtocol.Client
 
 					if (!stream__.EOB)
 					{
-						this.number = stream__.ReadInt32(pkg.Type == PackageType.TYPE_XML);
+						this.number = stream__.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 
 					if (!stream__.EOB)
 					{
-						this.gameCount = stream__.ReadInt32(pkg.Type == PackageType.TYPE_XML);
+						this.gameCount = stream__.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -1343,7 +1343,7 @@ namespace CombatProtocol.Client
 			{
 				InputStream stream__ = new InputStream();
 
-				stream__.WriteInt32(this.gameCount, pkgType == PackageType.TYPE_XML);
+				stream__.WriteInt32(this.gameCount, pkgType == PackageType.WebSocket);
 				return stream__.CloneBuffer();
 			}
 
@@ -1355,7 +1355,7 @@ namespace CombatProtocol.Client
 
 					if (!stream__.EOB)
 					{
-						this.gameCount = stream__.ReadInt32(pkg.Type == PackageType.TYPE_XML);
+						this.gameCount = stream__.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -1396,7 +1396,7 @@ namespace CombatProtocol.Client
 			{
 				InputStream stream__ = new InputStream();
 
-				stream__.WriteInt32(this.time, pkgType == PackageType.TYPE_XML);
+				stream__.WriteInt32(this.time, pkgType == PackageType.WebSocket);
 				return stream__.CloneBuffer();
 			}
 
@@ -1408,7 +1408,7 @@ namespace CombatProtocol.Client
 
 					if (!stream__.EOB)
 					{
-						this.time = stream__.ReadInt32(pkg.Type == PackageType.TYPE_XML);
+						this.time = stream__.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -1453,9 +1453,9 @@ namespace CombatProtocol.Client
 
 				// The record is length-prefixed for non-binary types and written inline for
 				// binary.
-				stream__.WriteStream(COMBATRESULT_PACKER.Pack(pkgType, this.record), pkgType != PackageType.TYPE_BINARY, pkgType == PackageType.TYPE_XML);
-				stream__.WriteInt32(this.next, pkgType == PackageType.TYPE_XML);
-				stream__.WriteInt32(this.countDown, pkgType == PackageType.TYPE_XML);
+				stream__.WriteStream(COMBATRESULT_PACKER.Pack(pkgType, this.record), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
+				stream__.WriteInt32(this.next, pkgType == PackageType.WebSocket);
+				stream__.WriteInt32(this.countDown, pkgType == PackageType.WebSocket);
 				return stream__.CloneBuffer();
 			}
 
@@ -1467,9 +1467,9 @@ namespace CombatProtocol.Client
 
 					if (!stream__.EOB)
 					{
-						if (pkg.Type != PackageType.TYPE_BINARY)
+						if (pkg.Type != PackageType.Default)
 						{
-							int bufferLength__ = stream__.ReadInt32(pkg.Type == PackageType.TYPE_XML);
+							int bufferLength__ = stream__.ReadInt32(pkg.Type == PackageType.WebSocket);
 							this.record = COMBATRESULT_PACKER.Unpack(pkg.Type, stream__.ReadStream(bufferLength__));
 						}
 						else
@@ -1480,12 +1480,12 @@ namespace CombatProtocol.Client
 
 					if (!stream__.EOB)
 					{
-						this.next = stream__.ReadInt32(pkg.Type == PackageType.TYPE_XML);
+						this.next = stream__.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 
 					if (!stream__.EOB)
 					{
-						this.countDown = stream__.ReadInt32(pkg.Type == PackageType.TYPE_XML);
+						this.countDown = stream__.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -1530,7 +1530,7 @@ namespace CombatProtocol.Client
 				InputStream stream__ = new InputStream();
 
 				stream__.WriteBool(this.rised);
-				stream__.WriteInt32(this.rank, pkgType == PackageType.TYPE_XML);
+				stream__.WriteInt32(this.rank, pkgType == PackageType.WebSocket);
 				// The reward list is written inline for all types. Unpack depends on this when it
 				// reads the list straight from the stream.
 				stream__.WriteStream(CommonTypes.Common.REWARDLIST_PACKER.Pack(pkgType, this.rewards), false, false);
@@ -1550,7 +1550,7 @@ namespace CombatProtocol.Client
 
 					if (!stream__.EOB)
 					{
-						this.rank = stream__.ReadInt32(pkg.Type == PackageType.TYPE_XML);
+						this.rank = stream__.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 
 					if (!stream__.EOB)
@@ -1640,9 +1640,9 @@ namespace CombatProtocol.Client
 			{
 				InputStream stream__ = new InputStream();
 
-				stream__.WriteStream(COMBATRESULT_PACKER.Pack(pkgType, this.result), pkgType != PackageType.TYPE_BINARY, pkgType == PackageType.TYPE_XML);
-				stream__.WriteString(this.specToken, pkgType == PackageType.TYPE_XML);
-				stream__.WriteString(this.specRecord, pkgType == PackageType.TYPE_XML);
+				stream__.WriteStream(COMBATRESULT_PACKER.Pack(pkgType, this.result), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
+				stream__.WriteString(this.specToken, pkgType == PackageType.WebSocket);
+				stream__.WriteString(this.specRecord, pkgType == PackageType.WebSocket);
 				return stream__.CloneBuffer();
 			}
 
@@ -1656,9 +1656,9 @@ namespace CombatProtocol.Client
 					// results.
 					if (!stream__.EOB)
 					{
-						if (pkg.Type != PackageType.TYPE_BINARY)
+						if (pkg.Type != PackageType.Default)
 						{
-							int bufferLength__ = stream__.ReadInt32(pkg.Type == PackageType.TYPE_XML);
+							int bufferLength__ = stream__.ReadInt32(pkg.Type == PackageType.WebSocket);
 							this.result = COMBATRESULT_PACKER.Unpack(pkg.Type, stream__.ReadStream(bufferLength__));
 						}
 						else
@@ -1669,12 +1669,12 @@ namespace CombatProtocol.Client
 
 					if (!stream__.EOB)
 					{
-						this.specToken = stream__.ReadString(pkg.Type == PackageType.TYPE_XML);
+						this.specToken = stream__.ReadString(pkg.Type == PackageType.WebSocket);
 					}
 
 					if (!stream__.EOB)
 					{
-						this.specRecord = stream__.ReadString(pkg.Type == PackageType.TYPE_XML);
+						this.specRecord = stream__.ReadString(pkg.Type == PackageType.WebSocket);
 					}
 					return true;
 				}

@@ -27,7 +27,7 @@ namespace CommonTypes.Common
 
 	/// <summary>
 	/// HighestRank is the only nested record written with a length prefix, and only when the
-	/// version is not V0.
+	/// version is not Default.
 	/// </summary>
 	public sealed class GAMERECORD_PACKER
 	{
@@ -37,29 +37,29 @@ namespace CommonTypes.Common
 
 			o.WriteStream(GAMEID_PACKER.Pack(pkgType, v.Game));
 
-			if (pkgType == PackageType.V3)
+			if (pkgType == PackageType.WebSocket)
 				o.WriteTwoPartsInt64(v.UID, true, 100000000u);
 			else
 				o.WriteInt64(v.UID);
 
-			o.WriteInt32(v.Win, pkgType == PackageType.V3);
-			o.WriteInt32(v.Lose, pkgType == PackageType.V3);
-			o.WriteInt32(v.Draw, pkgType == PackageType.V3);
+			o.WriteInt32(v.Win, pkgType == PackageType.WebSocket);
+			o.WriteInt32(v.Lose, pkgType == PackageType.WebSocket);
+			o.WriteInt32(v.Draw, pkgType == PackageType.WebSocket);
 			
-			if (pkgType == PackageType.V3)
+			if (pkgType == PackageType.WebSocket)
                 o.WriteTwoPartsInt64(v.Time, true, 100000000u);
 			else
 				o.WriteInt64(v.Time);
 
-			o.WriteInt32(v.Grade, pkgType == PackageType.V3);
-			o.WriteInt32(v.SeasonScore, pkgType == PackageType.V3);
-			// V0 writes the rank inline with no size; other versions prefix its byte count,
-			// written compactly for V3. Unpack must use the same rule or every later field is
+			o.WriteInt32(v.Grade, pkgType == PackageType.WebSocket);
+			o.WriteInt32(v.SeasonScore, pkgType == PackageType.WebSocket);
+			// Default writes the rank inline with no size; other versions prefix its byte count,
+			// written compactly for WebSocket. Unpack must use the same rule or every later field is
 			// misread.
-			o.WriteStream(RANKMATCHRANK_PACKER.Pack(pkgType, v.HighestRank), pkgType != PackageType.V0, pkgType == PackageType.V3);
+			o.WriteStream(RANKMATCHRANK_PACKER.Pack(pkgType, v.HighestRank), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
 			// DistrictID comes after HighestRank on the wire even though the class declares it
 			// earlier, so keep this order.
-			o.WriteInt32(v.DistrictID, pkgType == PackageType.V3);
+			o.WriteInt32(v.DistrictID, pkgType == PackageType.WebSocket);
 
 			return o;
 		}
@@ -72,35 +72,35 @@ namespace CommonTypes.Common
 				v.Game = GAMEID_PACKER.Unpack(pkgType, stream);
 			if (!stream.EOB)
 			{
-				if (pkgType == PackageType.V3)
+				if (pkgType == PackageType.WebSocket)
 					v.UID = stream.ReadTwoPartsInt64(true, 100000000u);
 				else
 					v.UID = stream.ReadInt64();
 			}
 			if (!stream.EOB)
-				v.Win = stream.ReadInt32(pkgType == PackageType.V3);
+				v.Win = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
-				v.Lose = stream.ReadInt32(pkgType == PackageType.V3);
+				v.Lose = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
-				v.Draw = stream.ReadInt32(pkgType == PackageType.V3);
+				v.Draw = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
 			{
-				if (pkgType == PackageType.V3)
+				if (pkgType == PackageType.WebSocket)
                     v.Time = stream.ReadTwoPartsInt64(true, 100000000u);
 				else
 					v.Time = stream.ReadInt64();
 			}
 			if (!stream.EOB)
-				v.Grade = stream.ReadInt32(pkgType == PackageType.V3);
+				v.Grade = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
-				v.SeasonScore = stream.ReadInt32(pkgType == PackageType.V3);
+				v.SeasonScore = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
 			{
 				// The size prefix lets the rank be read from its own sub-stream, so extra rank
 				// fields from a newer sender are skipped rather than spilling into DistrictID.
-				if (pkgType != PackageType.V0)
+				if (pkgType != PackageType.Default)
 				{
-					int size = stream.ReadInt32(pkgType == PackageType.V3);
+					int size = stream.ReadInt32(pkgType == PackageType.WebSocket);
 
 					v.HighestRank = RANKMATCHRANK_PACKER.Unpack(pkgType, stream.ReadStream(size));
 				}
@@ -108,7 +108,7 @@ namespace CommonTypes.Common
 					v.HighestRank = RANKMATCHRANK_PACKER.Unpack(pkgType, stream);
 			}
 			if (!stream.EOB)
-				v.DistrictID = stream.ReadInt32(pkgType == PackageType.V3);
+				v.DistrictID = stream.ReadInt32(pkgType == PackageType.WebSocket);
 
 			return v;
 		}

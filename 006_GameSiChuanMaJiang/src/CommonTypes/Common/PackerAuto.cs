@@ -15,25 +15,25 @@ public sealed class RCSESSIONINFO_PACKER {
 	/// </summary>
 	public static InputStream Pack(PackageType pkgType,RCSessionInfo v) {
 		InputStream stream = new InputStream();
-		if(pkgType == PackageType.GateWay) {
-			// Under GateWay the ID is written as two parts split by 100000000U, otherwise as a
-			// plain Int64. The reader must use the same split value and the same GateWay test.
+		if(pkgType == PackageType.WebSocket) {
+			// Under WebSocket the ID is written as two parts split by 100000000U, otherwise as a
+			// plain Int64. The reader must use the same split value and the same WebSocket test.
 			stream.WriteTwoPartsInt64(v.CreatorID,true,100000000U);
 		}else {
 			stream.WriteInt64(v.CreatorID,false);
 		}
-		stream.WriteString(v.CreatorNick,pkgType == PackageType.GateWay);
-		stream.WriteInt32(v.Price,pkgType == PackageType.GateWay);
-		stream.WriteString(v.AccessCode,pkgType == PackageType.GateWay);
+		stream.WriteString(v.CreatorNick,pkgType == PackageType.WebSocket);
+		stream.WriteInt32(v.Price,pkgType == PackageType.WebSocket);
+		stream.WriteString(v.AccessCode,pkgType == PackageType.WebSocket);
 		// Game and Mode are nested without a length prefix. Their Unpack reads from this same
 		// stream, so their byte layout must not change independently.
 		stream.WriteStream(GAMEID_PACKER.Pack(pkgType,v.Game),false,false);
-		stream.WriteInt32(v.Bet,pkgType == PackageType.GateWay);
-		stream.WriteString(v.Options,pkgType == PackageType.GateWay);
+		stream.WriteInt32(v.Bet,pkgType == PackageType.WebSocket);
+		stream.WriteString(v.Options,pkgType == PackageType.WebSocket);
 		stream.WriteStream(GAMESESSIONMODE_PACKER.Pack(pkgType,v.Mode),false,false);
-		stream.WriteInt32(v.Progress,pkgType == PackageType.GateWay);
-		stream.WriteInt32(v.Total,pkgType == PackageType.GateWay);
-		// The bool takes no GateWay flag, unlike the numeric and string fields around it.
+		stream.WriteInt32(v.Progress,pkgType == PackageType.WebSocket);
+		stream.WriteInt32(v.Total,pkgType == PackageType.WebSocket);
+		// The bool takes no WebSocket flag, unlike the numeric and string fields around it.
 		stream.WriteBool(v.IsAA);
 		return stream;
 	}
@@ -47,38 +47,38 @@ public sealed class RCSESSIONINFO_PACKER {
 		// Each guard only tests whether bytes remain. It cannot tell which field they belong to,
 		// so the read order must stay identical to Pack.
 		if(!stream.EOB) {
-			if(pkgType == PackageType.GateWay) {
+			if(pkgType == PackageType.WebSocket) {
 				v.CreatorID = stream.ReadTwoPartsInt64(true,100000000U);
 			}else {
 				v.CreatorID = stream.ReadInt64(false);
 			}
 		}
 		if(!stream.EOB) {
-			v.CreatorNick = stream.ReadString(pkgType == PackageType.GateWay);
+			v.CreatorNick = stream.ReadString(pkgType == PackageType.WebSocket);
 		}
 		if(!stream.EOB) {
-			v.Price = stream.ReadInt32(pkgType == PackageType.GateWay);
+			v.Price = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		}
 		if(!stream.EOB) {
-			v.AccessCode = stream.ReadString(pkgType == PackageType.GateWay);
+			v.AccessCode = stream.ReadString(pkgType == PackageType.WebSocket);
 		}
 		if(!stream.EOB) {
 			v.Game = GAMEID_PACKER.Unpack(pkgType,stream);
 		}
 		if(!stream.EOB) {
-			v.Bet = stream.ReadInt32(pkgType == PackageType.GateWay);
+			v.Bet = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		}
 		if(!stream.EOB) {
-			v.Options = stream.ReadString(pkgType == PackageType.GateWay);
+			v.Options = stream.ReadString(pkgType == PackageType.WebSocket);
 		}
 		if(!stream.EOB) {
 			v.Mode = GAMESESSIONMODE_PACKER.Unpack(pkgType,stream);
 		}
 		if(!stream.EOB) {
-			v.Progress = stream.ReadInt32(pkgType == PackageType.GateWay);
+			v.Progress = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		}
 		if(!stream.EOB) {
-			v.Total = stream.ReadInt32(pkgType == PackageType.GateWay);
+			v.Total = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		}
 		if(!stream.EOB) {
 			v.IsAA = stream.ReadBool();
@@ -104,20 +104,20 @@ public class RCPlayerRecord {
 }
 public sealed class RCPLAYERRECORD_PACKER {
 	/// <summary>
-	/// Same layout rules as the session packer: UID is split under GateWay, and each other field
-	/// uses the GateWay flag. Unpack must keep this order.
+	/// Same layout rules as the session packer: UID is split under WebSocket, and each other field
+	/// uses the WebSocket flag. Unpack must keep this order.
 	/// </summary>
 	public static InputStream Pack(PackageType pkgType,RCPlayerRecord v) {
 		InputStream stream = new InputStream();
-		if(pkgType == PackageType.GateWay) {
+		if(pkgType == PackageType.WebSocket) {
 			stream.WriteTwoPartsInt64(v.UID,true,100000000U);
 		}else {
 			stream.WriteInt64(v.UID,false);
 		}
-		stream.WriteString(v.Nick,pkgType == PackageType.GateWay);
-		stream.WriteInt32(v.Seat,pkgType == PackageType.GateWay);
-		stream.WriteInt32(v.Score,pkgType == PackageType.GateWay);
-		stream.WriteString(v.Traits,pkgType == PackageType.GateWay);
+		stream.WriteString(v.Nick,pkgType == PackageType.WebSocket);
+		stream.WriteInt32(v.Seat,pkgType == PackageType.WebSocket);
+		stream.WriteInt32(v.Score,pkgType == PackageType.WebSocket);
+		stream.WriteString(v.Traits,pkgType == PackageType.WebSocket);
 		return stream;
 	}
 	/// <summary>
@@ -127,23 +127,23 @@ public sealed class RCPLAYERRECORD_PACKER {
 	public static RCPlayerRecord Unpack(PackageType pkgType,OutputStream stream) {
 		RCPlayerRecord v = new RCPlayerRecord();
 		if(!stream.EOB) {
-			if(pkgType == PackageType.GateWay) {
+			if(pkgType == PackageType.WebSocket) {
 				v.UID = stream.ReadTwoPartsInt64(true,100000000U);
 			}else {
 				v.UID = stream.ReadInt64(false);
 			}
 		}
 		if(!stream.EOB) {
-			v.Nick = stream.ReadString(pkgType == PackageType.GateWay);
+			v.Nick = stream.ReadString(pkgType == PackageType.WebSocket);
 		}
 		if(!stream.EOB) {
-			v.Seat = stream.ReadInt32(pkgType == PackageType.GateWay);
+			v.Seat = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		}
 		if(!stream.EOB) {
-			v.Score = stream.ReadInt32(pkgType == PackageType.GateWay);
+			v.Score = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		}
 		if(!stream.EOB) {
-			v.Traits = stream.ReadString(pkgType == PackageType.GateWay);
+			v.Traits = stream.ReadString(pkgType == PackageType.WebSocket);
 		}
 		return v;
 	}
@@ -161,29 +161,29 @@ public class RCGameRecordEntry {
 public sealed class RCGAMERECORDENTRY_PACKER {
 	/// <summary>
 	/// This record is only a UID and a Score. Unpack reads them in the same order with the same
-	/// GateWay choice.
+	/// WebSocket choice.
 	/// </summary>
 	public static InputStream Pack(PackageType pkgType,RCGameRecordEntry v) {
 		InputStream stream = new InputStream();
-		if(pkgType == PackageType.GateWay) {
+		if(pkgType == PackageType.WebSocket) {
 			stream.WriteTwoPartsInt64(v.UID,true,100000000U);
 		}else {
 			stream.WriteInt64(v.UID,false);
 		}
-		stream.WriteInt32(v.Score,pkgType == PackageType.GateWay);
+		stream.WriteInt32(v.Score,pkgType == PackageType.WebSocket);
 		return stream;
 	}
 	public static RCGameRecordEntry Unpack(PackageType pkgType,OutputStream stream) {
 		RCGameRecordEntry v = new RCGameRecordEntry();
 		if(!stream.EOB) {
-			if(pkgType == PackageType.GateWay) {
+			if(pkgType == PackageType.WebSocket) {
 				v.UID = stream.ReadTwoPartsInt64(true,100000000U);
 			}else {
 				v.UID = stream.ReadInt64(false);
 			}
 		}
 		if(!stream.EOB) {
-			v.Score = stream.ReadInt32(pkgType == PackageType.GateWay);
+			v.Score = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		}
 		return v;
 	}
@@ -209,45 +209,45 @@ public class RCSessionResult {
 public sealed class RCSESSIONRESULT_PACKER {
 	public static InputStream Pack(PackageType pkgType,RCSessionResult v) {
 		InputStream stream = new InputStream();
-		// SessionInfo is length-prefixed except for PPC, while the two lists and the strings are
+		// SessionInfo is length-prefixed except for Default, while the two lists and the strings are
 		// written inline. Unpack mirrors this exactly, so changing either flag here needs the same
 		// change in the reader.
-		stream.WriteStream(RCSESSIONINFO_PACKER.Pack(pkgType,v.SessionInfo),pkgType != PackageType.PPC,pkgType == PackageType.GateWay);
-		stream.WriteString(v.StartTime,pkgType == PackageType.GateWay);
-		stream.WriteString(v.FinishTime,pkgType == PackageType.GateWay);
+		stream.WriteStream(RCSESSIONINFO_PACKER.Pack(pkgType,v.SessionInfo),pkgType != PackageType.Default,pkgType == PackageType.WebSocket);
+		stream.WriteString(v.StartTime,pkgType == PackageType.WebSocket);
+		stream.WriteString(v.FinishTime,pkgType == PackageType.WebSocket);
 		stream.WriteStream(RCPLAYERRECORDLIST_PACKER.Pack(pkgType,v.PlayerRecords),false,false);
-		stream.WriteString(v.RecordID,pkgType == PackageType.GateWay);
+		stream.WriteString(v.RecordID,pkgType == PackageType.WebSocket);
 		stream.WriteStream(RCGAMERECORDLIST_PACKER.Pack(pkgType,v.GameRecords),false,false);
 		return stream;
 	}
 	public static RCSessionResult Unpack(PackageType pkgType,OutputStream stream) {
 		RCSessionResult v = new RCSessionResult();
 		if(!stream.EOB) {
-			if(pkgType != PackageType.PPC) {
-				// The prefix is read with the same GateWay flag the writer passed. A mismatch
+			if(pkgType != PackageType.Default) {
+				// The prefix is read with the same WebSocket flag the writer passed. A mismatch
 				// would misread the size and every field after it.
-				int cbSize = stream.ReadInt32(pkgType == PackageType.GateWay);
+				int cbSize = stream.ReadInt32(pkgType == PackageType.WebSocket);
 				// Reading from a sub-stream of cbSize bytes confines SessionInfo to its own bytes.
 				// Any trailing fields it does not know are skipped instead of being taken for
 				// StartTime.
 				v.SessionInfo = RCSESSIONINFO_PACKER.Unpack(pkgType,stream.ReadStream(cbSize));
 			}else {
-				// For PPC there is no prefix, so SessionInfo reads directly from the shared
+				// For Default there is no prefix, so SessionInfo reads directly from the shared
 				// stream. It must consume exactly what its packer wrote.
 				v.SessionInfo = RCSESSIONINFO_PACKER.Unpack(pkgType,stream);
 			}
 		}
 		if(!stream.EOB) {
-			v.StartTime = stream.ReadString(pkgType == PackageType.GateWay);
+			v.StartTime = stream.ReadString(pkgType == PackageType.WebSocket);
 		}
 		if(!stream.EOB) {
-			v.FinishTime = stream.ReadString(pkgType == PackageType.GateWay);
+			v.FinishTime = stream.ReadString(pkgType == PackageType.WebSocket);
 		}
 		if(!stream.EOB) {
 			v.PlayerRecords = RCPLAYERRECORDLIST_PACKER.Unpack(pkgType,stream);
 		}
 		if(!stream.EOB) {
-			v.RecordID = stream.ReadString(pkgType == PackageType.GateWay);
+			v.RecordID = stream.ReadString(pkgType == PackageType.WebSocket);
 		}
 		if(!stream.EOB) {
 			v.GameRecords = RCGAMERECORDLIST_PACKER.Unpack(pkgType,stream);
@@ -270,22 +270,22 @@ public class CustomPhrase {
 public sealed class CUSTOMPHRASE_PACKER {
 	/// <summary>
 	/// code, phrase, approved: this order must match Unpack. approved is written without the
-	/// GateWay flag.
+	/// WebSocket flag.
 	/// </summary>
 	public static InputStream Pack(PackageType pkgType,CustomPhrase v) {
 		InputStream stream = new InputStream();
-		stream.WriteInt32(v.code,pkgType == PackageType.GateWay);
-		stream.WriteString(v.phrase,pkgType == PackageType.GateWay);
+		stream.WriteInt32(v.code,pkgType == PackageType.WebSocket);
+		stream.WriteString(v.phrase,pkgType == PackageType.WebSocket);
 		stream.WriteBool(v.approved);
 		return stream;
 	}
 	public static CustomPhrase Unpack(PackageType pkgType,OutputStream stream) {
 		CustomPhrase v = new CustomPhrase();
 		if(!stream.EOB) {
-			v.code = stream.ReadInt32(pkgType == PackageType.GateWay);
+			v.code = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		}
 		if(!stream.EOB) {
-			v.phrase = stream.ReadString(pkgType == PackageType.GateWay);
+			v.phrase = stream.ReadString(pkgType == PackageType.WebSocket);
 		}
 		if(!stream.EOB) {
 			v.approved = stream.ReadBool();
@@ -316,29 +316,29 @@ public sealed class TYSEMICOMBATRECORD_PACKER {
 	/// </summary>
 	public static InputStream Pack(PackageType pkgType,TYSemiCombatRecord v) {
 		InputStream stream = new InputStream();
-		stream.WriteInt32(v.MajorScore,pkgType == PackageType.GateWay);
-		stream.WriteInt32(v.RivalScore,pkgType == PackageType.GateWay);
-		stream.WriteInt32(v.WinScore,pkgType == PackageType.GateWay);
-		stream.WriteInt32(v.MinorScore,pkgType == PackageType.GateWay);
-		stream.WriteInt32(v.LevelScore,pkgType == PackageType.GateWay);
+		stream.WriteInt32(v.MajorScore,pkgType == PackageType.WebSocket);
+		stream.WriteInt32(v.RivalScore,pkgType == PackageType.WebSocket);
+		stream.WriteInt32(v.WinScore,pkgType == PackageType.WebSocket);
+		stream.WriteInt32(v.MinorScore,pkgType == PackageType.WebSocket);
+		stream.WriteInt32(v.LevelScore,pkgType == PackageType.WebSocket);
 		return stream;
 	}
 	public static TYSemiCombatRecord Unpack(PackageType pkgType,OutputStream stream) {
 		TYSemiCombatRecord v = new TYSemiCombatRecord();
 		if(!stream.EOB) {
-			v.MajorScore = stream.ReadInt32(pkgType == PackageType.GateWay);
+			v.MajorScore = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		}
 		if(!stream.EOB) {
-			v.RivalScore = stream.ReadInt32(pkgType == PackageType.GateWay);
+			v.RivalScore = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		}
 		if(!stream.EOB) {
-			v.WinScore = stream.ReadInt32(pkgType == PackageType.GateWay);
+			v.WinScore = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		}
 		if(!stream.EOB) {
-			v.MinorScore = stream.ReadInt32(pkgType == PackageType.GateWay);
+			v.MinorScore = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		}
 		if(!stream.EOB) {
-			v.LevelScore = stream.ReadInt32(pkgType == PackageType.GateWay);
+			v.LevelScore = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		}
 		return v;
 	}
@@ -361,17 +361,17 @@ public class ResultEntries : List<ResultEntry> {
 }
 public sealed class RESULTENTRIES_PACKER {
 	/// <summary>
-	/// Layout: an Int32 count, then each entry. Every entry except under PPC carries its own length
+	/// Layout: an Int32 count, then each entry. Every entry except under Default carries its own length
 	/// prefix, so the reader can bound each entry separately.
 	/// </summary>
 	public static InputStream Pack(PackageType pkgType,ResultEntries v) {
 		InputStream stream = new InputStream();
 		if(v.Count >= 0) {
-			stream.WriteInt32(v.Count,pkgType == PackageType.GateWay);
+			stream.WriteInt32(v.Count,pkgType == PackageType.WebSocket);
 			foreach(ResultEntry item in v) {
-				// The length prefix uses the GateWay flag for its own encoding, matching the
+				// The length prefix uses the WebSocket flag for its own encoding, matching the
 				// ReadInt32 in Unpack.
-				stream.WriteStream(RESULTENTRY_PACKER.Pack(pkgType,item),pkgType != PackageType.PPC,pkgType == PackageType.GateWay);
+				stream.WriteStream(RESULTENTRY_PACKER.Pack(pkgType,item),pkgType != PackageType.Default,pkgType == PackageType.WebSocket);
 			}
 		}
 		return stream;
@@ -381,18 +381,18 @@ public sealed class RESULTENTRIES_PACKER {
 	/// therefore fails in ReadInt32 instead of producing an empty list.
 	/// </summary>
 	public static ResultEntries Unpack(PackageType pkgType,OutputStream stream) {
-		int num = stream.ReadInt32(pkgType == PackageType.GateWay);
+		int num = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		// A negative count is rejected before any allocation. Zero gives an empty list.
 		if(num < 0) throw new ArgumentOutOfRangeException("num");
 		ResultEntries v = new ResultEntries();
 		for(int i = 0; i < num; i ++) {
-			if(pkgType != PackageType.PPC) {
-				int cbSize = stream.ReadInt32(pkgType == PackageType.GateWay);
+			if(pkgType != PackageType.Default) {
+				int cbSize = stream.ReadInt32(pkgType == PackageType.WebSocket);
 				// Each entry is unpacked from a sub-stream of cbSize bytes. An entry whose reader
 				// stops early does not shift the next entry.
 				v.Add(RESULTENTRY_PACKER.Unpack(pkgType,stream.ReadStream(cbSize)));
 			}else {
-				// PPC entries are back to back with no prefix, so each entry's reader must consume
+				// Default entries are back to back with no prefix, so each entry's reader must consume
 				// exactly its own bytes.
 				v.Add(RESULTENTRY_PACKER.Unpack(pkgType,stream));
 			}
@@ -414,29 +414,29 @@ public class RankMatchInfoList : List<RankMatchInfo> {
 }
 public sealed class RANKMATCHINFOLIST_PACKER {
 	/// <summary>
-	/// Same list layout as ResultEntries: a count, then items that are length-prefixed unless PPC.
+	/// Same list layout as ResultEntries: a count, then items that are length-prefixed unless Default.
 	/// </summary>
 	public static InputStream Pack(PackageType pkgType,RankMatchInfoList v) {
 		InputStream stream = new InputStream();
 		if(v.Count >= 0) {
-			stream.WriteInt32(v.Count,pkgType == PackageType.GateWay);
+			stream.WriteInt32(v.Count,pkgType == PackageType.WebSocket);
 			foreach(RankMatchInfo item in v) {
-				stream.WriteStream(RANKMATCHINFO_PACKER.Pack(pkgType,item),pkgType != PackageType.PPC,pkgType == PackageType.GateWay);
+				stream.WriteStream(RANKMATCHINFO_PACKER.Pack(pkgType,item),pkgType != PackageType.Default,pkgType == PackageType.WebSocket);
 			}
 		}
 		return stream;
 	}
 	/// <summary>
-	/// The count and prefixes are read with the same GateWay flag used when writing. Negative
+	/// The count and prefixes are read with the same WebSocket flag used when writing. Negative
 	/// counts throw.
 	/// </summary>
 	public static RankMatchInfoList Unpack(PackageType pkgType,OutputStream stream) {
-		int num = stream.ReadInt32(pkgType == PackageType.GateWay);
+		int num = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		if(num < 0) throw new ArgumentOutOfRangeException("num");
 		RankMatchInfoList v = new RankMatchInfoList();
 		for(int i = 0; i < num; i ++) {
-			if(pkgType != PackageType.PPC) {
-				int cbSize = stream.ReadInt32(pkgType == PackageType.GateWay);
+			if(pkgType != PackageType.Default) {
+				int cbSize = stream.ReadInt32(pkgType == PackageType.WebSocket);
 				v.Add(RANKMATCHINFO_PACKER.Unpack(pkgType,stream.ReadStream(cbSize)));
 			}else {
 				v.Add(RANKMATCHINFO_PACKER.Unpack(pkgType,stream));
@@ -459,14 +459,14 @@ public class UserPropertyList : List<UserProperty> {
 }
 public sealed class USERPROPERTYLIST_PACKER {
 	/// <summary>
-	/// Same list layout: a count, then items that are length-prefixed unless PPC.
+	/// Same list layout: a count, then items that are length-prefixed unless Default.
 	/// </summary>
 	public static InputStream Pack(PackageType pkgType,UserPropertyList v) {
 		InputStream stream = new InputStream();
 		if(v.Count >= 0) {
-			stream.WriteInt32(v.Count,pkgType == PackageType.GateWay);
+			stream.WriteInt32(v.Count,pkgType == PackageType.WebSocket);
 			foreach(UserProperty item in v) {
-				stream.WriteStream(USERPROPERTY_PACKER.Pack(pkgType,item),pkgType != PackageType.PPC,pkgType == PackageType.GateWay);
+				stream.WriteStream(USERPROPERTY_PACKER.Pack(pkgType,item),pkgType != PackageType.Default,pkgType == PackageType.WebSocket);
 			}
 		}
 		return stream;
@@ -475,12 +475,12 @@ public sealed class USERPROPERTYLIST_PACKER {
 	/// Mirrors Pack. The count is read without an EOB guard and must not be negative.
 	/// </summary>
 	public static UserPropertyList Unpack(PackageType pkgType,OutputStream stream) {
-		int num = stream.ReadInt32(pkgType == PackageType.GateWay);
+		int num = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		if(num < 0) throw new ArgumentOutOfRangeException("num");
 		UserPropertyList v = new UserPropertyList();
 		for(int i = 0; i < num; i ++) {
-			if(pkgType != PackageType.PPC) {
-				int cbSize = stream.ReadInt32(pkgType == PackageType.GateWay);
+			if(pkgType != PackageType.Default) {
+				int cbSize = stream.ReadInt32(pkgType == PackageType.WebSocket);
 				v.Add(USERPROPERTY_PACKER.Unpack(pkgType,stream.ReadStream(cbSize)));
 			}else {
 				v.Add(USERPROPERTY_PACKER.Unpack(pkgType,stream));
@@ -503,14 +503,14 @@ public class RewardList : List<Reward> {
 }
 public sealed class REWARDLIST_PACKER {
 	/// <summary>
-	/// Same list layout: a count, then items that are length-prefixed unless PPC.
+	/// Same list layout: a count, then items that are length-prefixed unless Default.
 	/// </summary>
 	public static InputStream Pack(PackageType pkgType,RewardList v) {
 		InputStream stream = new InputStream();
 		if(v.Count >= 0) {
-			stream.WriteInt32(v.Count,pkgType == PackageType.GateWay);
+			stream.WriteInt32(v.Count,pkgType == PackageType.WebSocket);
 			foreach(Reward item in v) {
-				stream.WriteStream(REWARD_PACKER.Pack(pkgType,item),pkgType != PackageType.PPC,pkgType == PackageType.GateWay);
+				stream.WriteStream(REWARD_PACKER.Pack(pkgType,item),pkgType != PackageType.Default,pkgType == PackageType.WebSocket);
 			}
 		}
 		return stream;
@@ -519,12 +519,12 @@ public sealed class REWARDLIST_PACKER {
 	/// Mirrors Pack. The count is read without an EOB guard and must not be negative.
 	/// </summary>
 	public static RewardList Unpack(PackageType pkgType,OutputStream stream) {
-		int num = stream.ReadInt32(pkgType == PackageType.GateWay);
+		int num = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		if(num < 0) throw new ArgumentOutOfRangeException("num");
 		RewardList v = new RewardList();
 		for(int i = 0; i < num; i ++) {
-			if(pkgType != PackageType.PPC) {
-				int cbSize = stream.ReadInt32(pkgType == PackageType.GateWay);
+			if(pkgType != PackageType.Default) {
+				int cbSize = stream.ReadInt32(pkgType == PackageType.WebSocket);
 				v.Add(REWARD_PACKER.Unpack(pkgType,stream.ReadStream(cbSize)));
 			}else {
 				v.Add(REWARD_PACKER.Unpack(pkgType,stream));
@@ -547,14 +547,14 @@ public class QuestEntryList : List<QuestEntry> {
 }
 public sealed class QUESTENTRYLIST_PACKER {
 	/// <summary>
-	/// Same list layout: a count, then items that are length-prefixed unless PPC.
+	/// Same list layout: a count, then items that are length-prefixed unless Default.
 	/// </summary>
 	public static InputStream Pack(PackageType pkgType,QuestEntryList v) {
 		InputStream stream = new InputStream();
 		if(v.Count >= 0) {
-			stream.WriteInt32(v.Count,pkgType == PackageType.GateWay);
+			stream.WriteInt32(v.Count,pkgType == PackageType.WebSocket);
 			foreach(QuestEntry item in v) {
-				stream.WriteStream(QUESTENTRY_PACKER.Pack(pkgType,item),pkgType != PackageType.PPC,pkgType == PackageType.GateWay);
+				stream.WriteStream(QUESTENTRY_PACKER.Pack(pkgType,item),pkgType != PackageType.Default,pkgType == PackageType.WebSocket);
 			}
 		}
 		return stream;
@@ -563,12 +563,12 @@ public sealed class QUESTENTRYLIST_PACKER {
 	/// Mirrors Pack. The count is read without an EOB guard and must not be negative.
 	/// </summary>
 	public static QuestEntryList Unpack(PackageType pkgType,OutputStream stream) {
-		int num = stream.ReadInt32(pkgType == PackageType.GateWay);
+		int num = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		if(num < 0) throw new ArgumentOutOfRangeException("num");
 		QuestEntryList v = new QuestEntryList();
 		for(int i = 0; i < num; i ++) {
-			if(pkgType != PackageType.PPC) {
-				int cbSize = stream.ReadInt32(pkgType == PackageType.GateWay);
+			if(pkgType != PackageType.Default) {
+				int cbSize = stream.ReadInt32(pkgType == PackageType.WebSocket);
 				v.Add(QUESTENTRY_PACKER.Unpack(pkgType,stream.ReadStream(cbSize)));
 			}else {
 				v.Add(QUESTENTRY_PACKER.Unpack(pkgType,stream));
@@ -591,14 +591,14 @@ public class QuestInfoList : List<QuestInfo> {
 }
 public sealed class QUESTINFOLIST_PACKER {
 	/// <summary>
-	/// Same list layout: a count, then items that are length-prefixed unless PPC.
+	/// Same list layout: a count, then items that are length-prefixed unless Default.
 	/// </summary>
 	public static InputStream Pack(PackageType pkgType,QuestInfoList v) {
 		InputStream stream = new InputStream();
 		if(v.Count >= 0) {
-			stream.WriteInt32(v.Count,pkgType == PackageType.GateWay);
+			stream.WriteInt32(v.Count,pkgType == PackageType.WebSocket);
 			foreach(QuestInfo item in v) {
-				stream.WriteStream(QUESTINFO_PACKER.Pack(pkgType,item),pkgType != PackageType.PPC,pkgType == PackageType.GateWay);
+				stream.WriteStream(QUESTINFO_PACKER.Pack(pkgType,item),pkgType != PackageType.Default,pkgType == PackageType.WebSocket);
 			}
 		}
 		return stream;
@@ -607,12 +607,12 @@ public sealed class QUESTINFOLIST_PACKER {
 	/// Mirrors Pack. The count is read without an EOB guard and must not be negative.
 	/// </summary>
 	public static QuestInfoList Unpack(PackageType pkgType,OutputStream stream) {
-		int num = stream.ReadInt32(pkgType == PackageType.GateWay);
+		int num = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		if(num < 0) throw new ArgumentOutOfRangeException("num");
 		QuestInfoList v = new QuestInfoList();
 		for(int i = 0; i < num; i ++) {
-			if(pkgType != PackageType.PPC) {
-				int cbSize = stream.ReadInt32(pkgType == PackageType.GateWay);
+			if(pkgType != PackageType.Default) {
+				int cbSize = stream.ReadInt32(pkgType == PackageType.WebSocket);
 				v.Add(QUESTINFO_PACKER.Unpack(pkgType,stream.ReadStream(cbSize)));
 			}else {
 				v.Add(QUESTINFO_PACKER.Unpack(pkgType,stream));
@@ -635,14 +635,14 @@ public class QuestEntryChainList : List<QuestEntryChain> {
 }
 public sealed class QUESTENTRYCHAINLIST_PACKER {
 	/// <summary>
-	/// Same list layout: a count, then items that are length-prefixed unless PPC.
+	/// Same list layout: a count, then items that are length-prefixed unless Default.
 	/// </summary>
 	public static InputStream Pack(PackageType pkgType,QuestEntryChainList v) {
 		InputStream stream = new InputStream();
 		if(v.Count >= 0) {
-			stream.WriteInt32(v.Count,pkgType == PackageType.GateWay);
+			stream.WriteInt32(v.Count,pkgType == PackageType.WebSocket);
 			foreach(QuestEntryChain item in v) {
-				stream.WriteStream(QUESTENTRYCHAIN_PACKER.Pack(pkgType,item),pkgType != PackageType.PPC,pkgType == PackageType.GateWay);
+				stream.WriteStream(QUESTENTRYCHAIN_PACKER.Pack(pkgType,item),pkgType != PackageType.Default,pkgType == PackageType.WebSocket);
 			}
 		}
 		return stream;
@@ -651,12 +651,12 @@ public sealed class QUESTENTRYCHAINLIST_PACKER {
 	/// Mirrors Pack. The count is read without an EOB guard and must not be negative.
 	/// </summary>
 	public static QuestEntryChainList Unpack(PackageType pkgType,OutputStream stream) {
-		int num = stream.ReadInt32(pkgType == PackageType.GateWay);
+		int num = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		if(num < 0) throw new ArgumentOutOfRangeException("num");
 		QuestEntryChainList v = new QuestEntryChainList();
 		for(int i = 0; i < num; i ++) {
-			if(pkgType != PackageType.PPC) {
-				int cbSize = stream.ReadInt32(pkgType == PackageType.GateWay);
+			if(pkgType != PackageType.Default) {
+				int cbSize = stream.ReadInt32(pkgType == PackageType.WebSocket);
 				v.Add(QUESTENTRYCHAIN_PACKER.Unpack(pkgType,stream.ReadStream(cbSize)));
 			}else {
 				v.Add(QUESTENTRYCHAIN_PACKER.Unpack(pkgType,stream));

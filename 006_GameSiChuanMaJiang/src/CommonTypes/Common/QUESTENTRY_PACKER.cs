@@ -47,16 +47,16 @@ namespace CommonTypes.Common
 		{
 			InputStream o = new InputStream();
 
-			o.WriteInt32(v.ID, pkgType == PackageType.V3);
+			o.WriteInt32(v.ID, pkgType == PackageType.WebSocket);
 			o.WriteStream(QUESTTYPE_PACKER.Pack(pkgType, v.Type));
-			o.WriteString(v.SubType, pkgType == PackageType.V3);
-			o.WriteString(v.Name, pkgType == PackageType.V3);
-			o.WriteString(v.Desc, pkgType == PackageType.V3);
-			o.WriteInt32(v.Level, pkgType == PackageType.V3);
+			o.WriteString(v.SubType, pkgType == PackageType.WebSocket);
+			o.WriteString(v.Name, pkgType == PackageType.WebSocket);
+			o.WriteString(v.Desc, pkgType == PackageType.WebSocket);
+			o.WriteInt32(v.Level, pkgType == PackageType.WebSocket);
 			o.WriteStream(GAMEID_PACKER.Pack(pkgType, v.Game));
 			o.WriteStream(ZONETYPE_PACKER.Pack(pkgType, v.Zone));
-			o.WriteString(v.Space, pkgType == PackageType.V3);
-			o.WriteInt32(v.Target, pkgType == PackageType.V3);
+			o.WriteString(v.Space, pkgType == PackageType.WebSocket);
+			o.WriteInt32(v.Target, pkgType == PackageType.WebSocket);
 			o.WriteStream(REWARDLIST_PACKER.Pack(pkgType, v.Rewards));
 			o.WriteStream(REWARDLIST_PACKER.Pack(pkgType, v.Strikes));
 			// The bool is written the same way in every version, unlike the integers around it.
@@ -76,25 +76,25 @@ namespace CommonTypes.Common
 			QuestEntry v = new QuestEntry();
 
 			if (!stream.EOB)
-				v.ID = stream.ReadInt32(pkgType == PackageType.V3);
+				v.ID = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
 				v.Type = QUESTTYPE_PACKER.Unpack(pkgType, stream);
 			if (!stream.EOB)
-				v.SubType = stream.ReadString(pkgType == PackageType.V3);
+				v.SubType = stream.ReadString(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
-				v.Name = stream.ReadString(pkgType == PackageType.V3);
+				v.Name = stream.ReadString(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
-				v.Desc = stream.ReadString(pkgType == PackageType.V3);
+				v.Desc = stream.ReadString(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
-				v.Level = stream.ReadInt32(pkgType == PackageType.V3);
+				v.Level = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
 				v.Game = GAMEID_PACKER.Unpack(pkgType, stream);
 			if (!stream.EOB)
 				v.Zone = ZONETYPE_PACKER.Unpack(pkgType, stream);
 			if (!stream.EOB)
-				v.Space = stream.ReadString(pkgType == PackageType.V3);
+				v.Space = stream.ReadString(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
-				v.Target = stream.ReadInt32(pkgType == PackageType.V3);
+				v.Target = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			// Reward lists are read inline with no size prefix, so each list unpacker must use up
 			// exactly its own bytes.
 			if (!stream.EOB)

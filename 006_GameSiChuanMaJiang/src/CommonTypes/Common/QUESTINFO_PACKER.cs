@@ -27,9 +27,9 @@ namespace CommonTypes.Common
 		{
 			InputStream o = new InputStream();
 
-			o.WriteInt32(v.ID, pkgType == PackageType.V3);
+			o.WriteInt32(v.ID, pkgType == PackageType.WebSocket);
 			o.WriteStream(QUESTSTATE_PACKER.Pack(pkgType, v.State));
-			o.WriteInt32(v.Progress, pkgType == PackageType.V3);
+			o.WriteInt32(v.Progress, pkgType == PackageType.WebSocket);
 
 			return o;
 		}
@@ -42,11 +42,11 @@ namespace CommonTypes.Common
 			QuestInfo v = new QuestInfo();
             
 			if (!stream.EOB)
-				v.ID = stream.ReadInt32(pkgType == PackageType.V3);
+				v.ID = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
 				v.State = QUESTSTATE_PACKER.Unpack(pkgType, stream);
 			if (!stream.EOB)
-				v.Progress = stream.ReadInt32(pkgType == PackageType.V3);
+				v.Progress = stream.ReadInt32(pkgType == PackageType.WebSocket);
 
 			return v;
 		}

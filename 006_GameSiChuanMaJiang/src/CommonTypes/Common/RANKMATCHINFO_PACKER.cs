@@ -26,7 +26,7 @@ namespace CommonTypes.Common
 
 	/// <summary>
 	/// The field order must match Unpack exactly. Only the integer and string fields switch to the
-	/// compact form for V3; the bool uses the same write in every version.
+	/// compact form for WebSocket; the bool uses the same write in every version.
 	/// </summary>
 	public sealed class RANKMATCHINFO_PACKER
 	{
@@ -35,10 +35,10 @@ namespace CommonTypes.Common
 			InputStream o = new InputStream();
 
 			o.WriteStream(GAMEID_PACKER.Pack(pkgType, v.Game));
-			o.WriteInt32(v.Season, pkgType == PackageType.V3);
-			o.WriteString(v.StartTime, pkgType == PackageType.V3);
-			o.WriteString(v.FinishTime, pkgType == PackageType.V3);
-			o.WriteString(v.LotteryTime, pkgType == PackageType.V3);
+			o.WriteInt32(v.Season, pkgType == PackageType.WebSocket);
+			o.WriteString(v.StartTime, pkgType == PackageType.WebSocket);
+			o.WriteString(v.FinishTime, pkgType == PackageType.WebSocket);
+			o.WriteString(v.LotteryTime, pkgType == PackageType.WebSocket);
 			o.WriteBool(v.WithDistrictMatch);
 
 			return o;
@@ -55,13 +55,13 @@ namespace CommonTypes.Common
 			if (!stream.EOB)
 				v.Game = GAMEID_PACKER.Unpack(pkgType, stream);
 			if (!stream.EOB)
-				v.Season = stream.ReadInt32(pkgType == PackageType.V3);
+				v.Season = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
-				v.StartTime = stream.ReadString(pkgType == PackageType.V3);
+				v.StartTime = stream.ReadString(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
-				v.FinishTime = stream.ReadString(pkgType == PackageType.V3);
+				v.FinishTime = stream.ReadString(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
-				v.LotteryTime = stream.ReadString(pkgType == PackageType.V3);
+				v.LotteryTime = stream.ReadString(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
 				v.WithDistrictMatch = stream.ReadBool();
 

@@ -18,7 +18,7 @@ namespace CommonTypes.Common
 
 
 	/// <summary>
-	/// Packs the class first and then the level; V3 uses the compact integer form.
+	/// Packs the class first and then the level; WebSocket uses the compact integer form.
 	/// </summary>
 	public sealed class RANKMATCHRANK_PACKER
 	{
@@ -27,7 +27,7 @@ namespace CommonTypes.Common
 			InputStream o = new InputStream();
 
 			o.WriteStream(RANKINGCLASSES_PACKER.Pack(pkgType, v.Class));
-			o.WriteInt32(v.Level, pkgType == PackageType.V3);
+			o.WriteInt32(v.Level, pkgType == PackageType.WebSocket);
 
 			return o;
 		}
@@ -42,7 +42,7 @@ namespace CommonTypes.Common
 			if (!stream.EOB)
 				v.Class = RANKINGCLASSES_PACKER.Unpack(pkgType, stream);
 			if (!stream.EOB)
-				v.Level = stream.ReadInt32(pkgType == PackageType.V3);
+				v.Level = stream.ReadInt32(pkgType == PackageType.WebSocket);
 
 			return v;
 		}

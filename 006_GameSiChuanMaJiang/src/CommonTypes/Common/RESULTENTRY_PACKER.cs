@@ -16,26 +16,26 @@ namespace CommonTypes.Common
 		{
 			InputStream o = new InputStream();
 
-			// V3 writes 64-bit values with the two-part encoding split at 100000000; every other
+			// WebSocket writes 64-bit values with the two-part encoding split at 100000000; every other
 			// version writes a plain Int64, and Unpack must take the same branch.
-			if (pkgType == PackageType.V3)
+			if (pkgType == PackageType.WebSocket)
 				o.WriteTwoPartsInt64(v.UID, true, 100000000u);
 			else
 				o.WriteInt64(v.UID);
 
-			o.WriteInt32(v.Seat, pkgType == PackageType.V3);
+			o.WriteInt32(v.Seat, pkgType == PackageType.WebSocket);
 			o.WriteStream(WINLOSE_PACKER.Pack(pkgType, v.Type));
-			o.WriteInt32(v.Platform, pkgType == PackageType.V3);
+			o.WriteInt32(v.Platform, pkgType == PackageType.WebSocket);
 			
-			if (pkgType == PackageType.V3)
+			if (pkgType == PackageType.WebSocket)
 				o.WriteTwoPartsInt64(v.Credits, true, 100000000u);
 			else
 				o.WriteInt64(v.Credits);
 
-			o.WriteInt32(v.Score, pkgType == PackageType.V3);
-			o.WriteInt32(v.TaxBase, pkgType == PackageType.V3);
-			o.WriteInt32(v.Grade, pkgType == PackageType.V3);
-			o.WriteInt32(v.SeasonScore, pkgType == PackageType.V3);
+			o.WriteInt32(v.Score, pkgType == PackageType.WebSocket);
+			o.WriteInt32(v.TaxBase, pkgType == PackageType.WebSocket);
+			o.WriteInt32(v.Grade, pkgType == PackageType.WebSocket);
+			o.WriteInt32(v.SeasonScore, pkgType == PackageType.WebSocket);
 
 			return o;
 		}
@@ -50,32 +50,32 @@ namespace CommonTypes.Common
 
 			if (!stream.EOB)
 			{
-				if (pkgType == PackageType.V3)
+				if (pkgType == PackageType.WebSocket)
 					v.UID = stream.ReadTwoPartsInt64(true, 100000000u);
 				else
 					v.UID = stream.ReadInt64();
 			}
 			if (!stream.EOB)
-				v.Seat = stream.ReadInt32(pkgType == PackageType.V3);
+				v.Seat = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
 				v.Type = WINLOSE_PACKER.Unpack(pkgType, stream);
 			if (!stream.EOB)
-				v.Platform = stream.ReadInt32(pkgType == PackageType.V3);
+				v.Platform = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
 			{
-				if (pkgType == PackageType.V3)
+				if (pkgType == PackageType.WebSocket)
 					v.Credits = stream.ReadTwoPartsInt64(true, 100000000u);
 				else
 					v.Credits = stream.ReadInt64();
 			}
 			if (!stream.EOB)
-				v.Score = stream.ReadInt32(pkgType == PackageType.V3);
+				v.Score = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
-				v.TaxBase = stream.ReadInt32(pkgType == PackageType.V3);
+				v.TaxBase = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
-				v.Grade = stream.ReadInt32(pkgType == PackageType.V3);
+				v.Grade = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
-				v.SeasonScore = stream.ReadInt32(pkgType == PackageType.V3);
+				v.SeasonScore = stream.ReadInt32(pkgType == PackageType.WebSocket);
 
 			return v;
 		}

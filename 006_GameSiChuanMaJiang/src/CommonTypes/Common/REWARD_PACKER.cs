@@ -28,8 +28,8 @@ namespace CommonTypes.Common
 			InputStream o = new InputStream();
 
 			o.WriteStream(REWARDTYPE_PACKER.Pack(pkgType, v.Type));
-			o.WriteString(v.SubType, pkgType == PackageType.V3);
-			o.WriteInt32(v.Quantity, pkgType == PackageType.V3);
+			o.WriteString(v.SubType, pkgType == PackageType.WebSocket);
+			o.WriteInt32(v.Quantity, pkgType == PackageType.WebSocket);
 
 			return o;
 		}
@@ -44,9 +44,9 @@ namespace CommonTypes.Common
 			if (!stream.EOB)
 				v.Type = REWARDTYPE_PACKER.Unpack(pkgType, stream);
 			if (!stream.EOB)
-				v.SubType = stream.ReadString(pkgType == PackageType.V3);
+				v.SubType = stream.ReadString(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
-				v.Quantity = stream.ReadInt32(pkgType == PackageType.V3);
+				v.Quantity = stream.ReadInt32(pkgType == PackageType.WebSocket);
 
 			return v;
 		}

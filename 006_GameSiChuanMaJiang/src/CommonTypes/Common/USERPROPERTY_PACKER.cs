@@ -9,7 +9,7 @@ using Mirage.Common.Streams;
 namespace CommonTypes.Common
 {
 	/// <summary>
-	/// Quantity and Limit are 64-bit, and V3 writes them with the two-part encoding; Expiry is kept
+	/// Quantity and Limit are 64-bit, and WebSocket writes them with the two-part encoding; Expiry is kept
 	/// as text.
 	/// </summary>
 	[Serializable, DataContract]
@@ -34,17 +34,17 @@ namespace CommonTypes.Common
 
 			o.WriteStream(PROPTYPE_PACKER.Pack(pkgType, v.Type));
 
-			if (pkgType == PackageType.V3)
+			if (pkgType == PackageType.WebSocket)
 				o.WriteTwoPartsInt64(v.Quantity, true, 100000000u);
 			else
 				o.WriteInt64(v.Quantity);
 
-			if (pkgType == PackageType.V3)
+			if (pkgType == PackageType.WebSocket)
 				o.WriteTwoPartsInt64(v.Limit, true, 100000000u);
 			else
 				o.WriteInt64(v.Limit);
 
-			o.WriteString(v.Expiry, pkgType == PackageType.V3);
+			o.WriteString(v.Expiry, pkgType == PackageType.WebSocket);
 
 			return o;
 		}
@@ -57,20 +57,20 @@ namespace CommonTypes.Common
 				v.Type = PROPTYPE_PACKER.Unpack(pkgType, stream);
 			if (!stream.EOB)
 			{
-				if (pkgType == PackageType.V3)
+				if (pkgType == PackageType.WebSocket)
 					v.Quantity = stream.ReadTwoPartsInt64(true, 100000000u);
 				else
 					v.Quantity = stream.ReadInt64();
 			}
 			if (!stream.EOB)
 			{
-				if (pkgType == PackageType.V3)
+				if (pkgType == PackageType.WebSocket)
 					v.Limit = stream.ReadTwoPartsInt64(true, 100000000u);
 				else
 					v.Limit = stream.ReadInt64();
 			}
 			if (!stream.EOB)
-				v.Expiry = stream.ReadString(pkgType == PackageType.V3);
+				v.Expiry = stream.ReadString(pkgType == PackageType.WebSocket);
 
 			return v;
 		}

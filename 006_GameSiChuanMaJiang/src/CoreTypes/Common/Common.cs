@@ -102,7 +102,7 @@ namespace CoreTypes.Common
 		public static InputStream Pack(PackageType pkgType, PlatformData v)
 		{
 			InputStream _stream = new InputStream();
-			_stream.WriteInt32(v.HornPrice, (pkgType == PackageType.CompactLZO));
+			_stream.WriteInt32(v.HornPrice, (pkgType == PackageType.WebSocket));
 			return _stream;
 		}
 		
@@ -110,7 +110,7 @@ namespace CoreTypes.Common
 		{
 			PlatformData t = new PlatformData();
 			if (!stream.EOB)
-				t.HornPrice = stream.ReadInt32((pkgType == PackageType.CompactLZO));
+				t.HornPrice = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			return t;
 		}
 	}
@@ -158,40 +158,40 @@ namespace CoreTypes.Common
 		public static InputStream Pack(PackageType pkgType, AccountInfo v)
 		{
 			InputStream _stream = new InputStream();
-			if (pkgType == PackageType.CompactLZO)
+			if (pkgType == PackageType.WebSocket)
 				_stream.WriteTwoPartsInt64(v.ID, true, 100000000);
 			else
 				_stream.WriteInt64(v.ID, false);
 			_stream.WriteBool(v.Banned);
-			_stream.WriteInt32(v.Platform, (pkgType == PackageType.CompactLZO));
-			_stream.WriteString(v.Nick, (pkgType == PackageType.CompactLZO));
-			_stream.WriteInt32(v.Head, (pkgType == PackageType.CompactLZO));
-			if (pkgType == PackageType.CompactLZO)
+			_stream.WriteInt32(v.Platform, (pkgType == PackageType.WebSocket));
+			_stream.WriteString(v.Nick, (pkgType == PackageType.WebSocket));
+			_stream.WriteInt32(v.Head, (pkgType == PackageType.WebSocket));
+			if (pkgType == PackageType.WebSocket)
 				_stream.WriteTwoPartsInt64(v.Currency, true, 100000000);
 			else
 				_stream.WriteInt64(v.Currency, false);
-			if (pkgType == PackageType.CompactLZO)
+			if (pkgType == PackageType.WebSocket)
 				_stream.WriteTwoPartsInt64(v.Diamond, true, 100000000);
 			else
 				_stream.WriteInt64(v.Diamond, false);
-			_stream.WriteInt32(v.Coupon, (pkgType == PackageType.CompactLZO));
-			_stream.WriteInt32(v.GMLevel, (pkgType == PackageType.CompactLZO));
+			_stream.WriteInt32(v.Coupon, (pkgType == PackageType.WebSocket));
+			_stream.WriteInt32(v.GMLevel, (pkgType == PackageType.WebSocket));
 			_stream.WriteBool(v.Male);
-			if (pkgType == PackageType.CompactLZO)
+			if (pkgType == PackageType.WebSocket)
 				_stream.WriteTwoPartsInt64(v.OnlineTime, true, 100000000);
 			else
 				_stream.WriteInt64(v.OnlineTime, false);
-			if (pkgType == PackageType.CompactLZO)
+			if (pkgType == PackageType.WebSocket)
 				_stream.WriteTwoPartsInt64(v.GameTime, true, 100000000);
 			else
 				_stream.WriteInt64(v.GameTime, false);
-			_stream.WriteString(v.Token, (pkgType == PackageType.CompactLZO));
-			if (pkgType == PackageType.CompactLZO)
+			_stream.WriteString(v.Token, (pkgType == PackageType.WebSocket));
+			if (pkgType == PackageType.WebSocket)
 				_stream.WriteTwoPartsInt64(v.Deposit, true, 100000000);
 			else
 				_stream.WriteInt64(v.Deposit, false);
-			_stream.WriteInt32(v.Tags, (pkgType == PackageType.CompactLZO));
-			_stream.WriteString(v.PersonalID, (pkgType == PackageType.CompactLZO));
+			_stream.WriteInt32(v.Tags, (pkgType == PackageType.WebSocket));
+			_stream.WriteString(v.PersonalID, (pkgType == PackageType.WebSocket));
 			return _stream;
 		}
 		
@@ -199,7 +199,7 @@ namespace CoreTypes.Common
 		{
 			AccountInfo t = new AccountInfo();
 			if (!stream.EOB){
-				if (pkgType == PackageType.CompactLZO)
+				if (pkgType == PackageType.WebSocket)
 					t.ID = (System.Int64)stream.ReadTwoPartsInt64(true, 100000000);
 				else
 					t.ID = (System.Int64)stream.ReadInt64(false);
@@ -207,53 +207,53 @@ namespace CoreTypes.Common
 			if (!stream.EOB)
 				t.Banned = stream.ReadBool();
 			if (!stream.EOB)
-				t.Platform = stream.ReadInt32((pkgType == PackageType.CompactLZO));
+				t.Platform = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			if (!stream.EOB)
-				t.Nick = stream.ReadString((pkgType == PackageType.CompactLZO));
+				t.Nick = stream.ReadString((pkgType == PackageType.WebSocket));
 			if (!stream.EOB)
-				t.Head = stream.ReadInt32((pkgType == PackageType.CompactLZO));
+				t.Head = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			if (!stream.EOB){
-				if (pkgType == PackageType.CompactLZO)
+				if (pkgType == PackageType.WebSocket)
 					t.Currency = (System.Int64)stream.ReadTwoPartsInt64(true, 100000000);
 				else
 					t.Currency = (System.Int64)stream.ReadInt64(false);
 			}
 			if (!stream.EOB){
-				if (pkgType == PackageType.CompactLZO)
+				if (pkgType == PackageType.WebSocket)
 					t.Diamond = (System.Int64)stream.ReadTwoPartsInt64(true, 100000000);
 				else
 					t.Diamond = (System.Int64)stream.ReadInt64(false);
 			}
 			if (!stream.EOB)
-				t.Coupon = stream.ReadInt32((pkgType == PackageType.CompactLZO));
+				t.Coupon = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			if (!stream.EOB)
-				t.GMLevel = stream.ReadInt32((pkgType == PackageType.CompactLZO));
+				t.GMLevel = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			if (!stream.EOB)
 				t.Male = stream.ReadBool();
 			if (!stream.EOB){
-				if (pkgType == PackageType.CompactLZO)
+				if (pkgType == PackageType.WebSocket)
 					t.OnlineTime = (System.Int64)stream.ReadTwoPartsInt64(true, 100000000);
 				else
 					t.OnlineTime = (System.Int64)stream.ReadInt64(false);
 			}
 			if (!stream.EOB){
-				if (pkgType == PackageType.CompactLZO)
+				if (pkgType == PackageType.WebSocket)
 					t.GameTime = (System.Int64)stream.ReadTwoPartsInt64(true, 100000000);
 				else
 					t.GameTime = (System.Int64)stream.ReadInt64(false);
 			}
 			if (!stream.EOB)
-				t.Token = stream.ReadString((pkgType == PackageType.CompactLZO));
+				t.Token = stream.ReadString((pkgType == PackageType.WebSocket));
 			if (!stream.EOB){
-				if (pkgType == PackageType.CompactLZO)
+				if (pkgType == PackageType.WebSocket)
 					t.Deposit = (System.Int64)stream.ReadTwoPartsInt64(true, 100000000);
 				else
 					t.Deposit = (System.Int64)stream.ReadInt64(false);
 			}
 			if (!stream.EOB)
-				t.Tags = stream.ReadInt32((pkgType == PackageType.CompactLZO));
+				t.Tags = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			if (!stream.EOB)
-				t.PersonalID = stream.ReadString((pkgType == PackageType.CompactLZO));
+				t.PersonalID = stream.ReadString((pkgType == PackageType.WebSocket));
 			return t;
 		}
 	}
@@ -291,17 +291,17 @@ namespace CoreTypes.Common
 		public static InputStream Pack(PackageType pkgType, CategoryEntry v)
 		{
 			InputStream _stream = new InputStream();
-			_stream.WriteString(v.Name, (pkgType == PackageType.CompactLZO));
-			_stream.WriteString(v.Tag, (pkgType == PackageType.CompactLZO));
-			_stream.WriteInt32(v.OnlineCount, (pkgType == PackageType.CompactLZO));
-			_stream.WriteInt32(v.FixedBet, (pkgType == PackageType.CompactLZO));
-			_stream.WriteString(v.DisplayName, (pkgType == PackageType.CompactLZO));
-			_stream.WriteInt32(v.MinBet, (pkgType == PackageType.CompactLZO));
-			_stream.WriteInt32(v.MaxBet, (pkgType == PackageType.CompactLZO));
-			_stream.WriteInt32(v.MaxOnline, (pkgType == PackageType.CompactLZO));
-			_stream.WriteInt32(v.Order, (pkgType == PackageType.CompactLZO));
+			_stream.WriteString(v.Name, (pkgType == PackageType.WebSocket));
+			_stream.WriteString(v.Tag, (pkgType == PackageType.WebSocket));
+			_stream.WriteInt32(v.OnlineCount, (pkgType == PackageType.WebSocket));
+			_stream.WriteInt32(v.FixedBet, (pkgType == PackageType.WebSocket));
+			_stream.WriteString(v.DisplayName, (pkgType == PackageType.WebSocket));
+			_stream.WriteInt32(v.MinBet, (pkgType == PackageType.WebSocket));
+			_stream.WriteInt32(v.MaxBet, (pkgType == PackageType.WebSocket));
+			_stream.WriteInt32(v.MaxOnline, (pkgType == PackageType.WebSocket));
+			_stream.WriteInt32(v.Order, (pkgType == PackageType.WebSocket));
 			_stream.WriteBool(v.IsAlias);
-			_stream.WriteString(v.SpaceSetting, (pkgType == PackageType.CompactLZO));
+			_stream.WriteString(v.SpaceSetting, (pkgType == PackageType.WebSocket));
 			return _stream;
 		}
 		
@@ -309,27 +309,27 @@ namespace CoreTypes.Common
 		{
 			CategoryEntry t = new CategoryEntry();
 			if (!stream.EOB)
-				t.Name = stream.ReadString((pkgType == PackageType.CompactLZO));
+				t.Name = stream.ReadString((pkgType == PackageType.WebSocket));
 			if (!stream.EOB)
-				t.Tag = stream.ReadString((pkgType == PackageType.CompactLZO));
+				t.Tag = stream.ReadString((pkgType == PackageType.WebSocket));
 			if (!stream.EOB)
-				t.OnlineCount = stream.ReadInt32((pkgType == PackageType.CompactLZO));
+				t.OnlineCount = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			if (!stream.EOB)
-				t.FixedBet = stream.ReadInt32((pkgType == PackageType.CompactLZO));
+				t.FixedBet = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			if (!stream.EOB)
-				t.DisplayName = stream.ReadString((pkgType == PackageType.CompactLZO));
+				t.DisplayName = stream.ReadString((pkgType == PackageType.WebSocket));
 			if (!stream.EOB)
-				t.MinBet = stream.ReadInt32((pkgType == PackageType.CompactLZO));
+				t.MinBet = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			if (!stream.EOB)
-				t.MaxBet = stream.ReadInt32((pkgType == PackageType.CompactLZO));
+				t.MaxBet = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			if (!stream.EOB)
-				t.MaxOnline = stream.ReadInt32((pkgType == PackageType.CompactLZO));
+				t.MaxOnline = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			if (!stream.EOB)
-				t.Order = stream.ReadInt32((pkgType == PackageType.CompactLZO));
+				t.Order = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			if (!stream.EOB)
 				t.IsAlias = stream.ReadBool();
 			if (!stream.EOB)
-				t.SpaceSetting = stream.ReadString((pkgType == PackageType.CompactLZO));
+				t.SpaceSetting = stream.ReadString((pkgType == PackageType.WebSocket));
 			return t;
 		}
 	}
@@ -349,8 +349,8 @@ namespace CoreTypes.Common
 		public static InputStream Pack(PackageType pkgType, ReconnectInfo v)
 		{
 			InputStream _stream = new InputStream();
-			_stream.WriteInt32(v.Zone, (pkgType == PackageType.CompactLZO));
-			_stream.WriteInt32(v.Entrance, (pkgType == PackageType.CompactLZO));
+			_stream.WriteInt32(v.Zone, (pkgType == PackageType.WebSocket));
+			_stream.WriteInt32(v.Entrance, (pkgType == PackageType.WebSocket));
 			return _stream;
 		}
 		
@@ -358,9 +358,9 @@ namespace CoreTypes.Common
 		{
 			ReconnectInfo t = new ReconnectInfo();
 			if (!stream.EOB)
-				t.Zone = stream.ReadInt32((pkgType == PackageType.CompactLZO));
+				t.Zone = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			if (!stream.EOB)
-				t.Entrance = stream.ReadInt32((pkgType == PackageType.CompactLZO));
+				t.Entrance = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			return t;
 		}
 	}
@@ -384,10 +384,10 @@ namespace CoreTypes.Common
 		public static InputStream Pack(PackageType pkgType, LotteryEntry v)
 		{
 			InputStream _stream = new InputStream();
-			_stream.WriteString(v.Type, (pkgType == PackageType.CompactLZO));
+			_stream.WriteString(v.Type, (pkgType == PackageType.WebSocket));
 			_stream.WriteStream(LOTTERYCALCMETHOD_PACKER.Pack(pkgType, v.Method), false, false);
-			_stream.WriteString(v.Desc, (pkgType == PackageType.CompactLZO));
-			_stream.WriteInt32(v.Value, (pkgType == PackageType.CompactLZO));
+			_stream.WriteString(v.Desc, (pkgType == PackageType.WebSocket));
+			_stream.WriteInt32(v.Value, (pkgType == PackageType.WebSocket));
 			return _stream;
 		}
 		
@@ -395,13 +395,13 @@ namespace CoreTypes.Common
 		{
 			LotteryEntry t = new LotteryEntry();
 			if (!stream.EOB)
-				t.Type = stream.ReadString((pkgType == PackageType.CompactLZO));
+				t.Type = stream.ReadString((pkgType == PackageType.WebSocket));
 			if (!stream.EOB)
 				t.Method = LOTTERYCALCMETHOD_PACKER.Unpack(pkgType, stream);
 			if (!stream.EOB)
-				t.Desc = stream.ReadString((pkgType == PackageType.CompactLZO));
+				t.Desc = stream.ReadString((pkgType == PackageType.WebSocket));
 			if (!stream.EOB)
-				t.Value = stream.ReadInt32((pkgType == PackageType.CompactLZO));
+				t.Value = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			return t;
 		}
 	}
@@ -439,19 +439,19 @@ namespace CoreTypes.Common
 			InputStream _stream = new InputStream();
 			if (v.Count >= 0)
 			{
-				_stream.WriteInt32(v.Count, (pkgType == PackageType.CompactLZO));
+				_stream.WriteInt32(v.Count, (pkgType == PackageType.WebSocket));
 				foreach (string e in v)
-					_stream.WriteString(e, (pkgType == PackageType.CompactLZO));
+					_stream.WriteString(e, (pkgType == PackageType.WebSocket));
 			}
 			return _stream;
 		}
 		
 		public static StringList Unpack(PackageType pkgType, OutputStream stream)
 		{
-			int count = stream.ReadInt32((pkgType == PackageType.CompactLZO));
+			int count = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			StringList list = new StringList();
 			for (int i = 0; i < count; ++i)
-				list.Add(stream.ReadString((pkgType == PackageType.CompactLZO)));
+				list.Add(stream.ReadString((pkgType == PackageType.WebSocket)));
 			return list;
 		}
 	}
@@ -486,10 +486,10 @@ namespace CoreTypes.Common
 			InputStream _stream = new InputStream();
 			if (v.Count >= 0)
 			{
-				_stream.WriteInt32(v.Count, (pkgType == PackageType.CompactLZO));
+				_stream.WriteInt32(v.Count, (pkgType == PackageType.WebSocket));
 				foreach (Int64 e in v)
 				{
-					if (pkgType == PackageType.CompactLZO)
+					if (pkgType == PackageType.WebSocket)
 						_stream.WriteTwoPartsInt64(e, true, 100000000);
 					else
 						_stream.WriteInt64(e, false);
@@ -500,11 +500,11 @@ namespace CoreTypes.Common
 		
 		public static Int64List Unpack(PackageType pkgType, OutputStream stream)
 		{
-			int count = stream.ReadInt32((pkgType == PackageType.CompactLZO));
+			int count = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			Int64List list = new Int64List();
 			for (int i = 0; i < count; ++i)
 			{
-				if (pkgType == PackageType.CompactLZO)
+				if (pkgType == PackageType.WebSocket)
 					list.Add((System.Int64)stream.ReadTwoPartsInt64(true, 100000000));
 				else
 					list.Add((System.Int64)stream.ReadInt64(false));
@@ -543,19 +543,19 @@ namespace CoreTypes.Common
 			InputStream _stream = new InputStream();
 			if (v.Count >= 0)
 			{
-				_stream.WriteInt32(v.Count, (pkgType == PackageType.CompactLZO));
+				_stream.WriteInt32(v.Count, (pkgType == PackageType.WebSocket));
 				foreach (int e in v)
-					_stream.WriteInt32(e, (pkgType == PackageType.CompactLZO));
+					_stream.WriteInt32(e, (pkgType == PackageType.WebSocket));
 			}
 			return _stream;
 		}
 		
 		public static IntList Unpack(PackageType pkgType, OutputStream stream)
 		{
-			int count = stream.ReadInt32((pkgType == PackageType.CompactLZO));
+			int count = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			IntList list = new IntList();
 			for (int i = 0; i < count; ++i)
-				list.Add(stream.ReadInt32((pkgType == PackageType.CompactLZO)));
+				list.Add(stream.ReadInt32((pkgType == PackageType.WebSocket)));
 			return list;
 		}
 	}
@@ -590,10 +590,10 @@ namespace CoreTypes.Common
 			InputStream _stream = new InputStream();
 			if (v.Count >= 0)
 			{
-				_stream.WriteInt32(v.Count, (pkgType == PackageType.CompactLZO));
+				_stream.WriteInt32(v.Count, (pkgType == PackageType.WebSocket));
 				foreach (CategoryEntry e in v)
 				{
-					_stream.WriteStream(CATEGORYENTRY_PACKER.Pack(pkgType, e), (pkgType != PackageType.UncompactBin), (pkgType == PackageType.CompactLZO));
+					_stream.WriteStream(CATEGORYENTRY_PACKER.Pack(pkgType, e), (pkgType != PackageType.Default), (pkgType == PackageType.WebSocket));
 				}
 			}
 			return _stream;
@@ -601,13 +601,13 @@ namespace CoreTypes.Common
 		
 		public static CategoryList Unpack(PackageType pkgType, OutputStream stream)
 		{
-			int count = stream.ReadInt32((pkgType == PackageType.CompactLZO));
+			int count = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			CategoryList list = new CategoryList();
 			for (int i = 0; i < count; ++i)
 			{
-				if (pkgType != PackageType.UncompactBin)
+				if (pkgType != PackageType.Default)
 				{
-					int size = stream.ReadInt32((pkgType == PackageType.CompactLZO));
+					int size = stream.ReadInt32((pkgType == PackageType.WebSocket));
 					list.Add(CATEGORYENTRY_PACKER.Unpack(pkgType, stream.ReadStream(size)));
 				}
 				else
@@ -647,10 +647,10 @@ namespace CoreTypes.Common
 			InputStream _stream = new InputStream();
 			if (v.Count >= 0)
 			{
-				_stream.WriteInt32(v.Count, (pkgType == PackageType.CompactLZO));
+				_stream.WriteInt32(v.Count, (pkgType == PackageType.WebSocket));
 				foreach (ReconnectInfo e in v)
 				{
-					_stream.WriteStream(RECONNECTINFO_PACKER.Pack(pkgType, e), (pkgType != PackageType.UncompactBin), (pkgType == PackageType.CompactLZO));
+					_stream.WriteStream(RECONNECTINFO_PACKER.Pack(pkgType, e), (pkgType != PackageType.Default), (pkgType == PackageType.WebSocket));
 				}
 			}
 			return _stream;
@@ -658,13 +658,13 @@ namespace CoreTypes.Common
 		
 		public static ReconnectInfoList Unpack(PackageType pkgType, OutputStream stream)
 		{
-			int count = stream.ReadInt32((pkgType == PackageType.CompactLZO));
+			int count = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			ReconnectInfoList list = new ReconnectInfoList();
 			for (int i = 0; i < count; ++i)
 			{
-				if (pkgType != PackageType.UncompactBin)
+				if (pkgType != PackageType.Default)
 				{
-					int size = stream.ReadInt32((pkgType == PackageType.CompactLZO));
+					int size = stream.ReadInt32((pkgType == PackageType.WebSocket));
 					list.Add(RECONNECTINFO_PACKER.Unpack(pkgType, stream.ReadStream(size)));
 				}
 				else
@@ -704,10 +704,10 @@ namespace CoreTypes.Common
 			InputStream _stream = new InputStream();
 			if (v.Count >= 0)
 			{
-				_stream.WriteInt32(v.Count, (pkgType == PackageType.CompactLZO));
+				_stream.WriteInt32(v.Count, (pkgType == PackageType.WebSocket));
 				foreach (LotteryEntry e in v)
 				{
-					_stream.WriteStream(LOTTERYENTRY_PACKER.Pack(pkgType, e), (pkgType != PackageType.UncompactBin), (pkgType == PackageType.CompactLZO));
+					_stream.WriteStream(LOTTERYENTRY_PACKER.Pack(pkgType, e), (pkgType != PackageType.Default), (pkgType == PackageType.WebSocket));
 				}
 			}
 			return _stream;
@@ -715,13 +715,13 @@ namespace CoreTypes.Common
 		
 		public static LotteryList Unpack(PackageType pkgType, OutputStream stream)
 		{
-			int count = stream.ReadInt32((pkgType == PackageType.CompactLZO));
+			int count = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			LotteryList list = new LotteryList();
 			for (int i = 0; i < count; ++i)
 			{
-				if (pkgType != PackageType.UncompactBin)
+				if (pkgType != PackageType.Default)
 				{
-					int size = stream.ReadInt32((pkgType == PackageType.CompactLZO));
+					int size = stream.ReadInt32((pkgType == PackageType.WebSocket));
 					list.Add(LOTTERYENTRY_PACKER.Unpack(pkgType, stream.ReadStream(size)));
 				}
 				else

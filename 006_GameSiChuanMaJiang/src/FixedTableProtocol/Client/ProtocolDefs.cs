@@ -76,18 +76,18 @@ public sealed class GAMERDATA_PACKER
 	public static InputStream Pack(PackageType pkgType, GamerData v)
 	{
 		InputStream stream = new InputStream();
-		// Game packages split the UID around 100000000 with WriteTwoPartsInt64, while every other
+		// WebSocket packages split the UID around 100000000 with WriteTwoPartsInt64, while every other
 		// package type writes a plain Int64; Unpack must branch on the same package type or the
 		// two sides read different byte counts.
-		if(pkgType == PackageType.Game) { stream.WriteTwoPartsInt64(v.UID, true, 100000000); } else { stream.WriteInt64(v.UID, false); }
-		// The bool passed to each Write/Read call is true only for Game packages, and the reader
+		if(pkgType == PackageType.WebSocket) { stream.WriteTwoPartsInt64(v.UID, true, 100000000); } else { stream.WriteInt64(v.UID, false); }
+		// The bool passed to each Write/Read call is true only for WebSocket packages, and the reader
 		// must pass the same flag as the writer for every field, in the same order.
-		stream.WriteString(v.Nick, pkgType == PackageType.Game);
-		stream.WriteInt32(v.Table, pkgType == PackageType.Game);
+		stream.WriteString(v.Nick, pkgType == PackageType.WebSocket);
+		stream.WriteInt32(v.Table, pkgType == PackageType.WebSocket);
 		stream.WriteBool(v.Male);
-		stream.WriteInt32(v.Seat, pkgType == PackageType.Game);
+		stream.WriteInt32(v.Seat, pkgType == PackageType.WebSocket);
 		stream.WriteBool(v.Ready);
-		stream.WriteInt32(v.Head, pkgType == PackageType.Game);
+		stream.WriteInt32(v.Head, pkgType == PackageType.WebSocket);
 
 		return stream;
 	}
@@ -98,13 +98,13 @@ public sealed class GAMERDATA_PACKER
 		// Every field is guarded by EOB, so a body cut short leaves the remaining fields at their
 		// defaults instead of failing; new fields must only ever be appended at the end to keep
 		// older, shorter bodies readable.
-		if(!stream.EOB){ if(pkgType == PackageType.Game) { ret.UID = stream.ReadTwoPartsInt64(true, 100000000); } else { ret.UID = stream.ReadInt64(false); } }
-		if(!stream.EOB) ret.Nick = stream.ReadString(pkgType == PackageType.Game);
-		if(!stream.EOB) ret.Table = stream.ReadInt32(pkgType == PackageType.Game);
+		if(!stream.EOB){ if(pkgType == PackageType.WebSocket) { ret.UID = stream.ReadTwoPartsInt64(true, 100000000); } else { ret.UID = stream.ReadInt64(false); } }
+		if(!stream.EOB) ret.Nick = stream.ReadString(pkgType == PackageType.WebSocket);
+		if(!stream.EOB) ret.Table = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		if(!stream.EOB) ret.Male = stream.ReadBool();
-		if(!stream.EOB) ret.Seat = stream.ReadInt32(pkgType == PackageType.Game);
+		if(!stream.EOB) ret.Seat = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		if(!stream.EOB) ret.Ready = stream.ReadBool();
-		if(!stream.EOB) ret.Head = stream.ReadInt32(pkgType == PackageType.Game);
+		if(!stream.EOB) ret.Head = stream.ReadInt32(pkgType == PackageType.WebSocket);
 
 		return ret;
 	}
@@ -122,8 +122,8 @@ public sealed class TABLESETTING_PACKER
 	public static InputStream Pack(PackageType pkgType, TableSetting v)
 	{
 		InputStream stream = new InputStream();
-		stream.WriteInt32(v.Bet, pkgType == PackageType.Game);
-		stream.WriteString(v.Options, pkgType == PackageType.Game);
+		stream.WriteInt32(v.Bet, pkgType == PackageType.WebSocket);
+		stream.WriteString(v.Options, pkgType == PackageType.WebSocket);
 
 		return stream;
 	}
@@ -131,8 +131,8 @@ public sealed class TABLESETTING_PACKER
 	public static TableSetting Unpack(PackageType pkgType, OutputStream stream)
 	{
 		TableSetting ret = new TableSetting();
-		if(!stream.EOB) ret.Bet = stream.ReadInt32(pkgType == PackageType.Game);
-		if(!stream.EOB) ret.Options = stream.ReadString(pkgType == PackageType.Game);
+		if(!stream.EOB) ret.Bet = stream.ReadInt32(pkgType == PackageType.WebSocket);
+		if(!stream.EOB) ret.Options = stream.ReadString(pkgType == PackageType.WebSocket);
 
 		return ret;
 	}
@@ -158,17 +158,17 @@ public sealed class TABLEDATA_PACKER
 	public static InputStream Pack(PackageType pkgType, TableData v)
 	{
 		InputStream stream = new InputStream();
-		stream.WriteInt32(v.Number, pkgType == PackageType.Game);
+		stream.WriteInt32(v.Number, pkgType == PackageType.WebSocket);
 		stream.WriteBool(v.Locked);
 		// State and Mode go through their packers as single signed bytes, so the enum values have
 		// to fit in -128..127.
 		stream.WriteStream(TABLESTATE_PACKER.Pack(pkgType, v.State));
 		stream.WriteStream(GAMERDATALIST_PACKER.Pack(pkgType, v.Gamers));
-		// Outside Login packages the setting is written with a length prefix, so the reader can
-		// cut out exactly that many bytes; Login packages write it inline with no prefix.
-		stream.WriteStream(TABLESETTING_PACKER.Pack(pkgType, v.Setting), pkgType != PackageType.Login, pkgType == PackageType.Game);
+		// Outside Default packages the setting is written with a length prefix, so the reader can
+		// cut out exactly that many bytes; Default packages write it inline with no prefix.
+		stream.WriteStream(TABLESETTING_PACKER.Pack(pkgType, v.Setting), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
 		stream.WriteStream(TABLEMODE_PACKER.Pack(pkgType, v.Mode));
-		stream.WriteInt32(v.KickPrice, pkgType == PackageType.Game);
+		stream.WriteInt32(v.KickPrice, pkgType == PackageType.WebSocket);
 		stream.WriteStream(GAMERDATALIST_PACKER.Pack(pkgType, v.Watchers));
 		stream.WriteBool(v.LeaveAsEscape);
 		stream.WriteBool(v.BetFixed);
@@ -179,18 +179,18 @@ public sealed class TABLEDATA_PACKER
 	public static TableData Unpack(PackageType pkgType, OutputStream stream)
 	{
 		TableData ret = new TableData();
-		if(!stream.EOB) ret.Number = stream.ReadInt32(pkgType == PackageType.Game);
+		if(!stream.EOB) ret.Number = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		if(!stream.EOB) ret.Locked = stream.ReadBool();
 		// TableState is read as one signed byte, the same width that TABLESTATE_PACKER.Pack
 		// writes.
 		if(!stream.EOB) ret.State = TABLESTATE_PACKER.Unpack(pkgType, stream);
 		if(!stream.EOB) ret.Gamers = GAMERDATALIST_PACKER.Unpack(pkgType, stream);
-		// This must mirror the Pack branch: read the length and a sub-stream for non-Login
+		// This must mirror the Pack branch: read the length and a sub-stream for non-Default
 		// packages, otherwise read straight from the parent stream. If they disagree, every field
 		// after Setting is read from the wrong offset.
-		if(!stream.EOB) { if(pkgType != PackageType.Login) { int bs = stream.ReadInt32(pkgType == PackageType.Game); ret.Setting = TABLESETTING_PACKER.Unpack(pkgType, stream.ReadStream(bs));	} else { ret.Setting = TABLESETTING_PACKER.Unpack(pkgType, stream);	} }
+		if(!stream.EOB) { if(pkgType != PackageType.Default) { int bs = stream.ReadInt32(pkgType == PackageType.WebSocket); ret.Setting = TABLESETTING_PACKER.Unpack(pkgType, stream.ReadStream(bs));	} else { ret.Setting = TABLESETTING_PACKER.Unpack(pkgType, stream);	} }
 		if(!stream.EOB) ret.Mode = TABLEMODE_PACKER.Unpack(pkgType, stream);
-		if(!stream.EOB) ret.KickPrice = stream.ReadInt32(pkgType == PackageType.Game);
+		if(!stream.EOB) ret.KickPrice = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		if(!stream.EOB) ret.Watchers = GAMERDATALIST_PACKER.Unpack(pkgType, stream);
 		if(!stream.EOB) ret.LeaveAsEscape = stream.ReadBool();
 		if(!stream.EOB) ret.BetFixed = stream.ReadBool();
@@ -219,12 +219,12 @@ public sealed class GAMERDATALIST_PACKER
 		// a count of 0.
 		if(v.Count >= 0)
 		{
-			// Each element goes after the count; outside Login packages every element carries its
+			// Each element goes after the count; outside Default packages every element carries its
 			// own length prefix, so a longer element from a newer sender is skipped whole instead
 			// of shifting the ones after it.
-			stream.WriteInt32(v.Count, pkgType == PackageType.Game);
+			stream.WriteInt32(v.Count, pkgType == PackageType.WebSocket);
 			foreach(GamerData o in v)
-				stream.WriteStream(GAMERDATA_PACKER.Pack(pkgType, o), pkgType != PackageType.Login, pkgType == PackageType.Game);
+				stream.WriteStream(GAMERDATA_PACKER.Pack(pkgType, o), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
 		}
 
 		return stream;
@@ -235,7 +235,7 @@ public sealed class GAMERDATALIST_PACKER
 		GamerDataList ret;
 		// The count is read without an EOB check, so this call expects at least the count to be
 		// present in the stream.
-		int n = stream.ReadInt32(pkgType == PackageType.Game);
+		int n = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		ret = new GamerDataList();
 		// The loop also stops at EOB, so a count larger than the number of elements left yields a
 		// shorter list rather than reading past the end.
@@ -243,7 +243,7 @@ public sealed class GAMERDATALIST_PACKER
 		{
 			// Each element is decoded from a sub-stream of exactly bs bytes, so trailing fields it
 			// doesn't know about are dropped and the outer stream stays aligned.
-			if(pkgType != PackageType.Login) { int bs = stream.ReadInt32(pkgType == PackageType.Game); ret.Add(GAMERDATA_PACKER.Unpack(pkgType, stream.ReadStream(bs))); }
+			if(pkgType != PackageType.Default) { int bs = stream.ReadInt32(pkgType == PackageType.WebSocket); ret.Add(GAMERDATA_PACKER.Unpack(pkgType, stream.ReadStream(bs))); }
 			else ret.Add(GAMERDATA_PACKER.Unpack(pkgType, stream));
 		}
 
@@ -269,9 +269,9 @@ public sealed class TABLEDATALIST_PACKER
 		InputStream stream = new InputStream();
 		if(v.Count >= 0)
 		{
-			stream.WriteInt32(v.Count, pkgType == PackageType.Game);
+			stream.WriteInt32(v.Count, pkgType == PackageType.WebSocket);
 			foreach(TableData o in v)
-				stream.WriteStream(TABLEDATA_PACKER.Pack(pkgType, o), pkgType != PackageType.Login, pkgType == PackageType.Game);
+				stream.WriteStream(TABLEDATA_PACKER.Pack(pkgType, o), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
 		}
 
 		return stream;
@@ -281,12 +281,12 @@ public sealed class TABLEDATALIST_PACKER
 	{
 		TableDataList ret;
 		// Same layout as GAMERDATALIST_PACKER: a count, then one entry per table, length-prefixed
-		// except in Login packages.
-		int n = stream.ReadInt32(pkgType == PackageType.Game);
+		// except in Default packages.
+		int n = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		ret = new TableDataList();
 		for(int i = 0; i < n && !stream.EOB; i++)
 		{
-			if(pkgType != PackageType.Login) { int bs = stream.ReadInt32(pkgType == PackageType.Game); ret.Add(TABLEDATA_PACKER.Unpack(pkgType, stream.ReadStream(bs))); }
+			if(pkgType != PackageType.Default) { int bs = stream.ReadInt32(pkgType == PackageType.WebSocket); ret.Add(TABLEDATA_PACKER.Unpack(pkgType, stream.ReadStream(bs))); }
 			else ret.Add(TABLEDATA_PACKER.Unpack(pkgType, stream));
 		}
 
@@ -339,7 +339,7 @@ public class Request
 		{
 			InputStream stream = new InputStream();
 			stream.WriteBool(auto);
-			stream.WriteInt32(bet, pkgType == PackageType.Game);
+			stream.WriteInt32(bet, pkgType == PackageType.WebSocket);
 			// CloneBuffer hands back the packed bytes as the message body; field order here is the
 			// wire order Unpack reads.
 			return stream.CloneBuffer();
@@ -354,7 +354,7 @@ public class Request
 			{
 				OutputStream stream = new OutputStream(pkg.Body);
 				if(!stream.EOB) auto = stream.ReadBool();
-				if(!stream.EOB) bet = stream.ReadInt32(pkg.Type == PackageType.Game);
+				if(!stream.EOB) bet = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 				return true;
 			}
 			return false;
@@ -374,9 +374,9 @@ public class Request
 		public byte[] Pack(PackageType pkgType)
 		{
 			InputStream stream = new InputStream();
-			stream.WriteInt32(table, pkgType == PackageType.Game);
-			stream.WriteInt32(seat, pkgType == PackageType.Game);
-			stream.WriteString(secret, pkgType == PackageType.Game);
+			stream.WriteInt32(table, pkgType == PackageType.WebSocket);
+			stream.WriteInt32(seat, pkgType == PackageType.WebSocket);
+			stream.WriteString(secret, pkgType == PackageType.WebSocket);
 			// JoinTableMode is written without a length prefix, so it must remain the last field,
 			// or any new field must follow its exact encoding.
 			stream.WriteStream(CC.JOINTABLEMODE_PACKER.Pack(pkgType, mode));
@@ -388,9 +388,9 @@ public class Request
 			if(pkg.MessageID == ID)
 			{
 				OutputStream stream = new OutputStream(pkg.Body);
-				if(!stream.EOB) table = stream.ReadInt32(pkg.Type == PackageType.Game);
-				if(!stream.EOB) seat = stream.ReadInt32(pkg.Type == PackageType.Game);
-				if(!stream.EOB) secret = stream.ReadString(pkg.Type == PackageType.Game);
+				if(!stream.EOB) table = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
+				if(!stream.EOB) seat = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
+				if(!stream.EOB) secret = stream.ReadString(pkg.Type == PackageType.WebSocket);
 				if(!stream.EOB) mode = CC.JOINTABLEMODE_PACKER.Unpack(pkg.Type, stream);
 				return true;
 			}
@@ -409,9 +409,9 @@ public class Request
 		public byte[] Pack(PackageType pkgType)
 		{
 			InputStream stream = new InputStream();
-			stream.WriteString(secret, pkgType == PackageType.Game);
-			// Length-prefixed outside Login packages, matching the branch in Unpack below.
-			stream.WriteStream(TABLESETTING_PACKER.Pack(pkgType, setting), pkgType != PackageType.Login, pkgType == PackageType.Game);
+			stream.WriteString(secret, pkgType == PackageType.WebSocket);
+			// Length-prefixed outside Default packages, matching the branch in Unpack below.
+			stream.WriteStream(TABLESETTING_PACKER.Pack(pkgType, setting), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
 			return stream.CloneBuffer();
 		}
 
@@ -420,8 +420,8 @@ public class Request
 			if(pkg.MessageID == ID)
 			{
 				OutputStream stream = new OutputStream(pkg.Body);
-				if(!stream.EOB) secret = stream.ReadString(pkg.Type == PackageType.Game);
-				if(!stream.EOB) { if(pkg.Type != PackageType.Login) { int bs = stream.ReadInt32(pkg.Type == PackageType.Game); setting = TABLESETTING_PACKER.Unpack(pkg.Type, stream.ReadStream(bs));	} else { setting = TABLESETTING_PACKER.Unpack(pkg.Type, stream);	} }
+				if(!stream.EOB) secret = stream.ReadString(pkg.Type == PackageType.WebSocket);
+				if(!stream.EOB) { if(pkg.Type != PackageType.Default) { int bs = stream.ReadInt32(pkg.Type == PackageType.WebSocket); setting = TABLESETTING_PACKER.Unpack(pkg.Type, stream.ReadStream(bs));	} else { setting = TABLESETTING_PACKER.Unpack(pkg.Type, stream);	} }
 				return true;
 			}
 			return false;
@@ -507,7 +507,7 @@ public class Request
 		public byte[] Pack(PackageType pkgType)
 		{
 			InputStream stream = new InputStream();
-			stream.WriteString(accessCode, pkgType == PackageType.Game);
+			stream.WriteString(accessCode, pkgType == PackageType.WebSocket);
 			return stream.CloneBuffer();
 		}
 
@@ -516,7 +516,7 @@ public class Request
 			if(pkg.MessageID == ID)
 			{
 				OutputStream stream = new OutputStream(pkg.Body);
-				if(!stream.EOB) accessCode = stream.ReadString(pkg.Type == PackageType.Game);
+				if(!stream.EOB) accessCode = stream.ReadString(pkg.Type == PackageType.WebSocket);
 				return true;
 			}
 			return false;

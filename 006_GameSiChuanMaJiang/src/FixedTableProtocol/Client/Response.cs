@@ -420,13 +420,13 @@ namespace FixedTableProtocol.Client
 
             /// <summary>
             /// Field order here must match the read order in Unpack: table first, then mode. The
-            /// bool argument selects the JSON encoding of the integer.
+            /// bool argument selects the WebSocket encoding of the integer.
             /// </summary>
             public byte[] Pack(PackageType pkgType)
             {
                 InputStream ism = new InputStream();
 
-                ism.WriteInt32(table, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.JSON);
+                ism.WriteInt32(table, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.WebSocket);
                 ism.WriteStream(TABLEMODE_PACKER.Pack(pkgType, mode));
 
                 return ism.CloneBuffer();
@@ -443,7 +443,7 @@ namespace FixedTableProtocol.Client
                     OutputStream osm = new OutputStream(pkg.Body);
 
                     if (!osm.EOB)
-                        table = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.JSON);
+                        table = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
                     if (!osm.EOB)
                         mode = TABLEMODE_PACKER.Unpack(pkg.Type, osm);
 
@@ -506,7 +506,7 @@ namespace FixedTableProtocol.Client
             {
                 InputStream ism = new InputStream();
 
-                ism.WriteInt32(table, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.JSON);
+                ism.WriteInt32(table, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.WebSocket);
                 ism.WriteStream(TABLESTATE_PACKER.Pack(pkgType, state));
 
                 return ism.CloneBuffer();
@@ -522,7 +522,7 @@ namespace FixedTableProtocol.Client
                     OutputStream osm = new OutputStream(pkg.Body);
 
                     if (!osm.EOB)
-                        table = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.JSON);
+                        table = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
                     if (!osm.EOB)
                         state = TABLESTATE_PACKER.Unpack(pkg.Type, osm);
 
@@ -570,15 +570,15 @@ namespace FixedTableProtocol.Client
             #region pack and unpack
 
             /// <summary>
-            /// The nested struct gets a length prefix for every package type except PROTO. The
-            /// third argument picks the JSON form of that prefix. Unpack mirrors this choice
+            /// The nested struct gets a length prefix for every package type except Default. The
+            /// third argument picks the WebSocket form of that prefix. Unpack mirrors this choice
             /// exactly.
             /// </summary>
             public byte[] Pack(PackageType pkgType)
             {
                 InputStream ism = new InputStream();
 
-                ism.WriteStream(TABLEDATA_PACKER.Pack(pkgType, data), (uint)pkgType != (uint)PackageType.PROTO, pkgType == Mirage.Common.Packages.PackageType.JSON);
+                ism.WriteStream(TABLEDATA_PACKER.Pack(pkgType, data), (uint)pkgType != (uint)PackageType.Default, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 
                 return ism.CloneBuffer();
             }
@@ -595,17 +595,17 @@ namespace FixedTableProtocol.Client
 
                     if (!osm.EOB)
                     {
-                        // For non-PROTO bodies the leading Int32 is the byte length of the nested
+                        // For non-Default bodies the leading Int32 is the byte length of the nested
                         // TableData. Only that many bytes are handed to the packer, so it cannot
                         // read past its own data.
-                        if (pkg.Type != (Mirage.Common.Packages.PackageType)PackageType.PROTO)
+                        if (pkg.Type != (Mirage.Common.Packages.PackageType)PackageType.Default)
                         {
-                            Int32 length = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.JSON);
+                            Int32 length = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
                             data = TABLEDATA_PACKER.Unpack(pkg.Type, osm.ReadStream(length));
                         }
                         else
                         {
-                            // PROTO bodies carry no prefix, so the packer reads from the rest of
+                            // Default bodies carry no prefix, so the packer reads from the rest of
                             // the stream.
                             data = TABLEDATA_PACKER.Unpack(pkg.Type, osm);
                         }
@@ -663,15 +663,15 @@ namespace FixedTableProtocol.Client
             {
                 InputStream ism = new InputStream();
 
-                ism.WriteInt32(table, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.JSON);
-                ism.WriteStream(GAMERDATA_PACKER.Pack(pkgType, gamer), (uint)pkgType != (uint)PackageType.PROTO, pkgType == Mirage.Common.Packages.PackageType.JSON);
+                ism.WriteInt32(table, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.WebSocket);
+                ism.WriteStream(GAMERDATA_PACKER.Pack(pkgType, gamer), (uint)pkgType != (uint)PackageType.Default, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 
                 return ism.CloneBuffer();
             }
 
             /// <summary>
             /// The table number comes first and never has a length prefix. Only the nested
-            /// GamerData that follows does, outside PROTO.
+            /// GamerData that follows does, outside Default.
             /// </summary>
             public bool Unpack(IPackage pkg)
             {
@@ -680,14 +680,14 @@ namespace FixedTableProtocol.Client
                     OutputStream osm = new OutputStream(pkg.Body);
 
                     if (!osm.EOB)
-                        table = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.JSON);
+                        table = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
                     // With bytes left after the table number, the nested gamer data is read.
                     // Otherwise gamer stays as the empty default instance.
                     if (!osm.EOB)
                     {
-                        if (pkg.Type != (Mirage.Common.Packages.PackageType)PackageType.PROTO)
+                        if (pkg.Type != (Mirage.Common.Packages.PackageType)PackageType.Default)
                         {
-                            Int32 length = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.JSON);
+                            Int32 length = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
                             gamer = GAMERDATA_PACKER.Unpack(pkg.Type, osm.ReadStream(length));
                         }
                         else
@@ -747,10 +747,10 @@ namespace FixedTableProtocol.Client
             {
                 InputStream ism = new InputStream();
 
-                ism.WriteInt32(table, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.JSON);
-                // In JSON the 64-bit id is written in two parts split on the base 100000000.
+                ism.WriteInt32(table, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.WebSocket);
+                // In WebSocket the 64-bit id is written in two parts split on the base 100000000.
                 // Unpack must use the same base, or the id is rebuilt wrongly.
-                if (pkgType == Mirage.Common.Packages.PackageType.JSON)
+                if (pkgType == Mirage.Common.Packages.PackageType.WebSocket)
                     ism.WriteTwoPartsInt64(gamer, true, 100000000u);
                 else
                     ism.WriteInt64(gamer, false);
@@ -768,12 +768,12 @@ namespace FixedTableProtocol.Client
                     OutputStream osm = new OutputStream(pkg.Body);
 
                     if (!osm.EOB)
-                        table = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.JSON);
-                    // This if has no braces. The JSON/binary if-else below is the single statement
+                        table = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
+                    // This if has no braces. The WebSocket/binary if-else below is the single statement
                     // it guards, so neither branch runs once the body is exhausted and gamer stays
                     // 0.
                     if (!osm.EOB)
-                    if (pkg.Type == Mirage.Common.Packages.PackageType.JSON)
+                    if (pkg.Type == Mirage.Common.Packages.PackageType.WebSocket)
                         gamer = osm.ReadTwoPartsInt64(true, 100000000u);
                     else
                         gamer = osm.ReadInt64(false);
@@ -823,15 +823,15 @@ namespace FixedTableProtocol.Client
             #region pack and unpack
 
             /// <summary>
-            /// In JSON the gamer id is split on the base 100000000, matching Unpack and
+            /// In WebSocket the gamer id is split on the base 100000000, matching Unpack and
             /// MSG_UpdateReady.
             /// </summary>
             public byte[] Pack(PackageType pkgType)
             {
                 InputStream ism = new InputStream();
 
-                ism.WriteInt32(table, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.JSON);
-                if (pkgType == Mirage.Common.Packages.PackageType.JSON)
+                ism.WriteInt32(table, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.WebSocket);
+                if (pkgType == Mirage.Common.Packages.PackageType.WebSocket)
                     ism.WriteTwoPartsInt64(gamer, true, 100000000u);
                 else
                     ism.WriteInt64(gamer, false);
@@ -850,11 +850,11 @@ namespace FixedTableProtocol.Client
                     OutputStream osm = new OutputStream(pkg.Body);
 
                     if (!osm.EOB)
-                        table = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.JSON);
+                        table = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
                     // The un-braced if guards the whole if-else that follows; gamer is left at 0
                     // when no bytes remain.
                     if (!osm.EOB)
-                    if (pkg.Type == Mirage.Common.Packages.PackageType.JSON)
+                    if (pkg.Type == Mirage.Common.Packages.PackageType.WebSocket)
                         gamer = osm.ReadTwoPartsInt64(true, 100000000u);
                     else
                         gamer = osm.ReadInt64(false);
@@ -905,7 +905,7 @@ namespace FixedTableProtocol.Client
             {
                 InputStream ism = new InputStream();
 
-                ism.WriteInt32(table, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.JSON);
+                ism.WriteInt32(table, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 
                 return ism.CloneBuffer();
             }
@@ -920,7 +920,7 @@ namespace FixedTableProtocol.Client
                     OutputStream osm = new OutputStream(pkg.Body);
 
                     if (!osm.EOB)
-                        table = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.JSON);
+                        table = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 
                     return true;
                 }
@@ -977,7 +977,7 @@ namespace FixedTableProtocol.Client
                 InputStream ism = new InputStream();
 
                 ism.WriteStream(FIXEDTABLECODE_PACKER.Pack(pkgType, code));
-                ism.WriteString(msg, pkgType == Mirage.Common.Packages.PackageType.JSON);
+                ism.WriteString(msg, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 
                 return ism.CloneBuffer();
             }
@@ -994,7 +994,7 @@ namespace FixedTableProtocol.Client
                     if (!osm.EOB)
                         code = FIXEDTABLECODE_PACKER.Unpack(pkg.Type, osm);
                     if (!osm.EOB)
-                        msg = osm.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.JSON);
+                        msg = osm.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 
                     return true;
                 }
@@ -1105,15 +1105,15 @@ namespace FixedTableProtocol.Client
 
             /// <summary>
             /// Two Int32 fields, then the GameData stream. That stream is length-prefixed outside
-            /// PROTO.
+            /// Default.
             /// </summary>
             public byte[] Pack(PackageType pkgType)
             {
                 InputStream ism = new InputStream();
 
-                ism.WriteInt32(table, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.JSON);
-                ism.WriteInt32(seat, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.JSON);
-                ism.WriteStream(GameTypes.Common.GAMEDATA_PACKER.Pack(pkgType, game), (uint)pkgType != (uint)PackageType.PROTO, pkgType == Mirage.Common.Packages.PackageType.JSON);
+                ism.WriteInt32(table, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.WebSocket);
+                ism.WriteInt32(seat, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.WebSocket);
+                ism.WriteStream(GameTypes.Common.GAMEDATA_PACKER.Pack(pkgType, game), (uint)pkgType != (uint)PackageType.Default, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 
                 return ism.CloneBuffer();
             }
@@ -1129,16 +1129,16 @@ namespace FixedTableProtocol.Client
                     OutputStream osm = new OutputStream(pkg.Body);
 
                     if (!osm.EOB)
-                        table = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.JSON);
+                        table = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
                     if (!osm.EOB)
-                        seat = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.JSON);
+                        seat = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
                     if (!osm.EOB)
                     {
                         // The Int32 read here is the GameData byte length, not a third number
                         // field.
-                        if (pkg.Type != (Mirage.Common.Packages.PackageType)PackageType.PROTO)
+                        if (pkg.Type != (Mirage.Common.Packages.PackageType)PackageType.Default)
                         {
-                            Int32 length = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.JSON);
+                            Int32 length = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
                             game = GameTypes.Common.GAMEDATA_PACKER.Unpack(pkg.Type, osm.ReadStream(length));
                         }
                         else
@@ -1196,7 +1196,7 @@ namespace FixedTableProtocol.Client
             {
                 InputStream ism = new InputStream();
 
-                ism.WriteInt32(time, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.JSON);
+                ism.WriteInt32(time, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 
                 return ism.CloneBuffer();
             }
@@ -1208,7 +1208,7 @@ namespace FixedTableProtocol.Client
                     OutputStream osm = new OutputStream(pkg.Body);
 
                     if (!osm.EOB)
-                        time = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.JSON);
+                        time = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 
                     return true;
                 }
@@ -1254,14 +1254,14 @@ namespace FixedTableProtocol.Client
             #region pack and unpack
 
             /// <summary>
-            /// time first, then the setting stream, length-prefixed outside PROTO.
+            /// time first, then the setting stream, length-prefixed outside Default.
             /// </summary>
             public byte[] Pack(PackageType pkgType)
             {
                 InputStream ism = new InputStream();
 
-                ism.WriteInt32(time, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.JSON);
-                ism.WriteStream(TABLESETTING_PACKER.Pack(pkgType, setting), (uint)pkgType != (uint)PackageType.PROTO, pkgType == Mirage.Common.Packages.PackageType.JSON);
+                ism.WriteInt32(time, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.WebSocket);
+                ism.WriteStream(TABLESETTING_PACKER.Pack(pkgType, setting), (uint)pkgType != (uint)PackageType.Default, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 
                 return ism.CloneBuffer();
             }
@@ -1276,13 +1276,13 @@ namespace FixedTableProtocol.Client
                     OutputStream osm = new OutputStream(pkg.Body);
 
                     if (!osm.EOB)
-                        time = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.JSON);
+                        time = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
                     if (!osm.EOB)
                     {
-                        // The non-PROTO prefix gives the exact byte count of the nested setting.
-                        if (pkg.Type != (Mirage.Common.Packages.PackageType)PackageType.PROTO)
+                        // The non-Default prefix gives the exact byte count of the nested setting.
+                        if (pkg.Type != (Mirage.Common.Packages.PackageType)PackageType.Default)
                         {
-                            Int32 length = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.JSON);
+                            Int32 length = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
                             setting = TABLESETTING_PACKER.Unpack(pkg.Type, osm.ReadStream(length));
                         }
                         else
@@ -1342,7 +1342,7 @@ namespace FixedTableProtocol.Client
                 InputStream ism = new InputStream();
 
                 ism.WriteStream(FIXEDTABLECODE_PACKER.Pack(pkgType, reason));
-                ism.WriteString(param, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.JSON);
+                ism.WriteString(param, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 
                 return ism.CloneBuffer();
             }
@@ -1359,7 +1359,7 @@ namespace FixedTableProtocol.Client
                     if (!osm.EOB)
                         reason = FIXEDTABLECODE_PACKER.Unpack(pkg.Type, osm);
                     if (!osm.EOB)
-                        param = osm.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.JSON);
+                        param = osm.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 
                     return true;
                 }
@@ -1414,15 +1414,15 @@ namespace FixedTableProtocol.Client
             {
                 InputStream ism = new InputStream();
 
-                ism.WriteInt32(table, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.JSON);
-                ism.WriteInt32(seat, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.JSON);
-                ism.WriteStream(GameTypes.Common.GAMEDATA_PACKER.Pack(pkgType, game), (uint)pkgType != (uint)PackageType.PROTO, pkgType == Mirage.Common.Packages.PackageType.JSON);
+                ism.WriteInt32(table, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.WebSocket);
+                ism.WriteInt32(seat, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.WebSocket);
+                ism.WriteStream(GameTypes.Common.GAMEDATA_PACKER.Pack(pkgType, game), (uint)pkgType != (uint)PackageType.Default, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 
                 return ism.CloneBuffer();
             }
 
             /// <summary>
-            /// Reads table, seat and then game, with game length-prefixed outside PROTO.
+            /// Reads table, seat and then game, with game length-prefixed outside Default.
             /// </summary>
             public bool Unpack(IPackage pkg)
             {
@@ -1431,14 +1431,14 @@ namespace FixedTableProtocol.Client
                     OutputStream osm = new OutputStream(pkg.Body);
 
                     if (!osm.EOB)
-                        table = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.JSON);
+                        table = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
                     if (!osm.EOB)
-                        seat = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.JSON);
+                        seat = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
                     if (!osm.EOB)
                     {
-                        if (pkg.Type != (Mirage.Common.Packages.PackageType)PackageType.PROTO)
+                        if (pkg.Type != (Mirage.Common.Packages.PackageType)PackageType.Default)
                         {
-                            Int32 length = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.JSON);
+                            Int32 length = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
                             game = GameTypes.Common.GAMEDATA_PACKER.Unpack(pkg.Type, osm.ReadStream(length));
                         }
                         else
@@ -1492,14 +1492,14 @@ namespace FixedTableProtocol.Client
             #region pack and unpack
 
             /// <summary>
-            /// The bool is written last and takes no JSON switch.
+            /// The bool is written last and takes no WebSocket switch.
             /// </summary>
             public byte[] Pack(PackageType pkgType)
             {
                 InputStream ism = new InputStream();
 
-                ism.WriteInt32(config, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.JSON);
-                ism.WriteString(options, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.JSON);
+                ism.WriteInt32(config, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.WebSocket);
+                ism.WriteString(options, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.WebSocket);
                 ism.WriteBool(useAA);
 
                 return ism.CloneBuffer();
@@ -1515,9 +1515,9 @@ namespace FixedTableProtocol.Client
                     OutputStream osm = new OutputStream(pkg.Body);
 
                     if (!osm.EOB)
-                        config = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.JSON);
+                        config = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
                     if (!osm.EOB)
-                        options = osm.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.JSON);
+                        options = osm.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
                     if (!osm.EOB)
                         useAA = osm.ReadBool();
 
@@ -1637,8 +1637,8 @@ namespace FixedTableProtocol.Client
                 InputStream ism = new InputStream();
 
                 ism.WriteBool(locked);
-                ism.WriteInt32(current, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.JSON);
-                ism.WriteInt32(total, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.JSON);
+                ism.WriteInt32(current, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.WebSocket);
+                ism.WriteInt32(total, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 
                 return ism.CloneBuffer();
             }
@@ -1655,9 +1655,9 @@ namespace FixedTableProtocol.Client
                     if (!osm.EOB)
                         locked = osm.ReadBool();
                     if (!osm.EOB)
-                        current = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.JSON);
+                        current = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
                     if (!osm.EOB)
-                        total = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.JSON);
+                        total = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 
                     return true;
                 }
@@ -1825,8 +1825,8 @@ namespace FixedTableProtocol.Client
             {
                 InputStream ism = new InputStream();
 
-                ism.WriteInt32(current, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.JSON);
-                ism.WriteInt32(total, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.JSON);
+                ism.WriteInt32(current, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.WebSocket);
+                ism.WriteInt32(total, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 
                 return ism.CloneBuffer();
             }
@@ -1841,9 +1841,9 @@ namespace FixedTableProtocol.Client
                     OutputStream osm = new OutputStream(pkg.Body);
 
                     if (!osm.EOB)
-                        current = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.JSON);
+                        current = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
                     if (!osm.EOB)
-                        total = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.JSON);
+                        total = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 
                     return true;
                 }
@@ -1895,8 +1895,8 @@ namespace FixedTableProtocol.Client
             {
                 InputStream ism = new InputStream();
 
-                ism.WriteString(nick, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.JSON);
-                ism.WriteInt32(seconds, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.JSON);
+                ism.WriteString(nick, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.WebSocket);
+                ism.WriteInt32(seconds, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 
                 return ism.CloneBuffer();
             }
@@ -1911,9 +1911,9 @@ namespace FixedTableProtocol.Client
                     OutputStream osm = new OutputStream(pkg.Body);
 
                     if (!osm.EOB)
-                        nick = osm.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.JSON);
+                        nick = osm.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
                     if (!osm.EOB)
-                        seconds = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.JSON);
+                        seconds = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 
                     return true;
                 }
@@ -1961,7 +1961,7 @@ namespace FixedTableProtocol.Client
             {
                 InputStream ism = new InputStream();
 
-                ism.WriteString(nick, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.JSON);
+                ism.WriteString(nick, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 
                 return ism.CloneBuffer();
             }
@@ -1976,7 +1976,7 @@ namespace FixedTableProtocol.Client
                     OutputStream osm = new OutputStream(pkg.Body);
 
                     if (!osm.EOB)
-                        nick = osm.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.JSON);
+                        nick = osm.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 
                     return true;
                 }
@@ -2025,7 +2025,7 @@ namespace FixedTableProtocol.Client
             {
                 InputStream ism = new InputStream();
 
-                ism.WriteString(nick, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.JSON);
+                ism.WriteString(nick, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 
                 return ism.CloneBuffer();
             }
@@ -2040,7 +2040,7 @@ namespace FixedTableProtocol.Client
                     OutputStream osm = new OutputStream(pkg.Body);
 
                     if (!osm.EOB)
-                        nick = osm.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.JSON);
+                        nick = osm.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 
                     return true;
                 }
@@ -2085,13 +2085,13 @@ namespace FixedTableProtocol.Client
             #region pack and unpack
 
             /// <summary>
-            /// Length-prefixed outside PROTO, like the other nested structs.
+            /// Length-prefixed outside Default, like the other nested structs.
             /// </summary>
             public byte[] Pack(PackageType pkgType)
             {
                 InputStream ism = new InputStream();
 
-                ism.WriteStream(CommonTypes.Common.RCSESSIONRESULT_PACKER.Pack(pkgType, result), (uint)pkgType != (uint)PackageType.PROTO, pkgType == Mirage.Common.Packages.PackageType.JSON);
+                ism.WriteStream(CommonTypes.Common.RCSESSIONRESULT_PACKER.Pack(pkgType, result), (uint)pkgType != (uint)PackageType.Default, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 
                 return ism.CloneBuffer();
             }
@@ -2108,9 +2108,9 @@ namespace FixedTableProtocol.Client
                     if (!osm.EOB)
                     {
                         // The prefix read below gives the byte count handed to the result packer.
-                        if (pkg.Type != (Mirage.Common.Packages.PackageType)PackageType.PROTO)
+                        if (pkg.Type != (Mirage.Common.Packages.PackageType)PackageType.Default)
                         {
-                            Int32 length = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.JSON);
+                            Int32 length = osm.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
                             result = CommonTypes.Common.RCSESSIONRESULT_PACKER.Unpack(pkg.Type, osm.ReadStream(length));
                         }
                         else
@@ -2269,8 +2269,8 @@ namespace FixedTableProtocol.Client
             {
                 InputStream ism = new InputStream();
 
-                ism.WriteString(index, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.JSON);
-                ism.WriteString(msg, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.JSON);
+                ism.WriteString(index, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.WebSocket);
+                ism.WriteString(msg, (Mirage.Common.Packages.PackageType)pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 
                 return ism.CloneBuffer();
             }
@@ -2285,9 +2285,9 @@ namespace FixedTableProtocol.Client
                     OutputStream osm = new OutputStream(pkg.Body);
 
                     if (!osm.EOB)
-                        index = osm.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.JSON);
+                        index = osm.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
                     if (!osm.EOB)
-                        msg = osm.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.JSON);
+                        msg = osm.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 
                     return true;
                 }

@@ -71,24 +71,24 @@ namespace FreeGameProtocol.Client
 		public bool Ready;
 	}
 	/// <summary>
-	/// Field order in Pack and Unpack must match exactly; the Game flag passed to each call must
+	/// Field order in Pack and Unpack must match exactly; the WebSocket flag passed to each call must
 	/// match on both sides too.
 	/// </summary>
 	public sealed class GAMERBRIEF_PACKER {
 		public static InputStream Pack(PackageType pkgType, GamerBrief v) {
 			InputStream stream = new InputStream();
-			if( pkgType == PackageType.Game ) {
-				// Only Game packages use the two-part form with this split value; other types
+			if( pkgType == PackageType.WebSocket ) {
+				// Only WebSocket packages use the two-part form with this split value; other types
 				// write a plain Int64, so both ends must agree on the package type.
 				stream.WriteTwoPartsInt64(v.UID, true, 100000000);
 			} else {
 				stream.WriteInt64(v.UID, false);
 			}
-			stream.WriteString(v.Nick, pkgType == PackageType.Game);
+			stream.WriteString(v.Nick, pkgType == PackageType.WebSocket);
 			// Head is still written even though it is obsolete, so Seat and Ready stay at the
 			// positions readers expect.
-			stream.WriteInt32(v.Head, pkgType == PackageType.Game);
-			stream.WriteInt32(v.Seat, pkgType == PackageType.Game);
+			stream.WriteInt32(v.Head, pkgType == PackageType.WebSocket);
+			stream.WriteInt32(v.Seat, pkgType == PackageType.WebSocket);
 			stream.WriteBool(v.Ready);
 			return stream;
 		}
@@ -97,20 +97,20 @@ namespace FreeGameProtocol.Client
 			// Every field is read only while bytes remain, so a shorter body from a sender with
 			// fewer fields decodes with defaults. New fields therefore belong only at the end.
 			if(!stream.EOB) {
-				if (pkgType == PackageType.Game) {
+				if (pkgType == PackageType.WebSocket) {
 					v.UID = stream.ReadTwoPartsInt64(true, 100000000);
 				} else {
 					v.UID = stream.ReadInt64(false);
 				}
 			}
 			if(!stream.EOB) {
-				v.Nick = stream.ReadString(pkgType == PackageType.Game);
+				v.Nick = stream.ReadString(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB) {
-				v.Head = stream.ReadInt32(pkgType == PackageType.Game);
+				v.Head = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB) {
-				v.Seat = stream.ReadInt32(pkgType == PackageType.Game);
+				v.Seat = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB) {
 				v.Ready = stream.ReadBool();
@@ -145,19 +145,19 @@ namespace FreeGameProtocol.Client
 	public sealed class CABINENTRY_PACKER {
 		public static InputStream Pack(PackageType pkgType, CabinEntry v) {
 			InputStream stream = new InputStream();
-			stream.WriteString(v.Desc, pkgType == PackageType.Game);
-			stream.WriteInt32(v.Number, pkgType == PackageType.Game);
-			if( pkgType == PackageType.Game ) {
+			stream.WriteString(v.Desc, pkgType == PackageType.WebSocket);
+			stream.WriteInt32(v.Number, pkgType == PackageType.WebSocket);
+			if( pkgType == PackageType.WebSocket ) {
 				stream.WriteTwoPartsInt64(v.Owner, true, 100000000);
 			} else {
 				stream.WriteInt64(v.Owner, false);
 			}
-			stream.WriteInt32(v.Bet, pkgType == PackageType.Game);
+			stream.WriteInt32(v.Bet, pkgType == PackageType.WebSocket);
 			stream.WriteBool(v.Locked);
 			// Nested with no length prefix, so the state's single byte sits inline, and Unpack
 			// reads it straight from the same stream.
 			stream.WriteStream(CABINSTATE_PACKER.Pack(pkgType, v.State), false, false);
-			stream.WriteString(v.Options, pkgType == PackageType.Game);
+			stream.WriteString(v.Options, pkgType == PackageType.WebSocket);
 			// Gamers is written last and without a length prefix. Any field added after it would
 			// have to be read after the whole list.
 			stream.WriteStream(GAMERBRIEFLIST_PACKER.Pack(pkgType, v.Gamers), false, false);
@@ -166,20 +166,20 @@ namespace FreeGameProtocol.Client
 		public static CabinEntry Unpack(PackageType pkgType, OutputStream stream) {
 			CabinEntry v = new CabinEntry();
 			if(!stream.EOB) {
-				v.Desc = stream.ReadString(pkgType == PackageType.Game);
+				v.Desc = stream.ReadString(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB) {
-				v.Number = stream.ReadInt32(pkgType == PackageType.Game);
+				v.Number = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB) {
-				if (pkgType == PackageType.Game) {
+				if (pkgType == PackageType.WebSocket) {
 					v.Owner = stream.ReadTwoPartsInt64(true, 100000000);
 				} else {
 					v.Owner = stream.ReadInt64(false);
 				}
 			}
 			if(!stream.EOB) {
-				v.Bet = stream.ReadInt32(pkgType == PackageType.Game);
+				v.Bet = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB) {
 				v.Locked = stream.ReadBool();
@@ -188,7 +188,7 @@ namespace FreeGameProtocol.Client
 				v.State = CABINSTATE_PACKER.Unpack(pkgType, stream);
 			}
 			if(!stream.EOB) {
-				v.Options = stream.ReadString(pkgType == PackageType.Game);
+				v.Options = stream.ReadString(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB) {
 				v.Gamers = GAMERBRIEFLIST_PACKER.Unpack(pkgType, stream);
@@ -218,11 +218,11 @@ namespace FreeGameProtocol.Client
 		public static InputStream Pack(PackageType pkgType, GamerBriefList v) {
 			InputStream stream = new InputStream();
 			if( v.Count >= 0 ) {
-				stream.WriteInt32(v.Count, pkgType == PackageType.Game);
+				stream.WriteInt32(v.Count, pkgType == PackageType.WebSocket);
 				foreach( GamerBrief o in v ) {
-					// On every type except Tcp, each element is length-prefixed; on Tcp the
+					// On every type except Default, each element is length-prefixed; on Default the
 					// element bytes follow one another with no prefix.
-					stream.WriteStream(GAMERBRIEF_PACKER.Pack(pkgType, o), pkgType != PackageType.Tcp, pkgType == PackageType.Game);
+					stream.WriteStream(GAMERBRIEF_PACKER.Pack(pkgType, o), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
 				}
 			}
 			return stream;
@@ -230,7 +230,7 @@ namespace FreeGameProtocol.Client
 		public static GamerBriefList Unpack(PackageType pkgType, OutputStream stream) {
 			// The count is read without an EOB check. A count of zero or less yields an empty
 			// list.
-			Int32 nCount = stream.ReadInt32(pkgType == PackageType.Game);
+			Int32 nCount = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			GamerBriefList v = new GamerBriefList();
 			for( int i = 0; i < nCount; ++i) {
 				// Stops early if the data runs out, so the list can hold fewer items than the
@@ -238,14 +238,14 @@ namespace FreeGameProtocol.Client
 				if( stream.EOB ) {
 					break;
 				}
-				if( pkgType != PackageType.Tcp ) {
-					Int32 nLen = stream.ReadInt32(pkgType == PackageType.Game);
+				if( pkgType != PackageType.Default ) {
+					Int32 nLen = stream.ReadInt32(pkgType == PackageType.WebSocket);
 					// The element is decoded from its own sub-stream of nLen bytes, so its EOB
 					// checks end at its own boundary and unknown trailing fields are skipped.
 					v.Add(GAMERBRIEF_PACKER.Unpack(pkgType, stream.ReadStream(nLen)));
 				}
 				else {
-					// On Tcp the element reads straight from the shared stream. Its EOB checks
+					// On Default the element reads straight from the shared stream. Its EOB checks
 					// only see the end of the whole body, so both sides must agree on the field
 					// set.
 					v.Add(GAMERBRIEF_PACKER.Unpack(pkgType, stream));
@@ -273,24 +273,24 @@ namespace FreeGameProtocol.Client
 		public static InputStream Pack(PackageType pkgType, CabinEntryList v) {
 			InputStream stream = new InputStream();
 			if( v.Count >= 0 ) {
-				stream.WriteInt32(v.Count, pkgType == PackageType.Game);
+				stream.WriteInt32(v.Count, pkgType == PackageType.WebSocket);
 				foreach( CabinEntry o in v ) {
-					stream.WriteStream(CABINENTRY_PACKER.Pack(pkgType, o), pkgType != PackageType.Tcp, pkgType == PackageType.Game);
+					stream.WriteStream(CABINENTRY_PACKER.Pack(pkgType, o), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
 				}
 			}
 			return stream;
 		}
 		public static CabinEntryList Unpack(PackageType pkgType, OutputStream stream) {
-			Int32 nCount = stream.ReadInt32(pkgType == PackageType.Game);
+			Int32 nCount = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			CabinEntryList v = new CabinEntryList();
-			// Same framing rules as GAMERBRIEFLIST_PACKER: length-prefixed elements except on Tcp,
+			// Same framing rules as GAMERBRIEFLIST_PACKER: length-prefixed elements except on Default,
 			// and an early stop when the stream ends.
 			for( int i = 0; i < nCount; ++i) {
 				if( stream.EOB ) {
 					break;
 				}
-				if( pkgType != PackageType.Tcp ) {
-					Int32 nLen = stream.ReadInt32(pkgType == PackageType.Game);
+				if( pkgType != PackageType.Default ) {
+					Int32 nLen = stream.ReadInt32(pkgType == PackageType.WebSocket);
 					v.Add(CABINENTRY_PACKER.Unpack(pkgType, stream.ReadStream(nLen)));
 				}
 				else {
@@ -378,11 +378,11 @@ namespace FreeGameProtocol.Client
 			/// </summary>
 			public byte[] Pack(Mirage.Common.Packages.PackageType pkgType) {
 				InputStream stream = new InputStream();
-				stream.WriteString(desc, pkgType == PackageType.Game);
-				stream.WriteInt32(bet, pkgType == PackageType.Game);
-				stream.WriteString(options, pkgType == PackageType.Game);
-				stream.WriteString(secret, pkgType == PackageType.Game);
-				stream.WriteInt32(seat, pkgType == PackageType.Game);
+				stream.WriteString(desc, pkgType == PackageType.WebSocket);
+				stream.WriteInt32(bet, pkgType == PackageType.WebSocket);
+				stream.WriteString(options, pkgType == PackageType.WebSocket);
+				stream.WriteString(secret, pkgType == PackageType.WebSocket);
+				stream.WriteInt32(seat, pkgType == PackageType.WebSocket);
 				return stream.CloneBuffer();
 			}
 			/// <summary>
@@ -393,19 +393,19 @@ namespace FreeGameProtocol.Client
 				if (pkg.MessageID == this.ID) {
 					OutputStream stream = new OutputStream(pkg.Body);
 					if (!stream.EOB) {
-						desc = stream.ReadString(pkg.Type == PackageType.Game);
+						desc = stream.ReadString(pkg.Type == PackageType.WebSocket);
 					}
 					if (!stream.EOB) {
-						bet = stream.ReadInt32(pkg.Type == PackageType.Game);
+						bet = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					if (!stream.EOB) {
-						options = stream.ReadString(pkg.Type == PackageType.Game);
+						options = stream.ReadString(pkg.Type == PackageType.WebSocket);
 					}
 					if (!stream.EOB) {
-						secret = stream.ReadString(pkg.Type == PackageType.Game);
+						secret = stream.ReadString(pkg.Type == PackageType.WebSocket);
 					}
 					if (!stream.EOB) {
-						seat = stream.ReadInt32(pkg.Type == PackageType.Game);
+						seat = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -428,9 +428,9 @@ namespace FreeGameProtocol.Client
 			}
 			public byte[] Pack(Mirage.Common.Packages.PackageType pkgType) {
 				InputStream stream = new InputStream();
-				stream.WriteInt32(cabin, pkgType == PackageType.Game);
-				stream.WriteInt32(seat, pkgType == PackageType.Game);
-				stream.WriteString(secret, pkgType == PackageType.Game);
+				stream.WriteInt32(cabin, pkgType == PackageType.WebSocket);
+				stream.WriteInt32(seat, pkgType == PackageType.WebSocket);
+				stream.WriteString(secret, pkgType == PackageType.WebSocket);
 				return stream.CloneBuffer();
 			}
 			public bool Unpack(Mirage.Common.Packages.IPackage pkg) {
@@ -439,13 +439,13 @@ namespace FreeGameProtocol.Client
 					// still true.
 					OutputStream stream = new OutputStream(pkg.Body);
 					if (!stream.EOB) {
-						cabin = stream.ReadInt32(pkg.Type == PackageType.Game);
+						cabin = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					if (!stream.EOB) {
-						seat = stream.ReadInt32(pkg.Type == PackageType.Game);
+						seat = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					if (!stream.EOB) {
-						secret = stream.ReadString(pkg.Type == PackageType.Game);
+						secret = stream.ReadString(pkg.Type == PackageType.WebSocket);
 					}
 					return true;
 				}

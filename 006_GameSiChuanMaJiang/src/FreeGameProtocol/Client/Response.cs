@@ -219,9 +219,9 @@ namespace FreeGameProtocol.Client
 	        public byte[] Pack( PackageType pkgType )
             {
                 var stream = new InputStream();
-                // The second flag asks for a length prefix whenever the type is not Normal, and
-                // the third makes that prefix compact for Mini.
-                stream.WriteStream( CABINENTRY_PACKER.Pack( pkgType, cabin ), pkgType != PackageType.Normal, pkgType == PackageType.Mini );
+                // The second flag asks for a length prefix whenever the type is not Default, and
+                // the third makes that prefix compact for WebSocket.
+                stream.WriteStream( CABINENTRY_PACKER.Pack( pkgType, cabin ), pkgType != PackageType.Default, pkgType == PackageType.WebSocket );
                 return stream.CloneBuffer();
             }
 
@@ -231,13 +231,13 @@ namespace FreeGameProtocol.Client
                 var stream = new OutputStream( pkg.Body );
                 if (!stream.EOB)
                 {
-                    // In Mini and other non-Normal packages the nested cabin entry is preceded by
+                    // In WebSocket and other non-Default packages the nested cabin entry is preceded by
                     // its byte length, so only that slice is handed to the packer; Pack writes the
                     // same prefix via WriteStream's second argument, and the two must stay in
                     // step.
-                    if (pkg.Type != PackageType.Normal)
+                    if (pkg.Type != PackageType.Default)
                     {
-                        var len = stream.ReadInt32( pkg.Type == PackageType.Mini );
+                        var len = stream.ReadInt32( pkg.Type == PackageType.WebSocket );
                         cabin = CABINENTRY_PACKER.Unpack( pkg.Type, stream.ReadStream( len ) );
                     }
                     else
@@ -272,9 +272,9 @@ namespace FreeGameProtocol.Client
 	        public byte[] Pack( PackageType pkgType )
             {
                 var stream = new InputStream();
-                // The Mini flag passed to WriteInt32 must match the one ReadInt32 uses in Unpack,
+                // The WebSocket flag passed to WriteInt32 must match the one ReadInt32 uses in Unpack,
                 // or the field boundaries shift.
-                stream.WriteInt32( cabin, pkgType == PackageType.Mini );
+                stream.WriteInt32( cabin, pkgType == PackageType.WebSocket );
                 stream.WriteStream( CABINSTATE_PACKER.Pack( pkgType, state ), false, false );
                 return stream.CloneBuffer();
             }
@@ -287,7 +287,7 @@ namespace FreeGameProtocol.Client
                 // at their defaults (cabin 0, state Undefined) and still returns true instead of
                 // failing.
                 if (!stream.EOB)
-                     cabin = stream.ReadInt32( pkg.Type == PackageType.Mini );
+                     cabin = stream.ReadInt32( pkg.Type == PackageType.WebSocket );
                 if (!stream.EOB)
                     state = CABINSTATE_PACKER.Unpack( pkg.Type, stream );
                 return true;
@@ -318,7 +318,7 @@ namespace FreeGameProtocol.Client
 	        public byte[] Pack( PackageType pkgType )
             {
                 var stream = new InputStream();
-                stream.WriteInt32( cabin, pkgType == PackageType.Mini );
+                stream.WriteInt32( cabin, pkgType == PackageType.WebSocket );
                 return stream.CloneBuffer();
             }
 
@@ -327,7 +327,7 @@ namespace FreeGameProtocol.Client
                 if (pkg.MessageID != ID) return false;
                 var stream = new OutputStream( pkg.Body );
                 if (!stream.EOB)
-                     cabin = stream.ReadInt32( pkg.Type == PackageType.Mini );
+                     cabin = stream.ReadInt32( pkg.Type == PackageType.WebSocket );
                 return true;
             }
         }
@@ -357,8 +357,8 @@ namespace FreeGameProtocol.Client
 	        public byte[] Pack( PackageType pkgType )
             {
                 var stream = new InputStream();
-                stream.WriteInt32( cabin, pkgType == PackageType.Mini );
-                stream.WriteStream( GAMERBRIEF_PACKER.Pack( pkgType, gamer ), pkgType != PackageType.Normal, pkgType == PackageType.Mini );
+                stream.WriteInt32( cabin, pkgType == PackageType.WebSocket );
+                stream.WriteStream( GAMERBRIEF_PACKER.Pack( pkgType, gamer ), pkgType != PackageType.Default, pkgType == PackageType.WebSocket );
                 return stream.CloneBuffer();
             }
 
@@ -367,15 +367,15 @@ namespace FreeGameProtocol.Client
                 if (pkg.MessageID != ID) return false;
                 var stream = new OutputStream( pkg.Body );
                 if (!stream.EOB)
-                     cabin = stream.ReadInt32( pkg.Type == PackageType.Mini );
+                     cabin = stream.ReadInt32( pkg.Type == PackageType.WebSocket );
                 if (!stream.EOB)
                 {
-                    // Same length-prefix rule as the cabin entry: only non-Normal packages prefix
+                    // Same length-prefix rule as the cabin entry: only non-Default packages prefix
                     // the gamer brief with its length, so Pack and Unpack must agree on the
                     // package type.
-                    if (pkg.Type != PackageType.Normal)
+                    if (pkg.Type != PackageType.Default)
                     {
-                        var len = stream.ReadInt32( pkg.Type == PackageType.Mini );
+                        var len = stream.ReadInt32( pkg.Type == PackageType.WebSocket );
                         gamer = GAMERBRIEF_PACKER.Unpack( pkg.Type, stream.ReadStream( len ) );
                     }
                     else
@@ -410,10 +410,10 @@ namespace FreeGameProtocol.Client
 	        public byte[] Pack( PackageType pkgType )
             {
                 var stream = new InputStream();
-                stream.WriteInt32( cabin, pkgType == PackageType.Mini );
-                // Mini packages split the 64-bit id into two parts around 100000000u; Unpack must
+                stream.WriteInt32( cabin, pkgType == PackageType.WebSocket );
+                // WebSocket packages split the 64-bit id into two parts around 100000000u; Unpack must
                 // use the same divisor, or the id will be rebuilt from the wrong halves.
-                if (pkgType == PackageType.Mini)
+                if (pkgType == PackageType.WebSocket)
                     stream.WriteTwoPartsInt64( gamer, true, 100000000u );
                 else
                     stream.WriteInt64( gamer, false );
@@ -425,12 +425,12 @@ namespace FreeGameProtocol.Client
                 if (pkg.MessageID != ID) return false;
                 var stream = new OutputStream( pkg.Body );
                 if (!stream.EOB)
-                     cabin = stream.ReadInt32( pkg.Type == PackageType.Mini );
+                     cabin = stream.ReadInt32( pkg.Type == PackageType.WebSocket );
                 if (!stream.EOB)
                 {
                     // The read side mirrors Pack: two-part decoding with the same 100000000u
-                    // divisor for Mini, a plain Int64 otherwise.
-                    if (pkg.Type == PackageType.Mini)
+                    // divisor for WebSocket, a plain Int64 otherwise.
+                    if (pkg.Type == PackageType.WebSocket)
                         gamer = stream.ReadTwoPartsInt64( true, 100000000u );
                     else
                         gamer = stream.ReadInt64( false );
@@ -464,10 +464,10 @@ namespace FreeGameProtocol.Client
 	        public byte[] Pack( PackageType pkgType )
             {
                 var stream = new InputStream();
-                stream.WriteInt32( cabin, pkgType == PackageType.Mini );
+                stream.WriteInt32( cabin, pkgType == PackageType.WebSocket );
                 // Same two-part encoding as MSG_UpdateReady; the divisor must match the one used
                 // in Unpack below.
-                if (pkgType == PackageType.Mini)
+                if (pkgType == PackageType.WebSocket)
                     stream.WriteTwoPartsInt64( gamer, true, 100000000u );
                 else
                     stream.WriteInt64( gamer, false );
@@ -479,12 +479,12 @@ namespace FreeGameProtocol.Client
                 if (pkg.MessageID != ID) return false;
                 var stream = new OutputStream( pkg.Body );
                 if (!stream.EOB)
-                     cabin = stream.ReadInt32( pkg.Type == PackageType.Mini );
+                     cabin = stream.ReadInt32( pkg.Type == PackageType.WebSocket );
                 if (!stream.EOB)
                 {
                     // Must mirror Pack: the two-part reading with the 100000000u divisor is used
-                    // only for Mini packages.
-                    if (pkg.Type == PackageType.Mini)
+                    // only for WebSocket packages.
+                    if (pkg.Type == PackageType.WebSocket)
                         gamer = stream.ReadTwoPartsInt64( true, 100000000u );
                     else
                         gamer = stream.ReadInt64( false );
@@ -561,8 +561,8 @@ namespace FreeGameProtocol.Client
                 var stream = new InputStream();
                 // The bool goes first, so Unpack must read it before the two ints.
                 stream.WriteBool( owner );
-                stream.WriteInt32( cabin, pkgType == PackageType.Mini );
-                stream.WriteInt32( seat, pkgType == PackageType.Mini );
+                stream.WriteInt32( cabin, pkgType == PackageType.WebSocket );
+                stream.WriteInt32( seat, pkgType == PackageType.WebSocket );
                 return stream.CloneBuffer();
             }
 
@@ -575,9 +575,9 @@ namespace FreeGameProtocol.Client
                 if (!stream.EOB)
                      owner = stream.ReadBool();
                 if (!stream.EOB)
-                     cabin = stream.ReadInt32( pkg.Type == PackageType.Mini );
+                     cabin = stream.ReadInt32( pkg.Type == PackageType.WebSocket );
                 if (!stream.EOB)
-                     seat = stream.ReadInt32( pkg.Type == PackageType.Mini );
+                     seat = stream.ReadInt32( pkg.Type == PackageType.WebSocket );
                 return true;
             }
         }
@@ -608,10 +608,10 @@ namespace FreeGameProtocol.Client
 	        public byte[] Pack( PackageType pkgType )
             {
                 var stream = new InputStream();
-                stream.WriteInt32( cabin, pkgType == PackageType.Mini );
-                stream.WriteInt32( seat, pkgType == PackageType.Mini );
-                // The game data is length-prefixed for non-Normal types, as Unpack expects.
-                stream.WriteStream( GameTypes.Common.GAMEDATA_PACKER.Pack( pkgType, game ), pkgType != PackageType.Normal, pkgType == PackageType.Mini );
+                stream.WriteInt32( cabin, pkgType == PackageType.WebSocket );
+                stream.WriteInt32( seat, pkgType == PackageType.WebSocket );
+                // The game data is length-prefixed for non-Default types, as Unpack expects.
+                stream.WriteStream( GameTypes.Common.GAMEDATA_PACKER.Pack( pkgType, game ), pkgType != PackageType.Default, pkgType == PackageType.WebSocket );
                 return stream.CloneBuffer();
             }
 
@@ -622,17 +622,17 @@ namespace FreeGameProtocol.Client
                 // Reads cabin, then seat, then game, in Pack's order; any field cut off by the end
                 // of the body keeps its default value.
                 if (!stream.EOB)
-                     cabin = stream.ReadInt32( pkg.Type == PackageType.Mini );
+                     cabin = stream.ReadInt32( pkg.Type == PackageType.WebSocket );
                 if (!stream.EOB)
-                     seat = stream.ReadInt32( pkg.Type == PackageType.Mini );
+                     seat = stream.ReadInt32( pkg.Type == PackageType.WebSocket );
                 if (!stream.EOB)
                 {
-                    // Non-Normal packages carry a length prefix before the game data, matching the
-                    // prefix flag passed to WriteStream in Pack; a Normal package lets the packer
+                    // Non-Default packages carry a length prefix before the game data, matching the
+                    // prefix flag passed to WriteStream in Pack; a Default package lets the packer
                     // read the rest of the body directly.
-                    if (pkg.Type != PackageType.Normal)
+                    if (pkg.Type != PackageType.Default)
                     {
-                        var len = stream.ReadInt32( pkg.Type == PackageType.Mini );
+                        var len = stream.ReadInt32( pkg.Type == PackageType.WebSocket );
                         game = GameTypes.Common.GAMEDATA_PACKER.Unpack( pkg.Type, stream.ReadStream( len ) );
                     }
                     else

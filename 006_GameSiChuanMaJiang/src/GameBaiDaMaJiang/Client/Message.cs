@@ -133,12 +133,12 @@ namespace GameBaiDaMaJiang.Client
         public static InputStream Pack(PackageType pkgType, GameOptions v)
         {
             InputStream stream = new InputStream();
-            // The second argument selects TLV integer encoding only for TLV packages. Unpack must
+            // The second argument selects WebSocket integer encoding only for WebSocket packages. Unpack must
             // pass the same flag, or the bytes will be misread.
             stream.WriteInt32(v.BaseFlowerCount,
-                    (pkgType == PackageType.TLV));
+                    (pkgType == PackageType.WebSocket));
             stream.WriteInt32(v.MaxWinFlowerCount,
-                    (pkgType == PackageType.TLV));
+                    (pkgType == PackageType.WebSocket));
             // The field order on the wire is HasFly and then FlowerCountMode, which differs from
             // the declaration order of the class. Unpack follows this wire order, so reordering
             // the fields in the class has no effect on the wire, but reordering these writes does.
@@ -171,14 +171,14 @@ namespace GameBaiDaMaJiang.Client
             if (!stream.EOB)
             {
                 v.BaseFlowerCount = stream.ReadInt32(
-                        (pkgType == PackageType.TLV));
+                        (pkgType == PackageType.WebSocket));
 
             }
 
             if (!stream.EOB)
             {
                 v.MaxWinFlowerCount = stream.ReadInt32(
-                        (pkgType == PackageType.TLV));
+                        (pkgType == PackageType.WebSocket));
 
             }
 
@@ -272,22 +272,22 @@ namespace GameBaiDaMaJiang.Client
         {
             InputStream stream = new InputStream();
             stream.WriteInt32(v.Chair,
-                    (pkgType == PackageType.TLV));
+                    (pkgType == PackageType.WebSocket));
             stream.WriteStream(WINTYPE_PACKER.Pack(pkgType,
                     v.Type), false, false);
             stream.WriteInt32(v.Times,
-                    (pkgType == PackageType.TLV));
+                    (pkgType == PackageType.WebSocket));
             stream.WriteBool(v.NoFrozenSuit);
             stream.WriteInt32(v.Flower,
-                    (pkgType == PackageType.TLV));
+                    (pkgType == PackageType.WebSocket));
             stream.WriteBool(v.WindTriplet);
             stream.WriteBool(v.LightQuadruplet);
             stream.WriteBool(v.DarkQuadruplet);
             stream.WriteBool(v.Quadwin);
             stream.WriteInt32(v.TotalFlowers,
-                    (pkgType == PackageType.TLV));
+                    (pkgType == PackageType.WebSocket));
             stream.WriteInt32(v.Score,
-                    (pkgType == PackageType.TLV));
+                    (pkgType == PackageType.WebSocket));
             stream.WriteBool(v.BigCrane);
             stream.WriteBool(v.raid);
 
@@ -307,7 +307,7 @@ namespace GameBaiDaMaJiang.Client
             if (!stream.EOB)
             {
                 v.Chair = stream.ReadInt32(
-                        (pkgType == PackageType.TLV));
+                        (pkgType == PackageType.WebSocket));
 
             }
 
@@ -320,7 +320,7 @@ namespace GameBaiDaMaJiang.Client
             if (!stream.EOB)
             {
                 v.Times = stream.ReadInt32(
-                        (pkgType == PackageType.TLV));
+                        (pkgType == PackageType.WebSocket));
 
             }
 
@@ -332,7 +332,7 @@ namespace GameBaiDaMaJiang.Client
             if (!stream.EOB)
             {
                 v.Flower = stream.ReadInt32(
-                        (pkgType == PackageType.TLV));
+                        (pkgType == PackageType.WebSocket));
 
             }
 
@@ -359,14 +359,14 @@ namespace GameBaiDaMaJiang.Client
             if (!stream.EOB)
             {
                 v.TotalFlowers = stream.ReadInt32(
-                        (pkgType == PackageType.TLV));
+                        (pkgType == PackageType.WebSocket));
 
             }
 
             if (!stream.EOB)
             {
                 v.Score = stream.ReadInt32(
-                        (pkgType == PackageType.TLV));
+                        (pkgType == PackageType.WebSocket));
 
             }
 
@@ -435,11 +435,11 @@ namespace GameBaiDaMaJiang.Client
         {
             InputStream stream = new InputStream();
             stream.WriteInt32(v.chair,
-                    (pkgType == PackageType.TLV));
+                    (pkgType == PackageType.WebSocket));
             stream.WriteInt32(v.tilesNum,
-                    (pkgType == PackageType.TLV));
+                    (pkgType == PackageType.WebSocket));
             stream.WriteInt32(v.flowersNum,
-                    (pkgType == PackageType.TLV));
+                    (pkgType == PackageType.WebSocket));
             stream.WriteBool(v.hasNewTile);
             // The nested lists are inlined without an outer length prefix. Each list's own item
             // count is what lets Unpack know where that list ends and the next field begins.
@@ -450,7 +450,7 @@ namespace GameBaiDaMaJiang.Client
             stream.WriteStream(MaJiangTypes.Common.TILELIST_PACKER.Pack(pkgType,
                     v.tiles), false, false);
             stream.WriteInt32(v.newTile,
-                    (pkgType == PackageType.TLV));
+                    (pkgType == PackageType.WebSocket));
             stream.WriteStream(MaJiangTypes.Common.FROZENCHOICELIST_PACKER.Pack(pkgType,
                     v.choiceList), false, false);
 
@@ -470,21 +470,21 @@ namespace GameBaiDaMaJiang.Client
             if (!stream.EOB)
             {
                 v.chair = stream.ReadInt32(
-                        (pkgType == PackageType.TLV));
+                        (pkgType == PackageType.WebSocket));
 
             }
 
             if (!stream.EOB)
             {
                 v.tilesNum = stream.ReadInt32(
-                        (pkgType == PackageType.TLV));
+                        (pkgType == PackageType.WebSocket));
 
             }
 
             if (!stream.EOB)
             {
                 v.flowersNum = stream.ReadInt32(
-                        (pkgType == PackageType.TLV));
+                        (pkgType == PackageType.WebSocket));
 
             }
 
@@ -511,7 +511,7 @@ namespace GameBaiDaMaJiang.Client
             if (!stream.EOB)
             {
                 v.newTile = stream.ReadInt32(
-                        (pkgType == PackageType.TLV));
+                        (pkgType == PackageType.WebSocket));
 
             }
 
@@ -573,23 +573,23 @@ namespace GameBaiDaMaJiang.Client
         {
             InputStream stream = new InputStream();
             stream.WriteInt32(v.dice1,
-                    (pkgType == PackageType.TLV));
+                    (pkgType == PackageType.WebSocket));
             stream.WriteInt32(v.dice2,
-                    (pkgType == PackageType.TLV));
+                    (pkgType == PackageType.WebSocket));
             stream.WriteInt32(v.guideSlot,
-                    (pkgType == PackageType.TLV));
+                    (pkgType == PackageType.WebSocket));
             stream.WriteInt32(v.guideTildID,
-                    (pkgType == PackageType.TLV));
+                    (pkgType == PackageType.WebSocket));
             stream.WriteInt32(v.kingTileID,
-                    (pkgType == PackageType.TLV));
+                    (pkgType == PackageType.WebSocket));
             stream.WriteInt32(v.masterChair,
-                    (pkgType == PackageType.TLV));
+                    (pkgType == PackageType.WebSocket));
             stream.WriteInt32(v.round,
-                    (pkgType == PackageType.TLV));
+                    (pkgType == PackageType.WebSocket));
             stream.WriteInt32(v.tileStart,
-                    (pkgType == PackageType.TLV));
+                    (pkgType == PackageType.WebSocket));
             stream.WriteInt32(v.tileEnd,
-                    (pkgType == PackageType.TLV));
+                    (pkgType == PackageType.WebSocket));
             // The chair list is appended inline with no outer length. Its leading count tells
             // Unpack how many items to read.
             stream.WriteStream(CHAIRVISUALTRAITSLIST_PACKER.Pack(pkgType,
@@ -611,63 +611,63 @@ namespace GameBaiDaMaJiang.Client
             if (!stream.EOB)
             {
                 v.dice1 = stream.ReadInt32(
-                        (pkgType == PackageType.TLV));
+                        (pkgType == PackageType.WebSocket));
 
             }
 
             if (!stream.EOB)
             {
                 v.dice2 = stream.ReadInt32(
-                        (pkgType == PackageType.TLV));
+                        (pkgType == PackageType.WebSocket));
 
             }
 
             if (!stream.EOB)
             {
                 v.guideSlot = stream.ReadInt32(
-                        (pkgType == PackageType.TLV));
+                        (pkgType == PackageType.WebSocket));
 
             }
 
             if (!stream.EOB)
             {
                 v.guideTildID = stream.ReadInt32(
-                        (pkgType == PackageType.TLV));
+                        (pkgType == PackageType.WebSocket));
 
             }
 
             if (!stream.EOB)
             {
                 v.kingTileID = stream.ReadInt32(
-                        (pkgType == PackageType.TLV));
+                        (pkgType == PackageType.WebSocket));
 
             }
 
             if (!stream.EOB)
             {
                 v.masterChair = stream.ReadInt32(
-                        (pkgType == PackageType.TLV));
+                        (pkgType == PackageType.WebSocket));
 
             }
 
             if (!stream.EOB)
             {
                 v.round = stream.ReadInt32(
-                        (pkgType == PackageType.TLV));
+                        (pkgType == PackageType.WebSocket));
 
             }
 
             if (!stream.EOB)
             {
                 v.tileStart = stream.ReadInt32(
-                        (pkgType == PackageType.TLV));
+                        (pkgType == PackageType.WebSocket));
 
             }
 
             if (!stream.EOB)
             {
                 v.tileEnd = stream.ReadInt32(
-                        (pkgType == PackageType.TLV));
+                        (pkgType == PackageType.WebSocket));
 
             }
 
@@ -751,16 +751,16 @@ namespace GameBaiDaMaJiang.Client
             if (v.Count >= 0)
             {
                 stream.WriteInt32(v.Count,
-                        (pkgType == PackageType.TLV));
+                        (pkgType == PackageType.WebSocket));
                 foreach (PlayerResult p in v)
                 {
                     // The second argument asks for a length prefix on every package type except
-                    // PVP, and the third makes that prefix TLV-encoded when the package is TLV.
+                    // Default, and the third makes that prefix WebSocket-encoded when the package is WebSocket.
                     // Unpack reads the prefix back under exactly the same conditions, so the two
                     // must change together.
                     stream.WriteStream(PLAYERRESULT_PACKER.Pack(pkgType, p),
-                            (pkgType != PackageType.PVP),
-                            (pkgType == PackageType.TLV));
+                            (pkgType != PackageType.Default),
+                            (pkgType == PackageType.WebSocket));
                 }
             }
             return stream;
@@ -776,23 +776,23 @@ namespace GameBaiDaMaJiang.Client
             // items actually present yields a shorter list rather than an error. A zero or
             // negative count yields an empty list.
             int v = stream.ReadInt32(
-                    (pkgType == PackageType.TLV));
+                    (pkgType == PackageType.WebSocket));
             PlayerResults list = new PlayerResults();
             for (int i = 0; i < v && !stream.EOB; i++)
             {
-                // The PVP branch must mirror Pack: PVP items are written back to back with no
+                // The Default branch must mirror Pack: Default items are written back to back with no
                 // length prefix, so each item is read straight from the shared stream. Every other
                 // package type prefixes each item with its length, and the item is unpacked from a
                 // sub-stream of exactly that many bytes. That keeps one item's reads from running
                 // into the next.
-                if (pkgType == PackageType.PVP)
+                if (pkgType == PackageType.Default)
                 {
                     list.Add(PLAYERRESULT_PACKER.Unpack(pkgType, stream));
                 }
                 else
                 {
                     int subLen = stream.ReadInt32(
-                        (pkgType == PackageType.TLV));
+                        (pkgType == PackageType.WebSocket));
                     list.Add(PLAYERRESULT_PACKER.Unpack(pkgType,
                         stream.ReadStream(subLen)));
                 }
@@ -871,15 +871,15 @@ namespace GameBaiDaMaJiang.Client
             if (v.Count >= 0)
             {
                 stream.WriteInt32(v.Count,
-                        (pkgType == PackageType.TLV));
+                        (pkgType == PackageType.WebSocket));
                 foreach (ChairVisualTraits p in v)
                 {
-                    // A per-item length prefix is written for every type except PVP, encoded the
-                    // TLV way only for TLV packages. CHAIRVISUALTRAITSLIST_PACKER.Unpack depends
+                    // A per-item length prefix is written for every type except Default, encoded the
+                    // WebSocket way only for WebSocket packages. CHAIRVISUALTRAITSLIST_PACKER.Unpack depends
                     // on this exact rule.
                     stream.WriteStream(CHAIRVISUALTRAITS_PACKER.Pack(pkgType, p),
-                            (pkgType != PackageType.PVP),
-                            (pkgType == PackageType.TLV));
+                            (pkgType != PackageType.Default),
+                            (pkgType == PackageType.WebSocket));
                 }
             }
             return stream;
@@ -894,21 +894,21 @@ namespace GameBaiDaMaJiang.Client
             // buffer, so a declared count above what the stream holds gives a shorter list. A zero
             // or negative count gives an empty list.
             int v = stream.ReadInt32(
-                    (pkgType == PackageType.TLV));
+                    (pkgType == PackageType.WebSocket));
             ChairVisualTraitsList list = new ChairVisualTraitsList();
             for (int i = 0; i < v && !stream.EOB; i++)
             {
-                // The branch must match how Pack framed each item. For PVP, items carry no length
+                // The branch must match how Pack framed each item. For Default, items carry no length
                 // prefix and are read in sequence from this stream. For other types, a length is
                 // read first and the item is parsed from a bounded sub-stream.
-                if (pkgType == PackageType.PVP)
+                if (pkgType == PackageType.Default)
                 {
                     list.Add(CHAIRVISUALTRAITS_PACKER.Unpack(pkgType, stream));
                 }
                 else
                 {
                     int subLen = stream.ReadInt32(
-                        (pkgType == PackageType.TLV));
+                        (pkgType == PackageType.WebSocket));
                     list.Add(CHAIRVISUALTRAITS_PACKER.Unpack(pkgType,
                         stream.ReadStream(subLen)));
                 }
@@ -1030,7 +1030,7 @@ namespace GameBaiDaMaJiang.Client
                 // The wire order is tileID and then timeout, and Unpack reads them in this same
                 // order.
                 stream.WriteInt32(tileID, 
-                        (pkgType == PackageType.TLV));
+                        (pkgType == PackageType.WebSocket));
                 stream.WriteBool(timeout);
 
                 // Copy the buffer out of the pack stream
@@ -1061,7 +1061,7 @@ namespace GameBaiDaMaJiang.Client
                     if (!stream.EOB)
                     {
                         tileID = stream.ReadInt32(
-                                (pkg.Type == PackageType.TLV));
+                                (pkg.Type == PackageType.WebSocket));
                     }
 
                     if (!stream.EOB)
@@ -1144,7 +1144,7 @@ namespace GameBaiDaMaJiang.Client
                 InputStream stream = new InputStream();
 
                 stream.WriteInt32(choice, 
-                        (pkgType == PackageType.TLV));
+                        (pkgType == PackageType.WebSocket));
 
                 // Copy the buffer out of the pack stream
                 return stream.CloneBuffer();
@@ -1170,7 +1170,7 @@ namespace GameBaiDaMaJiang.Client
                     if (!stream.EOB)
                     {
                         choice = stream.ReadInt32(
-                                (pkg.Type == PackageType.TLV));
+                                (pkg.Type == PackageType.WebSocket));
                     }
 
                     resp = true; // Indicate Success...

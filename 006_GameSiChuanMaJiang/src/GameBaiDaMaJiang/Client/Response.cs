@@ -365,24 +365,24 @@ namespace GameBaiDaMaJiang.Client
 			{
                 InputStream body = new InputStream();
 
-                // The second argument writes a length prefix for every type except JSON, and the
-                // third marks it as XML. Unpack reads that prefix back only when the type is not
-                // JSON, so these flags and the Unpack branch form one rule.
+                // The second argument writes a length prefix for every type except Default, and the
+                // third marks it as WebSocket. Unpack reads that prefix back only when the type is not
+                // Default, so these flags and the Unpack branch form one rule.
                 body.WriteStream(TABLEVISUALTRAITS_PACKER.Pack(pkgType, this.tableTraits), (pkgType !=
-                 PackageType.JSON), pkgType == PackageType.XML);
+                 PackageType.Default), pkgType == PackageType.WebSocket);
 
-                // Every plain Int32 passes the same XML flag that Unpack passes to ReadInt32.
-                body.WriteInt32(this.choiceTimer, (pkgType == PackageType.XML));
+                // Every plain Int32 passes the same WebSocket flag that Unpack passes to ReadInt32.
+                body.WriteInt32(this.choiceTimer, (pkgType == PackageType.WebSocket));
 
-                body.WriteInt32(this.discardTimer, (pkgType == PackageType.XML));
+                body.WriteInt32(this.discardTimer, (pkgType == PackageType.WebSocket));
 
-                body.WriteInt32(this.noWinNum, (pkgType == PackageType.XML));
+                body.WriteInt32(this.noWinNum, (pkgType == PackageType.WebSocket));
 
-                body.WriteInt32(this.currentChair, (pkgType == PackageType.XML));
+                body.WriteInt32(this.currentChair, (pkgType == PackageType.WebSocket));
 
-                body.WriteInt32(this.currentChoiceTime, (pkgType == PackageType.XML));
+                body.WriteInt32(this.currentChoiceTime, (pkgType == PackageType.WebSocket));
 
-                body.WriteInt32(this.currentDiscardTime, (pkgType == PackageType.XML));
+                body.WriteInt32(this.currentDiscardTime, (pkgType == PackageType.WebSocket));
 
 				// Returns a copy of the written buffer, so later writes to body cannot alter it.
 				return body.CloneBuffer();
@@ -405,20 +405,20 @@ namespace GameBaiDaMaJiang.Client
 
                     if (!body.EOB)
                     {
-                        // Same length-prefix rule as in Pack: binary and XML bodies carry an Int32
+                        // Same length-prefix rule as in Pack: binary and WebSocket bodies carry an Int32
                         // length before the traits, and the traits packer gets only that slice.
-                        // JSON has no prefix and the packer consumes directly from the body.
-                        // Pack's (pkgType != JSON) flag and this branch must stay in step.
-                        if(pkg.Type != PackageType.JSON)
+                        // Default has no prefix and the packer consumes directly from the body.
+                        // Pack's (pkgType != Default) flag and this branch must stay in step.
+                        if(pkg.Type != PackageType.Default)
                         {
-                            // The flag passed to every ReadInt32 is true only for XML packages,
+                            // The flag passed to every ReadInt32 is true only for WebSocket packages,
                             // and it must match the flag Pack gave the corresponding WriteInt32.
-                            int len = body.ReadInt32(pkg.Type == PackageType.XML);
+                            int len = body.ReadInt32(pkg.Type == PackageType.WebSocket);
                             this.tableTraits = TABLEVISUALTRAITS_PACKER.Unpack(pkg.Type, body.ReadStream(len));
                         }
                         else
                         {
-                            // No length prefix in JSON, so the packer reads from the shared body
+                            // No length prefix in Default, so the packer reads from the shared body
                             // and must stop at the end of the traits.
                             this.tableTraits = TABLEVISUALTRAITS_PACKER.Unpack(pkg.Type, body);
                         }
@@ -428,32 +428,32 @@ namespace GameBaiDaMaJiang.Client
                     // it at 0.
                     if (!body.EOB)
                     {
-                        this.choiceTimer = body.ReadInt32(pkg.Type == PackageType.XML);
+                        this.choiceTimer = body.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
 
                     if (!body.EOB)
                     {
-                        this.discardTimer = body.ReadInt32(pkg.Type == PackageType.XML);
+                        this.discardTimer = body.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
 
                     if (!body.EOB)
                     {
-                        this.noWinNum = body.ReadInt32(pkg.Type == PackageType.XML);
+                        this.noWinNum = body.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
 
                     if (!body.EOB)
                     {
-                        this.currentChair = body.ReadInt32(pkg.Type == PackageType.XML);
+                        this.currentChair = body.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
 
                     if (!body.EOB)
                     {
-                        this.currentChoiceTime = body.ReadInt32(pkg.Type == PackageType.XML);
+                        this.currentChoiceTime = body.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
 
                     if (!body.EOB)
                     {
-                        this.currentDiscardTime = body.ReadInt32(pkg.Type == PackageType.XML);
+                        this.currentDiscardTime = body.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
 					// Reached even when the body was empty, so success only means the id matched.
 					return true;
@@ -570,25 +570,25 @@ namespace GameBaiDaMaJiang.Client
 
                 // Ten Int32 values in fixed order. Unpack reads them in this order, so reordering
                 // a line here breaks decoding of every later field.
-                body.WriteInt32(this.dice1, (pkgType == PackageType.XML));
+                body.WriteInt32(this.dice1, (pkgType == PackageType.WebSocket));
 
-                body.WriteInt32(this.dice2, (pkgType == PackageType.XML));
+                body.WriteInt32(this.dice2, (pkgType == PackageType.WebSocket));
 
-                body.WriteInt32(this.masterChair, (pkgType == PackageType.XML));
+                body.WriteInt32(this.masterChair, (pkgType == PackageType.WebSocket));
 
-                body.WriteInt32(this.round, (pkgType == PackageType.XML));
+                body.WriteInt32(this.round, (pkgType == PackageType.WebSocket));
 
-                body.WriteInt32(this.guideSlot, (pkgType == PackageType.XML));
+                body.WriteInt32(this.guideSlot, (pkgType == PackageType.WebSocket));
 
-                body.WriteInt32(this.guideTildID, (pkgType == PackageType.XML));
+                body.WriteInt32(this.guideTildID, (pkgType == PackageType.WebSocket));
 
-                body.WriteInt32(this.kingTileID, (pkgType == PackageType.XML));
+                body.WriteInt32(this.kingTileID, (pkgType == PackageType.WebSocket));
 
-                body.WriteInt32(this.choiceTimer, (pkgType == PackageType.XML));
+                body.WriteInt32(this.choiceTimer, (pkgType == PackageType.WebSocket));
 
-                body.WriteInt32(this.discardTimer, (pkgType == PackageType.XML));
+                body.WriteInt32(this.discardTimer, (pkgType == PackageType.WebSocket));
 
-                body.WriteInt32(this.noWinNum, (pkgType == PackageType.XML));
+                body.WriteInt32(this.noWinNum, (pkgType == PackageType.WebSocket));
 
 				return body.CloneBuffer();
 			}
@@ -608,52 +608,52 @@ namespace GameBaiDaMaJiang.Client
                     // masterChair reads as 0, which looks the same as chair 0.
                     if (!body.EOB)
                     {
-                        this.dice1 = body.ReadInt32(pkg.Type == PackageType.XML);
+                        this.dice1 = body.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
 
                     if (!body.EOB)
                     {
-                        this.dice2 = body.ReadInt32(pkg.Type == PackageType.XML);
+                        this.dice2 = body.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
 
                     if (!body.EOB)
                     {
-                        this.masterChair = body.ReadInt32(pkg.Type == PackageType.XML);
+                        this.masterChair = body.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
 
                     if (!body.EOB)
                     {
-                        this.round = body.ReadInt32(pkg.Type == PackageType.XML);
+                        this.round = body.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
 
                     if (!body.EOB)
                     {
-                        this.guideSlot = body.ReadInt32(pkg.Type == PackageType.XML);
+                        this.guideSlot = body.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
 
                     if (!body.EOB)
                     {
-                        this.guideTildID = body.ReadInt32(pkg.Type == PackageType.XML);
+                        this.guideTildID = body.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
 
                     if (!body.EOB)
                     {
-                        this.kingTileID = body.ReadInt32(pkg.Type == PackageType.XML);
+                        this.kingTileID = body.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
 
                     if (!body.EOB)
                     {
-                        this.choiceTimer = body.ReadInt32(pkg.Type == PackageType.XML);
+                        this.choiceTimer = body.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
 
                     if (!body.EOB)
                     {
-                        this.discardTimer = body.ReadInt32(pkg.Type == PackageType.XML);
+                        this.discardTimer = body.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
 
                     if (!body.EOB)
                     {
-                        this.noWinNum = body.ReadInt32(pkg.Type == PackageType.XML);
+                        this.noWinNum = body.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
 					return true;
 				}
@@ -728,9 +728,9 @@ namespace GameBaiDaMaJiang.Client
                 InputStream body = new InputStream();
 
                 // Start is written before end, and Unpack relies on that order.
-                body.WriteInt32(this.start, (pkgType == PackageType.XML));
+                body.WriteInt32(this.start, (pkgType == PackageType.WebSocket));
 
-                body.WriteInt32(this.end, (pkgType == PackageType.XML));
+                body.WriteInt32(this.end, (pkgType == PackageType.WebSocket));
 
 				return body.CloneBuffer();
 			}
@@ -749,12 +749,12 @@ namespace GameBaiDaMaJiang.Client
                     // value.
                     if (!body.EOB)
                     {
-                        this.start = body.ReadInt32(pkg.Type == PackageType.XML);
+                        this.start = body.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
 
                     if (!body.EOB)
                     {
-                        this.end = body.ReadInt32(pkg.Type == PackageType.XML);
+                        this.end = body.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
 					return true;
 				}
@@ -850,11 +850,11 @@ namespace GameBaiDaMaJiang.Client
 
                 body.WriteStream(PLAYERRESULTS_PACKER.Pack(pkgType, this.results), false, false);
 
-                body.WriteInt32(this.FlyFlowers, (pkgType == PackageType.XML));
+                body.WriteInt32(this.FlyFlowers, (pkgType == PackageType.WebSocket));
 
-                body.WriteInt32(this.FlyTileID, (pkgType == PackageType.XML));
+                body.WriteInt32(this.FlyTileID, (pkgType == PackageType.WebSocket));
 
-                // Booleans are written without the XML flag, and Unpack reads them with ReadBool
+                // Booleans are written without the WebSocket flag, and Unpack reads them with ReadBool
                 // in the same position.
                 body.WriteBool(this.isEscape);
 
@@ -886,12 +886,12 @@ namespace GameBaiDaMaJiang.Client
 
                     if (!body.EOB)
                     {
-                        this.FlyFlowers = body.ReadInt32(pkg.Type == PackageType.XML);
+                        this.FlyFlowers = body.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
 
                     if (!body.EOB)
                     {
-                        this.FlyTileID = body.ReadInt32(pkg.Type == PackageType.XML);
+                        this.FlyTileID = body.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
 
                     if (!body.EOB)
@@ -1065,7 +1065,7 @@ namespace GameBaiDaMaJiang.Client
                 // correctly if the list packer stops exactly at its end.
                 body.WriteStream(MaJiangTypes.Common.TILELIST_PACKER.Pack(pkgType, this.tiles), false, false);
 
-                body.WriteInt32(this.flowers, (pkgType == PackageType.XML));
+                body.WriteInt32(this.flowers, (pkgType == PackageType.WebSocket));
 
 				return body.CloneBuffer();
 			}
@@ -1089,7 +1089,7 @@ namespace GameBaiDaMaJiang.Client
 
                     if (!body.EOB)
                     {
-                        this.flowers = body.ReadInt32(pkg.Type == PackageType.XML);
+                        this.flowers = body.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
 					return true;
 				}
@@ -1165,7 +1165,7 @@ namespace GameBaiDaMaJiang.Client
 
                 // Here the Int32 tile precedes the list, the reverse of MSG_UpdateTileInfo. The
                 // read order in Unpack follows this.
-                body.WriteInt32(this.tile, (pkgType == PackageType.XML));
+                body.WriteInt32(this.tile, (pkgType == PackageType.WebSocket));
 
                 body.WriteStream(MaJiangTypes.Common.TILELIST_PACKER.Pack(pkgType, this.flowers), false, false);
 
@@ -1184,7 +1184,7 @@ namespace GameBaiDaMaJiang.Client
 
                     if (!body.EOB)
                     {
-                        this.tile = body.ReadInt32(pkg.Type == PackageType.XML);
+                        this.tile = body.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
 
                     if (!body.EOB)
@@ -1265,9 +1265,9 @@ namespace GameBaiDaMaJiang.Client
 			{
                 InputStream body = new InputStream();
 
-                body.WriteInt32(this.chair, (pkgType == PackageType.XML));
+                body.WriteInt32(this.chair, (pkgType == PackageType.WebSocket));
 
-                // Boolean written without the XML flag, read back with ReadBool.
+                // Boolean written without the WebSocket flag, read back with ReadBool.
                 body.WriteBool(this.getTile);
 
 				return body.CloneBuffer();
@@ -1285,7 +1285,7 @@ namespace GameBaiDaMaJiang.Client
 
                     if (!body.EOB)
                     {
-                        this.chair = body.ReadInt32(pkg.Type == PackageType.XML);
+                        this.chair = body.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
 
                     if (!body.EOB)
@@ -1373,11 +1373,11 @@ namespace GameBaiDaMaJiang.Client
 
                 // Three Int32 values in the order chair, flowers, tileNum. Unpack follows the same
                 // order.
-                body.WriteInt32(this.chair, (pkgType == PackageType.XML));
+                body.WriteInt32(this.chair, (pkgType == PackageType.WebSocket));
 
-                body.WriteInt32(this.flowers, (pkgType == PackageType.XML));
+                body.WriteInt32(this.flowers, (pkgType == PackageType.WebSocket));
 
-                body.WriteInt32(this.tileNum, (pkgType == PackageType.XML));
+                body.WriteInt32(this.tileNum, (pkgType == PackageType.WebSocket));
 
 				return body.CloneBuffer();
 			}
@@ -1395,17 +1395,17 @@ namespace GameBaiDaMaJiang.Client
                     // Missing trailing values stay 0.
                     if (!body.EOB)
                     {
-                        this.chair = body.ReadInt32(pkg.Type == PackageType.XML);
+                        this.chair = body.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
 
                     if (!body.EOB)
                     {
-                        this.flowers = body.ReadInt32(pkg.Type == PackageType.XML);
+                        this.flowers = body.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
 
                     if (!body.EOB)
                     {
-                        this.tileNum = body.ReadInt32(pkg.Type == PackageType.XML);
+                        this.tileNum = body.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
 					return true;
 				}
@@ -1480,9 +1480,9 @@ namespace GameBaiDaMaJiang.Client
                 InputStream body = new InputStream();
 
                 // Chair is written before tileID, and Unpack relies on that order.
-                body.WriteInt32(this.chair, (pkgType == PackageType.XML));
+                body.WriteInt32(this.chair, (pkgType == PackageType.WebSocket));
 
-                body.WriteInt32(this.tileID, (pkgType == PackageType.XML));
+                body.WriteInt32(this.tileID, (pkgType == PackageType.WebSocket));
 
 				return body.CloneBuffer();
 			}
@@ -1500,12 +1500,12 @@ namespace GameBaiDaMaJiang.Client
                     // A short body leaves tileID at 0.
                     if (!body.EOB)
                     {
-                        this.chair = body.ReadInt32(pkg.Type == PackageType.XML);
+                        this.chair = body.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
 
                     if (!body.EOB)
                     {
-                        this.tileID = body.ReadInt32(pkg.Type == PackageType.XML);
+                        this.tileID = body.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
 					return true;
 				}
@@ -1579,12 +1579,12 @@ namespace GameBaiDaMaJiang.Client
 			{
                 InputStream body = new InputStream();
 
-                body.WriteInt32(this.chair, (pkgType == PackageType.XML));
+                body.WriteInt32(this.chair, (pkgType == PackageType.WebSocket));
 
-                // The choice is written length-prefixed for non-JSON types, unlike the tile lists
+                // The choice is written length-prefixed for non-Default types, unlike the tile lists
                 // elsewhere, which are written with no prefix. Unpack reads the prefix only in
                 // that case.
-                body.WriteStream(MaJiangTypes.Common.FROZENCHOICE_PACKER.Pack(pkgType, this.choice), (pkgType != PackageType.JSON), pkgType == PackageType.XML);
+                body.WriteStream(MaJiangTypes.Common.FROZENCHOICE_PACKER.Pack(pkgType, this.choice), (pkgType != PackageType.Default), pkgType == PackageType.WebSocket);
 
 				return body.CloneBuffer();
 			}
@@ -1602,25 +1602,25 @@ namespace GameBaiDaMaJiang.Client
                     // Chair is read first as a plain Int32 before the length-prefixed choice.
                     if (!body.EOB)
                     {
-                        this.chair = body.ReadInt32(pkg.Type == PackageType.XML);
+                        this.chair = body.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
 
                     if (!body.EOB)
                     {
-                        // The nested choice is length-prefixed for every package type except JSON,
+                        // The nested choice is length-prefixed for every package type except Default,
                         // matching the prefix flag passed to WriteStream in Pack. For binary and
-                        // XML, the length is read first and only that many bytes go to the choice
-                        // packer, so the outer stream lands exactly past the choice. For JSON the
+                        // WebSocket, the length is read first and only that many bytes go to the choice
+                        // packer, so the outer stream lands exactly past the choice. For Default the
                         // packer reads straight from the body. If either side's flag changes, the
                         // other must change too, or the length is read as choice data.
-                        if(pkg.Type != PackageType.JSON)
+                        if(pkg.Type != PackageType.Default)
                         {
-                            int len = body.ReadInt32(pkg.Type == PackageType.XML);
+                            int len = body.ReadInt32(pkg.Type == PackageType.WebSocket);
                             this.choice = MaJiangTypes.Common.FROZENCHOICE_PACKER.Unpack(pkg.Type, body.ReadStream(len));
                         }
                         else
                         {
-                            // JSON path with no length prefix: the packer reads from the shared
+                            // Default path with no length prefix: the packer reads from the shared
                             // body.
                             this.choice = MaJiangTypes.Common.FROZENCHOICE_PACKER.Unpack(pkg.Type, body);
                         }
@@ -1693,7 +1693,7 @@ namespace GameBaiDaMaJiang.Client
                 InputStream body = new InputStream();
 
                 // Chair is the only field.
-                body.WriteInt32(this.chair, (pkgType == PackageType.XML));
+                body.WriteInt32(this.chair, (pkgType == PackageType.WebSocket));
 
 				return body.CloneBuffer();
 			}
@@ -1711,7 +1711,7 @@ namespace GameBaiDaMaJiang.Client
                     // An empty body leaves chair at 0.
                     if (!body.EOB)
                     {
-                        this.chair = body.ReadInt32(pkg.Type == PackageType.XML);
+                        this.chair = body.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
 					return true;
 				}
@@ -1787,7 +1787,7 @@ namespace GameBaiDaMaJiang.Client
 
                 // Chair is written before the unprefixed tile list, and Unpack reads them in this
                 // order.
-                body.WriteInt32(this.chair, (pkgType == PackageType.XML));
+                body.WriteInt32(this.chair, (pkgType == PackageType.WebSocket));
 
                 body.WriteStream(MaJiangTypes.Common.TILELIST_PACKER.Pack(pkgType, this.tiles), false, false);
 
@@ -1806,7 +1806,7 @@ namespace GameBaiDaMaJiang.Client
 
                     if (!body.EOB)
                     {
-                        this.chair = body.ReadInt32(pkg.Type == PackageType.XML);
+                        this.chair = body.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
 
                     if (!body.EOB)

@@ -3,8 +3,6 @@ namespace GameCallMaJiang.Client {
 	using Mirage.Client;
 	using Mirage.Client.Net.Connections;
 	using Mirage.Common.Base;
-	using Mirage.Common.Formula;
-	using Mirage.Common.Formula.Base;
 	using Mirage.Common.Interfaces;
 	using Mirage.Common.Packages;
 	using Mirage.Common.Streams;
@@ -173,19 +171,19 @@ namespace GameCallMaJiang.Client {
 				// body
 				var outs = new InputStream();
 				
-				// When the package type is not TransParent, this nested value goes out behind a
-				// 32-bit length that uses the Html encoding like the other integers. For
-				// TransParent it is written inline with no length, and Unpack must mirror that
+				// When the package type is not Default, this nested value goes out behind a
+				// 32-bit length that uses the WebSocket encoding like the other integers. For
+				// Default it is written inline with no length, and Unpack must mirror that
 				// choice exactly.
-				outs.WriteStream( TABLEVISUALTRAITS_PACKER.Pack(pkgType, this.tableTraits), pkgType != PackageType.TransParent, pkgType == PackageType.Html);
-				outs.WriteInt32( this.choiceTimer, pkgType == PackageType.Html);
-				outs.WriteInt32( this.discardTimer, pkgType == PackageType.Html);
-				outs.WriteInt32( this.noWinNum, pkgType == PackageType.Html);
-				outs.WriteInt32( this.currentChair, pkgType == PackageType.Html);
-				outs.WriteInt32( this.currentChoiceTime, pkgType == PackageType.Html);
-				outs.WriteInt32( this.currentDiscardTime, pkgType == PackageType.Html);
-				outs.WriteInt32( this.maxAutoStep, pkgType == PackageType.Html);
-				// Bools are written without the Html flag that the integers take, and ReadBool in
+				outs.WriteStream( TABLEVISUALTRAITS_PACKER.Pack(pkgType, this.tableTraits), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
+				outs.WriteInt32( this.choiceTimer, pkgType == PackageType.WebSocket);
+				outs.WriteInt32( this.discardTimer, pkgType == PackageType.WebSocket);
+				outs.WriteInt32( this.noWinNum, pkgType == PackageType.WebSocket);
+				outs.WriteInt32( this.currentChair, pkgType == PackageType.WebSocket);
+				outs.WriteInt32( this.currentChoiceTime, pkgType == PackageType.WebSocket);
+				outs.WriteInt32( this.currentDiscardTime, pkgType == PackageType.WebSocket);
+				outs.WriteInt32( this.maxAutoStep, pkgType == PackageType.WebSocket);
+				// Bools are written without the WebSocket flag that the integers take, and ReadBool in
 				// Unpack is called the same way.
 				outs.WriteBool( this.hasCall);
 				
@@ -204,36 +202,36 @@ namespace GameCallMaJiang.Client {
 				// the write order in Pack field for field.
 				if(!outs.EOB)
 				{
-					// Non-TransParent bodies carry a length before the table traits. Reading that
+					// Non-Default bodies carry a length before the table traits. Reading that
 					// many bytes into a separate stream keeps a packer that under-reads from
 					// shifting the fields that follow.
-					if(pkg.Type != PackageType.TransParent)
+					if(pkg.Type != PackageType.Default)
 					{
-						int size = outs.ReadInt32( pkg.Type == PackageType.Html);
+						int size = outs.ReadInt32( pkg.Type == PackageType.WebSocket);
 						this.tableTraits = TABLEVISUALTRAITS_PACKER.Unpack(pkg.Type, outs.ReadStream(size));
 					}
 					else
 					{
-						// TransParent bodies have no length prefix, so the packer reads straight
+						// Default bodies have no length prefix, so the packer reads straight
 						// from the shared stream. It must consume exactly the bytes it wrote, or
 						// every later field is misread.
 						this.tableTraits = TABLEVISUALTRAITS_PACKER.Unpack(pkg.Type, outs);
 					}
 				}
 				if(!outs.EOB)
-					this.choiceTimer = outs.ReadInt32( pkg.Type == PackageType.Html);
+					this.choiceTimer = outs.ReadInt32( pkg.Type == PackageType.WebSocket);
 				if(!outs.EOB)
-					this.discardTimer = outs.ReadInt32( pkg.Type == PackageType.Html);
+					this.discardTimer = outs.ReadInt32( pkg.Type == PackageType.WebSocket);
 				if(!outs.EOB)
-					this.noWinNum = outs.ReadInt32( pkg.Type == PackageType.Html);
+					this.noWinNum = outs.ReadInt32( pkg.Type == PackageType.WebSocket);
 				if(!outs.EOB)
-					this.currentChair = outs.ReadInt32( pkg.Type == PackageType.Html);
+					this.currentChair = outs.ReadInt32( pkg.Type == PackageType.WebSocket);
 				if(!outs.EOB)
-					this.currentChoiceTime = outs.ReadInt32( pkg.Type == PackageType.Html);
+					this.currentChoiceTime = outs.ReadInt32( pkg.Type == PackageType.WebSocket);
 				if(!outs.EOB)
-					this.currentDiscardTime = outs.ReadInt32( pkg.Type == PackageType.Html);
+					this.currentDiscardTime = outs.ReadInt32( pkg.Type == PackageType.WebSocket);
 				if(!outs.EOB)
-					this.maxAutoStep = outs.ReadInt32( pkg.Type == PackageType.Html);
+					this.maxAutoStep = outs.ReadInt32( pkg.Type == PackageType.WebSocket);
 				if(!outs.EOB)
 					this.hasCall = outs.ReadBool();
 
@@ -282,14 +280,14 @@ namespace GameCallMaJiang.Client {
 				
 				// These eight integers are written in a fixed order, and Unpack reads them back in
 				// that same order.
-				outs.WriteInt32( this.dice1, pkgType == PackageType.Html);
-				outs.WriteInt32( this.dice2, pkgType == PackageType.Html);
-				outs.WriteInt32( this.masterChair, pkgType == PackageType.Html);
-				outs.WriteInt32( this.round, pkgType == PackageType.Html);
-				outs.WriteInt32( this.choiceTimer, pkgType == PackageType.Html);
-				outs.WriteInt32( this.discardTimer, pkgType == PackageType.Html);
-				outs.WriteInt32( this.noWinNum, pkgType == PackageType.Html);
-				outs.WriteInt32( this.maxAutoStep, pkgType == PackageType.Html);
+				outs.WriteInt32( this.dice1, pkgType == PackageType.WebSocket);
+				outs.WriteInt32( this.dice2, pkgType == PackageType.WebSocket);
+				outs.WriteInt32( this.masterChair, pkgType == PackageType.WebSocket);
+				outs.WriteInt32( this.round, pkgType == PackageType.WebSocket);
+				outs.WriteInt32( this.choiceTimer, pkgType == PackageType.WebSocket);
+				outs.WriteInt32( this.discardTimer, pkgType == PackageType.WebSocket);
+				outs.WriteInt32( this.noWinNum, pkgType == PackageType.WebSocket);
+				outs.WriteInt32( this.maxAutoStep, pkgType == PackageType.WebSocket);
 				
 				return outs.CloneBuffer();
 			}
@@ -302,21 +300,21 @@ namespace GameCallMaJiang.Client {
 				var outs = new OutputStream(pkg.Body);
 				
 				if(!outs.EOB)
-					this.dice1 = outs.ReadInt32( pkg.Type == PackageType.Html);
+					this.dice1 = outs.ReadInt32( pkg.Type == PackageType.WebSocket);
 				if(!outs.EOB)
-					this.dice2 = outs.ReadInt32( pkg.Type == PackageType.Html);
+					this.dice2 = outs.ReadInt32( pkg.Type == PackageType.WebSocket);
 				if(!outs.EOB)
-					this.masterChair = outs.ReadInt32( pkg.Type == PackageType.Html);
+					this.masterChair = outs.ReadInt32( pkg.Type == PackageType.WebSocket);
 				if(!outs.EOB)
-					this.round = outs.ReadInt32( pkg.Type == PackageType.Html);
+					this.round = outs.ReadInt32( pkg.Type == PackageType.WebSocket);
 				if(!outs.EOB)
-					this.choiceTimer = outs.ReadInt32( pkg.Type == PackageType.Html);
+					this.choiceTimer = outs.ReadInt32( pkg.Type == PackageType.WebSocket);
 				if(!outs.EOB)
-					this.discardTimer = outs.ReadInt32( pkg.Type == PackageType.Html);
+					this.discardTimer = outs.ReadInt32( pkg.Type == PackageType.WebSocket);
 				if(!outs.EOB)
-					this.noWinNum = outs.ReadInt32( pkg.Type == PackageType.Html);
+					this.noWinNum = outs.ReadInt32( pkg.Type == PackageType.WebSocket);
 				if(!outs.EOB)
-					this.maxAutoStep = outs.ReadInt32( pkg.Type == PackageType.Html);
+					this.maxAutoStep = outs.ReadInt32( pkg.Type == PackageType.WebSocket);
 
 				return true;
 			}
@@ -353,8 +351,8 @@ namespace GameCallMaJiang.Client {
 				// body
 				var outs = new InputStream();
 				
-				outs.WriteInt32( this.start, pkgType == PackageType.Html);
-				outs.WriteInt32( this.end, pkgType == PackageType.Html);
+				outs.WriteInt32( this.start, pkgType == PackageType.WebSocket);
+				outs.WriteInt32( this.end, pkgType == PackageType.WebSocket);
 				
 				return outs.CloneBuffer();
 			}
@@ -367,9 +365,9 @@ namespace GameCallMaJiang.Client {
 				var outs = new OutputStream(pkg.Body);
 				
 				if(!outs.EOB)
-					this.start = outs.ReadInt32( pkg.Type == PackageType.Html);
+					this.start = outs.ReadInt32( pkg.Type == PackageType.WebSocket);
 				if(!outs.EOB)
-					this.end = outs.ReadInt32( pkg.Type == PackageType.Html);
+					this.end = outs.ReadInt32( pkg.Type == PackageType.WebSocket);
 
 				return true;
 			}
@@ -457,13 +455,13 @@ namespace GameCallMaJiang.Client {
 				
 				// The field order on the wire is Desc, then results, FlyFlowers, FlyTileID and
 				// isEscape. Unpack depends on that exact order.
-				outs.WriteInt32( this.Desc, pkgType == PackageType.Html);
+				outs.WriteInt32( this.Desc, pkgType == PackageType.WebSocket);
 				// The results are written with no length prefix for every package type, unlike the
 				// table traits in MSG_UpdateTableStates. Unpack therefore always hands the shared
 				// stream to the packer.
 				outs.WriteStream( PLAYERRESULTS_PACKER.Pack(pkgType, this.results), false, false);
-				outs.WriteInt32( this.FlyFlowers, pkgType == PackageType.Html);
-				outs.WriteInt32( this.FlyTileID, pkgType == PackageType.Html);
+				outs.WriteInt32( this.FlyFlowers, pkgType == PackageType.WebSocket);
+				outs.WriteInt32( this.FlyTileID, pkgType == PackageType.WebSocket);
 				outs.WriteBool( this.isEscape);
 				
 				return outs.CloneBuffer();
@@ -477,7 +475,7 @@ namespace GameCallMaJiang.Client {
 				var outs = new OutputStream(pkg.Body);
 				
 				if(!outs.EOB)
-					this.Desc = outs.ReadInt32( pkg.Type == PackageType.Html);
+					this.Desc = outs.ReadInt32( pkg.Type == PackageType.WebSocket);
 				if(!outs.EOB)
 				{
 					// With no length prefix, the results packer alone decides where it stops.
@@ -486,9 +484,9 @@ namespace GameCallMaJiang.Client {
 					this.results = PLAYERRESULTS_PACKER.Unpack( pkg.Type, outs);
 				}
 				if(!outs.EOB)
-					this.FlyFlowers = outs.ReadInt32( pkg.Type == PackageType.Html);
+					this.FlyFlowers = outs.ReadInt32( pkg.Type == PackageType.WebSocket);
 				if(!outs.EOB)
-					this.FlyTileID = outs.ReadInt32( pkg.Type == PackageType.Html);
+					this.FlyTileID = outs.ReadInt32( pkg.Type == PackageType.WebSocket);
 				if(!outs.EOB)
 					this.isEscape = outs.ReadBool();
 
@@ -583,7 +581,7 @@ namespace GameCallMaJiang.Client {
 				// The tile list is unprefixed and comes before flowers, so the list packer must
 				// stop exactly at its own end for flowers to be read correctly.
 				outs.WriteStream( MaJiangTypes.Common.TILELIST_PACKER.Pack(pkgType, this.tiles), false, false);
-				outs.WriteInt32( this.flowers, pkgType == PackageType.Html);
+				outs.WriteInt32( this.flowers, pkgType == PackageType.WebSocket);
 				
 				return outs.CloneBuffer();
 			}
@@ -600,7 +598,7 @@ namespace GameCallMaJiang.Client {
 					this.tiles = MaJiangTypes.Common.TILELIST_PACKER.Unpack( pkg.Type, outs);
 				}
 				if(!outs.EOB)
-					this.flowers = outs.ReadInt32( pkg.Type == PackageType.Html);
+					this.flowers = outs.ReadInt32( pkg.Type == PackageType.WebSocket);
 
 				return true;
 			}
@@ -639,7 +637,7 @@ namespace GameCallMaJiang.Client {
 				
 				// The tile integer comes before the flower list, and Unpack reads them in that
 				// order.
-				outs.WriteInt32( this.tile, pkgType == PackageType.Html);
+				outs.WriteInt32( this.tile, pkgType == PackageType.WebSocket);
 				outs.WriteStream( MaJiangTypes.Common.TILELIST_PACKER.Pack(pkgType, this.flowers), false, false);
 				
 				return outs.CloneBuffer();
@@ -653,7 +651,7 @@ namespace GameCallMaJiang.Client {
 				var outs = new OutputStream(pkg.Body);
 				
 				if(!outs.EOB)
-					this.tile = outs.ReadInt32( pkg.Type == PackageType.Html);
+					this.tile = outs.ReadInt32( pkg.Type == PackageType.WebSocket);
 				if(!outs.EOB)
 				{
 					this.flowers = MaJiangTypes.Common.TILELIST_PACKER.Unpack( pkg.Type, outs);
@@ -693,7 +691,7 @@ namespace GameCallMaJiang.Client {
 				// body
 				var outs = new InputStream();
 				
-				outs.WriteInt32( this.tile, pkgType == PackageType.Html);
+				outs.WriteInt32( this.tile, pkgType == PackageType.WebSocket);
 				
 				return outs.CloneBuffer();
 			}
@@ -706,7 +704,7 @@ namespace GameCallMaJiang.Client {
 				var outs = new OutputStream(pkg.Body);
 				
 				if(!outs.EOB)
-					this.tile = outs.ReadInt32( pkg.Type == PackageType.Html);
+					this.tile = outs.ReadInt32( pkg.Type == PackageType.WebSocket);
 
 				return true;
 			}
@@ -742,7 +740,7 @@ namespace GameCallMaJiang.Client {
 				// body
 				var outs = new InputStream();
 				
-				outs.WriteInt32( this.chair, pkgType == PackageType.Html);
+				outs.WriteInt32( this.chair, pkgType == PackageType.WebSocket);
 				
 				return outs.CloneBuffer();
 			}
@@ -755,7 +753,7 @@ namespace GameCallMaJiang.Client {
 				var outs = new OutputStream(pkg.Body);
 				
 				if(!outs.EOB)
-					this.chair = outs.ReadInt32( pkg.Type == PackageType.Html);
+					this.chair = outs.ReadInt32( pkg.Type == PackageType.WebSocket);
 
 				return true;
 			}
@@ -792,7 +790,7 @@ namespace GameCallMaJiang.Client {
 				// body
 				var outs = new InputStream();
 				
-				outs.WriteInt32( this.chair, pkgType == PackageType.Html);
+				outs.WriteInt32( this.chair, pkgType == PackageType.WebSocket);
 				outs.WriteBool( this.getTile);
 				
 				return outs.CloneBuffer();
@@ -806,7 +804,7 @@ namespace GameCallMaJiang.Client {
 				var outs = new OutputStream(pkg.Body);
 				
 				if(!outs.EOB)
-					this.chair = outs.ReadInt32( pkg.Type == PackageType.Html);
+					this.chair = outs.ReadInt32( pkg.Type == PackageType.WebSocket);
 				if(!outs.EOB)
 					this.getTile = outs.ReadBool();
 
@@ -846,9 +844,9 @@ namespace GameCallMaJiang.Client {
 				// body
 				var outs = new InputStream();
 				
-				outs.WriteInt32( this.chair, pkgType == PackageType.Html);
-				outs.WriteInt32( this.flowers, pkgType == PackageType.Html);
-				outs.WriteInt32( this.tileNum, pkgType == PackageType.Html);
+				outs.WriteInt32( this.chair, pkgType == PackageType.WebSocket);
+				outs.WriteInt32( this.flowers, pkgType == PackageType.WebSocket);
+				outs.WriteInt32( this.tileNum, pkgType == PackageType.WebSocket);
 				
 				return outs.CloneBuffer();
 			}
@@ -861,11 +859,11 @@ namespace GameCallMaJiang.Client {
 				var outs = new OutputStream(pkg.Body);
 				
 				if(!outs.EOB)
-					this.chair = outs.ReadInt32( pkg.Type == PackageType.Html);
+					this.chair = outs.ReadInt32( pkg.Type == PackageType.WebSocket);
 				if(!outs.EOB)
-					this.flowers = outs.ReadInt32( pkg.Type == PackageType.Html);
+					this.flowers = outs.ReadInt32( pkg.Type == PackageType.WebSocket);
 				if(!outs.EOB)
-					this.tileNum = outs.ReadInt32( pkg.Type == PackageType.Html);
+					this.tileNum = outs.ReadInt32( pkg.Type == PackageType.WebSocket);
 
 				return true;
 			}
@@ -902,8 +900,8 @@ namespace GameCallMaJiang.Client {
 				// body
 				var outs = new InputStream();
 				
-				outs.WriteInt32( this.chair, pkgType == PackageType.Html);
-				outs.WriteInt32( this.tileID, pkgType == PackageType.Html);
+				outs.WriteInt32( this.chair, pkgType == PackageType.WebSocket);
+				outs.WriteInt32( this.tileID, pkgType == PackageType.WebSocket);
 				
 				return outs.CloneBuffer();
 			}
@@ -916,9 +914,9 @@ namespace GameCallMaJiang.Client {
 				var outs = new OutputStream(pkg.Body);
 				
 				if(!outs.EOB)
-					this.chair = outs.ReadInt32( pkg.Type == PackageType.Html);
+					this.chair = outs.ReadInt32( pkg.Type == PackageType.WebSocket);
 				if(!outs.EOB)
-					this.tileID = outs.ReadInt32( pkg.Type == PackageType.Html);
+					this.tileID = outs.ReadInt32( pkg.Type == PackageType.WebSocket);
 
 				return true;
 			}
@@ -955,11 +953,11 @@ namespace GameCallMaJiang.Client {
 				// body
 				var outs = new InputStream();
 				
-				outs.WriteInt32( this.chair, pkgType == PackageType.Html);
-				// The choice is length-prefixed except for TransParent, the same scheme as
+				outs.WriteInt32( this.chair, pkgType == PackageType.WebSocket);
+				// The choice is length-prefixed except for Default, the same scheme as
 				// tableTraits in MSG_UpdateTableStates. Pack and Unpack must agree on that
 				// condition.
-				outs.WriteStream( MaJiangTypes.Common.FROZENCHOICE_PACKER.Pack(pkgType, this.choice), pkgType != PackageType.TransParent, pkgType == PackageType.Html);
+				outs.WriteStream( MaJiangTypes.Common.FROZENCHOICE_PACKER.Pack(pkgType, this.choice), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
 				
 				return outs.CloneBuffer();
 			}
@@ -972,14 +970,14 @@ namespace GameCallMaJiang.Client {
 				var outs = new OutputStream(pkg.Body);
 				
 				if(!outs.EOB)
-					this.chair = outs.ReadInt32( pkg.Type == PackageType.Html);
+					this.chair = outs.ReadInt32( pkg.Type == PackageType.WebSocket);
 				if(!outs.EOB)
 				{
 					// The branch condition must stay the same as the one in Pack, or the length
 					// prefix is read as data or skipped.
-					if(pkg.Type != PackageType.TransParent)
+					if(pkg.Type != PackageType.Default)
 					{
-						int size = outs.ReadInt32( pkg.Type == PackageType.Html);
+						int size = outs.ReadInt32( pkg.Type == PackageType.WebSocket);
 						this.choice = MaJiangTypes.Common.FROZENCHOICE_PACKER.Unpack(pkg.Type, outs.ReadStream(size));
 					}
 					else
@@ -1022,7 +1020,7 @@ namespace GameCallMaJiang.Client {
 				// body
 				var outs = new InputStream();
 				
-				outs.WriteInt32( this.chair, pkgType == PackageType.Html);
+				outs.WriteInt32( this.chair, pkgType == PackageType.WebSocket);
 				
 				return outs.CloneBuffer();
 			}
@@ -1035,7 +1033,7 @@ namespace GameCallMaJiang.Client {
 				var outs = new OutputStream(pkg.Body);
 				
 				if(!outs.EOB)
-					this.chair = outs.ReadInt32( pkg.Type == PackageType.Html);
+					this.chair = outs.ReadInt32( pkg.Type == PackageType.WebSocket);
 
 				return true;
 			}
@@ -1072,7 +1070,7 @@ namespace GameCallMaJiang.Client {
 				// body
 				var outs = new InputStream();
 				
-				outs.WriteInt32( this.chair, pkgType == PackageType.Html);
+				outs.WriteInt32( this.chair, pkgType == PackageType.WebSocket);
 				// The tiles go out with no length prefix, so they must remain the last field
 				// unless the list packer consumes exactly its own bytes.
 				outs.WriteStream( MaJiangTypes.Common.TILELIST_PACKER.Pack(pkgType, this.tiles), false, false);
@@ -1088,7 +1086,7 @@ namespace GameCallMaJiang.Client {
 				var outs = new OutputStream(pkg.Body);
 				
 				if(!outs.EOB)
-					this.chair = outs.ReadInt32( pkg.Type == PackageType.Html);
+					this.chair = outs.ReadInt32( pkg.Type == PackageType.WebSocket);
 				if(!outs.EOB)
 				{
 					this.tiles = MaJiangTypes.Common.TILELIST_PACKER.Unpack( pkg.Type, outs);

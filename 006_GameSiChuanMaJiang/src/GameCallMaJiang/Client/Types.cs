@@ -88,9 +88,9 @@ public sealed class GAMEOPTIONS_PACKER
 	{
 		InputStream __strm = new InputStream();
 		// The flag passed to WriteInt32 must match the one given to ReadInt32 on the other side.
-		// Every int in this file passes pkgType == GAME for that reason.
-		__strm.WriteInt32(v.BaseFlowerCount, pkgType == PackageType.GAME);
-		__strm.WriteInt32(v.MaxWinFlowerCount, pkgType == PackageType.GAME);
+		// Every int in this file passes pkgType == WebSocket for that reason.
+		__strm.WriteInt32(v.BaseFlowerCount, pkgType == PackageType.WebSocket);
+		__strm.WriteInt32(v.MaxWinFlowerCount, pkgType == PackageType.WebSocket);
 		__strm.WriteBool(v.CanHuangFan);
 		__strm.WriteBool(v.DiceHuangFan);
 		__strm.WriteStream(FLOWERMODE_PACKER.Pack(pkgType, v.FlowerCountMode), false, false);
@@ -106,8 +106,8 @@ public sealed class GAMEOPTIONS_PACKER
 	public static GameCallMaJiang.Client.GameOptions Unpack(PackageType pkgType, OutputStream stream)
 	{
 		GameCallMaJiang.Client.GameOptions v = new GameCallMaJiang.Client.GameOptions();
-		if (!stream.EOB) v.BaseFlowerCount = stream.ReadInt32(pkgType == PackageType.GAME);
-		if (!stream.EOB) v.MaxWinFlowerCount = stream.ReadInt32(pkgType == PackageType.GAME);
+		if (!stream.EOB) v.BaseFlowerCount = stream.ReadInt32(pkgType == PackageType.WebSocket);
+		if (!stream.EOB) v.MaxWinFlowerCount = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		if (!stream.EOB) v.CanHuangFan = stream.ReadBool();
 		if (!stream.EOB) v.DiceHuangFan = stream.ReadBool();
 		if (!stream.EOB) v.FlowerCountMode = FLOWERMODE_PACKER.Unpack(pkgType, stream);
@@ -142,24 +142,24 @@ public sealed class ROUNDSTARTINFO_PACKER
 	public static InputStream Pack(PackageType pkgType, RoundStartInfo v)
 	{
 		InputStream __strm = new InputStream();
-		__strm.WriteInt32(v.Dice1, pkgType == PackageType.GAME);
-		__strm.WriteInt32(v.Dice2, pkgType == PackageType.GAME);
-		__strm.WriteInt32(v.MasterChair, pkgType == PackageType.GAME);
+		__strm.WriteInt32(v.Dice1, pkgType == PackageType.WebSocket);
+		__strm.WriteInt32(v.Dice2, pkgType == PackageType.WebSocket);
+		__strm.WriteInt32(v.MasterChair, pkgType == PackageType.WebSocket);
 		__strm.WriteStream(MaJiangTypes.Common.TILELIST_PACKER.Pack(pkgType, v.TableTiles), false, false);
-		__strm.WriteInt32(v.FirstTile, pkgType == PackageType.GAME);
-		__strm.WriteInt32(v.LastTile, pkgType == PackageType.GAME);
+		__strm.WriteInt32(v.FirstTile, pkgType == PackageType.WebSocket);
+		__strm.WriteInt32(v.LastTile, pkgType == PackageType.WebSocket);
 		return __strm;
 	}
 
 	public static GameCallMaJiang.Client.RoundStartInfo Unpack(PackageType pkgType, OutputStream stream)
 	{
 		GameCallMaJiang.Client.RoundStartInfo v = new GameCallMaJiang.Client.RoundStartInfo();
-		if (!stream.EOB) v.Dice1 = stream.ReadInt32(pkgType == PackageType.GAME);
-		if (!stream.EOB) v.Dice2 = stream.ReadInt32(pkgType == PackageType.GAME);
-		if (!stream.EOB) v.MasterChair = stream.ReadInt32(pkgType == PackageType.GAME);
+		if (!stream.EOB) v.Dice1 = stream.ReadInt32(pkgType == PackageType.WebSocket);
+		if (!stream.EOB) v.Dice2 = stream.ReadInt32(pkgType == PackageType.WebSocket);
+		if (!stream.EOB) v.MasterChair = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		if (!stream.EOB) v.TableTiles = MaJiangTypes.Common.TILELIST_PACKER.Unpack(pkgType, stream);
-		if (!stream.EOB) v.FirstTile = stream.ReadInt32(pkgType == PackageType.GAME);
-		if (!stream.EOB) v.LastTile = stream.ReadInt32(pkgType == PackageType.GAME);
+		if (!stream.EOB) v.FirstTile = stream.ReadInt32(pkgType == PackageType.WebSocket);
+		if (!stream.EOB) v.LastTile = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		return v;
 	}
 }
@@ -193,17 +193,17 @@ public sealed class PLAYERRESULT_PACKER
 	public static InputStream Pack(PackageType pkgType, PlayerResult v)
 	{
 		InputStream __strm = new InputStream();
-		__strm.WriteInt32(v.Chair, pkgType == PackageType.GAME);
+		__strm.WriteInt32(v.Chair, pkgType == PackageType.WebSocket);
 		__strm.WriteStream(WINTYPE_PACKER.Pack(pkgType, v.Type), false, false);
-		__strm.WriteInt32(v.Times, pkgType == PackageType.GAME);
+		__strm.WriteInt32(v.Times, pkgType == PackageType.WebSocket);
 		__strm.WriteBool(v.NoFrozenSuit);
-		__strm.WriteInt32(v.Flower, pkgType == PackageType.GAME);
+		__strm.WriteInt32(v.Flower, pkgType == PackageType.WebSocket);
 		__strm.WriteBool(v.WindTriplet);
 		__strm.WriteBool(v.LightQuadruplet);
 		__strm.WriteBool(v.DarkQuadruplet);
 		__strm.WriteBool(v.Quadwin);
-		__strm.WriteInt32(v.TotalFlowers, pkgType == PackageType.GAME);
-		__strm.WriteInt32(v.Score, pkgType == PackageType.GAME);
+		__strm.WriteInt32(v.TotalFlowers, pkgType == PackageType.WebSocket);
+		__strm.WriteInt32(v.Score, pkgType == PackageType.WebSocket);
 		__strm.WriteBool(v.BigCrane);
 		__strm.WriteBool(v.Raid);
 		__strm.WriteBool(v.Fig);
@@ -213,17 +213,17 @@ public sealed class PLAYERRESULT_PACKER
 	public static GameCallMaJiang.Client.PlayerResult Unpack(PackageType pkgType, OutputStream stream)
 	{
 		GameCallMaJiang.Client.PlayerResult v = new GameCallMaJiang.Client.PlayerResult();
-		if (!stream.EOB) v.Chair = stream.ReadInt32(pkgType == PackageType.GAME);
+		if (!stream.EOB) v.Chair = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		if (!stream.EOB) v.Type = WINTYPE_PACKER.Unpack(pkgType, stream);
-		if (!stream.EOB) v.Times = stream.ReadInt32(pkgType == PackageType.GAME);
+		if (!stream.EOB) v.Times = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		if (!stream.EOB) v.NoFrozenSuit = stream.ReadBool();
-		if (!stream.EOB) v.Flower = stream.ReadInt32(pkgType == PackageType.GAME);
+		if (!stream.EOB) v.Flower = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		if (!stream.EOB) v.WindTriplet = stream.ReadBool();
 		if (!stream.EOB) v.LightQuadruplet = stream.ReadBool();
 		if (!stream.EOB) v.DarkQuadruplet = stream.ReadBool();
 		if (!stream.EOB) v.Quadwin = stream.ReadBool();
-		if (!stream.EOB) v.TotalFlowers = stream.ReadInt32(pkgType == PackageType.GAME);
-		if (!stream.EOB) v.Score = stream.ReadInt32(pkgType == PackageType.GAME);
+		if (!stream.EOB) v.TotalFlowers = stream.ReadInt32(pkgType == PackageType.WebSocket);
+		if (!stream.EOB) v.Score = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		if (!stream.EOB) v.BigCrane = stream.ReadBool();
 		if (!stream.EOB) v.Raid = stream.ReadBool();
 		if (!stream.EOB) v.Fig = stream.ReadBool();
@@ -259,34 +259,34 @@ public sealed class CHAIRVISUALTRAITS_PACKER
 	public static InputStream Pack(PackageType pkgType, ChairVisualTraits v)
 	{
 		InputStream __strm = new InputStream();
-		__strm.WriteInt32(v.chair, pkgType == PackageType.GAME);
-		__strm.WriteInt32(v.tilesNum, pkgType == PackageType.GAME);
-		__strm.WriteInt32(v.flowersNum, pkgType == PackageType.GAME);
+		__strm.WriteInt32(v.chair, pkgType == PackageType.WebSocket);
+		__strm.WriteInt32(v.tilesNum, pkgType == PackageType.WebSocket);
+		__strm.WriteInt32(v.flowersNum, pkgType == PackageType.WebSocket);
 		__strm.WriteBool(v.hasNewTile);
 		__strm.WriteBool(v.hasCall);
 		__strm.WriteStream(MaJiangTypes.Common.TILELIST_PACKER.Pack(pkgType, v.discards), false, false);
 		__strm.WriteStream(MaJiangTypes.Common.FROZENCHOICELIST_PACKER.Pack(pkgType, v.frozenSuits), false, false);
 		__strm.WriteStream(MaJiangTypes.Common.TILELIST_PACKER.Pack(pkgType, v.tiles), false, false);
-		__strm.WriteInt32(v.newTile, pkgType == PackageType.GAME);
+		__strm.WriteInt32(v.newTile, pkgType == PackageType.WebSocket);
 		__strm.WriteStream(MaJiangTypes.Common.FROZENCHOICELIST_PACKER.Pack(pkgType, v.choiceList), false, false);
-		__strm.WriteInt32(v.listenDiscardTile, pkgType == PackageType.GAME);
+		__strm.WriteInt32(v.listenDiscardTile, pkgType == PackageType.WebSocket);
 		return __strm;
 	}
 
 	public static GameCallMaJiang.Client.ChairVisualTraits Unpack(PackageType pkgType, OutputStream stream)
 	{
 		GameCallMaJiang.Client.ChairVisualTraits v = new GameCallMaJiang.Client.ChairVisualTraits();
-		if (!stream.EOB) v.chair = stream.ReadInt32(pkgType == PackageType.GAME);
-		if (!stream.EOB) v.tilesNum = stream.ReadInt32(pkgType == PackageType.GAME);
-		if (!stream.EOB) v.flowersNum = stream.ReadInt32(pkgType == PackageType.GAME);
+		if (!stream.EOB) v.chair = stream.ReadInt32(pkgType == PackageType.WebSocket);
+		if (!stream.EOB) v.tilesNum = stream.ReadInt32(pkgType == PackageType.WebSocket);
+		if (!stream.EOB) v.flowersNum = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		if (!stream.EOB) v.hasNewTile = stream.ReadBool();
 		if (!stream.EOB) v.hasCall = stream.ReadBool();
 		if (!stream.EOB) v.discards = MaJiangTypes.Common.TILELIST_PACKER.Unpack(pkgType, stream);
 		if (!stream.EOB) v.frozenSuits = MaJiangTypes.Common.FROZENCHOICELIST_PACKER.Unpack(pkgType, stream);
 		if (!stream.EOB) v.tiles = MaJiangTypes.Common.TILELIST_PACKER.Unpack(pkgType, stream);
-		if (!stream.EOB) v.newTile = stream.ReadInt32(pkgType == PackageType.GAME);
+		if (!stream.EOB) v.newTile = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		if (!stream.EOB) v.choiceList = MaJiangTypes.Common.FROZENCHOICELIST_PACKER.Unpack(pkgType, stream);
-		if (!stream.EOB) v.listenDiscardTile = stream.ReadInt32(pkgType == PackageType.GAME);
+		if (!stream.EOB) v.listenDiscardTile = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		return v;
 	}
 }
@@ -311,12 +311,12 @@ public sealed class TABLEVISUALTRAITS_PACKER
 	public static InputStream Pack(PackageType pkgType, TableVisualTraits v)
 	{
 		InputStream __strm = new InputStream();
-		__strm.WriteInt32(v.dice1, pkgType == PackageType.GAME);
-		__strm.WriteInt32(v.dice2, pkgType == PackageType.GAME);
-		__strm.WriteInt32(v.masterChair, pkgType == PackageType.GAME);
-		__strm.WriteInt32(v.round, pkgType == PackageType.GAME);
-		__strm.WriteInt32(v.tileStart, pkgType == PackageType.GAME);
-		__strm.WriteInt32(v.tileEnd, pkgType == PackageType.GAME);
+		__strm.WriteInt32(v.dice1, pkgType == PackageType.WebSocket);
+		__strm.WriteInt32(v.dice2, pkgType == PackageType.WebSocket);
+		__strm.WriteInt32(v.masterChair, pkgType == PackageType.WebSocket);
+		__strm.WriteInt32(v.round, pkgType == PackageType.WebSocket);
+		__strm.WriteInt32(v.tileStart, pkgType == PackageType.WebSocket);
+		__strm.WriteInt32(v.tileEnd, pkgType == PackageType.WebSocket);
 		__strm.WriteStream(CHAIRVISUALTRAITSLIST_PACKER.Pack(pkgType, v.chairs), false, false);
 		return __strm;
 	}
@@ -324,12 +324,12 @@ public sealed class TABLEVISUALTRAITS_PACKER
 	public static GameCallMaJiang.Client.TableVisualTraits Unpack(PackageType pkgType, OutputStream stream)
 	{
 		GameCallMaJiang.Client.TableVisualTraits v = new GameCallMaJiang.Client.TableVisualTraits();
-		if (!stream.EOB) v.dice1 = stream.ReadInt32(pkgType == PackageType.GAME);
-		if (!stream.EOB) v.dice2 = stream.ReadInt32(pkgType == PackageType.GAME);
-		if (!stream.EOB) v.masterChair = stream.ReadInt32(pkgType == PackageType.GAME);
-		if (!stream.EOB) v.round = stream.ReadInt32(pkgType == PackageType.GAME);
-		if (!stream.EOB) v.tileStart = stream.ReadInt32(pkgType == PackageType.GAME);
-		if (!stream.EOB) v.tileEnd = stream.ReadInt32(pkgType == PackageType.GAME);
+		if (!stream.EOB) v.dice1 = stream.ReadInt32(pkgType == PackageType.WebSocket);
+		if (!stream.EOB) v.dice2 = stream.ReadInt32(pkgType == PackageType.WebSocket);
+		if (!stream.EOB) v.masterChair = stream.ReadInt32(pkgType == PackageType.WebSocket);
+		if (!stream.EOB) v.round = stream.ReadInt32(pkgType == PackageType.WebSocket);
+		if (!stream.EOB) v.tileStart = stream.ReadInt32(pkgType == PackageType.WebSocket);
+		if (!stream.EOB) v.tileEnd = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		if (!stream.EOB) v.chairs = CHAIRVISUALTRAITSLIST_PACKER.Unpack(pkgType, stream);
 		return v;
 	}
@@ -359,9 +359,9 @@ public sealed class PLAYERRESULTS_PACKER
 		InputStream __strm = new InputStream();
 		if (v.Count >= 0)
 		{
-			__strm.WriteInt32(v.Count, pkgType == PackageType.GAME);
+			__strm.WriteInt32(v.Count, pkgType == PackageType.WebSocket);
 			foreach (GameCallMaJiang.Client.PlayerResult val in v)
-				__strm.WriteStream(PLAYERRESULT_PACKER.Pack(pkgType, val), pkgType != PackageType.LOGIN, pkgType == PackageType.GAME);
+				__strm.WriteStream(PLAYERRESULT_PACKER.Pack(pkgType, val), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
 		}
 		return __strm;
 	}
@@ -372,10 +372,10 @@ public sealed class PLAYERRESULTS_PACKER
 	/// </summary>
 	public static GameCallMaJiang.Client.PlayerResults Unpack(PackageType pkgType, OutputStream stream)
 	{
-		int __cnt = stream.ReadInt32(pkgType == PackageType.GAME);
+		int __cnt = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		GameCallMaJiang.Client.PlayerResults v = new GameCallMaJiang.Client.PlayerResults();
 		for (int __i = 0; __i < __cnt; __i++)
-		if (pkgType != PackageType.LOGIN) { int __strmsz = stream.ReadInt32(pkgType == PackageType.GAME); v.Add(PLAYERRESULT_PACKER.Unpack(pkgType, stream.ReadStream(__strmsz))); } else
+		if (pkgType != PackageType.Default) { int __strmsz = stream.ReadInt32(pkgType == PackageType.WebSocket); v.Add(PLAYERRESULT_PACKER.Unpack(pkgType, stream.ReadStream(__strmsz))); } else
 			v.Add(PLAYERRESULT_PACKER.Unpack(pkgType, stream));
 		return v;
 	}
@@ -398,19 +398,19 @@ public sealed class CHAIRVISUALTRAITSLIST_PACKER
 		InputStream __strm = new InputStream();
 		if (v.Count >= 0)
 		{
-			__strm.WriteInt32(v.Count, pkgType == PackageType.GAME);
+			__strm.WriteInt32(v.Count, pkgType == PackageType.WebSocket);
 			foreach (GameCallMaJiang.Client.ChairVisualTraits val in v)
-				__strm.WriteStream(CHAIRVISUALTRAITS_PACKER.Pack(pkgType, val), pkgType != PackageType.LOGIN, pkgType == PackageType.GAME);
+				__strm.WriteStream(CHAIRVISUALTRAITS_PACKER.Pack(pkgType, val), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
 		}
 		return __strm;
 	}
 
 	public static GameCallMaJiang.Client.ChairVisualTraitsList Unpack(PackageType pkgType, OutputStream stream)
 	{
-		int __cnt = stream.ReadInt32(pkgType == PackageType.GAME);
+		int __cnt = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		GameCallMaJiang.Client.ChairVisualTraitsList v = new GameCallMaJiang.Client.ChairVisualTraitsList();
 		for (int __i = 0; __i < __cnt; __i++)
-		if (pkgType != PackageType.LOGIN) { int __strmsz = stream.ReadInt32(pkgType == PackageType.GAME); v.Add(CHAIRVISUALTRAITS_PACKER.Unpack(pkgType, stream.ReadStream(__strmsz))); } else
+		if (pkgType != PackageType.Default) { int __strmsz = stream.ReadInt32(pkgType == PackageType.WebSocket); v.Add(CHAIRVISUALTRAITS_PACKER.Unpack(pkgType, stream.ReadStream(__strmsz))); } else
 			v.Add(CHAIRVISUALTRAITS_PACKER.Unpack(pkgType, stream));
 		return v;
 	}
@@ -459,7 +459,7 @@ public class Request
 		public byte[] Pack(PackageType pkgType)
 		{
 			InputStream __strm = new InputStream();
-			__strm.WriteInt32(this.tileID, pkgType == PackageType.GAME);
+			__strm.WriteInt32(this.tileID, pkgType == PackageType.WebSocket);
 			__strm.WriteBool(this.timeout);
 			__strm.WriteBool(this.call);
 			return __strm.CloneBuffer();
@@ -477,7 +477,7 @@ public class Request
 				OutputStream __strm = new OutputStream(pkg.Body);
 				// Reads with pkg.Type rather than a parameter, so the int flag follows the package
 				// that carried the body.
-				if (!__strm.EOB) this.tileID = __strm.ReadInt32(pkg.Type == PackageType.GAME);
+				if (!__strm.EOB) this.tileID = __strm.ReadInt32(pkg.Type == PackageType.WebSocket);
 				if (!__strm.EOB) this.timeout = __strm.ReadBool();
 				if (!__strm.EOB) this.call = __strm.ReadBool();
 				return true;
@@ -502,7 +502,7 @@ public class Request
 		public byte[] Pack(PackageType pkgType)
 		{
 			InputStream __strm = new InputStream();
-			__strm.WriteInt32(this.choice, pkgType == PackageType.GAME);
+			__strm.WriteInt32(this.choice, pkgType == PackageType.WebSocket);
 			return __strm.CloneBuffer();
 		}
 
@@ -515,7 +515,7 @@ public class Request
 			if (pkg.MessageID == this.ID)
 			{
 				OutputStream __strm = new OutputStream(pkg.Body);
-				if (!__strm.EOB) this.choice = __strm.ReadInt32(pkg.Type == PackageType.GAME);
+				if (!__strm.EOB) this.choice = __strm.ReadInt32(pkg.Type == PackageType.WebSocket);
 				return true;
 			}
 			return false;

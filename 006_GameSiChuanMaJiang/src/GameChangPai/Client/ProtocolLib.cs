@@ -14,7 +14,7 @@ namespace GameChangPai.Client
         /// <summary>
         /// Pack value to InputStream.
         /// </summary>
-        /// <param name="pkgType">Package type(always SLE).</param>
+        /// <param name="pkgType">Package type(always WebSocket).</param>
         /// <param name="v">The value.</param>
         /// <returns>The packed InputStream.</returns>
         public static InputStream Pack(PackageType pkgType, WinType v)
@@ -29,7 +29,7 @@ namespace GameChangPai.Client
         /// <summary>
         /// Unpack value from OutputStream.
         /// </summary>
-        /// <param name="pkgType">Package type(always SLE).</param>
+        /// <param name="pkgType">Package type(always WebSocket).</param>
         /// <param name="stream">The source stream.</param>
         /// <returns>The unpacked value.</returns>
         public static WinType Unpack(PackageType pkgType, OutputStream stream)
@@ -47,7 +47,7 @@ namespace GameChangPai.Client
         /// <summary>
         /// Pack value to InputStream.
         /// </summary>
-        /// <param name="pkgType">Package type(always SLE).</param>
+        /// <param name="pkgType">Package type(always WebSocket).</param>
         /// <param name="v">The value.</param>
         /// <returns>The packed InputStream.</returns>
         public static InputStream Pack(PackageType pkgType, BuyBankType v)
@@ -60,7 +60,7 @@ namespace GameChangPai.Client
         /// <summary>
         /// Unpack value from OutputStream.
         /// </summary>
-        /// <param name="pkgType">Package type(always SLE).</param>
+        /// <param name="pkgType">Package type(always WebSocket).</param>
         /// <param name="stream">The source stream.</param>
         /// <returns>The unpacked value.</returns>
         public static BuyBankType Unpack(PackageType pkgType, OutputStream stream)
@@ -76,7 +76,7 @@ namespace GameChangPai.Client
         /// <summary>
         /// Pack value to InputStream.
         /// </summary>
-        /// <param name="pkgType">Package type(always SLE).</param>
+        /// <param name="pkgType">Package type(always WebSocket).</param>
         /// <param name="v">The value.</param>
         /// <returns>The packed InputStream.</returns>
         public static InputStream Pack(PackageType pkgType, ChangPaiType v)
@@ -89,7 +89,7 @@ namespace GameChangPai.Client
         /// <summary>
         /// Unpack value from OutputStream.
         /// </summary>
-        /// <param name="pkgType">Package type(always SLE).</param>
+        /// <param name="pkgType">Package type(always WebSocket).</param>
         /// <param name="stream">The source stream.</param>
         /// <returns>The unpacked value.</returns>
         public static ChangPaiType Unpack(PackageType pkgType, OutputStream stream)
@@ -129,7 +129,7 @@ namespace GameChangPai.Client
         /// <summary>
         /// Pack value to InputStream.
         /// </summary>
-        /// <param name="pkgType">Package type(always SLE).</param>
+        /// <param name="pkgType">Package type(always WebSocket).</param>
         /// <param name="v">The value.</param>
         /// <returns>The packed InputStream.</returns>
         public static InputStream Pack(PackageType pkgType, GameOptions v)
@@ -151,7 +151,7 @@ namespace GameChangPai.Client
         /// <summary>
         /// Unpack value from OutputStream.
         /// </summary>
-        /// <param name="pkgType">Package type(always SLE).</param>
+        /// <param name="pkgType">Package type(always WebSocket).</param>
         /// <param name="stream">The source stream.</param>
         /// <returns>The unpacked object.</returns>
         public static GameOptions Unpack(PackageType pkgType, OutputStream stream)
@@ -211,20 +211,20 @@ namespace GameChangPai.Client
         /// <summary>
         /// Pack value to InputStream.
         /// </summary>
-        /// <param name="pkgType">Package type(always SLE).</param>
+        /// <param name="pkgType">Package type(always WebSocket).</param>
         /// <param name="v">The value.</param>
         /// <returns>The packed InputStream.</returns>
         public static InputStream Pack(PackageType pkgType, PlayerResult v)
         {
             // Fields are written in declaration order with no names or tags; Unpack depends on
-            // exactly this order. Int32 values are little-endian only for SLE, and bools and
+            // exactly this order. Int32 values are little-endian only for WebSocket, and bools and
             // nested lists follow with no extra framing.
             InputStream ret = new InputStream();
-            ret.WriteInt32(v.Chair, (pkgType == PackageType.SLE));
+            ret.WriteInt32(v.Chair, (pkgType == PackageType.WebSocket));
             ret.WriteBool(v.Type);
-            ret.WriteInt32(v.TotalFlowers, (pkgType == PackageType.SLE));
-            ret.WriteInt32(v.Score, (pkgType == PackageType.SLE));
-            ret.WriteInt32(v.ToalScore, (pkgType == PackageType.SLE));
+            ret.WriteInt32(v.TotalFlowers, (pkgType == PackageType.WebSocket));
+            ret.WriteInt32(v.Score, (pkgType == PackageType.WebSocket));
+            ret.WriteInt32(v.ToalScore, (pkgType == PackageType.WebSocket));
             ret.WriteBool(v.BuyBank);
             ret.WriteBool(v.IsMaster);
             // Nested lists are written inline with no length prefix of their own, so they must be
@@ -238,7 +238,7 @@ namespace GameChangPai.Client
         /// <summary>
         /// Unpack value from OutputStream.
         /// </summary>
-        /// <param name="pkgType">Package type(always SLE).</param>
+        /// <param name="pkgType">Package type(always WebSocket).</param>
         /// <param name="stream">The source stream.</param>
         /// <returns>The unpacked object.</returns>
         public static PlayerResult Unpack(PackageType pkgType, OutputStream stream)
@@ -248,15 +248,15 @@ namespace GameChangPai.Client
 			// writes fewer fields leaves the remaining fields at their defaults. Because of this,
 			// new fields may only be added at the end, and the read order must match Pack exactly.
 			if(!stream.EOB)
-				v.Chair = (int)stream.ReadInt32((pkgType == PackageType.SLE));
+				v.Chair = (int)stream.ReadInt32((pkgType == PackageType.WebSocket));
 			if(!stream.EOB)
 				v.Type = (bool)stream.ReadBool();
 			if(!stream.EOB)
-				v.TotalFlowers = (int)stream.ReadInt32((pkgType == PackageType.SLE));
+				v.TotalFlowers = (int)stream.ReadInt32((pkgType == PackageType.WebSocket));
 			if(!stream.EOB)
-				v.Score = (int)stream.ReadInt32((pkgType == PackageType.SLE));
+				v.Score = (int)stream.ReadInt32((pkgType == PackageType.WebSocket));
 			if(!stream.EOB)
-				v.ToalScore = (int)stream.ReadInt32((pkgType == PackageType.SLE));
+				v.ToalScore = (int)stream.ReadInt32((pkgType == PackageType.WebSocket));
 			if(!stream.EOB)
 				v.BuyBank = (bool)stream.ReadBool();
 			if(!stream.EOB)
@@ -301,28 +301,28 @@ namespace GameChangPai.Client
         /// <summary>
         /// Pack value to InputStream.
         /// </summary>
-        /// <param name="pkgType">Package type(always SLE).</param>
+        /// <param name="pkgType">Package type(always WebSocket).</param>
         /// <param name="v">The value.</param>
         /// <returns>The packed InputStream.</returns>
         public static InputStream Pack(PackageType pkgType, ChangPaiChoice v)
         {
-            // The choice type is one byte, followed by six Int32 values. With SLE a full choice
+            // The choice type is one byte, followed by six Int32 values. With WebSocket a full choice
             // takes 1 + 6 × 4 = 25 bytes before any length prefix added by the list packer.
             InputStream ret = new InputStream();
             ret.WriteStream(CHANGPAITYPE_PACKER.Pack(pkgType, v.Choice), false, false);
-            ret.WriteInt32(v.Index, (pkgType == PackageType.SLE));
-            ret.WriteInt32(v.Special, (pkgType == PackageType.SLE));
-            ret.WriteInt32(v.Tile1, (pkgType == PackageType.SLE));
-            ret.WriteInt32(v.Tile2, (pkgType == PackageType.SLE));
-            ret.WriteInt32(v.Tile3, (pkgType == PackageType.SLE));
-            ret.WriteInt32(v.Tile4, (pkgType == PackageType.SLE));
+            ret.WriteInt32(v.Index, (pkgType == PackageType.WebSocket));
+            ret.WriteInt32(v.Special, (pkgType == PackageType.WebSocket));
+            ret.WriteInt32(v.Tile1, (pkgType == PackageType.WebSocket));
+            ret.WriteInt32(v.Tile2, (pkgType == PackageType.WebSocket));
+            ret.WriteInt32(v.Tile3, (pkgType == PackageType.WebSocket));
+            ret.WriteInt32(v.Tile4, (pkgType == PackageType.WebSocket));
             return ret;
         }
 
         /// <summary>
         /// Unpack value from OutputStream.
         /// </summary>
-        /// <param name="pkgType">Package type(always SLE).</param>
+        /// <param name="pkgType">Package type(always WebSocket).</param>
         /// <param name="stream">The source stream.</param>
         /// <returns>The unpacked object.</returns>
         public static ChangPaiChoice Unpack(PackageType pkgType, OutputStream stream)
@@ -331,17 +331,17 @@ namespace GameChangPai.Client
 			if(!stream.EOB)
 				v.Choice = (ChangPaiType)CHANGPAITYPE_PACKER.Unpack(pkgType, stream);
 			if(!stream.EOB)
-				v.Index = (int)stream.ReadInt32((pkgType == PackageType.SLE));
+				v.Index = (int)stream.ReadInt32((pkgType == PackageType.WebSocket));
 			if(!stream.EOB)
-				v.Special = (int)stream.ReadInt32((pkgType == PackageType.SLE));
+				v.Special = (int)stream.ReadInt32((pkgType == PackageType.WebSocket));
 			if(!stream.EOB)
-				v.Tile1 = (int)stream.ReadInt32((pkgType == PackageType.SLE));
+				v.Tile1 = (int)stream.ReadInt32((pkgType == PackageType.WebSocket));
 			if(!stream.EOB)
-				v.Tile2 = (int)stream.ReadInt32((pkgType == PackageType.SLE));
+				v.Tile2 = (int)stream.ReadInt32((pkgType == PackageType.WebSocket));
 			if(!stream.EOB)
-				v.Tile3 = (int)stream.ReadInt32((pkgType == PackageType.SLE));
+				v.Tile3 = (int)stream.ReadInt32((pkgType == PackageType.WebSocket));
 			if(!stream.EOB)
-				v.Tile4 = (int)stream.ReadInt32((pkgType == PackageType.SLE));
+				v.Tile4 = (int)stream.ReadInt32((pkgType == PackageType.WebSocket));
             return v;
         }
     }
@@ -382,7 +382,7 @@ namespace GameChangPai.Client
         /// <summary>
         /// Pack value to InputStream.
         /// </summary>
-        /// <param name="pkgType">Package type(always SLE).</param>
+        /// <param name="pkgType">Package type(always WebSocket).</param>
         /// <param name="v">The value.</param>
         /// <returns>The packed InputStream.</returns>
         public static InputStream Pack(PackageType pkgType, ChairVisualTraits v)
@@ -390,14 +390,14 @@ namespace GameChangPai.Client
             // The order mixes Int32, bool and nested lists; newTile sits between two lists, so
             // moving any field changes every offset after it.
             InputStream ret = new InputStream();
-            ret.WriteInt32(v.chair, (pkgType == PackageType.SLE));
-            ret.WriteInt32(v.tilesNum, (pkgType == PackageType.SLE));
+            ret.WriteInt32(v.chair, (pkgType == PackageType.WebSocket));
+            ret.WriteInt32(v.tilesNum, (pkgType == PackageType.WebSocket));
             ret.WriteBool(v.hasNewTile);
             ret.WriteBool(v.hasCall);
             ret.WriteBool(v.buyBank);
             ret.WriteStream(CPTILELIST_PACKER.Pack(pkgType, v.discards), false, false);
             ret.WriteStream(CPTILELIST_PACKER.Pack(pkgType, v.tiles), false, false);
-            ret.WriteInt32(v.newTile, (pkgType == PackageType.SLE));
+            ret.WriteInt32(v.newTile, (pkgType == PackageType.WebSocket));
             ret.WriteStream(CHANGPAICHOICES_PACKER.Pack(pkgType, v.choiceList), false, false);
             ret.WriteStream(CPTILELIST_PACKER.Pack(pkgType, v.flowers), false, false);
             return ret;
@@ -406,16 +406,16 @@ namespace GameChangPai.Client
         /// <summary>
         /// Unpack value from OutputStream.
         /// </summary>
-        /// <param name="pkgType">Package type(always SLE).</param>
+        /// <param name="pkgType">Package type(always WebSocket).</param>
         /// <param name="stream">The source stream.</param>
         /// <returns>The unpacked object.</returns>
         public static ChairVisualTraits Unpack(PackageType pkgType, OutputStream stream)
         {
             ChairVisualTraits v = new ChairVisualTraits();
 			if(!stream.EOB)
-				v.chair = (int)stream.ReadInt32((pkgType == PackageType.SLE));
+				v.chair = (int)stream.ReadInt32((pkgType == PackageType.WebSocket));
 			if(!stream.EOB)
-				v.tilesNum = (int)stream.ReadInt32((pkgType == PackageType.SLE));
+				v.tilesNum = (int)stream.ReadInt32((pkgType == PackageType.WebSocket));
 			if(!stream.EOB)
 				v.hasNewTile = (bool)stream.ReadBool();
 			if(!stream.EOB)
@@ -429,7 +429,7 @@ namespace GameChangPai.Client
 			if(!stream.EOB)
 				v.tiles = (CPtileList)CPTILELIST_PACKER.Unpack(pkgType, stream);
 			if(!stream.EOB)
-				v.newTile = (int)stream.ReadInt32((pkgType == PackageType.SLE));
+				v.newTile = (int)stream.ReadInt32((pkgType == PackageType.WebSocket));
 			if(!stream.EOB)
 				v.choiceList = (ChangPaiChoices)CHANGPAICHOICES_PACKER.Unpack(pkgType, stream);
 			if(!stream.EOB)
@@ -460,34 +460,34 @@ namespace GameChangPai.Client
         /// <summary>
         /// Pack value to InputStream.
         /// </summary>
-        /// <param name="pkgType">Package type(always SLE).</param>
+        /// <param name="pkgType">Package type(always WebSocket).</param>
         /// <param name="v">The value.</param>
         /// <returns>The packed InputStream.</returns>
         public static InputStream Pack(PackageType pkgType, TableVisualTraits v)
         {
             // Three Int32 values give a fixed 12-byte body.
             InputStream ret = new InputStream();
-            ret.WriteInt32(v.masterChair, (pkgType == PackageType.SLE));
-            ret.WriteInt32(v.round, (pkgType == PackageType.SLE));
-            ret.WriteInt32(v.remain, (pkgType == PackageType.SLE));
+            ret.WriteInt32(v.masterChair, (pkgType == PackageType.WebSocket));
+            ret.WriteInt32(v.round, (pkgType == PackageType.WebSocket));
+            ret.WriteInt32(v.remain, (pkgType == PackageType.WebSocket));
             return ret;
         }
 
         /// <summary>
         /// Unpack value from OutputStream.
         /// </summary>
-        /// <param name="pkgType">Package type(always SLE).</param>
+        /// <param name="pkgType">Package type(always WebSocket).</param>
         /// <param name="stream">The source stream.</param>
         /// <returns>The unpacked object.</returns>
         public static TableVisualTraits Unpack(PackageType pkgType, OutputStream stream)
         {
             TableVisualTraits v = new TableVisualTraits();
 			if(!stream.EOB)
-				v.masterChair = (int)stream.ReadInt32((pkgType == PackageType.SLE));
+				v.masterChair = (int)stream.ReadInt32((pkgType == PackageType.WebSocket));
 			if(!stream.EOB)
-				v.round = (int)stream.ReadInt32((pkgType == PackageType.SLE));
+				v.round = (int)stream.ReadInt32((pkgType == PackageType.WebSocket));
 			if(!stream.EOB)
-				v.remain = (int)stream.ReadInt32((pkgType == PackageType.SLE));
+				v.remain = (int)stream.ReadInt32((pkgType == PackageType.WebSocket));
             return v;
         }
     }
@@ -510,29 +510,29 @@ namespace GameChangPai.Client
         /// <summary>
         /// Pack value to InputStream.
         /// </summary>
-        /// <param name="pkgType">Package type(always SLE).</param>
+        /// <param name="pkgType">Package type(always WebSocket).</param>
         /// <param name="v">The value.</param>
         /// <returns>The packed InputStream.</returns>
         public static InputStream Pack(PackageType pkgType, CPtile v)
         {
-            // One Int32 gives a fixed 4-byte body. Inside a list under SLE, each tile therefore
+            // One Int32 gives a fixed 4-byte body. Inside a list under WebSocket, each tile therefore
             // takes 4 bytes of length prefix plus 4 bytes of body.
             InputStream ret = new InputStream();
-            ret.WriteInt32(v.tileid, (pkgType == PackageType.SLE));
+            ret.WriteInt32(v.tileid, (pkgType == PackageType.WebSocket));
             return ret;
         }
 
         /// <summary>
         /// Unpack value from OutputStream.
         /// </summary>
-        /// <param name="pkgType">Package type(always SLE).</param>
+        /// <param name="pkgType">Package type(always WebSocket).</param>
         /// <param name="stream">The source stream.</param>
         /// <returns>The unpacked object.</returns>
         public static CPtile Unpack(PackageType pkgType, OutputStream stream)
         {
             CPtile v = new CPtile();
 			if(!stream.EOB)
-				v.tileid = (int)stream.ReadInt32((pkgType == PackageType.SLE));
+				v.tileid = (int)stream.ReadInt32((pkgType == PackageType.WebSocket));
             return v;
         }
     }
@@ -561,16 +561,16 @@ namespace GameChangPai.Client
         /// <summary>
         /// Pack value to InputStream.
         /// </summary>
-        /// <param name="pkgType">Package type(always SLE).</param>
+        /// <param name="pkgType">Package type(always WebSocket).</param>
         /// <param name="v">The value.</param>
         /// <returns>The packed InputStream.</returns>
         public static InputStream Pack(PackageType pkgType, PlayerInfo v)
         {
             // Three Int32 values then one bool give 13 bytes.
             InputStream ret = new InputStream();
-            ret.WriteInt32(v.chair, (pkgType == PackageType.SLE));
-            ret.WriteInt32(v.tilesNum, (pkgType == PackageType.SLE));
-            ret.WriteInt32(v.fanNum, (pkgType == PackageType.SLE));
+            ret.WriteInt32(v.chair, (pkgType == PackageType.WebSocket));
+            ret.WriteInt32(v.tilesNum, (pkgType == PackageType.WebSocket));
+            ret.WriteInt32(v.fanNum, (pkgType == PackageType.WebSocket));
             ret.WriteBool(v.hascall);
             return ret;
         }
@@ -578,18 +578,18 @@ namespace GameChangPai.Client
         /// <summary>
         /// Unpack value from OutputStream.
         /// </summary>
-        /// <param name="pkgType">Package type(always SLE).</param>
+        /// <param name="pkgType">Package type(always WebSocket).</param>
         /// <param name="stream">The source stream.</param>
         /// <returns>The unpacked object.</returns>
         public static PlayerInfo Unpack(PackageType pkgType, OutputStream stream)
         {
             PlayerInfo v = new PlayerInfo();
 			if(!stream.EOB)
-				v.chair = (int)stream.ReadInt32((pkgType == PackageType.SLE));
+				v.chair = (int)stream.ReadInt32((pkgType == PackageType.WebSocket));
 			if(!stream.EOB)
-				v.tilesNum = (int)stream.ReadInt32((pkgType == PackageType.SLE));
+				v.tilesNum = (int)stream.ReadInt32((pkgType == PackageType.WebSocket));
 			if(!stream.EOB)
-				v.fanNum = (int)stream.ReadInt32((pkgType == PackageType.SLE));
+				v.fanNum = (int)stream.ReadInt32((pkgType == PackageType.WebSocket));
 			if(!stream.EOB)
 				v.hascall = (bool)stream.ReadBool();
             return v;
@@ -643,7 +643,7 @@ namespace GameChangPai.Client
         /// <summary>
         /// Pack value to InputStream.
         /// </summary>
-        /// <param name="pkgType">Package type(always SLE).</param>
+        /// <param name="pkgType">Package type(always WebSocket).</param>
         /// <param name="v">The value.</param>
         /// <returns>The packed InputStream.</returns>
         public static InputStream Pack(PackageType pkgType, PlayerResults v)
@@ -653,15 +653,15 @@ namespace GameChangPai.Client
             // written, even for an empty list.
             if (v.Count >= 0)
             {
-                // The element count comes first. With SLE and three results, the stream starts
+                // The element count comes first. With WebSocket and three results, the stream starts
                 // with the bytes 03 00 00 00, then each result follows with its own length prefix.
-                ret.WriteInt32(v.Count, (pkgType == PackageType.SLE));
+                ret.WriteInt32(v.Count, (pkgType == PackageType.WebSocket));
                 foreach (PlayerResult vi in v)
                 {
                     // The two flags ask WriteStream to prefix the element with its length for
-                    // every format but CSV, in little-endian order only for SLE. Unpack reads this
+                    // every format but Default, in little-endian order only for WebSocket. Unpack reads this
                     // prefix back, so the two must change together.
-                    ret.WriteStream(PLAYERRESULT_PACKER.Pack(pkgType, vi), (pkgType != PackageType.CSV), (pkgType == PackageType.SLE));
+                    ret.WriteStream(PLAYERRESULT_PACKER.Pack(pkgType, vi), (pkgType != PackageType.Default), (pkgType == PackageType.WebSocket));
                 }
             }
             return ret;
@@ -670,26 +670,26 @@ namespace GameChangPai.Client
         /// <summary>
         /// Unpack value from OutputStream.
         /// </summary>
-        /// <param name="pkgType">Package type(always SLE).</param>
+        /// <param name="pkgType">Package type(always WebSocket).</param>
         /// <param name="stream">The source stream.</param>
         /// <returns>The unpacked object.</returns>
         public static PlayerResults Unpack(PackageType pkgType, OutputStream stream)
         {
             // The count is read without an end-of-buffer check, unlike the fields of single
             // objects, so an empty stream here goes to ReadInt32 with no data.
-            int vCount = (int)stream.ReadInt32((pkgType == PackageType.SLE));
+            int vCount = (int)stream.ReadInt32((pkgType == PackageType.WebSocket));
             PlayerResults ret = new PlayerResults();
             // The loop also stops at end of buffer, so a count larger than the remaining data
             // yields a shorter list rather than an error; a count of zero or less yields an empty
             // list.
             for (int i = 0; i < vCount && !stream.EOB; i++)
             {
-                // Every format except CSV writes each element with its own length prefix, read
-                // here before the element, so a nested unpack cannot read past its element. CSV
+                // Every format except Default writes each element with its own length prefix, read
+                // here before the element, so a nested unpack cannot read past its element. Default
                 // elements are read straight from the shared stream.
-                if (pkgType != PackageType.CSV)
+                if (pkgType != PackageType.Default)
                 {
-                    int itemCount = (int)stream.ReadInt32(pkgType == PackageType.SLE);
+                    int itemCount = (int)stream.ReadInt32(pkgType == PackageType.WebSocket);
                     // ReadStream hands the element packer a bounded sub-stream of itemCount bytes,
                     // so fields the element packer does not know about are skipped rather than
                     // misread as the next element.
@@ -751,7 +751,7 @@ namespace GameChangPai.Client
         /// <summary>
         /// Pack value to InputStream.
         /// </summary>
-        /// <param name="pkgType">Package type(always SLE).</param>
+        /// <param name="pkgType">Package type(always WebSocket).</param>
         /// <param name="v">The value.</param>
         /// <returns>The packed InputStream.</returns>
         public static InputStream Pack(PackageType pkgType, PlayerWinTypes v)
@@ -761,10 +761,10 @@ namespace GameChangPai.Client
             {
                 // The ints are written directly after the count with no per-item prefix, so a list
                 // of n values takes 4 + 4n bytes.
-                ret.WriteInt32(v.Count, (pkgType == PackageType.SLE));
+                ret.WriteInt32(v.Count, (pkgType == PackageType.WebSocket));
                 foreach (int vi in v)
                 {
-                    ret.WriteInt32(vi, (pkgType == PackageType.SLE));
+                    ret.WriteInt32(vi, (pkgType == PackageType.WebSocket));
                 }
             }
             return ret;
@@ -773,17 +773,17 @@ namespace GameChangPai.Client
         /// <summary>
         /// Unpack value from OutputStream.
         /// </summary>
-        /// <param name="pkgType">Package type(always SLE).</param>
+        /// <param name="pkgType">Package type(always WebSocket).</param>
         /// <param name="stream">The source stream.</param>
         /// <returns>The unpacked object.</returns>
         public static PlayerWinTypes Unpack(PackageType pkgType, OutputStream stream)
         {
-            int vCount = (int)stream.ReadInt32((pkgType == PackageType.SLE));
+            int vCount = (int)stream.ReadInt32((pkgType == PackageType.WebSocket));
             PlayerWinTypes ret = new PlayerWinTypes();
             // Each value is read straight from the stream, because Pack wrote no per-item length.
             for (int i = 0; i < vCount && !stream.EOB; i++)
             {
-                ret.Add(stream.ReadInt32((pkgType == PackageType.SLE)));
+                ret.Add(stream.ReadInt32((pkgType == PackageType.WebSocket)));
             }
             return ret;
         }
@@ -836,7 +836,7 @@ namespace GameChangPai.Client
         /// <summary>
         /// Pack value to InputStream.
         /// </summary>
-        /// <param name="pkgType">Package type(always SLE).</param>
+        /// <param name="pkgType">Package type(always WebSocket).</param>
         /// <param name="v">The value.</param>
         /// <returns>The packed InputStream.</returns>
         public static InputStream Pack(PackageType pkgType, ChangPaiChoices v)
@@ -844,10 +844,10 @@ namespace GameChangPai.Client
             InputStream ret = new InputStream();
             if (v.Count >= 0)
             {
-                ret.WriteInt32(v.Count, (pkgType == PackageType.SLE));
+                ret.WriteInt32(v.Count, (pkgType == PackageType.WebSocket));
                 foreach (ChangPaiChoice vi in v)
                 {
-                    ret.WriteStream(CHANGPAICHOICE_PACKER.Pack(pkgType, vi), (pkgType != PackageType.CSV), (pkgType == PackageType.SLE));
+                    ret.WriteStream(CHANGPAICHOICE_PACKER.Pack(pkgType, vi), (pkgType != PackageType.Default), (pkgType == PackageType.WebSocket));
                 }
             }
             return ret;
@@ -856,18 +856,18 @@ namespace GameChangPai.Client
         /// <summary>
         /// Unpack value from OutputStream.
         /// </summary>
-        /// <param name="pkgType">Package type(always SLE).</param>
+        /// <param name="pkgType">Package type(always WebSocket).</param>
         /// <param name="stream">The source stream.</param>
         /// <returns>The unpacked object.</returns>
         public static ChangPaiChoices Unpack(PackageType pkgType, OutputStream stream)
         {
-            int vCount = (int)stream.ReadInt32((pkgType == PackageType.SLE));
+            int vCount = (int)stream.ReadInt32((pkgType == PackageType.WebSocket));
             ChangPaiChoices ret = new ChangPaiChoices();
             for (int i = 0; i < vCount && !stream.EOB; i++)
             {
-                if (pkgType != PackageType.CSV)
+                if (pkgType != PackageType.Default)
                 {
-                    int itemCount = (int)stream.ReadInt32(pkgType == PackageType.SLE);
+                    int itemCount = (int)stream.ReadInt32(pkgType == PackageType.WebSocket);
                     ret.Add(CHANGPAICHOICE_PACKER.Unpack(pkgType, stream.ReadStream(itemCount)));
                 }
                 else
@@ -926,7 +926,7 @@ namespace GameChangPai.Client
         /// <summary>
         /// Pack value to InputStream.
         /// </summary>
-        /// <param name="pkgType">Package type(always SLE).</param>
+        /// <param name="pkgType">Package type(always WebSocket).</param>
         /// <param name="v">The value.</param>
         /// <returns>The packed InputStream.</returns>
         public static InputStream Pack(PackageType pkgType, ChairVisualTraitsList v)
@@ -934,10 +934,10 @@ namespace GameChangPai.Client
             InputStream ret = new InputStream();
             if (v.Count >= 0)
             {
-                ret.WriteInt32(v.Count, (pkgType == PackageType.SLE));
+                ret.WriteInt32(v.Count, (pkgType == PackageType.WebSocket));
                 foreach (ChairVisualTraits vi in v)
                 {
-                    ret.WriteStream(CHAIRVISUALTRAITS_PACKER.Pack(pkgType, vi), (pkgType != PackageType.CSV), (pkgType == PackageType.SLE));
+                    ret.WriteStream(CHAIRVISUALTRAITS_PACKER.Pack(pkgType, vi), (pkgType != PackageType.Default), (pkgType == PackageType.WebSocket));
                 }
             }
             return ret;
@@ -946,18 +946,18 @@ namespace GameChangPai.Client
         /// <summary>
         /// Unpack value from OutputStream.
         /// </summary>
-        /// <param name="pkgType">Package type(always SLE).</param>
+        /// <param name="pkgType">Package type(always WebSocket).</param>
         /// <param name="stream">The source stream.</param>
         /// <returns>The unpacked object.</returns>
         public static ChairVisualTraitsList Unpack(PackageType pkgType, OutputStream stream)
         {
-            int vCount = (int)stream.ReadInt32((pkgType == PackageType.SLE));
+            int vCount = (int)stream.ReadInt32((pkgType == PackageType.WebSocket));
             ChairVisualTraitsList ret = new ChairVisualTraitsList();
             for (int i = 0; i < vCount && !stream.EOB; i++)
             {
-                if (pkgType != PackageType.CSV)
+                if (pkgType != PackageType.Default)
                 {
-                    int itemCount = (int)stream.ReadInt32(pkgType == PackageType.SLE);
+                    int itemCount = (int)stream.ReadInt32(pkgType == PackageType.WebSocket);
                     ret.Add(CHAIRVISUALTRAITS_PACKER.Unpack(pkgType, stream.ReadStream(itemCount)));
                 }
                 else
@@ -1016,7 +1016,7 @@ namespace GameChangPai.Client
         /// <summary>
         /// Pack value to InputStream.
         /// </summary>
-        /// <param name="pkgType">Package type(always SLE).</param>
+        /// <param name="pkgType">Package type(always WebSocket).</param>
         /// <param name="v">The value.</param>
         /// <returns>The packed InputStream.</returns>
         public static InputStream Pack(PackageType pkgType, CPtileList v)
@@ -1024,10 +1024,10 @@ namespace GameChangPai.Client
             InputStream ret = new InputStream();
             if (v.Count >= 0)
             {
-                ret.WriteInt32(v.Count, (pkgType == PackageType.SLE));
+                ret.WriteInt32(v.Count, (pkgType == PackageType.WebSocket));
                 foreach (CPtile vi in v)
                 {
-                    ret.WriteStream(CPTILE_PACKER.Pack(pkgType, vi), (pkgType != PackageType.CSV), (pkgType == PackageType.SLE));
+                    ret.WriteStream(CPTILE_PACKER.Pack(pkgType, vi), (pkgType != PackageType.Default), (pkgType == PackageType.WebSocket));
                 }
             }
             return ret;
@@ -1036,18 +1036,18 @@ namespace GameChangPai.Client
         /// <summary>
         /// Unpack value from OutputStream.
         /// </summary>
-        /// <param name="pkgType">Package type(always SLE).</param>
+        /// <param name="pkgType">Package type(always WebSocket).</param>
         /// <param name="stream">The source stream.</param>
         /// <returns>The unpacked object.</returns>
         public static CPtileList Unpack(PackageType pkgType, OutputStream stream)
         {
-            int vCount = (int)stream.ReadInt32((pkgType == PackageType.SLE));
+            int vCount = (int)stream.ReadInt32((pkgType == PackageType.WebSocket));
             CPtileList ret = new CPtileList();
             for (int i = 0; i < vCount && !stream.EOB; i++)
             {
-                if (pkgType != PackageType.CSV)
+                if (pkgType != PackageType.Default)
                 {
-                    int itemCount = (int)stream.ReadInt32(pkgType == PackageType.SLE);
+                    int itemCount = (int)stream.ReadInt32(pkgType == PackageType.WebSocket);
                     ret.Add(CPTILE_PACKER.Unpack(pkgType, stream.ReadStream(itemCount)));
                 }
                 else

@@ -3,11 +3,9 @@ using System;
 using Mirage.Common.Base;
 using Mirage.Common.Interfaces;
 using Mirage.Common.Packages;
-using Mirage.Common.Registry;
 using Mirage.Common.Streams;
 using Mirage.Client.Net.Connections;
 
-using GameChangPai.Common;
 
 
 
@@ -403,8 +401,8 @@ namespace GameChangPai.Client
 	
 				stream.WriteStream(
 					TABLEVISUALTRAITS_PACKER.Pack(pkgType, tableTraits),
-					pkgType != PackageType.BINARY ? true : false,
-					pkgType == PackageType.LITEBINARY ? true : false
+					pkgType != PackageType.Default ? true : false,
+					pkgType == PackageType.WebSocket ? true : false
 				);
 	
 				stream.WriteStream(
@@ -425,9 +423,9 @@ namespace GameChangPai.Client
 	
 				if(!stream.EOB)
 				{
-					if (pkg.Type != PackageType.BINARY)
+					if (pkg.Type != PackageType.Default)
 					{
-						int valueLen = stream.ReadInt32(pkg.Type == PackageType.LITEBINARY ? true : false);
+						int valueLen = stream.ReadInt32(pkg.Type == PackageType.WebSocket ? true : false);
 						tableTraits = TABLEVISUALTRAITS_PACKER.Unpack(pkg.Type, stream.ReadStream(valueLen));
 					}
 					else
@@ -483,15 +481,15 @@ namespace GameChangPai.Client
 
 	
 				stream.WriteInt32(round,
-					pkgType == PackageType.LITEBINARY ? true : false
+					pkgType == PackageType.WebSocket ? true : false
 				);
 	
 				stream.WriteInt32(remain,
-					pkgType == PackageType.LITEBINARY ? true : false
+					pkgType == PackageType.WebSocket ? true : false
 				);
 	
 				stream.WriteInt32(masterChair,
-					pkgType == PackageType.LITEBINARY ? true : false
+					pkgType == PackageType.WebSocket ? true : false
 				);
 	
 				stream.WriteStream(
@@ -513,21 +511,21 @@ namespace GameChangPai.Client
 				if(!stream.EOB)
 				{
 					round = stream.ReadInt32(
-						pkg.Type == PackageType.LITEBINARY ? true : false
+						pkg.Type == PackageType.WebSocket ? true : false
 					);
 				}
 	
 				if(!stream.EOB)
 				{
 					remain = stream.ReadInt32(
-						pkg.Type == PackageType.LITEBINARY ? true : false
+						pkg.Type == PackageType.WebSocket ? true : false
 					);
 				}
 	
 				if(!stream.EOB)
 				{
 					masterChair = stream.ReadInt32(
-						pkg.Type == PackageType.LITEBINARY ? true : false
+						pkg.Type == PackageType.WebSocket ? true : false
 					);
 				}
 	
@@ -577,15 +575,15 @@ namespace GameChangPai.Client
 
 	
 				stream.WriteInt32(masterChair,
-					pkgType == PackageType.LITEBINARY ? true : false
+					pkgType == PackageType.WebSocket ? true : false
 				);
 	
 				stream.WriteInt32(round,
-					pkgType == PackageType.LITEBINARY ? true : false
+					pkgType == PackageType.WebSocket ? true : false
 				);
 	
 				stream.WriteInt32(roundTime,
-					pkgType == PackageType.LITEBINARY ? true : false
+					pkgType == PackageType.WebSocket ? true : false
 				);
 
 				return stream.CloneBuffer();
@@ -601,21 +599,21 @@ namespace GameChangPai.Client
 				if(!stream.EOB)
 				{
 					masterChair = stream.ReadInt32(
-						pkg.Type == PackageType.LITEBINARY ? true : false
+						pkg.Type == PackageType.WebSocket ? true : false
 					);
 				}
 	
 				if(!stream.EOB)
 				{
 					round = stream.ReadInt32(
-						pkg.Type == PackageType.LITEBINARY ? true : false
+						pkg.Type == PackageType.WebSocket ? true : false
 					);
 				}
 	
 				if(!stream.EOB)
 				{
 					roundTime = stream.ReadInt32(
-						pkg.Type == PackageType.LITEBINARY ? true : false
+						pkg.Type == PackageType.WebSocket ? true : false
 					);
 				}
 
@@ -662,15 +660,15 @@ namespace GameChangPai.Client
 
 	
 				stream.WriteInt32(masterChair,
-					pkgType == PackageType.LITEBINARY ? true : false
+					pkgType == PackageType.WebSocket ? true : false
 				);
 	
 				stream.WriteInt32(round,
-					pkgType == PackageType.LITEBINARY ? true : false
+					pkgType == PackageType.WebSocket ? true : false
 				);
 	
 				stream.WriteInt32(buybankTime,
-					pkgType == PackageType.LITEBINARY ? true : false
+					pkgType == PackageType.WebSocket ? true : false
 				);
 
 				return stream.CloneBuffer();
@@ -686,21 +684,21 @@ namespace GameChangPai.Client
 				if(!stream.EOB)
 				{
 					masterChair = stream.ReadInt32(
-						pkg.Type == PackageType.LITEBINARY ? true : false
+						pkg.Type == PackageType.WebSocket ? true : false
 					);
 				}
 	
 				if(!stream.EOB)
 				{
 					round = stream.ReadInt32(
-						pkg.Type == PackageType.LITEBINARY ? true : false
+						pkg.Type == PackageType.WebSocket ? true : false
 					);
 				}
 	
 				if(!stream.EOB)
 				{
 					buybankTime = stream.ReadInt32(
-						pkg.Type == PackageType.LITEBINARY ? true : false
+						pkg.Type == PackageType.WebSocket ? true : false
 					);
 				}
 
@@ -748,15 +746,15 @@ namespace GameChangPai.Client
 
 	
 				stream.WriteInt32(Desc,
-					pkgType == PackageType.LITEBINARY ? true : false
+					pkgType == PackageType.WebSocket ? true : false
 				);
 	
 				stream.WriteInt32(round,
-					pkgType == PackageType.LITEBINARY ? true : false
+					pkgType == PackageType.WebSocket ? true : false
 				);
 	
 				stream.WriteInt32(totalround,
-					pkgType == PackageType.LITEBINARY ? true : false
+					pkgType == PackageType.WebSocket ? true : false
 				);
 	
 				stream.WriteStream(
@@ -778,21 +776,21 @@ namespace GameChangPai.Client
 				if(!stream.EOB)
 				{
 					Desc = stream.ReadInt32(
-						pkg.Type == PackageType.LITEBINARY ? true : false
+						pkg.Type == PackageType.WebSocket ? true : false
 					);
 				}
 	
 				if(!stream.EOB)
 				{
 					round = stream.ReadInt32(
-						pkg.Type == PackageType.LITEBINARY ? true : false
+						pkg.Type == PackageType.WebSocket ? true : false
 					);
 				}
 	
 				if(!stream.EOB)
 				{
 					totalround = stream.ReadInt32(
-						pkg.Type == PackageType.LITEBINARY ? true : false
+						pkg.Type == PackageType.WebSocket ? true : false
 					);
 				}
 	
@@ -848,7 +846,7 @@ namespace GameChangPai.Client
 
 	
 				stream.WriteInt32(choiceTimer,
-					pkgType == PackageType.LITEBINARY ? true : false
+					pkgType == PackageType.WebSocket ? true : false
 				);
 
 				return stream.CloneBuffer();
@@ -868,7 +866,7 @@ namespace GameChangPai.Client
 				if(!stream.EOB)
 				{
 					choiceTimer = stream.ReadInt32(
-						pkg.Type == PackageType.LITEBINARY ? true : false
+						pkg.Type == PackageType.WebSocket ? true : false
 					);
 				}
 
@@ -972,7 +970,7 @@ namespace GameChangPai.Client
 
 	
 				stream.WriteInt32(discardTimer,
-					pkgType == PackageType.LITEBINARY ? true : false
+					pkgType == PackageType.WebSocket ? true : false
 				);
 
 				return stream.CloneBuffer();
@@ -988,7 +986,7 @@ namespace GameChangPai.Client
 				if(!stream.EOB)
 				{
 					discardTimer = stream.ReadInt32(
-						pkg.Type == PackageType.LITEBINARY ? true : false
+						pkg.Type == PackageType.WebSocket ? true : false
 					);
 				}
 
@@ -1041,7 +1039,7 @@ namespace GameChangPai.Client
 
 	
 				stream.WriteInt32(genTime,
-					pkgType == PackageType.LITEBINARY ? true : false
+					pkgType == PackageType.WebSocket ? true : false
 				);
 
 				return stream.CloneBuffer();
@@ -1061,7 +1059,7 @@ namespace GameChangPai.Client
 				if(!stream.EOB)
 				{
 					genTime = stream.ReadInt32(
-						pkg.Type == PackageType.LITEBINARY ? true : false
+						pkg.Type == PackageType.WebSocket ? true : false
 					);
 				}
 
@@ -1107,11 +1105,11 @@ namespace GameChangPai.Client
 
 	
 				stream.WriteInt32(chair,
-					pkgType == PackageType.LITEBINARY ? true : false
+					pkgType == PackageType.WebSocket ? true : false
 				);
 	
 				stream.WriteInt32(time,
-					pkgType == PackageType.LITEBINARY ? true : false
+					pkgType == PackageType.WebSocket ? true : false
 				);
 
 				return stream.CloneBuffer();
@@ -1127,14 +1125,14 @@ namespace GameChangPai.Client
 				if(!stream.EOB)
 				{
 					chair = stream.ReadInt32(
-						pkg.Type == PackageType.LITEBINARY ? true : false
+						pkg.Type == PackageType.WebSocket ? true : false
 					);
 				}
 	
 				if(!stream.EOB)
 				{
 					time = stream.ReadInt32(
-						pkg.Type == PackageType.LITEBINARY ? true : false
+						pkg.Type == PackageType.WebSocket ? true : false
 					);
 				}
 
@@ -1179,7 +1177,7 @@ namespace GameChangPai.Client
 
 	
 				stream.WriteInt32(newtile,
-					pkgType == PackageType.LITEBINARY ? true : false
+					pkgType == PackageType.WebSocket ? true : false
 				);
 
 				return stream.CloneBuffer();
@@ -1195,7 +1193,7 @@ namespace GameChangPai.Client
 				if(!stream.EOB)
 				{
 					newtile = stream.ReadInt32(
-						pkg.Type == PackageType.LITEBINARY ? true : false
+						pkg.Type == PackageType.WebSocket ? true : false
 					);
 				}
 
@@ -1241,11 +1239,11 @@ namespace GameChangPai.Client
 
 	
 				stream.WriteInt32(tile,
-					pkgType == PackageType.LITEBINARY ? true : false
+					pkgType == PackageType.WebSocket ? true : false
 				);
 	
 				stream.WriteInt32(time,
-					pkgType == PackageType.LITEBINARY ? true : false
+					pkgType == PackageType.WebSocket ? true : false
 				);
 
 				return stream.CloneBuffer();
@@ -1261,14 +1259,14 @@ namespace GameChangPai.Client
 				if(!stream.EOB)
 				{
 					tile = stream.ReadInt32(
-						pkg.Type == PackageType.LITEBINARY ? true : false
+						pkg.Type == PackageType.WebSocket ? true : false
 					);
 				}
 	
 				if(!stream.EOB)
 				{
 					time = stream.ReadInt32(
-						pkg.Type == PackageType.LITEBINARY ? true : false
+						pkg.Type == PackageType.WebSocket ? true : false
 					);
 				}
 
@@ -1314,7 +1312,7 @@ namespace GameChangPai.Client
 
 	
 				stream.WriteInt32(chair,
-					pkgType == PackageType.LITEBINARY ? true : false
+					pkgType == PackageType.WebSocket ? true : false
 				);
 	
 				stream.WriteBool(buyBank);
@@ -1332,7 +1330,7 @@ namespace GameChangPai.Client
 				if(!stream.EOB)
 				{
 					chair = stream.ReadInt32(
-						pkg.Type == PackageType.LITEBINARY ? true : false
+						pkg.Type == PackageType.WebSocket ? true : false
 					);
 				}
 	
@@ -1383,7 +1381,7 @@ namespace GameChangPai.Client
 
 	
 				stream.WriteInt32(chair,
-					pkgType == PackageType.LITEBINARY ? true : false
+					pkgType == PackageType.WebSocket ? true : false
 				);
 
 	
@@ -1406,7 +1404,7 @@ namespace GameChangPai.Client
 				if(!stream.EOB)
 				{
 					chair = stream.ReadInt32(
-						pkg.Type == PackageType.LITEBINARY ? true : false
+						pkg.Type == PackageType.WebSocket ? true : false
 					);
 				}
 	
@@ -1456,13 +1454,13 @@ namespace GameChangPai.Client
 
 	
 				stream.WriteInt32(chair,
-					pkgType == PackageType.LITEBINARY ? true : false
+					pkgType == PackageType.WebSocket ? true : false
 				);
 	
 				stream.WriteBool(getTile);
 	
 				stream.WriteInt32(time,
-					pkgType == PackageType.LITEBINARY ? true : false
+					pkgType == PackageType.WebSocket ? true : false
 				);
 
 				return stream.CloneBuffer();
@@ -1478,7 +1476,7 @@ namespace GameChangPai.Client
 				if(!stream.EOB)
 				{
 					chair = stream.ReadInt32(
-						pkg.Type == PackageType.LITEBINARY ? true : false
+						pkg.Type == PackageType.WebSocket ? true : false
 					);
 				}
 	
@@ -1490,7 +1488,7 @@ namespace GameChangPai.Client
 				if(!stream.EOB)
 				{
 					time = stream.ReadInt32(
-						pkg.Type == PackageType.LITEBINARY ? true : false
+						pkg.Type == PackageType.WebSocket ? true : false
 					);
 				}
 
@@ -1537,15 +1535,15 @@ namespace GameChangPai.Client
 
 	
 				stream.WriteInt32(chair,
-					pkgType == PackageType.LITEBINARY ? true : false
+					pkgType == PackageType.WebSocket ? true : false
 				);
 	
 				stream.WriteInt32(tileID,
-					pkgType == PackageType.LITEBINARY ? true : false
+					pkgType == PackageType.WebSocket ? true : false
 				);
 	
 				stream.WriteInt32(tileNum,
-					pkgType == PackageType.LITEBINARY ? true : false
+					pkgType == PackageType.WebSocket ? true : false
 				);
 
 				return stream.CloneBuffer();
@@ -1561,21 +1559,21 @@ namespace GameChangPai.Client
 				if(!stream.EOB)
 				{
 					chair = stream.ReadInt32(
-						pkg.Type == PackageType.LITEBINARY ? true : false
+						pkg.Type == PackageType.WebSocket ? true : false
 					);
 				}
 	
 				if(!stream.EOB)
 				{
 					tileID = stream.ReadInt32(
-						pkg.Type == PackageType.LITEBINARY ? true : false
+						pkg.Type == PackageType.WebSocket ? true : false
 					);
 				}
 	
 				if(!stream.EOB)
 				{
 					tileNum = stream.ReadInt32(
-						pkg.Type == PackageType.LITEBINARY ? true : false
+						pkg.Type == PackageType.WebSocket ? true : false
 					);
 				}
 
@@ -1622,7 +1620,7 @@ namespace GameChangPai.Client
 
 	
 				stream.WriteInt32(chair,
-					pkgType == PackageType.LITEBINARY ? true : false
+					pkgType == PackageType.WebSocket ? true : false
 				);
 
 	
@@ -1633,7 +1631,7 @@ namespace GameChangPai.Client
 				);
 	
 				stream.WriteInt32(tileNum,
-					pkgType == PackageType.LITEBINARY ? true : false
+					pkgType == PackageType.WebSocket ? true : false
 				);
 
 				return stream.CloneBuffer();
@@ -1649,7 +1647,7 @@ namespace GameChangPai.Client
 				if(!stream.EOB)
 				{
 					chair = stream.ReadInt32(
-						pkg.Type == PackageType.LITEBINARY ? true : false
+						pkg.Type == PackageType.WebSocket ? true : false
 					);
 				}
 	
@@ -1660,7 +1658,7 @@ namespace GameChangPai.Client
 				if(!stream.EOB)
 				{
 					tileNum = stream.ReadInt32(
-						pkg.Type == PackageType.LITEBINARY ? true : false
+						pkg.Type == PackageType.WebSocket ? true : false
 					);
 				}
 

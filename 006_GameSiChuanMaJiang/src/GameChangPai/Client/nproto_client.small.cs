@@ -5,7 +5,7 @@ using Mirage.Common.Streams;
 namespace GameChangPai.Client
 {
 	/// <summary>
-	/// Packs and unpacks a player list; the element count leads, and SMALL packages write integers
+	/// Packs and unpacks a player list; the element count leads, and WebSocket packages write integers
 	/// in their compact form.
 	/// </summary>
 	public sealed class PLAYERINFOLIST_PACKER
@@ -18,11 +18,11 @@ namespace GameChangPai.Client
 			// A list count is never negative, so this guard always passes and the count is written
 			// even for an empty list.
 			if (v.Count >= 0) {
-				stream.WriteInt32 (v.Count, pkgType == Mirage.Common.Packages.PackageType.SMALL);
+				stream.WriteInt32 (v.Count, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 				foreach (PlayerInfo item in v) {
-					// In every format except NORMAL, each element is length-prefixed so the reader
+					// In every format except Default, each element is length-prefixed so the reader
 					// can slice it out.
-					stream.WriteStream (PLAYERINFO_PACKER.Pack (pkgType, item), pkgType != Mirage.Common.Packages.PackageType.NORMAL, pkgType == Mirage.Common.Packages.PackageType.SMALL);
+					stream.WriteStream (PLAYERINFO_PACKER.Pack (pkgType, item), pkgType != Mirage.Common.Packages.PackageType.Default, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 				}
 			}
 			return stream;
@@ -30,14 +30,14 @@ namespace GameChangPai.Client
 
 		public static PlayerInfoList Unpack (Mirage.Common.Packages.PackageType pkgType, OutputStream stream)
 		{
-			int count = stream.ReadInt32 (pkgType == Mirage.Common.Packages.PackageType.SMALL);
+			int count = stream.ReadInt32 (pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 			PlayerInfoList v = new PlayerInfoList (0);
 
 			// Stops early at end of buffer, so a truncated body yields a shorter list instead of
 			// reading past it.
 			for (int i = 0; i < count && !stream.EOB; i++) {
-				if (pkgType != Mirage.Common.Packages.PackageType.NORMAL) {
-					int iSubLen = stream.ReadInt32 (pkgType == Mirage.Common.Packages.PackageType.SMALL);
+				if (pkgType != Mirage.Common.Packages.PackageType.Default) {
+					int iSubLen = stream.ReadInt32 (pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 					v.Add (PLAYERINFO_PACKER.Unpack (pkgType, stream.ReadStream (iSubLen)));
 
 				} else {

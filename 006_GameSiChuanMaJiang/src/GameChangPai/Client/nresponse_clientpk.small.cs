@@ -2,8 +2,6 @@ using System;
 
 
 
-using Mirage.Common.Base.Exceptions;
-using Mirage.Common.Base.Nums;
 using Mirage.Common.Interfaces;
 using Mirage.Common.Packages;
 
@@ -56,7 +54,7 @@ namespace GameChangPai.Client
 			public byte[] Pack (Mirage.Common.Packages.PackageType pkgType)
 			{
 				Mirage.Common.Streams.InputStream stream = new Mirage.Common.Streams.InputStream ();
-				stream.WriteInt32 (tileID, pkgType == Mirage.Common.Packages.PackageType.SMALL);
+				stream.WriteInt32 (tileID, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 				stream.WriteBool (timeout);
 				return stream.CloneBuffer ();
 			}
@@ -69,7 +67,7 @@ namespace GameChangPai.Client
 				// Every field is read only if bytes remain, so an older, shorter body leaves the
 				// later fields at their current values.
 				if (!stream.EOB) {
-					tileID = stream.ReadInt32 (pkg.Type == Mirage.Common.Packages.PackageType.SMALL);
+					tileID = stream.ReadInt32 (pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 				}
 				if (!stream.EOB) {
 					timeout = stream.ReadBool ();
@@ -100,8 +98,8 @@ namespace GameChangPai.Client
 			public byte[] Pack (Mirage.Common.Packages.PackageType pkgType)
 			{
 				Mirage.Common.Streams.InputStream stream = new Mirage.Common.Streams.InputStream ();
-				stream.WriteInt32 (type, pkgType == Mirage.Common.Packages.PackageType.SMALL);
-				stream.WriteInt32 (choice, pkgType == Mirage.Common.Packages.PackageType.SMALL);
+				stream.WriteInt32 (type, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
+				stream.WriteInt32 (choice, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 				return stream.CloneBuffer ();
 			}
 
@@ -111,10 +109,10 @@ namespace GameChangPai.Client
 					return false;
 				Mirage.Common.Streams.OutputStream stream = new Mirage.Common.Streams.OutputStream (pkg.Body);
 				if (!stream.EOB) {
-					type = stream.ReadInt32 (pkg.Type == Mirage.Common.Packages.PackageType.SMALL);
+					type = stream.ReadInt32 (pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 				}
 				if (!stream.EOB) {
-					choice = stream.ReadInt32 (pkg.Type == Mirage.Common.Packages.PackageType.SMALL);
+					choice = stream.ReadInt32 (pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 				}
 				return true;
 

@@ -2,7 +2,6 @@ using System;
 using Mirage.Common.Packages;
 using Mirage.Common.Streams;
 using Mirage.Common.Interfaces;
-using Mirage.Common.Ciphers;
 using Mirage.Client.Net.Connections;
 using PokerTypes.Common;
 
@@ -470,12 +469,12 @@ public class MSG_SetLandHolder : IMessage
 
   /// <summary>
   /// Int32 fields take a flag telling the stream whether to write them in text form. Pack and
-  /// Unpack both derive it from PackageType.TEXT, so each side must use the same package type.
+  /// Unpack both derive it from PackageType.WebSocket, so each side must use the same package type.
   /// </summary>
   public byte[] Pack( PackageType pkgType )
   {
     InputStream _os_ = new InputStream() ;
-      _os_.WriteInt32  ( seatID, pkgType == PackageType.TEXT );
+      _os_.WriteInt32  ( seatID, pkgType == PackageType.WebSocket );
 
     return _os_.CloneBuffer() ;
   }
@@ -487,7 +486,7 @@ public class MSG_SetLandHolder : IMessage
   {
     if ( pkg.MessageID == ID ) {
       OutputStream _is_ = new OutputStream( pkg.Body ) ;
-        if ( !_is_.EOB ) seatID = _is_.ReadInt32  ( pkg.Type == PackageType.TEXT ) ;
+        if ( !_is_.EOB ) seatID = _is_.ReadInt32  ( pkg.Type == PackageType.WebSocket ) ;
 
       return true ;
     }
@@ -528,7 +527,7 @@ public class MSG_OnDealCard : IMessage
       // This is unlike the GameResult and GameStatus fields, which are prefixed in non-binary
       // packages.
       _os_.WriteStream ( PokerTypes.Common.CARDIDLIST_PACKER.Pack(pkgType, cardIDs  ), false, false );
-      _os_.WriteInt32  ( seatID, pkgType == PackageType.TEXT );
+      _os_.WriteInt32  ( seatID, pkgType == PackageType.WebSocket );
 
     return _os_.CloneBuffer() ;
   }
@@ -542,7 +541,7 @@ public class MSG_OnDealCard : IMessage
       OutputStream _is_ = new OutputStream( pkg.Body ) ;
         // Replaces the initial empty list with whatever the packer returns for this package type.
         if ( !_is_.EOB ) cardIDs  = PokerTypes.Common.CARDIDLIST_PACKER.Unpack(pkg.Type, _is_);
-        if ( !_is_.EOB ) seatID = _is_.ReadInt32  ( pkg.Type == PackageType.TEXT ) ;
+        if ( !_is_.EOB ) seatID = _is_.ReadInt32  ( pkg.Type == PackageType.WebSocket ) ;
 
       return true ;
     }
@@ -579,8 +578,8 @@ public class MSG_OnDealCardBanned : IMessage
   public byte[] Pack( PackageType pkgType )
   {
     InputStream _os_ = new InputStream() ;
-      _os_.WriteInt32  ( cardCount, pkgType == PackageType.TEXT );
-      _os_.WriteInt32  ( seatID, pkgType == PackageType.TEXT );
+      _os_.WriteInt32  ( cardCount, pkgType == PackageType.WebSocket );
+      _os_.WriteInt32  ( seatID, pkgType == PackageType.WebSocket );
 
     return _os_.CloneBuffer() ;
   }
@@ -592,8 +591,8 @@ public class MSG_OnDealCardBanned : IMessage
   {
     if ( pkg.MessageID == ID ) {
       OutputStream _is_ = new OutputStream( pkg.Body ) ;
-        if ( !_is_.EOB ) cardCount = _is_.ReadInt32  ( pkg.Type == PackageType.TEXT ) ;
-        if ( !_is_.EOB ) seatID = _is_.ReadInt32  ( pkg.Type == PackageType.TEXT ) ;
+        if ( !_is_.EOB ) cardCount = _is_.ReadInt32  ( pkg.Type == PackageType.WebSocket ) ;
+        if ( !_is_.EOB ) seatID = _is_.ReadInt32  ( pkg.Type == PackageType.WebSocket ) ;
 
       return true ;
     }
@@ -631,7 +630,7 @@ public class MSG_OnSetMarkCard : IMessage
   {
     InputStream _os_ = new InputStream() ;
       _os_.WriteByte   ( markCardID );
-      _os_.WriteInt32  ( markCardOwner, pkgType == PackageType.TEXT );
+      _os_.WriteInt32  ( markCardOwner, pkgType == PackageType.WebSocket );
 
     return _os_.CloneBuffer() ;
   }
@@ -645,7 +644,7 @@ public class MSG_OnSetMarkCard : IMessage
     if ( pkg.MessageID == ID ) {
       OutputStream _is_ = new OutputStream( pkg.Body ) ;
         if ( !_is_.EOB ) markCardID = _is_.ReadByte  (  ) ;
-        if ( !_is_.EOB ) markCardOwner = _is_.ReadInt32  ( pkg.Type == PackageType.TEXT ) ;
+        if ( !_is_.EOB ) markCardOwner = _is_.ReadInt32  ( pkg.Type == PackageType.WebSocket ) ;
 
       return true ;
     }
@@ -682,8 +681,8 @@ public class MSG_UpdateCurrentRate : IMessage
   public byte[] Pack( PackageType pkgType )
   {
     InputStream _os_ = new InputStream() ;
-      _os_.WriteInt32  ( seatID, pkgType == PackageType.TEXT );
-      _os_.WriteInt32  ( currentRate, pkgType == PackageType.TEXT );
+      _os_.WriteInt32  ( seatID, pkgType == PackageType.WebSocket );
+      _os_.WriteInt32  ( currentRate, pkgType == PackageType.WebSocket );
 
     return _os_.CloneBuffer() ;
   }
@@ -695,8 +694,8 @@ public class MSG_UpdateCurrentRate : IMessage
   {
     if ( pkg.MessageID == ID ) {
       OutputStream _is_ = new OutputStream( pkg.Body ) ;
-        if ( !_is_.EOB ) seatID = _is_.ReadInt32  ( pkg.Type == PackageType.TEXT ) ;
-        if ( !_is_.EOB ) currentRate = _is_.ReadInt32  ( pkg.Type == PackageType.TEXT ) ;
+        if ( !_is_.EOB ) seatID = _is_.ReadInt32  ( pkg.Type == PackageType.WebSocket ) ;
+        if ( !_is_.EOB ) currentRate = _is_.ReadInt32  ( pkg.Type == PackageType.WebSocket ) ;
 
       return true ;
     }
@@ -731,7 +730,7 @@ public class MSG_UpdateAutoStepCount : IMessage
   public byte[] Pack( PackageType pkgType )
   {
     InputStream _os_ = new InputStream() ;
-      _os_.WriteInt32  ( autoStepCount, pkgType == PackageType.TEXT );
+      _os_.WriteInt32  ( autoStepCount, pkgType == PackageType.WebSocket );
 
     return _os_.CloneBuffer() ;
   }
@@ -740,7 +739,7 @@ public class MSG_UpdateAutoStepCount : IMessage
   {
     if ( pkg.MessageID == ID ) {
       OutputStream _is_ = new OutputStream( pkg.Body ) ;
-        if ( !_is_.EOB ) autoStepCount = _is_.ReadInt32  ( pkg.Type == PackageType.TEXT ) ;
+        if ( !_is_.EOB ) autoStepCount = _is_.ReadInt32  ( pkg.Type == PackageType.WebSocket ) ;
 
       return true ;
     }
@@ -775,7 +774,7 @@ public class MSG_StartShowCards : IMessage
   public byte[] Pack( PackageType pkgType )
   {
     InputStream _os_ = new InputStream() ;
-      _os_.WriteInt32  ( timeCount, pkgType == PackageType.TEXT );
+      _os_.WriteInt32  ( timeCount, pkgType == PackageType.WebSocket );
 
     return _os_.CloneBuffer() ;
   }
@@ -784,7 +783,7 @@ public class MSG_StartShowCards : IMessage
   {
     if ( pkg.MessageID == ID ) {
       OutputStream _is_ = new OutputStream( pkg.Body ) ;
-        if ( !_is_.EOB ) timeCount = _is_.ReadInt32  ( pkg.Type == PackageType.TEXT ) ;
+        if ( !_is_.EOB ) timeCount = _is_.ReadInt32  ( pkg.Type == PackageType.WebSocket ) ;
 
       return true ;
     }
@@ -819,7 +818,7 @@ public class MSG_OnShowCards : IMessage
   public byte[] Pack( PackageType pkgType )
   {
     InputStream _os_ = new InputStream() ;
-      _os_.WriteInt32  ( seatID, pkgType == PackageType.TEXT );
+      _os_.WriteInt32  ( seatID, pkgType == PackageType.WebSocket );
 
     return _os_.CloneBuffer() ;
   }
@@ -828,7 +827,7 @@ public class MSG_OnShowCards : IMessage
   {
     if ( pkg.MessageID == ID ) {
       OutputStream _is_ = new OutputStream( pkg.Body ) ;
-        if ( !_is_.EOB ) seatID = _is_.ReadInt32  ( pkg.Type == PackageType.TEXT ) ;
+        if ( !_is_.EOB ) seatID = _is_.ReadInt32  ( pkg.Type == PackageType.WebSocket ) ;
 
       return true ;
     }
@@ -864,7 +863,7 @@ public class MSG_StartDoublePlay : IMessage
   public byte[] Pack( PackageType pkgType )
   {
     InputStream _os_ = new InputStream() ;
-      _os_.WriteInt32  ( timeCount, pkgType == PackageType.TEXT );
+      _os_.WriteInt32  ( timeCount, pkgType == PackageType.WebSocket );
 
     return _os_.CloneBuffer() ;
   }
@@ -873,7 +872,7 @@ public class MSG_StartDoublePlay : IMessage
   {
     if ( pkg.MessageID == ID ) {
       OutputStream _is_ = new OutputStream( pkg.Body ) ;
-        if ( !_is_.EOB ) timeCount = _is_.ReadInt32  ( pkg.Type == PackageType.TEXT ) ;
+        if ( !_is_.EOB ) timeCount = _is_.ReadInt32  ( pkg.Type == PackageType.WebSocket ) ;
 
       return true ;
     }
@@ -909,7 +908,7 @@ public class MSG_OnDoublePlay : IMessage
   public byte[] Pack( PackageType pkgType )
   {
     InputStream _os_ = new InputStream() ;
-      _os_.WriteInt32  ( seatID, pkgType == PackageType.TEXT );
+      _os_.WriteInt32  ( seatID, pkgType == PackageType.WebSocket );
       _os_.WriteBool   ( isDoublePlay );
 
     return _os_.CloneBuffer() ;
@@ -922,7 +921,7 @@ public class MSG_OnDoublePlay : IMessage
   {
     if ( pkg.MessageID == ID ) {
       OutputStream _is_ = new OutputStream( pkg.Body ) ;
-        if ( !_is_.EOB ) seatID = _is_.ReadInt32  ( pkg.Type == PackageType.TEXT ) ;
+        if ( !_is_.EOB ) seatID = _is_.ReadInt32  ( pkg.Type == PackageType.WebSocket ) ;
         if ( !_is_.EOB ) isDoublePlay = _is_.ReadBool   (  ) ;
 
       return true ;
@@ -959,8 +958,8 @@ public class MSG_OnStartCallMultiple : IMessage
   public byte[] Pack( PackageType pkgType )
   {
     InputStream _os_ = new InputStream() ;
-      _os_.WriteInt32  ( seatID, pkgType == PackageType.TEXT );
-      _os_.WriteInt32  ( timeCount, pkgType == PackageType.TEXT );
+      _os_.WriteInt32  ( seatID, pkgType == PackageType.WebSocket );
+      _os_.WriteInt32  ( timeCount, pkgType == PackageType.WebSocket );
 
     return _os_.CloneBuffer() ;
   }
@@ -972,8 +971,8 @@ public class MSG_OnStartCallMultiple : IMessage
   {
     if ( pkg.MessageID == ID ) {
       OutputStream _is_ = new OutputStream( pkg.Body ) ;
-        if ( !_is_.EOB ) seatID = _is_.ReadInt32  ( pkg.Type == PackageType.TEXT ) ;
-        if ( !_is_.EOB ) timeCount = _is_.ReadInt32  ( pkg.Type == PackageType.TEXT ) ;
+        if ( !_is_.EOB ) seatID = _is_.ReadInt32  ( pkg.Type == PackageType.WebSocket ) ;
+        if ( !_is_.EOB ) timeCount = _is_.ReadInt32  ( pkg.Type == PackageType.WebSocket ) ;
 
       return true ;
     }
@@ -1016,9 +1015,9 @@ public class MSG_OnCallMultipleTurn : IMessage
   public byte[] Pack( PackageType pkgType )
   {
     InputStream _os_ = new InputStream() ;
-      _os_.WriteInt32  ( seatID, pkgType == PackageType.TEXT );
-      _os_.WriteInt32  ( timeCount, pkgType == PackageType.TEXT );
-      _os_.WriteInt32  ( multipleValue, pkgType == PackageType.TEXT );
+      _os_.WriteInt32  ( seatID, pkgType == PackageType.WebSocket );
+      _os_.WriteInt32  ( timeCount, pkgType == PackageType.WebSocket );
+      _os_.WriteInt32  ( multipleValue, pkgType == PackageType.WebSocket );
       _os_.WriteBool   ( canPass );
 
     return _os_.CloneBuffer() ;
@@ -1032,9 +1031,9 @@ public class MSG_OnCallMultipleTurn : IMessage
   {
     if ( pkg.MessageID == ID ) {
       OutputStream _is_ = new OutputStream( pkg.Body ) ;
-        if ( !_is_.EOB ) seatID = _is_.ReadInt32  ( pkg.Type == PackageType.TEXT ) ;
-        if ( !_is_.EOB ) timeCount = _is_.ReadInt32  ( pkg.Type == PackageType.TEXT ) ;
-        if ( !_is_.EOB ) multipleValue = _is_.ReadInt32  ( pkg.Type == PackageType.TEXT ) ;
+        if ( !_is_.EOB ) seatID = _is_.ReadInt32  ( pkg.Type == PackageType.WebSocket ) ;
+        if ( !_is_.EOB ) timeCount = _is_.ReadInt32  ( pkg.Type == PackageType.WebSocket ) ;
+        if ( !_is_.EOB ) multipleValue = _is_.ReadInt32  ( pkg.Type == PackageType.WebSocket ) ;
         if ( !_is_.EOB ) canPass = _is_.ReadBool   (  ) ;
 
       return true ;
@@ -1073,9 +1072,9 @@ public class MSG_OnMultipleCalled : IMessage
   public byte[] Pack( PackageType pkgType )
   {
     InputStream _os_ = new InputStream() ;
-      _os_.WriteInt32  ( seatID, pkgType == PackageType.TEXT );
+      _os_.WriteInt32  ( seatID, pkgType == PackageType.WebSocket );
       _os_.WriteBool   ( isMultipleCalled );
-      _os_.WriteInt32  ( multipleValue, pkgType == PackageType.TEXT );
+      _os_.WriteInt32  ( multipleValue, pkgType == PackageType.WebSocket );
 
     return _os_.CloneBuffer() ;
   }
@@ -1088,9 +1087,9 @@ public class MSG_OnMultipleCalled : IMessage
   {
     if ( pkg.MessageID == ID ) {
       OutputStream _is_ = new OutputStream( pkg.Body ) ;
-        if ( !_is_.EOB ) seatID = _is_.ReadInt32  ( pkg.Type == PackageType.TEXT ) ;
+        if ( !_is_.EOB ) seatID = _is_.ReadInt32  ( pkg.Type == PackageType.WebSocket ) ;
         if ( !_is_.EOB ) isMultipleCalled = _is_.ReadBool   (  ) ;
-        if ( !_is_.EOB ) multipleValue = _is_.ReadInt32  ( pkg.Type == PackageType.TEXT ) ;
+        if ( !_is_.EOB ) multipleValue = _is_.ReadInt32  ( pkg.Type == PackageType.WebSocket ) ;
 
       return true ;
     }
@@ -1126,8 +1125,8 @@ public class MSG_OnRobMasterTurn : IMessage
   public byte[] Pack( PackageType pkgType )
   {
     InputStream _os_ = new InputStream() ;
-      _os_.WriteInt32  ( seatID, pkgType == PackageType.TEXT );
-      _os_.WriteInt32  ( timeCount, pkgType == PackageType.TEXT );
+      _os_.WriteInt32  ( seatID, pkgType == PackageType.WebSocket );
+      _os_.WriteInt32  ( timeCount, pkgType == PackageType.WebSocket );
 
     return _os_.CloneBuffer() ;
   }
@@ -1139,8 +1138,8 @@ public class MSG_OnRobMasterTurn : IMessage
   {
     if ( pkg.MessageID == ID ) {
       OutputStream _is_ = new OutputStream( pkg.Body ) ;
-        if ( !_is_.EOB ) seatID = _is_.ReadInt32  ( pkg.Type == PackageType.TEXT ) ;
-        if ( !_is_.EOB ) timeCount = _is_.ReadInt32  ( pkg.Type == PackageType.TEXT ) ;
+        if ( !_is_.EOB ) seatID = _is_.ReadInt32  ( pkg.Type == PackageType.WebSocket ) ;
+        if ( !_is_.EOB ) timeCount = _is_.ReadInt32  ( pkg.Type == PackageType.WebSocket ) ;
 
       return true ;
     }
@@ -1176,7 +1175,7 @@ public class MSG_OnRobMasterResult : IMessage
   public byte[] Pack( PackageType pkgType )
   {
     InputStream _os_ = new InputStream() ;
-      _os_.WriteInt32  ( seatID, pkgType == PackageType.TEXT );
+      _os_.WriteInt32  ( seatID, pkgType == PackageType.WebSocket );
       _os_.WriteBool   ( isRobMaster );
 
     return _os_.CloneBuffer() ;
@@ -1189,7 +1188,7 @@ public class MSG_OnRobMasterResult : IMessage
   {
     if ( pkg.MessageID == ID ) {
       OutputStream _is_ = new OutputStream( pkg.Body ) ;
-        if ( !_is_.EOB ) seatID = _is_.ReadInt32  ( pkg.Type == PackageType.TEXT ) ;
+        if ( !_is_.EOB ) seatID = _is_.ReadInt32  ( pkg.Type == PackageType.WebSocket ) ;
         if ( !_is_.EOB ) isRobMaster = _is_.ReadBool   (  ) ;
 
       return true ;
@@ -1326,7 +1325,7 @@ public class MSG_ShowBaseCardType : IMessage
   {
     InputStream _os_ = new InputStream() ;
       _os_.WriteStream ( BASECARDTYPE_PACKER.Pack(pkgType, baseCardType  ), false, false );
-      _os_.WriteInt32  ( baseCardRate, pkgType == PackageType.TEXT );
+      _os_.WriteInt32  ( baseCardRate, pkgType == PackageType.WebSocket );
 
     return _os_.CloneBuffer() ;
   }
@@ -1339,7 +1338,7 @@ public class MSG_ShowBaseCardType : IMessage
     if ( pkg.MessageID == ID ) {
       OutputStream _is_ = new OutputStream( pkg.Body ) ;
         if ( !_is_.EOB ) baseCardType  = BASECARDTYPE_PACKER.Unpack(pkg.Type, _is_);
-        if ( !_is_.EOB ) baseCardRate = _is_.ReadInt32  ( pkg.Type == PackageType.TEXT ) ;
+        if ( !_is_.EOB ) baseCardRate = _is_.ReadInt32  ( pkg.Type == PackageType.WebSocket ) ;
 
       return true ;
     }
@@ -1374,7 +1373,7 @@ public class MSG_ShowFinalMultiple : IMessage
   public byte[] Pack( PackageType pkgType )
   {
     InputStream _os_ = new InputStream() ;
-      _os_.WriteInt32  ( finalMultiple, pkgType == PackageType.TEXT );
+      _os_.WriteInt32  ( finalMultiple, pkgType == PackageType.WebSocket );
 
     return _os_.CloneBuffer() ;
   }
@@ -1386,7 +1385,7 @@ public class MSG_ShowFinalMultiple : IMessage
   {
     if ( pkg.MessageID == ID ) {
       OutputStream _is_ = new OutputStream( pkg.Body ) ;
-        if ( !_is_.EOB ) finalMultiple = _is_.ReadInt32  ( pkg.Type == PackageType.TEXT ) ;
+        if ( !_is_.EOB ) finalMultiple = _is_.ReadInt32  ( pkg.Type == PackageType.WebSocket ) ;
 
       return true ;
     }
@@ -1421,7 +1420,7 @@ public class MSG_OnDealBaseCardBanned : IMessage
   public byte[] Pack( PackageType pkgType )
   {
     InputStream _os_ = new InputStream() ;
-      _os_.WriteInt32  ( cardCount, pkgType == PackageType.TEXT );
+      _os_.WriteInt32  ( cardCount, pkgType == PackageType.WebSocket );
 
     return _os_.CloneBuffer() ;
   }
@@ -1433,7 +1432,7 @@ public class MSG_OnDealBaseCardBanned : IMessage
   {
     if ( pkg.MessageID == ID ) {
       OutputStream _is_ = new OutputStream( pkg.Body ) ;
-        if ( !_is_.EOB ) cardCount = _is_.ReadInt32  ( pkg.Type == PackageType.TEXT ) ;
+        if ( !_is_.EOB ) cardCount = _is_.ReadInt32  ( pkg.Type == PackageType.WebSocket ) ;
 
       return true ;
     }
@@ -1468,7 +1467,7 @@ public class MSG_OnGameStart : IMessage
   public byte[] Pack( PackageType pkgType )
   {
     InputStream _os_ = new InputStream() ;
-      _os_.WriteInt32  ( timeCount, pkgType == PackageType.TEXT );
+      _os_.WriteInt32  ( timeCount, pkgType == PackageType.WebSocket );
 
     return _os_.CloneBuffer() ;
   }
@@ -1477,7 +1476,7 @@ public class MSG_OnGameStart : IMessage
   {
     if ( pkg.MessageID == ID ) {
       OutputStream _is_ = new OutputStream( pkg.Body ) ;
-        if ( !_is_.EOB ) timeCount = _is_.ReadInt32  ( pkg.Type == PackageType.TEXT ) ;
+        if ( !_is_.EOB ) timeCount = _is_.ReadInt32  ( pkg.Type == PackageType.WebSocket ) ;
 
       return true ;
     }
@@ -1554,8 +1553,8 @@ public class MSG_OnPlayerTurn : IMessage
   {
     InputStream _os_ = new InputStream() ;
       _os_.WriteBool   ( isRoundStart );
-      _os_.WriteInt32  ( seatID, pkgType == PackageType.TEXT );
-      _os_.WriteInt32  ( timeCount, pkgType == PackageType.TEXT );
+      _os_.WriteInt32  ( seatID, pkgType == PackageType.WebSocket );
+      _os_.WriteInt32  ( timeCount, pkgType == PackageType.WebSocket );
 
     return _os_.CloneBuffer() ;
   }
@@ -1569,8 +1568,8 @@ public class MSG_OnPlayerTurn : IMessage
     if ( pkg.MessageID == ID ) {
       OutputStream _is_ = new OutputStream( pkg.Body ) ;
         if ( !_is_.EOB ) isRoundStart = _is_.ReadBool   (  ) ;
-        if ( !_is_.EOB ) seatID = _is_.ReadInt32  ( pkg.Type == PackageType.TEXT ) ;
-        if ( !_is_.EOB ) timeCount = _is_.ReadInt32  ( pkg.Type == PackageType.TEXT ) ;
+        if ( !_is_.EOB ) seatID = _is_.ReadInt32  ( pkg.Type == PackageType.WebSocket ) ;
+        if ( !_is_.EOB ) timeCount = _is_.ReadInt32  ( pkg.Type == PackageType.WebSocket ) ;
 
       return true ;
     }
@@ -1615,8 +1614,8 @@ public class MSG_OnPlayerHandOut : IMessage
       _os_.WriteStream ( PokerTypes.Common.CARDIDLIST_PACKER.Pack(pkgType, handOutCardIDs  ), false, false );
       _os_.WriteStream ( PokerTypes.Common.CARDIDLIST_PACKER.Pack(pkgType, remainedCardIDs  ), false, false );
       _os_.WriteBool   ( isBomb );
-      _os_.WriteInt32  ( seatID, pkgType == PackageType.TEXT );
-      _os_.WriteInt32  ( handoutBombCount, pkgType == PackageType.TEXT );
+      _os_.WriteInt32  ( seatID, pkgType == PackageType.WebSocket );
+      _os_.WriteInt32  ( handoutBombCount, pkgType == PackageType.WebSocket );
       _os_.WriteStream ( PokerTypes.Common.CARDIDLIST_PACKER.Pack(pkgType, handoutBombCard  ), false, false );
 
     return _os_.CloneBuffer() ;
@@ -1634,8 +1633,8 @@ public class MSG_OnPlayerHandOut : IMessage
         if ( !_is_.EOB ) handOutCardIDs  = PokerTypes.Common.CARDIDLIST_PACKER.Unpack(pkg.Type, _is_);
         if ( !_is_.EOB ) remainedCardIDs  = PokerTypes.Common.CARDIDLIST_PACKER.Unpack(pkg.Type, _is_);
         if ( !_is_.EOB ) isBomb = _is_.ReadBool   (  ) ;
-        if ( !_is_.EOB ) seatID = _is_.ReadInt32  ( pkg.Type == PackageType.TEXT ) ;
-        if ( !_is_.EOB ) handoutBombCount = _is_.ReadInt32  ( pkg.Type == PackageType.TEXT ) ;
+        if ( !_is_.EOB ) seatID = _is_.ReadInt32  ( pkg.Type == PackageType.WebSocket ) ;
+        if ( !_is_.EOB ) handoutBombCount = _is_.ReadInt32  ( pkg.Type == PackageType.WebSocket ) ;
         if ( !_is_.EOB ) handoutBombCard  = PokerTypes.Common.CARDIDLIST_PACKER.Unpack(pkg.Type, _is_);
 
       return true ;
@@ -1678,10 +1677,10 @@ public class MSG_OnPlayerHandOutBanned : IMessage
   {
     InputStream _os_ = new InputStream() ;
       _os_.WriteStream ( PokerTypes.Common.CARDIDLIST_PACKER.Pack(pkgType, handOutCardIDs  ), false, false );
-      _os_.WriteInt32  ( remainedCardCount, pkgType == PackageType.TEXT );
+      _os_.WriteInt32  ( remainedCardCount, pkgType == PackageType.WebSocket );
       _os_.WriteBool   ( isBomb );
-      _os_.WriteInt32  ( seatID, pkgType == PackageType.TEXT );
-      _os_.WriteInt32  ( handoutBombCount, pkgType == PackageType.TEXT );
+      _os_.WriteInt32  ( seatID, pkgType == PackageType.WebSocket );
+      _os_.WriteInt32  ( handoutBombCount, pkgType == PackageType.WebSocket );
       _os_.WriteStream ( PokerTypes.Common.CARDIDLIST_PACKER.Pack(pkgType, handoutBombCard  ), false, false );
 
     return _os_.CloneBuffer() ;
@@ -1696,10 +1695,10 @@ public class MSG_OnPlayerHandOutBanned : IMessage
     if ( pkg.MessageID == ID ) {
       OutputStream _is_ = new OutputStream( pkg.Body ) ;
         if ( !_is_.EOB ) handOutCardIDs  = PokerTypes.Common.CARDIDLIST_PACKER.Unpack(pkg.Type, _is_);
-        if ( !_is_.EOB ) remainedCardCount = _is_.ReadInt32  ( pkg.Type == PackageType.TEXT ) ;
+        if ( !_is_.EOB ) remainedCardCount = _is_.ReadInt32  ( pkg.Type == PackageType.WebSocket ) ;
         if ( !_is_.EOB ) isBomb = _is_.ReadBool   (  ) ;
-        if ( !_is_.EOB ) seatID = _is_.ReadInt32  ( pkg.Type == PackageType.TEXT ) ;
-        if ( !_is_.EOB ) handoutBombCount = _is_.ReadInt32  ( pkg.Type == PackageType.TEXT ) ;
+        if ( !_is_.EOB ) seatID = _is_.ReadInt32  ( pkg.Type == PackageType.WebSocket ) ;
+        if ( !_is_.EOB ) handoutBombCount = _is_.ReadInt32  ( pkg.Type == PackageType.WebSocket ) ;
         if ( !_is_.EOB ) handoutBombCard  = PokerTypes.Common.CARDIDLIST_PACKER.Unpack(pkg.Type, _is_);
 
       return true ;
@@ -1735,7 +1734,7 @@ public class MSG_OnPlayerPass : IMessage
   public byte[] Pack( PackageType pkgType )
   {
     InputStream _os_ = new InputStream() ;
-      _os_.WriteInt32  ( seatID, pkgType == PackageType.TEXT );
+      _os_.WriteInt32  ( seatID, pkgType == PackageType.WebSocket );
 
     return _os_.CloneBuffer() ;
   }
@@ -1747,7 +1746,7 @@ public class MSG_OnPlayerPass : IMessage
   {
     if ( pkg.MessageID == ID ) {
       OutputStream _is_ = new OutputStream( pkg.Body ) ;
-        if ( !_is_.EOB ) seatID = _is_.ReadInt32  ( pkg.Type == PackageType.TEXT ) ;
+        if ( !_is_.EOB ) seatID = _is_.ReadInt32  ( pkg.Type == PackageType.WebSocket ) ;
 
       return true ;
     }
@@ -1785,9 +1784,9 @@ public class MSG_OnGameOver : IMessage
   {
     InputStream _os_ = new InputStream() ;
       // The two flags mirror Unpack. Any non-binary type gets a length prefix written before the
-      // GameResult bytes, and that prefix is written as text only for TEXT packages. The card list
+      // GameResult bytes, and that prefix is written as text only for WebSocket packages. The card list
       // after it is written without a prefix, so it must stay last or gain a prefix on both sides.
-      _os_.WriteStream ( GAMERESULT_PACKER.Pack(pkgType, gameResult  ), (pkgType != PackageType.BINARY), pkgType == PackageType.TEXT );
+      _os_.WriteStream ( GAMERESULT_PACKER.Pack(pkgType, gameResult  ), (pkgType != PackageType.Default), pkgType == PackageType.WebSocket );
       _os_.WriteStream ( PokerTypes.Common.CARDIDLIST_PACKER.Pack(pkgType, handoutBombCard  ), false, false );
 
     return _os_.CloneBuffer() ;
@@ -1804,11 +1803,11 @@ public class MSG_OnGameOver : IMessage
     if ( pkg.MessageID == ID ) {
       OutputStream _is_ = new OutputStream( pkg.Body ) ;
         if ( !_is_.EOB ) {
-          if ( pkg.Type != PackageType.BINARY ) {
+          if ( pkg.Type != PackageType.Default ) {
             // In a text package the length prefix is itself read as text, matching the pkgType ==
-            // TEXT flag passed to WriteStream in Pack. For example, a prefix of 40 means the next
+            // WebSocket flag passed to WriteStream in Pack. For example, a prefix of 40 means the next
             // 40 bytes belong to gameResult only.
-            int _bytes_=_is_.ReadInt32(pkg.Type == PackageType.TEXT);
+            int _bytes_=_is_.ReadInt32(pkg.Type == PackageType.WebSocket);
             gameResult = GAMERESULT_PACKER.Unpack( pkg.Type, _is_.ReadStream(_bytes_)) ;
           }
           else { 
@@ -1856,7 +1855,7 @@ public class MSG_OnGameStatus : IMessage
     InputStream _os_ = new InputStream() ;
       // The prefix flag and text flag must match the branch in Unpack. A binary body carries no
       // length for gameStatus.
-      _os_.WriteStream ( GAMESTATUS_PACKER.Pack(pkgType, gameStatus  ), (pkgType != PackageType.BINARY), pkgType == PackageType.TEXT );
+      _os_.WriteStream ( GAMESTATUS_PACKER.Pack(pkgType, gameStatus  ), (pkgType != PackageType.Default), pkgType == PackageType.WebSocket );
       _os_.WriteStream ( PLAYERSTATUSSEQUENCE_PACKER.Pack(pkgType, playerStatuses  ), false, false );
 
     return _os_.CloneBuffer() ;
@@ -1872,10 +1871,10 @@ public class MSG_OnGameStatus : IMessage
     if ( pkg.MessageID == ID ) {
       OutputStream _is_ = new OutputStream( pkg.Body ) ;
         if ( !_is_.EOB ) {
-          if ( pkg.Type != PackageType.BINARY ) {
+          if ( pkg.Type != PackageType.Default ) {
             // The prefix bounds GAMESTATUS_PACKER to its own bytes. Any bytes it leaves unread
             // inside the sub-stream are skipped, not taken as playerStatuses.
-            int _bytes_=_is_.ReadInt32(pkg.Type == PackageType.TEXT);
+            int _bytes_=_is_.ReadInt32(pkg.Type == PackageType.WebSocket);
             gameStatus = GAMESTATUS_PACKER.Unpack( pkg.Type, _is_.ReadStream(_bytes_)) ;
           }
           else { 
@@ -1919,7 +1918,7 @@ public class MSG_StartMiniGame : IMessage
   public byte[] Pack( PackageType pkgType )
   {
     InputStream _os_ = new InputStream() ;
-      _os_.WriteInt32  ( timeCount, pkgType == PackageType.TEXT );
+      _os_.WriteInt32  ( timeCount, pkgType == PackageType.WebSocket );
 
     return _os_.CloneBuffer() ;
   }
@@ -1928,7 +1927,7 @@ public class MSG_StartMiniGame : IMessage
   {
     if ( pkg.MessageID == ID ) {
       OutputStream _is_ = new OutputStream( pkg.Body ) ;
-        if ( !_is_.EOB ) timeCount = _is_.ReadInt32  ( pkg.Type == PackageType.TEXT ) ;
+        if ( !_is_.EOB ) timeCount = _is_.ReadInt32  ( pkg.Type == PackageType.WebSocket ) ;
 
       return true ;
     }
@@ -1963,7 +1962,7 @@ public class MSG_MiniGameSuccess : IMessage
   public byte[] Pack( PackageType pkgType )
   {
     InputStream _os_ = new InputStream() ;
-      _os_.WriteInt32  ( betScore, pkgType == PackageType.TEXT );
+      _os_.WriteInt32  ( betScore, pkgType == PackageType.WebSocket );
 
     return _os_.CloneBuffer() ;
   }
@@ -1975,7 +1974,7 @@ public class MSG_MiniGameSuccess : IMessage
   {
     if ( pkg.MessageID == ID ) {
       OutputStream _is_ = new OutputStream( pkg.Body ) ;
-        if ( !_is_.EOB ) betScore = _is_.ReadInt32  ( pkg.Type == PackageType.TEXT ) ;
+        if ( !_is_.EOB ) betScore = _is_.ReadInt32  ( pkg.Type == PackageType.WebSocket ) ;
 
       return true ;
     }
@@ -2010,7 +2009,7 @@ public class MSG_MiniGameResult : IMessage
   public byte[] Pack( PackageType pkgType )
   {
     InputStream _os_ = new InputStream() ;
-      _os_.WriteInt32  ( resultScore, pkgType == PackageType.TEXT );
+      _os_.WriteInt32  ( resultScore, pkgType == PackageType.WebSocket );
 
     return _os_.CloneBuffer() ;
   }
@@ -2022,7 +2021,7 @@ public class MSG_MiniGameResult : IMessage
   {
     if ( pkg.MessageID == ID ) {
       OutputStream _is_ = new OutputStream( pkg.Body ) ;
-        if ( !_is_.EOB ) resultScore = _is_.ReadInt32  ( pkg.Type == PackageType.TEXT ) ;
+        if ( !_is_.EOB ) resultScore = _is_.ReadInt32  ( pkg.Type == PackageType.WebSocket ) ;
 
       return true ;
     }
@@ -2054,13 +2053,13 @@ public class MSG_OnUseCardCounterResult : IMessage
 
   /// <summary>
   /// The bool is written first and the string second. The string is written in text form only for
-  /// TEXT packages.
+  /// WebSocket packages.
   /// </summary>
   public byte[] Pack( PackageType pkgType )
   {
     InputStream _os_ = new InputStream() ;
       _os_.WriteBool   ( useCardCounterResult );
-      _os_.WriteString ( errmsg, pkgType == PackageType.TEXT );
+      _os_.WriteString ( errmsg, pkgType == PackageType.WebSocket );
 
     return _os_.CloneBuffer() ;
   }
@@ -2074,7 +2073,7 @@ public class MSG_OnUseCardCounterResult : IMessage
     if ( pkg.MessageID == ID ) {
       OutputStream _is_ = new OutputStream( pkg.Body ) ;
         if ( !_is_.EOB ) useCardCounterResult = _is_.ReadBool   (  ) ;
-        if ( !_is_.EOB ) errmsg = _is_.ReadString (  pkg.Type == PackageType.TEXT ) ;
+        if ( !_is_.EOB ) errmsg = _is_.ReadString (  pkg.Type == PackageType.WebSocket ) ;
 
       return true ;
     }

@@ -18,9 +18,9 @@ namespace GameDouDiZhu3.Client
 		public static InputStream Pack( PackageType pkgType, GameOptions v )
 		{
 			InputStream stream = new InputStream();
-			// The TCP flag is passed to WriteInt32 for TCP_SOCKET only; Unpack must pass the same
+			// The TCP flag is passed to WriteInt32 for WebSocket only; Unpack must pass the same
 			// flag or the integer reads back differently.
-			stream.WriteInt32( v.MaxWinRate, pkgType == PackageType.TCP_SOCKET );
+			stream.WriteInt32( v.MaxWinRate, pkgType == PackageType.WebSocket );
 			return stream;
 		}
 
@@ -37,7 +37,7 @@ namespace GameDouDiZhu3.Client
 			// An empty stream yields a GameOptions with MaxWinRate left at 0.
 			if( !stream.EOB )
 			{
-				val.MaxWinRate = stream.ReadInt32( pkgType == PackageType.TCP_SOCKET );
+				val.MaxWinRate = stream.ReadInt32( pkgType == PackageType.WebSocket );
 			}
 
 			return val;

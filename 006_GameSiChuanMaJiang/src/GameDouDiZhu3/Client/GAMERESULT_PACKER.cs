@@ -18,14 +18,14 @@ namespace GameDouDiZhu3.Client
 		public static InputStream Pack( PackageType pkgType, GameResult v )
 		{
 			InputStream stream = new InputStream();
-			stream.WriteInt32( v.Desc, pkgType == PackageType.TCP_SOCKET );
+			stream.WriteInt32( v.Desc, pkgType == PackageType.WebSocket );
 			stream.WriteStream( PokerTypes.Common.CARDIDLIST_PACKER.Pack( pkgType, v.BaseCards ), false, false );
 			stream.WriteBool( v.IsLandholderWin );
-			stream.WriteInt32( v.BaseCardRate, pkgType == PackageType.TCP_SOCKET );
-			stream.WriteInt32( v.BaseRate, pkgType == PackageType.TCP_SOCKET );
-			stream.WriteInt32( v.RobRate, pkgType == PackageType.TCP_SOCKET );
-			stream.WriteInt32( v.BombsRate, pkgType == PackageType.TCP_SOCKET );
-			stream.WriteInt32( v.ShowCardRate, pkgType == PackageType.TCP_SOCKET );
+			stream.WriteInt32( v.BaseCardRate, pkgType == PackageType.WebSocket );
+			stream.WriteInt32( v.BaseRate, pkgType == PackageType.WebSocket );
+			stream.WriteInt32( v.RobRate, pkgType == PackageType.WebSocket );
+			stream.WriteInt32( v.BombsRate, pkgType == PackageType.WebSocket );
+			stream.WriteInt32( v.ShowCardRate, pkgType == PackageType.WebSocket );
 			stream.WriteBool( v.HasRocket );
 			stream.WriteBool( v.IsChunTian );
 			// Players is written last, even though it is declared third, and Unpack reads it last
@@ -48,7 +48,7 @@ namespace GameDouDiZhu3.Client
 			// with the remaining fields at their defaults.
 			if( !stream.EOB )
 			{
-				val.Desc = stream.ReadInt32( pkgType == PackageType.TCP_SOCKET );
+				val.Desc = stream.ReadInt32( pkgType == PackageType.WebSocket );
 			}
 
 			if( !stream.EOB )
@@ -63,27 +63,27 @@ namespace GameDouDiZhu3.Client
 
 			if( !stream.EOB )
 			{
-				val.BaseCardRate = stream.ReadInt32( pkgType == PackageType.TCP_SOCKET );
+				val.BaseCardRate = stream.ReadInt32( pkgType == PackageType.WebSocket );
 			}
 
 			if( !stream.EOB )
 			{
-				val.BaseRate = stream.ReadInt32( pkgType == PackageType.TCP_SOCKET );
+				val.BaseRate = stream.ReadInt32( pkgType == PackageType.WebSocket );
 			}
 
 			if( !stream.EOB )
 			{
-				val.RobRate = stream.ReadInt32( pkgType == PackageType.TCP_SOCKET );
+				val.RobRate = stream.ReadInt32( pkgType == PackageType.WebSocket );
 			}
 
 			if( !stream.EOB )
 			{
-				val.BombsRate = stream.ReadInt32( pkgType == PackageType.TCP_SOCKET );
+				val.BombsRate = stream.ReadInt32( pkgType == PackageType.WebSocket );
 			}
 
 			if( !stream.EOB )
 			{
-				val.ShowCardRate = stream.ReadInt32( pkgType == PackageType.TCP_SOCKET );
+				val.ShowCardRate = stream.ReadInt32( pkgType == PackageType.WebSocket );
 			}
 
 			if( !stream.EOB )

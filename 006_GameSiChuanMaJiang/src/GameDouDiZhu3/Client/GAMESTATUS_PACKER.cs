@@ -20,8 +20,8 @@ namespace GameDouDiZhu3.Client
 			InputStream stream = new InputStream();
 			// The order of these writes defines the layout read by Unpack; reordering breaks every
 			// reader of older streams.
-			stream.WriteInt32( v.actingPlayer, pkgType == PackageType.TCP_SOCKET );
-			stream.WriteInt32( v.gamePhase, pkgType == PackageType.TCP_SOCKET );
+			stream.WriteInt32( v.actingPlayer, pkgType == PackageType.WebSocket );
+			stream.WriteInt32( v.gamePhase, pkgType == PackageType.WebSocket );
 			// The three card lists are appended with no length prefix, relying on
 			// CARDIDLIST_PACKER to delimit each one.
 			stream.WriteStream( PokerTypes.Common.CARDIDLIST_PACKER.Pack( pkgType, v.baseCards ), false, false );
@@ -29,11 +29,11 @@ namespace GameDouDiZhu3.Client
 			// markCardID is a single byte, unlike the neighbouring Int32 fields, and Unpack reads
 			// it with ReadByte to match.
 			stream.WriteByte( v.markCardID );
-			stream.WriteInt32( v.landholderIndex, pkgType == PackageType.TCP_SOCKET );
-			stream.WriteInt32( v.markCardOwnerIndex, pkgType == PackageType.TCP_SOCKET );
-			stream.WriteInt32( v.finalMultiple, pkgType == PackageType.TCP_SOCKET );
-			stream.WriteInt32( v.currentTimeCount, pkgType == PackageType.TCP_SOCKET );
-			stream.WriteInt32( v.currentRate, pkgType == PackageType.TCP_SOCKET );
+			stream.WriteInt32( v.landholderIndex, pkgType == PackageType.WebSocket );
+			stream.WriteInt32( v.markCardOwnerIndex, pkgType == PackageType.WebSocket );
+			stream.WriteInt32( v.finalMultiple, pkgType == PackageType.WebSocket );
+			stream.WriteInt32( v.currentTimeCount, pkgType == PackageType.WebSocket );
+			stream.WriteInt32( v.currentRate, pkgType == PackageType.WebSocket );
 			stream.WriteBool( v.robMasterMode );
 			stream.WriteStream( PokerTypes.Common.CARDIDLIST_PACKER.Pack( pkgType, v.remainCardsCount ), false, false );
 			return stream;
@@ -53,12 +53,12 @@ namespace GameDouDiZhu3.Client
 			// initial values.
 			if( !stream.EOB )
 			{
-				val.actingPlayer = stream.ReadInt32( pkgType == PackageType.TCP_SOCKET );
+				val.actingPlayer = stream.ReadInt32( pkgType == PackageType.WebSocket );
 			}
 
 			if( !stream.EOB )
 			{
-				val.gamePhase = stream.ReadInt32( pkgType == PackageType.TCP_SOCKET );
+				val.gamePhase = stream.ReadInt32( pkgType == PackageType.WebSocket );
 			}
 
 			if( !stream.EOB )
@@ -78,27 +78,27 @@ namespace GameDouDiZhu3.Client
 
 			if( !stream.EOB )
 			{
-				val.landholderIndex = stream.ReadInt32( pkgType == PackageType.TCP_SOCKET );
+				val.landholderIndex = stream.ReadInt32( pkgType == PackageType.WebSocket );
 			}
 
 			if( !stream.EOB )
 			{
-				val.markCardOwnerIndex = stream.ReadInt32( pkgType == PackageType.TCP_SOCKET );
+				val.markCardOwnerIndex = stream.ReadInt32( pkgType == PackageType.WebSocket );
 			}
 
 			if( !stream.EOB )
 			{
-				val.finalMultiple = stream.ReadInt32( pkgType == PackageType.TCP_SOCKET );
+				val.finalMultiple = stream.ReadInt32( pkgType == PackageType.WebSocket );
 			}
 
 			if( !stream.EOB )
 			{
-				val.currentTimeCount = stream.ReadInt32( pkgType == PackageType.TCP_SOCKET );
+				val.currentTimeCount = stream.ReadInt32( pkgType == PackageType.WebSocket );
 			}
 
 			if( !stream.EOB )
 			{
-				val.currentRate = stream.ReadInt32( pkgType == PackageType.TCP_SOCKET );
+				val.currentRate = stream.ReadInt32( pkgType == PackageType.WebSocket );
 			}
 
 			if( !stream.EOB )

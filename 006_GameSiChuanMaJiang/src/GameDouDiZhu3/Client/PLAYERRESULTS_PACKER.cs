@@ -23,12 +23,12 @@ namespace GameDouDiZhu3.Client
 			if( v.Count >= 0 )
 			{
 				// Layout is the count, then each PlayerResult, length-prefixed except for
-				// MEMORY_BUFFER; this must match Unpack.
-				stream.WriteInt32( v.Count, pkgType == PackageType.TCP_SOCKET );
+				// Default; this must match Unpack.
+				stream.WriteInt32( v.Count, pkgType == PackageType.WebSocket );
 
 				foreach( PlayerResult item in v )
 				{
-					stream.WriteStream( GameDouDiZhu3.Client.PLAYERRESULT_PACKER.Pack( pkgType, item ), pkgType != PackageType.MEMORY_BUFFER, pkgType == PackageType.TCP_SOCKET );
+					stream.WriteStream( GameDouDiZhu3.Client.PLAYERRESULT_PACKER.Pack( pkgType, item ), pkgType != PackageType.Default, pkgType == PackageType.WebSocket );
 				}
 			}
 
@@ -44,18 +44,18 @@ namespace GameDouDiZhu3.Client
 		public static PlayerResults Unpack( PackageType pkgType, OutputStream stream )
 		{
 			// The count is read unconditionally, so the stream must hold at least this integer.
-			int count = stream.ReadInt32( pkgType == PackageType.TCP_SOCKET );
+			int count = stream.ReadInt32( pkgType == PackageType.WebSocket );
 			PlayerResults result = new PlayerResults();
 
 			// A count larger than the items actually present is cut short at end of buffer instead
 			// of failing.
 			for( int i = 0; i < count && !stream.EOB; i++ )
 			{
-				if( pkgType != PackageType.MEMORY_BUFFER )
+				if( pkgType != PackageType.Default )
 				{
 					// Each item's byte length comes before it, so a reader with fewer PlayerResult
 					// fields still stays aligned.
-					int streamLength = stream.ReadInt32( pkgType == PackageType.TCP_SOCKET );
+					int streamLength = stream.ReadInt32( pkgType == PackageType.WebSocket );
 					result.Add( GameDouDiZhu3.Client.PLAYERRESULT_PACKER.Unpack( pkgType, stream.ReadStream( streamLength ) ) );
 				}
 				else

@@ -18,17 +18,17 @@ namespace GameDouDiZhu3.Client
 		public static InputStream Pack( PackageType pkgType, PlayerResult v )
 		{
 			InputStream stream = new InputStream();
-			stream.WriteInt32( v.Seat, pkgType == PackageType.TCP_SOCKET );
+			stream.WriteInt32( v.Seat, pkgType == PackageType.WebSocket );
 			// Only this nested entry gets a length prefix, and only when the package type is not
-			// MEMORY_BUFFER; Unpack checks the same condition to decide whether to read that
+			// Default; Unpack checks the same condition to decide whether to read that
 			// length.
-			stream.WriteStream( CommonTypes.Common.RESULTENTRY_PACKER.Pack( pkgType, v.Result ), pkgType != PackageType.MEMORY_BUFFER, pkgType == PackageType.TCP_SOCKET );
+			stream.WriteStream( CommonTypes.Common.RESULTENTRY_PACKER.Pack( pkgType, v.Result ), pkgType != PackageType.Default, pkgType == PackageType.WebSocket );
 			stream.WriteStream( PokerTypes.Common.CARDIDLIST_PACKER.Pack( pkgType, v.DealedCards ), false, false );
 			stream.WriteStream( PokerTypes.Common.CARDIDLIST_PACKER.Pack( pkgType, v.RemainedCards ), false, false );
 			stream.WriteStream( PokerTypes.Common.CARDIDLIST_PACKER.Pack( pkgType, v.LastHandOut ), false, false );
 			stream.WriteBool( v.LastHandPass );
 			stream.WriteBool( v.HasDouble );
-			stream.WriteInt32( v.ResultRate, pkgType == PackageType.TCP_SOCKET );
+			stream.WriteInt32( v.ResultRate, pkgType == PackageType.WebSocket );
 			return stream;
 		}
 
@@ -46,16 +46,16 @@ namespace GameDouDiZhu3.Client
 			// empty card lists and ResultRate 0.
 			if( !stream.EOB )
 			{
-				val.Seat = stream.ReadInt32( pkgType == PackageType.TCP_SOCKET );
+				val.Seat = stream.ReadInt32( pkgType == PackageType.WebSocket );
 			}
 
 			if( !stream.EOB )
 			{
 				// For non-memory packages the entry is read from a sub-stream of the prefixed
 				// length, so bytes left unread inside it cannot shift the fields that follow.
-				if( pkgType != PackageType.MEMORY_BUFFER )
+				if( pkgType != PackageType.Default )
 				{
-					int streamLength = stream.ReadInt32( pkgType == PackageType.TCP_SOCKET );
+					int streamLength = stream.ReadInt32( pkgType == PackageType.WebSocket );
 					val.Result = CommonTypes.Common.RESULTENTRY_PACKER.Unpack( pkgType, stream.ReadStream( streamLength ) );
 				}
 				else
@@ -91,7 +91,7 @@ namespace GameDouDiZhu3.Client
 
 			if( !stream.EOB )
 			{
-				val.ResultRate = stream.ReadInt32( pkgType == PackageType.TCP_SOCKET );
+				val.ResultRate = stream.ReadInt32( pkgType == PackageType.WebSocket );
 			}
 
 			return val;

@@ -23,12 +23,12 @@ namespace GameDouDiZhu3.Client
 			if( v.Count >= 0 )
 			{
 				// Count goes first, then each item, which is length-prefixed unless the package
-				// type is MEMORY_BUFFER.
-				stream.WriteInt32( v.Count, pkgType == PackageType.TCP_SOCKET );
+				// type is Default.
+				stream.WriteInt32( v.Count, pkgType == PackageType.WebSocket );
 
 				foreach( PlayerStatus item in v )
 				{
-					stream.WriteStream( GameDouDiZhu3.Client.PLAYERSTATUS_PACKER.Pack( pkgType, item ), pkgType != PackageType.MEMORY_BUFFER, pkgType == PackageType.TCP_SOCKET );
+					stream.WriteStream( GameDouDiZhu3.Client.PLAYERSTATUS_PACKER.Pack( pkgType, item ), pkgType != PackageType.Default, pkgType == PackageType.WebSocket );
 				}
 			}
 
@@ -45,18 +45,18 @@ namespace GameDouDiZhu3.Client
 		{
 			// The count is read without an end-of-buffer check, so at least that integer must be
 			// present even for an empty list.
-			int count = stream.ReadInt32( pkgType == PackageType.TCP_SOCKET );
+			int count = stream.ReadInt32( pkgType == PackageType.WebSocket );
 			PlayerStatusSequence result = new PlayerStatusSequence();
 
 			// Stops early at end of buffer, so a count of 3 with only 2 items present returns 2
 			// items.
 			for( int i = 0; i < count && !stream.EOB; i++ )
 			{
-				if( pkgType != PackageType.MEMORY_BUFFER )
+				if( pkgType != PackageType.Default )
 				{
 					// The length prefix isolates each item, letting PLAYERSTATUS_PACKER stop at
 					// that item's end even with a shorter item layout.
-					int streamLength = stream.ReadInt32( pkgType == PackageType.TCP_SOCKET );
+					int streamLength = stream.ReadInt32( pkgType == PackageType.WebSocket );
 					result.Add( GameDouDiZhu3.Client.PLAYERSTATUS_PACKER.Unpack( pkgType, stream.ReadStream( streamLength ) ) );
 				}
 				else

@@ -20,17 +20,17 @@ namespace GameDouDiZhu3.Client
 			InputStream stream = new InputStream();
 			// Field order here is the wire format and must match Unpack exactly; new fields belong
 			// at the end so shorter streams still decode.
-			stream.WriteInt32( v.multipleCalled, pkgType == PackageType.TCP_SOCKET );
+			stream.WriteInt32( v.multipleCalled, pkgType == PackageType.WebSocket );
 			stream.WriteBool( v.isLandholder );
-			stream.WriteInt32( v.bombHandOutCount, pkgType == PackageType.TCP_SOCKET );
+			stream.WriteInt32( v.bombHandOutCount, pkgType == PackageType.WebSocket );
 			stream.WriteBool( v.lastHandOutPass );
 			// Card lists are written without a length prefix, so CARDIDLIST_PACKER.Unpack must
 			// find the list's end by itself.
 			stream.WriteStream( PokerTypes.Common.CARDIDLIST_PACKER.Pack( pkgType, v.handOutCards ), false, false );
 			stream.WriteStream( PokerTypes.Common.CARDIDLIST_PACKER.Pack( pkgType, v.handCards ), false, false );
-			stream.WriteInt32( v.handCardCount, pkgType == PackageType.TCP_SOCKET );
+			stream.WriteInt32( v.handCardCount, pkgType == PackageType.WebSocket );
 			stream.WriteBool( v.isDouble );
-			stream.WriteInt32( v.isRob, pkgType == PackageType.TCP_SOCKET );
+			stream.WriteInt32( v.isRob, pkgType == PackageType.WebSocket );
 			stream.WriteBool( v.usedCardCounter );
 			return stream;
 		}
@@ -49,7 +49,7 @@ namespace GameDouDiZhu3.Client
 			// later fields at their defaults, such as isRob 0 and empty card lists.
 			if( !stream.EOB )
 			{
-				val.multipleCalled = stream.ReadInt32( pkgType == PackageType.TCP_SOCKET );
+				val.multipleCalled = stream.ReadInt32( pkgType == PackageType.WebSocket );
 			}
 
 			if( !stream.EOB )
@@ -59,7 +59,7 @@ namespace GameDouDiZhu3.Client
 
 			if( !stream.EOB )
 			{
-				val.bombHandOutCount = stream.ReadInt32( pkgType == PackageType.TCP_SOCKET );
+				val.bombHandOutCount = stream.ReadInt32( pkgType == PackageType.WebSocket );
 			}
 
 			if( !stream.EOB )
@@ -79,7 +79,7 @@ namespace GameDouDiZhu3.Client
 
 			if( !stream.EOB )
 			{
-				val.handCardCount = stream.ReadInt32( pkgType == PackageType.TCP_SOCKET );
+				val.handCardCount = stream.ReadInt32( pkgType == PackageType.WebSocket );
 			}
 
 			if( !stream.EOB )
@@ -89,7 +89,7 @@ namespace GameDouDiZhu3.Client
 
 			if( !stream.EOB )
 			{
-				val.isRob = stream.ReadInt32( pkgType == PackageType.TCP_SOCKET );
+				val.isRob = stream.ReadInt32( pkgType == PackageType.WebSocket );
 			}
 
 			if( !stream.EOB )

@@ -1,5 +1,4 @@
 using System;
-using Mirage.Common.FixedValue;
 using Mirage.Common.Packages;
 using Mirage.Common.Streams;
 using System.Runtime.Serialization;

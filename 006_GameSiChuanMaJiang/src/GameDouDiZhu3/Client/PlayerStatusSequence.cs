@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Mirage.Common.FixedValue;
 using Mirage.Common.Packages;
 using Mirage.Common.Streams;
 using System.Runtime.Serialization;

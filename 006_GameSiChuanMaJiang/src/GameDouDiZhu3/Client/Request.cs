@@ -5,7 +5,6 @@ using Mirage.Common.Streams;
 using Mirage.Common.Interfaces;
 using Mirage.Common.Base;
 using PokerTypes;
-using MaJiangCommon;
 
 namespace GameDouDiZhu3.Client
 {
@@ -122,7 +121,7 @@ namespace GameDouDiZhu3.Client
                     // Only this Int32 takes the encrypt flag; the bools are written the same
                     // either way. Field order here must match the read order in Unpack:
                     // callMultiple, multipleValue, timeOut.
-                    ips.WriteInt32(multipleValue, pkgType == PackageType.ENCRYPT);
+                    ips.WriteInt32(multipleValue, pkgType == PackageType.WebSocket);
                     ips.WriteBool(timeOut);
                     return ips.CloneBuffer();
                 }
@@ -136,7 +135,7 @@ namespace GameDouDiZhu3.Client
                         // The encrypt flag must match what Pack used for this field: Pack keys it
                         // off the package type it was given, Unpack off pkg.Type, so both ends
                         // must agree on the package type or the value decodes wrong.
-                        if (!ops.EOB) multipleValue = ops.ReadInt32(pkg.Type == PackageType.ENCRYPT);
+                        if (!ops.EOB) multipleValue = ops.ReadInt32(pkg.Type == PackageType.WebSocket);
                         if (!ops.EOB) timeOut = ops.ReadBool();
                         return true;
                     }

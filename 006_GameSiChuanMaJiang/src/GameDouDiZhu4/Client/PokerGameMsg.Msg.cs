@@ -60,7 +60,7 @@ namespace GameDouDiZhu4.Client
             /// </summary>
             public byte[] Pack(PackageType pkgType)
             {
-                bool isTextType = (pkgType == PackageType.TEXT);
+                bool isTextType = (pkgType == PackageType.WebSocket);
                 InputStream stm = new InputStream();
 
                 stm.WriteBool(this.hasBarren);
@@ -100,11 +100,11 @@ namespace GameDouDiZhu4.Client
                     // The text flag must be taken from the package type, the same way Pack takes
                     // it, or text-encoded ints will be misread.
                     if (!stm.EOB)
-                        this.firstTripleRate = stm.ReadInt32(pkg.Type == PackageType.TEXT);
+                        this.firstTripleRate = stm.ReadInt32(pkg.Type == PackageType.WebSocket);
                     if (!stm.EOB)
-                        this.barrenRate = stm.ReadInt32(pkg.Type == PackageType.TEXT);
+                        this.barrenRate = stm.ReadInt32(pkg.Type == PackageType.WebSocket);
                     if (!stm.EOB)
-                        this.showCardRate = stm.ReadInt32(pkg.Type == PackageType.TEXT);
+                        this.showCardRate = stm.ReadInt32(pkg.Type == PackageType.WebSocket);
    
                     // Set even when the body was empty; an empty body yields an all-default
                     // message, not a failure.
@@ -158,7 +158,7 @@ namespace GameDouDiZhu4.Client
             /// </summary>
             public byte[] Pack(PackageType pkgType)
             {
-                bool isTextType = (pkgType == PackageType.TEXT);
+                bool isTextType = (pkgType == PackageType.WebSocket);
                 InputStream stm = new InputStream();
 
                 // The packed list goes in with both WriteStream flags false, so no length prefix
@@ -182,7 +182,7 @@ namespace GameDouDiZhu4.Client
                     if (!stm.EOB)
                         this.cardIDs = PokerTypes.Common.CARDIDLIST_PACKER.Unpack(pkg.Type, stm);
                     if (!stm.EOB)
-                        this.seatID = stm.ReadInt32(pkg.Type == PackageType.TEXT);
+                        this.seatID = stm.ReadInt32(pkg.Type == PackageType.WebSocket);
    
                     rslt = true;
                 }
@@ -233,7 +233,7 @@ namespace GameDouDiZhu4.Client
             /// </summary>
             public byte[] Pack(PackageType pkgType)
             {
-                bool isTextType = (pkgType == PackageType.TEXT);
+                bool isTextType = (pkgType == PackageType.WebSocket);
                 InputStream stm = new InputStream();
 
                 stm.WriteInt32(this.cardCount, isTextType);
@@ -250,9 +250,9 @@ namespace GameDouDiZhu4.Client
                     OutputStream stm = new OutputStream(((IBasePackage)pkg).Body);
 
                     if (!stm.EOB)
-                        this.cardCount = stm.ReadInt32(pkg.Type == PackageType.TEXT);
+                        this.cardCount = stm.ReadInt32(pkg.Type == PackageType.WebSocket);
                     if (!stm.EOB)
-                        this.seatID = stm.ReadInt32(pkg.Type == PackageType.TEXT);
+                        this.seatID = stm.ReadInt32(pkg.Type == PackageType.WebSocket);
    
                     rslt = true;
                 }
@@ -299,7 +299,7 @@ namespace GameDouDiZhu4.Client
             /// </summary>
             public byte[] Pack(PackageType pkgType)
             {
-                bool isTextType = (pkgType == PackageType.TEXT);
+                bool isTextType = (pkgType == PackageType.WebSocket);
                 InputStream stm = new InputStream();
 
                 stm.WriteByte(this.markCardID);
@@ -319,7 +319,7 @@ namespace GameDouDiZhu4.Client
                     if (!stm.EOB)
                         this.markCardID = stm.ReadByte();
                     if (!stm.EOB)
-                        this.markCardOwner = stm.ReadInt32(pkg.Type == PackageType.TEXT);
+                        this.markCardOwner = stm.ReadInt32(pkg.Type == PackageType.WebSocket);
    
                     rslt = true;
                 }
@@ -368,7 +368,7 @@ namespace GameDouDiZhu4.Client
             /// </summary>
             public byte[] Pack(PackageType pkgType)
             {
-                bool isTextType = (pkgType == PackageType.TEXT);
+                bool isTextType = (pkgType == PackageType.WebSocket);
                 InputStream stm = new InputStream();
 
                 stm.WriteInt32(this.seatID, isTextType);
@@ -384,7 +384,7 @@ namespace GameDouDiZhu4.Client
                     OutputStream stm = new OutputStream(((IBasePackage)pkg).Body);
 
                     if (!stm.EOB)
-                        this.seatID = stm.ReadInt32(pkg.Type == PackageType.TEXT);
+                        this.seatID = stm.ReadInt32(pkg.Type == PackageType.WebSocket);
    
                     rslt = true;
                 }
@@ -430,7 +430,7 @@ namespace GameDouDiZhu4.Client
             /// </summary>
             public byte[] Pack(PackageType pkgType)
             {
-                bool isTextType = (pkgType == PackageType.TEXT);
+                bool isTextType = (pkgType == PackageType.WebSocket);
                 InputStream stm = new InputStream();
 
                 stm.WriteInt32(this.timeCount, isTextType);
@@ -448,9 +448,9 @@ namespace GameDouDiZhu4.Client
                     OutputStream stm = new OutputStream(((IBasePackage)pkg).Body);
 
                     if (!stm.EOB)
-                        this.timeCount = stm.ReadInt32(pkg.Type == PackageType.TEXT);
+                        this.timeCount = stm.ReadInt32(pkg.Type == PackageType.WebSocket);
                     if (!stm.EOB)
-                        this.seatID = stm.ReadInt32(pkg.Type == PackageType.TEXT);
+                        this.seatID = stm.ReadInt32(pkg.Type == PackageType.WebSocket);
                     if (!stm.EOB)
                         this.disabled = stm.ReadBool();
    
@@ -500,7 +500,7 @@ namespace GameDouDiZhu4.Client
             /// </summary>
             public byte[] Pack(PackageType pkgType)
             {
-                bool isTextType = (pkgType == PackageType.TEXT);
+                bool isTextType = (pkgType == PackageType.WebSocket);
                 InputStream stm = new InputStream();
 
                 stm.WriteInt32(this.multipleVal, isTextType);
@@ -518,11 +518,11 @@ namespace GameDouDiZhu4.Client
                     OutputStream stm = new OutputStream(((IBasePackage)pkg).Body);
 
                     if (!stm.EOB)
-                        this.multipleVal = stm.ReadInt32(pkg.Type == PackageType.TEXT);
+                        this.multipleVal = stm.ReadInt32(pkg.Type == PackageType.WebSocket);
                     if (!stm.EOB)
-                        this.callCount = stm.ReadInt32(pkg.Type == PackageType.TEXT);
+                        this.callCount = stm.ReadInt32(pkg.Type == PackageType.WebSocket);
                     if (!stm.EOB)
-                        this.seat = stm.ReadInt32(pkg.Type == PackageType.TEXT);
+                        this.seat = stm.ReadInt32(pkg.Type == PackageType.WebSocket);
    
                     rslt = true;
                 }
@@ -569,7 +569,7 @@ namespace GameDouDiZhu4.Client
             /// </summary>
             public byte[] Pack(PackageType pkgType)
             {
-                bool isTextType = (pkgType == PackageType.TEXT);
+                bool isTextType = (pkgType == PackageType.WebSocket);
                 InputStream stm = new InputStream();
 
                 stm.WriteInt32(this.gameRate, isTextType);
@@ -585,7 +585,7 @@ namespace GameDouDiZhu4.Client
                     OutputStream stm = new OutputStream(((IBasePackage)pkg).Body);
 
                     if (!stm.EOB)
-                        this.gameRate = stm.ReadInt32(pkg.Type == PackageType.TEXT);
+                        this.gameRate = stm.ReadInt32(pkg.Type == PackageType.WebSocket);
    
                     rslt = true;
                 }
@@ -631,7 +631,7 @@ namespace GameDouDiZhu4.Client
             /// </summary>
             public byte[] Pack(PackageType pkgType)
             {
-                bool isTextType = (pkgType == PackageType.TEXT);
+                bool isTextType = (pkgType == PackageType.WebSocket);
                 InputStream stm = new InputStream();
 
                 stm.WriteInt32(this.seat, isTextType);
@@ -650,9 +650,9 @@ namespace GameDouDiZhu4.Client
                     OutputStream stm = new OutputStream(((IBasePackage)pkg).Body);
 
                     if (!stm.EOB)
-                        this.seat = stm.ReadInt32(pkg.Type == PackageType.TEXT);
+                        this.seat = stm.ReadInt32(pkg.Type == PackageType.WebSocket);
                     if (!stm.EOB)
-                        this.multipleVal = stm.ReadInt32(pkg.Type == PackageType.TEXT);
+                        this.multipleVal = stm.ReadInt32(pkg.Type == PackageType.WebSocket);
                     if (!stm.EOB)
                         this.hasFirstTriple = stm.ReadBool();
                     if (!stm.EOB)
@@ -822,7 +822,7 @@ namespace GameDouDiZhu4.Client
             /// </summary>
             public byte[] Pack(PackageType pkgType)
             {
-                bool isTextType = (pkgType == PackageType.TEXT);
+                bool isTextType = (pkgType == PackageType.WebSocket);
                 InputStream stm = new InputStream();
 
                 stm.WriteInt32(this.cardCount, isTextType);
@@ -838,7 +838,7 @@ namespace GameDouDiZhu4.Client
                     OutputStream stm = new OutputStream(((IBasePackage)pkg).Body);
 
                     if (!stm.EOB)
-                        this.cardCount = stm.ReadInt32(pkg.Type == PackageType.TEXT);
+                        this.cardCount = stm.ReadInt32(pkg.Type == PackageType.WebSocket);
    
                     rslt = true;
                 }
@@ -883,7 +883,7 @@ namespace GameDouDiZhu4.Client
             /// </summary>
             public byte[] Pack(PackageType pkgType)
             {
-                bool isTextType = (pkgType == PackageType.TEXT);
+                bool isTextType = (pkgType == PackageType.WebSocket);
                 InputStream stm = new InputStream();
 
                 stm.WriteInt32(this.timeCount, isTextType);
@@ -899,7 +899,7 @@ namespace GameDouDiZhu4.Client
                     OutputStream stm = new OutputStream(((IBasePackage)pkg).Body);
 
                     if (!stm.EOB)
-                        this.timeCount = stm.ReadInt32(pkg.Type == PackageType.TEXT);
+                        this.timeCount = stm.ReadInt32(pkg.Type == PackageType.WebSocket);
    
                     rslt = true;
                 }
@@ -1007,7 +1007,7 @@ namespace GameDouDiZhu4.Client
             /// </summary>
             public byte[] Pack(PackageType pkgType)
             {
-                bool isTextType = (pkgType == PackageType.TEXT);
+                bool isTextType = (pkgType == PackageType.WebSocket);
                 InputStream stm = new InputStream();
 
                 stm.WriteInt32(this.timeCount, isTextType);
@@ -1023,7 +1023,7 @@ namespace GameDouDiZhu4.Client
                     OutputStream stm = new OutputStream(((IBasePackage)pkg).Body);
 
                     if (!stm.EOB)
-                        this.timeCount = stm.ReadInt32(pkg.Type == PackageType.TEXT);
+                        this.timeCount = stm.ReadInt32(pkg.Type == PackageType.WebSocket);
    
                     rslt = true;
                 }
@@ -1068,7 +1068,7 @@ namespace GameDouDiZhu4.Client
             /// </summary>
             public byte[] Pack(PackageType pkgType)
             {
-                bool isTextType = (pkgType == PackageType.TEXT);
+                bool isTextType = (pkgType == PackageType.WebSocket);
                 InputStream stm = new InputStream();
 
                 stm.WriteInt32(this.timeCount, isTextType);
@@ -1084,7 +1084,7 @@ namespace GameDouDiZhu4.Client
                     OutputStream stm = new OutputStream(((IBasePackage)pkg).Body);
 
                     if (!stm.EOB)
-                        this.timeCount = stm.ReadInt32(pkg.Type == PackageType.TEXT);
+                        this.timeCount = stm.ReadInt32(pkg.Type == PackageType.WebSocket);
    
                     rslt = true;
                 }
@@ -1129,7 +1129,7 @@ namespace GameDouDiZhu4.Client
             /// </summary>
             public byte[] Pack(PackageType pkgType)
             {
-                bool isTextType = (pkgType == PackageType.TEXT);
+                bool isTextType = (pkgType == PackageType.WebSocket);
                 InputStream stm = new InputStream();
 
                 stm.WriteBool(this.canShowCard);
@@ -1148,7 +1148,7 @@ namespace GameDouDiZhu4.Client
                     if (!stm.EOB)
                         this.canShowCard = stm.ReadBool();
                     if (!stm.EOB)
-                        this.timeCount = stm.ReadInt32(pkg.Type == PackageType.TEXT);
+                        this.timeCount = stm.ReadInt32(pkg.Type == PackageType.WebSocket);
    
                     rslt = true;
                 }
@@ -1302,7 +1302,7 @@ namespace GameDouDiZhu4.Client
             /// </summary>
             public byte[] Pack(PackageType pkgType)
             {
-                bool isTextType = (pkgType == PackageType.TEXT);
+                bool isTextType = (pkgType == PackageType.WebSocket);
                 InputStream stm = new InputStream();
 
                 stm.WriteBool(this.isRoundStart);
@@ -1323,9 +1323,9 @@ namespace GameDouDiZhu4.Client
                     if (!stm.EOB)
                         this.isRoundStart = stm.ReadBool();
                     if (!stm.EOB)
-                        this.seatID = stm.ReadInt32(pkg.Type == PackageType.TEXT);
+                        this.seatID = stm.ReadInt32(pkg.Type == PackageType.WebSocket);
                     if (!stm.EOB)
-                        this.timeCount = stm.ReadInt32(pkg.Type == PackageType.TEXT);
+                        this.timeCount = stm.ReadInt32(pkg.Type == PackageType.WebSocket);
                     if (!stm.EOB)
                         this.canHandoutBomb = stm.ReadBool();
    
@@ -1377,7 +1377,7 @@ namespace GameDouDiZhu4.Client
             /// </summary>
             public byte[] Pack(PackageType pkgType)
             {
-                bool isTextType = (pkgType == PackageType.TEXT);
+                bool isTextType = (pkgType == PackageType.WebSocket);
                 InputStream stm = new InputStream();
 
                 stm.WriteStream(PokerTypes.Common.CARDIDLIST_PACKER.Pack(pkgType, this.handOutCardIDs), false, false);
@@ -1407,7 +1407,7 @@ namespace GameDouDiZhu4.Client
                     if (!stm.EOB)
                         this.isBomb = stm.ReadBool();
                     if (!stm.EOB)
-                        this.seatID = stm.ReadInt32(pkg.Type == PackageType.TEXT);
+                        this.seatID = stm.ReadInt32(pkg.Type == PackageType.WebSocket);
    
                     rslt = true;
                 }
@@ -1457,7 +1457,7 @@ namespace GameDouDiZhu4.Client
             /// </summary>
             public byte[] Pack(PackageType pkgType)
             {
-                bool isTextType = (pkgType == PackageType.TEXT);
+                bool isTextType = (pkgType == PackageType.WebSocket);
                 InputStream stm = new InputStream();
 
                 stm.WriteStream(PokerTypes.Common.CARDIDLIST_PACKER.Pack(pkgType, this.handOutCardIDs), false, false);
@@ -1479,13 +1479,13 @@ namespace GameDouDiZhu4.Client
                     if (!stm.EOB)
                         this.handOutCardIDs = PokerTypes.Common.CARDIDLIST_PACKER.Unpack(pkg.Type, stm);
                     if (!stm.EOB)
-                        this.remainedCardCount = stm.ReadInt32(pkg.Type == PackageType.TEXT);
+                        this.remainedCardCount = stm.ReadInt32(pkg.Type == PackageType.WebSocket);
                     if (!stm.EOB)
                         this.isReportCards = stm.ReadBool();
                     if (!stm.EOB)
                         this.isBomb = stm.ReadBool();
                     if (!stm.EOB)
-                        this.seatID = stm.ReadInt32(pkg.Type == PackageType.TEXT);
+                        this.seatID = stm.ReadInt32(pkg.Type == PackageType.WebSocket);
    
                     rslt = true;
                 }
@@ -1531,7 +1531,7 @@ namespace GameDouDiZhu4.Client
             #region Interface Methods
             public byte[] Pack(PackageType pkgType)
             {
-                bool isTextType = (pkgType == PackageType.TEXT);
+                bool isTextType = (pkgType == PackageType.WebSocket);
                 InputStream stm = new InputStream();
 
                 stm.WriteInt32(this.seatID, isTextType);
@@ -1547,7 +1547,7 @@ namespace GameDouDiZhu4.Client
                     OutputStream stm = new OutputStream(((IBasePackage)pkg).Body);
 
                     if (!stm.EOB)
-                        this.seatID = stm.ReadInt32(pkg.Type == PackageType.TEXT);
+                        this.seatID = stm.ReadInt32(pkg.Type == PackageType.WebSocket);
    
                     rslt = true;
                 }
@@ -1594,10 +1594,10 @@ namespace GameDouDiZhu4.Client
             /// </summary>
             public byte[] Pack(PackageType pkgType)
             {
-                bool isTextType = (pkgType == PackageType.TEXT);
+                bool isTextType = (pkgType == PackageType.WebSocket);
                 InputStream stm = new InputStream();
 
-                stm.WriteStream(GAMERESULT_PACKER.Pack(pkgType, this.gameResult), !(pkgType == PackageType.BINARY), isTextType);
+                stm.WriteStream(GAMERESULT_PACKER.Pack(pkgType, this.gameResult), !(pkgType == PackageType.Default), isTextType);
 
                 return stm.CloneBuffer();
             }
@@ -1612,11 +1612,11 @@ namespace GameDouDiZhu4.Client
                     // This single check guards the whole if/else below, so an empty body leaves
                     // gameResult at its constructed default.
                     if (!stm.EOB)
-                        if(pkg.Type != PackageType.BINARY)
+                        if(pkg.Type != PackageType.Default)
                         {
                             // Outside binary mode the result is length-prefixed, so read the
                             // length first and hand the packer only that slice of the stream.
-                            int __len = stm.ReadInt32(pkg.Type == PackageType.TEXT);
+                            int __len = stm.ReadInt32(pkg.Type == PackageType.WebSocket);
                             // The sub-stream limits the packer to the declared bytes, so it cannot
                             // read past the result into whatever follows.
                             this.gameResult = GAMERESULT_PACKER.Unpack(pkg.Type, stm.ReadStream((int)__len));
@@ -1669,7 +1669,7 @@ namespace GameDouDiZhu4.Client
             /// </summary>
             public byte[] Pack(PackageType pkgType)
             {
-                bool isTextType = (pkgType == PackageType.TEXT);
+                bool isTextType = (pkgType == PackageType.WebSocket);
                 InputStream stm = new InputStream();
 
                 stm.WriteInt32(this.timeCount, isTextType);
@@ -1685,7 +1685,7 @@ namespace GameDouDiZhu4.Client
                     OutputStream stm = new OutputStream(((IBasePackage)pkg).Body);
 
                     if (!stm.EOB)
-                        this.timeCount = stm.ReadInt32(pkg.Type == PackageType.TEXT);
+                        this.timeCount = stm.ReadInt32(pkg.Type == PackageType.WebSocket);
    
                     rslt = true;
                 }
@@ -1731,10 +1731,10 @@ namespace GameDouDiZhu4.Client
             /// </summary>
             public byte[] Pack(PackageType pkgType)
             {
-                bool isTextType = (pkgType == PackageType.TEXT);
+                bool isTextType = (pkgType == PackageType.WebSocket);
                 InputStream stm = new InputStream();
 
-                stm.WriteStream(GAMESTATUS_PACKER.Pack(pkgType, this.gameStatus), !(pkgType == PackageType.BINARY), isTextType);
+                stm.WriteStream(GAMESTATUS_PACKER.Pack(pkgType, this.gameStatus), !(pkgType == PackageType.Default), isTextType);
                 stm.WriteStream(PLAYERSTATUSSEQUENCE_PACKER.Pack(pkgType, this.playerStatuses), false, false);
 
                 return stm.CloneBuffer();
@@ -1751,9 +1751,9 @@ namespace GameDouDiZhu4.Client
                     // binary mode the packer reads straight from the main stream and must stop at
                     // the status's own end.
                     if (!stm.EOB)
-                        if(pkg.Type != PackageType.BINARY)
+                        if(pkg.Type != PackageType.Default)
                         {
-                            int __len = stm.ReadInt32(pkg.Type == PackageType.TEXT);
+                            int __len = stm.ReadInt32(pkg.Type == PackageType.WebSocket);
                             this.gameStatus = GAMESTATUS_PACKER.Unpack(pkg.Type, stm.ReadStream((int)__len));
                         }
                         else this.gameStatus = GAMESTATUS_PACKER.Unpack(pkg.Type, stm);
@@ -1810,7 +1810,7 @@ namespace GameDouDiZhu4.Client
             /// </summary>
             public byte[] Pack(PackageType pkgType)
             {
-                bool isTextType = (pkgType == PackageType.TEXT);
+                bool isTextType = (pkgType == PackageType.WebSocket);
                 InputStream stm = new InputStream();
 
                 stm.WriteBool(this.useCardCounterResult);
@@ -1831,7 +1831,7 @@ namespace GameDouDiZhu4.Client
                     // When the body ends after the flag, errmsg stays the empty string and never
                     // becomes null.
                     if (!stm.EOB)
-                        this.errmsg = stm.ReadString(pkg.Type == PackageType.TEXT);
+                        this.errmsg = stm.ReadString(pkg.Type == PackageType.WebSocket);
    
                     rslt = true;
                 }

@@ -50,10 +50,10 @@ namespace GameDouDiZhu4.Client
 			{
 				var stm = new InputStream();
 				
-				// The second argument of the int write is true only for REQUEST packages, and
+				// The second argument of the int write is true only for WebSocket packages, and
 				// Unpack passes the same flag on reading, so both sides must use one package type
 				// or the value is read differently.
-				stm.WriteInt32(multipleVal, pkgType == PackageType.REQUEST);
+				stm.WriteInt32(multipleVal, pkgType == PackageType.WebSocket);
 				
 				return stm.CloneBuffer();
 			}
@@ -70,7 +70,7 @@ namespace GameDouDiZhu4.Client
 					// remaining fields at their current values.
 					if(!stm.EOB)
 					{
-						multipleVal = stm.ReadInt32(pkg.Type == PackageType.REQUEST);
+						multipleVal = stm.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					// True means only that the id matched; it does not mean the body held every
 					// field.

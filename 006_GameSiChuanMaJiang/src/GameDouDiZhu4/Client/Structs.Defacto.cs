@@ -51,7 +51,7 @@ namespace GameDouDiZhu4.Client
             {
                 InputStream stream = new InputStream();
                 stream.WriteStream(GAMEOVERTYPE_PACKER.Pack(pkgType, v.GameOverType));
-                stream.WriteInt32(v.DealCardSeed, ((pkgType == PackageType.Compact)));
+                stream.WriteInt32(v.DealCardSeed, ((pkgType == PackageType.WebSocket)));
                 stream.WriteStream(CARDIDLIST_PACKER.Pack(pkgType, v.BaseCards));
                 stream.WriteBool(v.IsLandholderWin);
                 stream.WriteStream(PLAYERRESULTS_PACKER.Pack(pkgType, v.PlayerResults));
@@ -63,7 +63,7 @@ namespace GameDouDiZhu4.Client
                 if (!stream.EOB)
                     v.GameOverType = GAMEOVERTYPE_PACKER.Unpack(pkgType, stream);
                 if (!stream.EOB)
-                    v.DealCardSeed = stream.ReadInt32(((pkgType == PackageType.Compact)));
+                    v.DealCardSeed = stream.ReadInt32(((pkgType == PackageType.WebSocket)));
                 if (!stream.EOB)
                     v.BaseCards = CARDIDLIST_PACKER.Unpack(pkgType, stream);
                 if (!stream.EOB)
@@ -99,24 +99,24 @@ namespace GameDouDiZhu4.Client
             public static InputStream Pack(PackageType pkgType, PlayerResult v)
             {
                 InputStream stream = new InputStream();
-                stream.WriteInt32(v.Seat, ((pkgType == PackageType.Compact)));
-                stream.WriteStream(RESULTENTRY_PACKER.Pack(pkgType, v.Result), ((pkgType != PackageType.Classic)), ((pkgType == PackageType.Compact)));
+                stream.WriteInt32(v.Seat, ((pkgType == PackageType.WebSocket)));
+                stream.WriteStream(RESULTENTRY_PACKER.Pack(pkgType, v.Result), ((pkgType != PackageType.Default)), ((pkgType == PackageType.WebSocket)));
                 stream.WriteStream(CARDIDLIST_PACKER.Pack(pkgType, v.DealedCards));
                 stream.WriteStream(CARDIDLIST_PACKER.Pack(pkgType, v.RemainedCards));
                 stream.WriteStream(CARDIDLIST_PACKER.Pack(pkgType, v.LastHandOut));
                 stream.WriteBool(v.LastHandPass);
-                stream.WriteInt32(v.multipleCalled, ((pkgType == PackageType.Compact)));
+                stream.WriteInt32(v.multipleCalled, ((pkgType == PackageType.WebSocket)));
                 return stream;
             }
             public static PlayerResult Unpack(PackageType pkgType, OutputStream stream)
             {
                 PlayerResult v = new PlayerResult();
                 if (!stream.EOB)
-                    v.Seat = stream.ReadInt32(((pkgType == PackageType.Compact)));
+                    v.Seat = stream.ReadInt32(((pkgType == PackageType.WebSocket)));
                 if (!stream.EOB)
-                    if (pkgType != PackageType.Classic)
+                    if (pkgType != PackageType.Default)
                     {
-                        int len = stream.ReadInt32(((pkgType == PackageType.Compact)));
+                        int len = stream.ReadInt32(((pkgType == PackageType.WebSocket)));
                         v.Result = RESULTENTRY_PACKER.Unpack(pkgType, stream.ReadStream(len));
                     }
                     else
@@ -132,7 +132,7 @@ namespace GameDouDiZhu4.Client
                 if (!stream.EOB)
                     v.LastHandPass = stream.ReadBool();
                 if (!stream.EOB)
-                    v.multipleCalled = stream.ReadInt32(((pkgType == PackageType.Compact)));
+                    v.multipleCalled = stream.ReadInt32(((pkgType == PackageType.WebSocket)));
                 return v;
             }
         }
@@ -188,10 +188,10 @@ namespace GameDouDiZhu4.Client
             public static InputStream Pack(PackageType pkgType, GameStatus v)
             {
                 InputStream stream = new InputStream();
-                stream.WriteInt32(v.actingPlayer, ((pkgType == PackageType.Compact)));
-                stream.WriteInt32(v.firstPlayer, ((pkgType == PackageType.Compact)));
-                stream.WriteInt32(v.lastPlayer, ((pkgType == PackageType.Compact)));
-                stream.WriteInt32(v.gamePhase, ((pkgType == PackageType.Compact)));
+                stream.WriteInt32(v.actingPlayer, ((pkgType == PackageType.WebSocket)));
+                stream.WriteInt32(v.firstPlayer, ((pkgType == PackageType.WebSocket)));
+                stream.WriteInt32(v.lastPlayer, ((pkgType == PackageType.WebSocket)));
+                stream.WriteInt32(v.gamePhase, ((pkgType == PackageType.WebSocket)));
                 stream.WriteStream(CARDIDLIST_PACKER.Pack(pkgType, v.baseCards));
                 stream.WriteStream(CARDIDGROUP_PACKER.Pack(pkgType, v.reportCards));
                 stream.WriteStream(CARDIDLIST_PACKER.Pack(pkgType, v.lastOneHandCardIDs));
@@ -200,13 +200,13 @@ namespace GameDouDiZhu4.Client
                 stream.WriteBool(v.hasMarkJoker);
                 stream.WriteBool(v.isLandholderShowCard);
                 stream.WriteByte(v.markCardID);
-                stream.WriteInt32(v.landholderIndex, ((pkgType == PackageType.Compact)));
-                stream.WriteInt32(v.reportCount, ((pkgType == PackageType.Compact)));
-                stream.WriteInt32(v.markCardOwnerIndex, ((pkgType == PackageType.Compact)));
-                stream.WriteInt32(v.finalMultiple, ((pkgType == PackageType.Compact)));
-                stream.WriteInt32(v.passCount, ((pkgType == PackageType.Compact)));
-                stream.WriteInt32(v.gameRate, ((pkgType == PackageType.Compact)));
-                stream.WriteInt32(v.currentTimeCount, ((pkgType == PackageType.Compact)));
+                stream.WriteInt32(v.landholderIndex, ((pkgType == PackageType.WebSocket)));
+                stream.WriteInt32(v.reportCount, ((pkgType == PackageType.WebSocket)));
+                stream.WriteInt32(v.markCardOwnerIndex, ((pkgType == PackageType.WebSocket)));
+                stream.WriteInt32(v.finalMultiple, ((pkgType == PackageType.WebSocket)));
+                stream.WriteInt32(v.passCount, ((pkgType == PackageType.WebSocket)));
+                stream.WriteInt32(v.gameRate, ((pkgType == PackageType.WebSocket)));
+                stream.WriteInt32(v.currentTimeCount, ((pkgType == PackageType.WebSocket)));
                 stream.WriteStream(CARDIDLIST_PACKER.Pack(pkgType, v.remainCardsCount));
                 return stream;
             }
@@ -214,13 +214,13 @@ namespace GameDouDiZhu4.Client
             {
                 GameStatus v = new GameStatus();
                 if (!stream.EOB)
-                    v.actingPlayer = stream.ReadInt32(((pkgType == PackageType.Compact)));
+                    v.actingPlayer = stream.ReadInt32(((pkgType == PackageType.WebSocket)));
                 if (!stream.EOB)
-                    v.firstPlayer = stream.ReadInt32(((pkgType == PackageType.Compact)));
+                    v.firstPlayer = stream.ReadInt32(((pkgType == PackageType.WebSocket)));
                 if (!stream.EOB)
-                    v.lastPlayer = stream.ReadInt32(((pkgType == PackageType.Compact)));
+                    v.lastPlayer = stream.ReadInt32(((pkgType == PackageType.WebSocket)));
                 if (!stream.EOB)
-                    v.gamePhase = stream.ReadInt32(((pkgType == PackageType.Compact)));
+                    v.gamePhase = stream.ReadInt32(((pkgType == PackageType.WebSocket)));
                 if (!stream.EOB)
                     v.baseCards = CARDIDLIST_PACKER.Unpack(pkgType, stream);
                 if (!stream.EOB)
@@ -238,19 +238,19 @@ namespace GameDouDiZhu4.Client
                 if (!stream.EOB)
                     v.markCardID = stream.ReadByte();
                 if (!stream.EOB)
-                    v.landholderIndex = stream.ReadInt32(((pkgType == PackageType.Compact)));
+                    v.landholderIndex = stream.ReadInt32(((pkgType == PackageType.WebSocket)));
                 if (!stream.EOB)
-                    v.reportCount = stream.ReadInt32(((pkgType == PackageType.Compact)));
+                    v.reportCount = stream.ReadInt32(((pkgType == PackageType.WebSocket)));
                 if (!stream.EOB)
-                    v.markCardOwnerIndex = stream.ReadInt32(((pkgType == PackageType.Compact)));
+                    v.markCardOwnerIndex = stream.ReadInt32(((pkgType == PackageType.WebSocket)));
                 if (!stream.EOB)
-                    v.finalMultiple = stream.ReadInt32(((pkgType == PackageType.Compact)));
+                    v.finalMultiple = stream.ReadInt32(((pkgType == PackageType.WebSocket)));
                 if (!stream.EOB)
-                    v.passCount = stream.ReadInt32(((pkgType == PackageType.Compact)));
+                    v.passCount = stream.ReadInt32(((pkgType == PackageType.WebSocket)));
                 if (!stream.EOB)
-                    v.gameRate = stream.ReadInt32(((pkgType == PackageType.Compact)));
+                    v.gameRate = stream.ReadInt32(((pkgType == PackageType.WebSocket)));
                 if (!stream.EOB)
-                    v.currentTimeCount = stream.ReadInt32(((pkgType == PackageType.Compact)));
+                    v.currentTimeCount = stream.ReadInt32(((pkgType == PackageType.WebSocket)));
                 if (!stream.EOB)
                     v.remainCardsCount = CARDIDLIST_PACKER.Unpack(pkgType, stream);
                 return v;
@@ -294,17 +294,17 @@ namespace GameDouDiZhu4.Client
             public static InputStream Pack(PackageType pkgType, PlayerStatus v)
             {
                 InputStream stream = new InputStream();
-                stream.WriteInt32(v.multipleCalled, ((pkgType == PackageType.Compact)));
+                stream.WriteInt32(v.multipleCalled, ((pkgType == PackageType.WebSocket)));
                 stream.WriteBool(v.isLandholder);
                 stream.WriteBool(v.canShowCard);
-                stream.WriteInt32(v.bombHandOutCount, ((pkgType == PackageType.Compact)));
-                stream.WriteInt32(v.callCount, ((pkgType == PackageType.Compact)));
+                stream.WriteInt32(v.bombHandOutCount, ((pkgType == PackageType.WebSocket)));
+                stream.WriteInt32(v.callCount, ((pkgType == PackageType.WebSocket)));
                 stream.WriteBool(v.isBarren);
                 stream.WriteBool(v.lastHandOutPass);
                 stream.WriteBool(v.isDisconnected);
                 stream.WriteStream(CARDIDLIST_PACKER.Pack(pkgType, v.handOutCards));
                 stream.WriteStream(CARDIDLIST_PACKER.Pack(pkgType, v.handCards));
-                stream.WriteInt32(v.handCardCount, ((pkgType == PackageType.Compact)));
+                stream.WriteInt32(v.handCardCount, ((pkgType == PackageType.WebSocket)));
                 stream.WriteBool(v.canHandoutBomb);
                 stream.WriteBool(v.usedCardCounter);
                 return stream;
@@ -313,15 +313,15 @@ namespace GameDouDiZhu4.Client
             {
                 PlayerStatus v = new PlayerStatus();
                 if (!stream.EOB)
-                    v.multipleCalled = stream.ReadInt32(((pkgType == PackageType.Compact)));
+                    v.multipleCalled = stream.ReadInt32(((pkgType == PackageType.WebSocket)));
                 if (!stream.EOB)
                     v.isLandholder = stream.ReadBool();
                 if (!stream.EOB)
                     v.canShowCard = stream.ReadBool();
                 if (!stream.EOB)
-                    v.bombHandOutCount = stream.ReadInt32(((pkgType == PackageType.Compact)));
+                    v.bombHandOutCount = stream.ReadInt32(((pkgType == PackageType.WebSocket)));
                 if (!stream.EOB)
-                    v.callCount = stream.ReadInt32(((pkgType == PackageType.Compact)));
+                    v.callCount = stream.ReadInt32(((pkgType == PackageType.WebSocket)));
                 if (!stream.EOB)
                     v.isBarren = stream.ReadBool();
                 if (!stream.EOB)
@@ -333,7 +333,7 @@ namespace GameDouDiZhu4.Client
                 if (!stream.EOB)
                     v.handCards = CARDIDLIST_PACKER.Unpack(pkgType, stream);
                 if (!stream.EOB)
-                    v.handCardCount = stream.ReadInt32(((pkgType == PackageType.Compact)));
+                    v.handCardCount = stream.ReadInt32(((pkgType == PackageType.WebSocket)));
                 if (!stream.EOB)
                     v.canHandoutBomb = stream.ReadBool();
                 if (!stream.EOB)
@@ -355,14 +355,14 @@ namespace GameDouDiZhu4.Client
             public static InputStream Pack(PackageType pkgType, GameOptions v)
             {
                 InputStream stream = new InputStream();
-                stream.WriteInt32(v.MaxWinRate, ((pkgType == PackageType.Compact)));
+                stream.WriteInt32(v.MaxWinRate, ((pkgType == PackageType.WebSocket)));
                 return stream;
             }
             public static GameOptions Unpack(PackageType pkgType, OutputStream stream)
             {
                 GameOptions v = new GameOptions();
                 if (!stream.EOB)
-                    v.MaxWinRate = stream.ReadInt32(((pkgType == PackageType.Compact)));
+                    v.MaxWinRate = stream.ReadInt32(((pkgType == PackageType.WebSocket)));
                 return v;
             }
         }
@@ -394,23 +394,23 @@ namespace GameDouDiZhu4.Client
                 InputStream stream = new InputStream();
                 if (v.Count >= 0)
                 {
-                    stream.WriteInt32(v.Count, ((pkgType == PackageType.Compact)));
+                    stream.WriteInt32(v.Count, ((pkgType == PackageType.WebSocket)));
                     foreach (PlayerResult elt in v)
                     {
-                        stream.WriteStream(PLAYERRESULT_PACKER.Pack(pkgType, elt), ((pkgType != PackageType.Classic)), ((pkgType == PackageType.Compact)));
+                        stream.WriteStream(PLAYERRESULT_PACKER.Pack(pkgType, elt), ((pkgType != PackageType.Default)), ((pkgType == PackageType.WebSocket)));
                     }
                 }
                 return stream;
             }
             public static PlayerResults Unpack(PackageType pkgType, OutputStream stream)
             {
-                int count = stream.ReadInt32(((pkgType == PackageType.Compact)));
+                int count = stream.ReadInt32(((pkgType == PackageType.WebSocket)));
                 PlayerResults v = new PlayerResults();
                 for (int i = 0; i < count && !stream.EOB; i++)
                 {
-                    if (pkgType != PackageType.Classic)
+                    if (pkgType != PackageType.Default)
                     {
-                        int len = stream.ReadInt32(((pkgType == PackageType.Compact)));
+                        int len = stream.ReadInt32(((pkgType == PackageType.WebSocket)));
                         v.Add(PLAYERRESULT_PACKER.Unpack(pkgType, stream.ReadStream(len)));
                     }
                     else
@@ -449,23 +449,23 @@ namespace GameDouDiZhu4.Client
                 InputStream stream = new InputStream();
                 if (v.Count >= 0)
                 {
-                    stream.WriteInt32(v.Count, ((pkgType == PackageType.Compact)));
+                    stream.WriteInt32(v.Count, ((pkgType == PackageType.WebSocket)));
                     foreach (PlayerStatus elt in v)
                     {
-                        stream.WriteStream(PLAYERSTATUS_PACKER.Pack(pkgType, elt), ((pkgType != PackageType.Classic)), ((pkgType == PackageType.Compact)));
+                        stream.WriteStream(PLAYERSTATUS_PACKER.Pack(pkgType, elt), ((pkgType != PackageType.Default)), ((pkgType == PackageType.WebSocket)));
                     }
                 }
                 return stream;
             }
             public static PlayerStatusSequence Unpack(PackageType pkgType, OutputStream stream)
             {
-                int count = stream.ReadInt32(((pkgType == PackageType.Compact)));
+                int count = stream.ReadInt32(((pkgType == PackageType.WebSocket)));
                 PlayerStatusSequence v = new PlayerStatusSequence();
                 for (int i = 0; i < count && !stream.EOB; i++)
                 {
-                    if (pkgType != PackageType.Classic)
+                    if (pkgType != PackageType.Default)
                     {
-                        int len = stream.ReadInt32(((pkgType == PackageType.Compact)));
+                        int len = stream.ReadInt32(((pkgType == PackageType.WebSocket)));
                         v.Add(PLAYERSTATUS_PACKER.Unpack(pkgType, stream.ReadStream(len)));
                     }
                     else

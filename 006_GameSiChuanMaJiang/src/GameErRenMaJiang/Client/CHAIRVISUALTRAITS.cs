@@ -4,7 +4,6 @@ using MaJiangTypes.Common;
 using Mirage.Common.Streams;
 using Mirage.Common.Base;
 using Mirage.Common.Packages;
-using Mirage.Common.Tools;
 
 namespace GameErRenMaJiang.Client
 {
@@ -43,8 +42,8 @@ namespace GameErRenMaJiang.Client
 		public static InputStream Pack(PackageType pkgType , ChairVisualTraits v)
 		{
 			InputStream stream = new InputStream();
-			stream.WriteInt32(v.chair , pkgType == PackageType.PACKAGE_TYPE_TCP);
-			stream.WriteInt32(v.tilesNum , pkgType == PackageType.PACKAGE_TYPE_TCP);
+			stream.WriteInt32(v.chair , pkgType == PackageType.WebSocket);
+			stream.WriteInt32(v.tilesNum , pkgType == PackageType.WebSocket);
 			stream.WriteStream(TILELIST_PACKER.Pack(pkgType , v.flowers) , false , false);
 			// The two bools sit between the flowers list and the discards list, so a miscounted
 			// flowers list shifts every later field.
@@ -53,7 +52,7 @@ namespace GameErRenMaJiang.Client
 			stream.WriteStream(TILELIST_PACKER.Pack(pkgType , v.discards) , false , false);
 			stream.WriteStream(FROZENCHOICELIST_PACKER.Pack(pkgType , v.frozenSuits) , false , false);
 			stream.WriteStream(TILELIST_PACKER.Pack(pkgType , v.tiles) , false , false);
-			stream.WriteInt32(v.newTile , pkgType == PackageType.PACKAGE_TYPE_TCP);
+			stream.WriteInt32(v.newTile , pkgType == PackageType.WebSocket);
 			stream.WriteStream(FROZENCHOICELIST_PACKER.Pack(pkgType , v.choiceList) , false , false);
 			return stream;
 		}
@@ -64,11 +63,11 @@ namespace GameErRenMaJiang.Client
 			// Missing trailing data leaves fields at defaults and lists empty, never null.
 			if(!stream.EOB)
 			{
-				v.chair = stream.ReadInt32(pkgType == PackageType.PACKAGE_TYPE_TCP);
+				v.chair = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB)
 			{
-				v.tilesNum = stream.ReadInt32(pkgType == PackageType.PACKAGE_TYPE_TCP);
+				v.tilesNum = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB)
 			{
@@ -96,7 +95,7 @@ namespace GameErRenMaJiang.Client
 			}
 			if(!stream.EOB)
 			{
-				v.newTile = stream.ReadInt32(pkgType == PackageType.PACKAGE_TYPE_TCP);
+				v.newTile = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB)
 			{

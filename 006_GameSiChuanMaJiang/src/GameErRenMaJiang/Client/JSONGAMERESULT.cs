@@ -4,7 +4,6 @@ using MaJiangTypes.Common;
 using Mirage.Common.Streams;
 using Mirage.Common.Base;
 using Mirage.Common.Packages;
-using Mirage.Common.Tools;
 
 namespace GameErRenMaJiang.Client
 {

@@ -4,7 +4,6 @@ using MaJiangTypes.Common;
 using Mirage.Common.Streams;
 using Mirage.Common.Base;
 using Mirage.Common.Packages;
-using Mirage.Common.Tools;
 
 namespace GameErRenMaJiang.Client
 {
@@ -34,14 +33,14 @@ namespace GameErRenMaJiang.Client
 		public static InputStream Pack(PackageType pkgType , PlayerResult v)
 		{
 			InputStream stream = new InputStream();
-			stream.WriteInt32(v.chair , pkgType == PackageType.PACKAGE_TYPE_TCP);
+			stream.WriteInt32(v.chair , pkgType == PackageType.WebSocket);
 			// Written inline without a size prefix; the list's leading count bounds it when
 			// reading.
 			stream.WriteStream(WINTYPELIST_PACKER.Pack(pkgType , v.typeList) , false , false);
-			stream.WriteInt32(v.times , pkgType == PackageType.PACKAGE_TYPE_TCP);
-			stream.WriteInt32(v.totalFlowers , pkgType == PackageType.PACKAGE_TYPE_TCP);
-			stream.WriteInt32(v.flowerCount , pkgType == PackageType.PACKAGE_TYPE_TCP);
-			stream.WriteInt32(v.score , pkgType == PackageType.PACKAGE_TYPE_TCP);
+			stream.WriteInt32(v.times , pkgType == PackageType.WebSocket);
+			stream.WriteInt32(v.totalFlowers , pkgType == PackageType.WebSocket);
+			stream.WriteInt32(v.flowerCount , pkgType == PackageType.WebSocket);
+			stream.WriteInt32(v.score , pkgType == PackageType.WebSocket);
 			return stream;
 		}
 
@@ -51,7 +50,7 @@ namespace GameErRenMaJiang.Client
 			// A short stream leaves later fields at zero rather than throwing.
 			if(!stream.EOB)
 			{
-				v.chair = stream.ReadInt32(pkgType == PackageType.PACKAGE_TYPE_TCP);
+				v.chair = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB)
 			{
@@ -59,19 +58,19 @@ namespace GameErRenMaJiang.Client
 			}
 			if(!stream.EOB)
 			{
-				v.times = stream.ReadInt32(pkgType == PackageType.PACKAGE_TYPE_TCP);
+				v.times = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB)
 			{
-				v.totalFlowers = stream.ReadInt32(pkgType == PackageType.PACKAGE_TYPE_TCP);
+				v.totalFlowers = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB)
 			{
-				v.flowerCount = stream.ReadInt32(pkgType == PackageType.PACKAGE_TYPE_TCP);
+				v.flowerCount = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB)
 			{
-				v.score = stream.ReadInt32(pkgType == PackageType.PACKAGE_TYPE_TCP);
+				v.score = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			return v;
 		}

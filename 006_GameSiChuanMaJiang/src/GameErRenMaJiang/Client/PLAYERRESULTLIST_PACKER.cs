@@ -3,7 +3,6 @@ using Mirage.Common.Interfaces;
 using Mirage.Common.Streams;
 using Mirage.Common.Base;
 using Mirage.Common.Packages;
-using Mirage.Common.Tools;
 
 namespace GameErRenMaJiang.Client
 {
@@ -18,13 +17,13 @@ namespace GameErRenMaJiang.Client
 			if (v.Count >= 0)
 			{
 				// length
-				stream.WriteInt32(v.Count, pkgType == PackageType.PACKAGE_TYPE_TCP);
+				stream.WriteInt32(v.Count, pkgType == PackageType.WebSocket);
 				// data
 				foreach (PlayerResult ele in v)
 				{
-					// Except with PACKAGE_TYPE_NONE, each result is framed with its size so the
+					// Except with Default, each result is framed with its size so the
 					// reader can slice it out exactly.
-					stream.WriteStream(PLAYERRESULT_PACKER.Pack(pkgType, ele), pkgType != PackageType.PACKAGE_TYPE_NONE, pkgType == PackageType.PACKAGE_TYPE_TCP);
+					stream.WriteStream(PLAYERRESULT_PACKER.Pack(pkgType, ele), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
 				}
 			}
 			return stream;
@@ -32,15 +31,15 @@ namespace GameErRenMaJiang.Client
 
 		public static PlayerResultList Unpack(PackageType pkgType , OutputStream stream)
 		{
-			int length = stream.ReadInt32(pkgType == PackageType.PACKAGE_TYPE_TCP);
+			int length = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			PlayerResultList v = new PlayerResultList();
 			for (int i = 0; i < length && !stream.EOB; i++)
 			{
 				// Must match how Pack framed items: with a type other than NONE, a size is read
 				// first and the item is parsed from only that slice.
-				if (pkgType != PackageType.PACKAGE_TYPE_NONE)
+				if (pkgType != PackageType.Default)
 				{
-					int len = stream.ReadInt32(pkgType == PackageType.PACKAGE_TYPE_TCP);
+					int len = stream.ReadInt32(pkgType == PackageType.WebSocket);
 					// Parsing from a bounded slice keeps a short or extended item from misaligning
 					// the entries that follow.
 					v.Add(PLAYERRESULT_PACKER.Unpack(pkgType, stream.ReadStream(len)));

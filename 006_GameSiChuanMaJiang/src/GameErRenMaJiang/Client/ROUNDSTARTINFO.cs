@@ -4,7 +4,6 @@ using MaJiangTypes.Common;
 using Mirage.Common.Streams;
 using Mirage.Common.Base;
 using Mirage.Common.Packages;
-using Mirage.Common.Tools;
 
 namespace GameErRenMaJiang.Client
 {
@@ -35,14 +34,14 @@ namespace GameErRenMaJiang.Client
 		public static InputStream Pack(PackageType pkgType , RoundStartInfo v)
 		{
 			InputStream stream = new InputStream();
-			stream.WriteInt32(v.dice1 , pkgType == PackageType.PACKAGE_TYPE_TCP);
-			stream.WriteInt32(v.dice2 , pkgType == PackageType.PACKAGE_TYPE_TCP);
-			stream.WriteInt32(v.masterChair , pkgType == PackageType.PACKAGE_TYPE_TCP);
+			stream.WriteInt32(v.dice1 , pkgType == PackageType.WebSocket);
+			stream.WriteInt32(v.dice2 , pkgType == PackageType.WebSocket);
+			stream.WriteInt32(v.masterChair , pkgType == PackageType.WebSocket);
 			// The tile list is written inline with no length prefix, so Unpack relies on the
 			// list's own count to find where firstTile begins.
 			stream.WriteStream(TILELIST_PACKER.Pack(pkgType , v.tableTiles) , false , false);
-			stream.WriteInt32(v.firstTile , pkgType == PackageType.PACKAGE_TYPE_TCP);
-			stream.WriteInt32(v.lastTile , pkgType == PackageType.PACKAGE_TYPE_TCP);
+			stream.WriteInt32(v.firstTile , pkgType == PackageType.WebSocket);
+			stream.WriteInt32(v.lastTile , pkgType == PackageType.WebSocket);
 			return stream;
 		}
 
@@ -53,15 +52,15 @@ namespace GameErRenMaJiang.Client
 			// defaults, including an empty tableTiles.
 			if(!stream.EOB)
 			{
-				v.dice1 = stream.ReadInt32(pkgType == PackageType.PACKAGE_TYPE_TCP);
+				v.dice1 = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB)
 			{
-				v.dice2 = stream.ReadInt32(pkgType == PackageType.PACKAGE_TYPE_TCP);
+				v.dice2 = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB)
 			{
-				v.masterChair = stream.ReadInt32(pkgType == PackageType.PACKAGE_TYPE_TCP);
+				v.masterChair = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB)
 			{
@@ -69,11 +68,11 @@ namespace GameErRenMaJiang.Client
 			}
 			if(!stream.EOB)
 			{
-				v.firstTile = stream.ReadInt32(pkgType == PackageType.PACKAGE_TYPE_TCP);
+				v.firstTile = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB)
 			{
-				v.lastTile = stream.ReadInt32(pkgType == PackageType.PACKAGE_TYPE_TCP);
+				v.lastTile = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			return v;
 		}

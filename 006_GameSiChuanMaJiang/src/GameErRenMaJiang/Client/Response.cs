@@ -122,14 +122,14 @@ namespace GameErRenMaJiang.Client
 				// The traits are the only nested value in this message that is written with
 				// type-dependent flags. Its Unpack reads a length prefix for every non-Binary
 				// type, so these two flag expressions and the Unpack branch must change together.
-				inputStream.WriteStream (TABLEVISUALTRAITS_PACKER.Pack (pkgType, this.tableTraits), pkgType != PackageType.PackageType_Binary, pkgType == PackageType.PackageType_JSON);
+				inputStream.WriteStream (TABLEVISUALTRAITS_PACKER.Pack (pkgType, this.tableTraits), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
 				// The JSON flag is passed to every Int32 write. The matching ReadInt32 calls pass
 				// the same condition, so both sides always choose the same encoding.
-				inputStream.WriteInt32 (this.choiceTimer, pkgType == PackageType.PackageType_JSON);
-				inputStream.WriteInt32 (this.discardTimer, pkgType == PackageType.PackageType_JSON);
-				inputStream.WriteInt32 (this.currentChair, pkgType == PackageType.PackageType_JSON);
-				inputStream.WriteInt32 (this.currentChoiceTime, pkgType == PackageType.PackageType_JSON);
-				inputStream.WriteInt32 (this.currentDiscardTime, pkgType == PackageType.PackageType_JSON);
+				inputStream.WriteInt32 (this.choiceTimer, pkgType == PackageType.WebSocket);
+				inputStream.WriteInt32 (this.discardTimer, pkgType == PackageType.WebSocket);
+				inputStream.WriteInt32 (this.currentChair, pkgType == PackageType.WebSocket);
+				inputStream.WriteInt32 (this.currentChoiceTime, pkgType == PackageType.WebSocket);
+				inputStream.WriteInt32 (this.currentDiscardTime, pkgType == PackageType.WebSocket);
 				return inputStream.CloneBuffer ();
 			}
 			/// <summary>
@@ -149,27 +149,27 @@ namespace GameErRenMaJiang.Client
 						// that many bytes. Binary bodies hold the traits inline, so they are
 						// parsed straight from the shared stream. The type test here must stay the
 						// exact mirror of the flags passed to WriteStream in Pack.
-						if (pkg.Type != PackageType.PackageType_Binary) {
-							int num = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						if (pkg.Type != PackageType.Default) {
+							int num = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 							this.tableTraits = TABLEVISUALTRAITS_PACKER.Unpack (pkg.Type, outputStream.ReadStream (num));
 						} else {
 							this.tableTraits = TABLEVISUALTRAITS_PACKER.Unpack (pkg.Type, outputStream);
 						}
 					}
 					if (!outputStream.EOB) {
-						this.choiceTimer = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.choiceTimer = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					if (!outputStream.EOB) {
-						this.discardTimer = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.discardTimer = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					if (!outputStream.EOB) {
-						this.currentChair = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.currentChair = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					if (!outputStream.EOB) {
-						this.currentChoiceTime = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.currentChoiceTime = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					if (!outputStream.EOB) {
-						this.currentDiscardTime = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.currentDiscardTime = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -225,15 +225,15 @@ namespace GameErRenMaJiang.Client
 			public byte[] Pack (PackageType pkgType)
 			{
 				InputStream inputStream = new InputStream ();
-				inputStream.WriteInt32 (this.dice1, pkgType == PackageType.PackageType_JSON);
-				inputStream.WriteInt32 (this.dice2, pkgType == PackageType.PackageType_JSON);
-				inputStream.WriteInt32 (this.masterChair, pkgType == PackageType.PackageType_JSON);
-				inputStream.WriteInt32 (this.round, pkgType == PackageType.PackageType_JSON);
-				inputStream.WriteInt32 (this.choiceTimer, pkgType == PackageType.PackageType_JSON);
-				inputStream.WriteInt32 (this.discardTimer, pkgType == PackageType.PackageType_JSON);
-				inputStream.WriteInt32 (this.noWinNum, pkgType == PackageType.PackageType_JSON);
-				inputStream.WriteInt32 (this.maxAutoStep, pkgType == PackageType.PackageType_JSON);
-				inputStream.WriteInt32 (this.winningStreakCount, pkgType == PackageType.PackageType_JSON);
+				inputStream.WriteInt32 (this.dice1, pkgType == PackageType.WebSocket);
+				inputStream.WriteInt32 (this.dice2, pkgType == PackageType.WebSocket);
+				inputStream.WriteInt32 (this.masterChair, pkgType == PackageType.WebSocket);
+				inputStream.WriteInt32 (this.round, pkgType == PackageType.WebSocket);
+				inputStream.WriteInt32 (this.choiceTimer, pkgType == PackageType.WebSocket);
+				inputStream.WriteInt32 (this.discardTimer, pkgType == PackageType.WebSocket);
+				inputStream.WriteInt32 (this.noWinNum, pkgType == PackageType.WebSocket);
+				inputStream.WriteInt32 (this.maxAutoStep, pkgType == PackageType.WebSocket);
+				inputStream.WriteInt32 (this.winningStreakCount, pkgType == PackageType.WebSocket);
 				return inputStream.CloneBuffer ();
 			}
 			/// <summary>
@@ -246,31 +246,31 @@ namespace GameErRenMaJiang.Client
 				if (pkg.MessageID == this.ID) {
 					OutputStream outputStream = new OutputStream (pkg.Body);
 					if (!outputStream.EOB) {
-						this.dice1 = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.dice1 = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					if (!outputStream.EOB) {
-						this.dice2 = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.dice2 = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					if (!outputStream.EOB) {
-						this.masterChair = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.masterChair = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					if (!outputStream.EOB) {
-						this.round = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.round = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					if (!outputStream.EOB) {
-						this.choiceTimer = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.choiceTimer = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					if (!outputStream.EOB) {
-						this.discardTimer = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.discardTimer = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					if (!outputStream.EOB) {
-						this.noWinNum = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.noWinNum = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					if (!outputStream.EOB) {
-						this.maxAutoStep = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.maxAutoStep = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					if (!outputStream.EOB) {
-						this.winningStreakCount = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.winningStreakCount = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -314,8 +314,8 @@ namespace GameErRenMaJiang.Client
 			public byte[] Pack (PackageType pkgType)
 			{
 				InputStream inputStream = new InputStream ();
-				inputStream.WriteInt32 (this.start, pkgType == PackageType.PackageType_JSON);
-				inputStream.WriteInt32 (this.end, pkgType == PackageType.PackageType_JSON);
+				inputStream.WriteInt32 (this.start, pkgType == PackageType.WebSocket);
+				inputStream.WriteInt32 (this.end, pkgType == PackageType.WebSocket);
 				return inputStream.CloneBuffer ();
 			}
 			/// <summary>
@@ -326,10 +326,10 @@ namespace GameErRenMaJiang.Client
 				if (pkg.MessageID == this.ID) {
 					OutputStream outputStream = new OutputStream (pkg.Body);
 					if (!outputStream.EOB) {
-						this.start = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.start = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					if (!outputStream.EOB) {
-						this.end = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.end = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -372,7 +372,7 @@ namespace GameErRenMaJiang.Client
 			public byte[] Pack (PackageType pkgType)
 			{
 				InputStream inputStream = new InputStream ();
-				inputStream.WriteInt32 (this.chair, pkgType == PackageType.PackageType_JSON);
+				inputStream.WriteInt32 (this.chair, pkgType == PackageType.WebSocket);
 				return inputStream.CloneBuffer ();
 			}
 			/// <summary>
@@ -384,7 +384,7 @@ namespace GameErRenMaJiang.Client
 				if (pkg.MessageID == this.ID) {
 					OutputStream outputStream = new OutputStream (pkg.Body);
 					if (!outputStream.EOB) {
-						this.chair = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.chair = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -433,7 +433,7 @@ namespace GameErRenMaJiang.Client
 			public byte[] Pack (PackageType pkgType)
 			{
 				InputStream inputStream = new InputStream ();
-				inputStream.WriteInt32 (this.Desc, pkgType == PackageType.PackageType_JSON);
+				inputStream.WriteInt32 (this.Desc, pkgType == PackageType.WebSocket);
 				// Lists are written with both flags false, whatever the package type, and Unpack
 				// parses them straight from the shared stream with no length prefix. Whatever
 				// follows a list is read only after the list's own packer has consumed it.
@@ -452,7 +452,7 @@ namespace GameErRenMaJiang.Client
 				if (pkg.MessageID == this.ID) {
 					OutputStream outputStream = new OutputStream (pkg.Body);
 					if (!outputStream.EOB) {
-						this.Desc = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.Desc = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					if (!outputStream.EOB) {
 						this.results = PLAYERRESULTLIST_PACKER.Unpack (pkg.Type, outputStream);
@@ -560,7 +560,7 @@ namespace GameErRenMaJiang.Client
 				// The tile list goes first and is written with no length prefix. flowers follows
 				// it, so the reader can reach flowers only after parsing the whole list.
 				inputStream.WriteStream (MaJiangTypes.Common.TILELIST_PACKER.Pack (pkgType, this.tiles), false, false);
-				inputStream.WriteInt32 (this.flowers, pkgType == PackageType.PackageType_JSON);
+				inputStream.WriteInt32 (this.flowers, pkgType == PackageType.WebSocket);
 				return inputStream.CloneBuffer ();
 			}
 			/// <summary>
@@ -575,7 +575,7 @@ namespace GameErRenMaJiang.Client
 						this.tiles = MaJiangTypes.Common.TILELIST_PACKER.Unpack (pkg.Type, outputStream);
 					}
 					if (!outputStream.EOB) {
-						this.flowers = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.flowers = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -622,7 +622,7 @@ namespace GameErRenMaJiang.Client
 			public byte[] Pack (PackageType pkgType)
 			{
 				InputStream inputStream = new InputStream ();
-				inputStream.WriteInt32 (this.tile, pkgType == PackageType.PackageType_JSON);
+				inputStream.WriteInt32 (this.tile, pkgType == PackageType.WebSocket);
 				inputStream.WriteStream (MaJiangTypes.Common.TILELIST_PACKER.Pack (pkgType, this.flowers), false, false);
 				return inputStream.CloneBuffer ();
 			}
@@ -634,7 +634,7 @@ namespace GameErRenMaJiang.Client
 				if (pkg.MessageID == this.ID) {
 					OutputStream outputStream = new OutputStream (pkg.Body);
 					if (!outputStream.EOB) {
-						this.tile = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.tile = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					if (!outputStream.EOB) {
 						this.flowers = MaJiangTypes.Common.TILELIST_PACKER.Unpack (pkg.Type, outputStream);
@@ -682,9 +682,9 @@ namespace GameErRenMaJiang.Client
 			public byte[] Pack (PackageType pkgType)
 			{
 				InputStream inputStream = new InputStream ();
-				inputStream.WriteInt32 (this.chair, pkgType == PackageType.PackageType_JSON);
-				inputStream.WriteInt32 (this.tile, pkgType == PackageType.PackageType_JSON);
-				inputStream.WriteInt32 (this.flowerCount, pkgType == PackageType.PackageType_JSON);
+				inputStream.WriteInt32 (this.chair, pkgType == PackageType.WebSocket);
+				inputStream.WriteInt32 (this.tile, pkgType == PackageType.WebSocket);
+				inputStream.WriteInt32 (this.flowerCount, pkgType == PackageType.WebSocket);
 				return inputStream.CloneBuffer ();
 			}
 			/// <summary>
@@ -695,13 +695,13 @@ namespace GameErRenMaJiang.Client
 				if (pkg.MessageID == this.ID) {
 					OutputStream outputStream = new OutputStream (pkg.Body);
 					if (!outputStream.EOB) {
-						this.chair = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.chair = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					if (!outputStream.EOB) {
-						this.tile = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.tile = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					if (!outputStream.EOB) {
-						this.flowerCount = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.flowerCount = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -750,7 +750,7 @@ namespace GameErRenMaJiang.Client
 			public byte[] Pack (PackageType pkgType)
 			{
 				InputStream inputStream = new InputStream ();
-				inputStream.WriteInt32 (this.chair, pkgType == PackageType.PackageType_JSON);
+				inputStream.WriteInt32 (this.chair, pkgType == PackageType.WebSocket);
 				inputStream.WriteBool (this.getTile);
 				inputStream.WriteStream (MaJiangTypes.Common.TILELIST_PACKER.Pack (pkgType, this.bannedTiles), false, false);
 				return inputStream.CloneBuffer ();
@@ -764,7 +764,7 @@ namespace GameErRenMaJiang.Client
 				if (pkg.MessageID == this.ID) {
 					OutputStream outputStream = new OutputStream (pkg.Body);
 					if (!outputStream.EOB) {
-						this.chair = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.chair = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					if (!outputStream.EOB) {
 						this.getTile = outputStream.ReadBool ();
@@ -819,7 +819,7 @@ namespace GameErRenMaJiang.Client
 			public byte[] Pack (PackageType pkgType)
 			{
 				InputStream inputStream = new InputStream ();
-				inputStream.WriteInt32 (this.chair, pkgType == PackageType.PackageType_JSON);
+				inputStream.WriteInt32 (this.chair, pkgType == PackageType.WebSocket);
 				inputStream.WriteBool (this.getTile);
 				inputStream.WriteStream (MaJiangTypes.Common.TILELIST_PACKER.Pack (pkgType, this.bannedTiles), false, false);
 				return inputStream.CloneBuffer ();
@@ -833,7 +833,7 @@ namespace GameErRenMaJiang.Client
 				if (pkg.MessageID == this.ID) {
 					OutputStream outputStream = new OutputStream (pkg.Body);
 					if (!outputStream.EOB) {
-						this.chair = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.chair = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					if (!outputStream.EOB) {
 						this.getTile = outputStream.ReadBool ();
@@ -884,9 +884,9 @@ namespace GameErRenMaJiang.Client
 			public byte[] Pack (PackageType pkgType)
 			{
 				InputStream inputStream = new InputStream ();
-				inputStream.WriteInt32 (this.chair, pkgType == PackageType.PackageType_JSON);
-				inputStream.WriteInt32 (this.flowers, pkgType == PackageType.PackageType_JSON);
-				inputStream.WriteInt32 (this.tileNum, pkgType == PackageType.PackageType_JSON);
+				inputStream.WriteInt32 (this.chair, pkgType == PackageType.WebSocket);
+				inputStream.WriteInt32 (this.flowers, pkgType == PackageType.WebSocket);
+				inputStream.WriteInt32 (this.tileNum, pkgType == PackageType.WebSocket);
 				return inputStream.CloneBuffer ();
 			}
 			/// <summary>
@@ -898,13 +898,13 @@ namespace GameErRenMaJiang.Client
 				if (pkg.MessageID == this.ID) {
 					OutputStream outputStream = new OutputStream (pkg.Body);
 					if (!outputStream.EOB) {
-						this.chair = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.chair = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					if (!outputStream.EOB) {
-						this.flowers = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.flowers = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					if (!outputStream.EOB) {
-						this.tileNum = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.tileNum = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -956,9 +956,9 @@ namespace GameErRenMaJiang.Client
 			public byte[] Pack (PackageType pkgType)
 			{
 				InputStream inputStream = new InputStream ();
-				inputStream.WriteInt32 (this.chair, pkgType == PackageType.PackageType_JSON);
-				inputStream.WriteInt32 (this.flowers, pkgType == PackageType.PackageType_JSON);
-				inputStream.WriteInt32 (this.tileNum, pkgType == PackageType.PackageType_JSON);
+				inputStream.WriteInt32 (this.chair, pkgType == PackageType.WebSocket);
+				inputStream.WriteInt32 (this.flowers, pkgType == PackageType.WebSocket);
+				inputStream.WriteInt32 (this.tileNum, pkgType == PackageType.WebSocket);
 				inputStream.WriteStream (MaJiangTypes.Common.TILELIST_PACKER.Pack (pkgType, this.tiles), false, false);
 				inputStream.WriteBool (this.showTile);
 				return inputStream.CloneBuffer ();
@@ -971,13 +971,13 @@ namespace GameErRenMaJiang.Client
 				if (pkg.MessageID == this.ID) {
 					OutputStream outputStream = new OutputStream (pkg.Body);
 					if (!outputStream.EOB) {
-						this.chair = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.chair = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					if (!outputStream.EOB) {
-						this.flowers = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.flowers = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					if (!outputStream.EOB) {
-						this.tileNum = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.tileNum = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					if (!outputStream.EOB) {
 						this.tiles = MaJiangTypes.Common.TILELIST_PACKER.Unpack (pkg.Type, outputStream);
@@ -1027,8 +1027,8 @@ namespace GameErRenMaJiang.Client
 			public byte[] Pack (PackageType pkgType)
 			{
 				InputStream inputStream = new InputStream ();
-				inputStream.WriteInt32 (this.chair, pkgType == PackageType.PackageType_JSON);
-				inputStream.WriteInt32 (this.tileID, pkgType == PackageType.PackageType_JSON);
+				inputStream.WriteInt32 (this.chair, pkgType == PackageType.WebSocket);
+				inputStream.WriteInt32 (this.tileID, pkgType == PackageType.WebSocket);
 				return inputStream.CloneBuffer ();
 			}
 			/// <summary>
@@ -1039,10 +1039,10 @@ namespace GameErRenMaJiang.Client
 				if (pkg.MessageID == this.ID) {
 					OutputStream outputStream = new OutputStream (pkg.Body);
 					if (!outputStream.EOB) {
-						this.chair = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.chair = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					if (!outputStream.EOB) {
-						this.tileID = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.tileID = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -1086,11 +1086,11 @@ namespace GameErRenMaJiang.Client
 			public byte[] Pack (PackageType pkgType)
 			{
 				InputStream inputStream = new InputStream ();
-				inputStream.WriteInt32 (this.chair, pkgType == PackageType.PackageType_JSON);
+				inputStream.WriteInt32 (this.chair, pkgType == PackageType.WebSocket);
 				// The flags depend on the package type in the same way as the table traits in
 				// MSG_UpdateTableStates. Unpack relies on exactly this pairing to know when to
 				// read a length prefix.
-				inputStream.WriteStream (MaJiangTypes.Common.FROZENCHOICE_PACKER.Pack (pkgType, this.choice), pkgType != PackageType.PackageType_Binary, pkgType == PackageType.PackageType_JSON);
+				inputStream.WriteStream (MaJiangTypes.Common.FROZENCHOICE_PACKER.Pack (pkgType, this.choice), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
 				return inputStream.CloneBuffer ();
 			}
 			/// <summary>
@@ -1103,11 +1103,11 @@ namespace GameErRenMaJiang.Client
 				if (pkg.MessageID == this.ID) {
 					OutputStream outputStream = new OutputStream (pkg.Body);
 					if (!outputStream.EOB) {
-						this.chair = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.chair = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					if (!outputStream.EOB) {
-						if (pkg.Type != PackageType.PackageType_Binary) {
-							int num = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						if (pkg.Type != PackageType.Default) {
+							int num = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 							this.choice = MaJiangTypes.Common.FROZENCHOICE_PACKER.Unpack (pkg.Type, outputStream.ReadStream (num));
 						} else {
 							this.choice = MaJiangTypes.Common.FROZENCHOICE_PACKER.Unpack (pkg.Type, outputStream);
@@ -1154,7 +1154,7 @@ namespace GameErRenMaJiang.Client
 			public byte[] Pack (PackageType pkgType)
 			{
 				InputStream inputStream = new InputStream ();
-				inputStream.WriteInt32 (this.chair, pkgType == PackageType.PackageType_JSON);
+				inputStream.WriteInt32 (this.chair, pkgType == PackageType.WebSocket);
 				return inputStream.CloneBuffer ();
 			}
 			/// <summary>
@@ -1165,7 +1165,7 @@ namespace GameErRenMaJiang.Client
 				if (pkg.MessageID == this.ID) {
 					OutputStream outputStream = new OutputStream (pkg.Body);
 					if (!outputStream.EOB) {
-						this.chair = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.chair = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -1209,7 +1209,7 @@ namespace GameErRenMaJiang.Client
 			public byte[] Pack (PackageType pkgType)
 			{
 				InputStream inputStream = new InputStream ();
-				inputStream.WriteInt32 (this.chair, pkgType == PackageType.PackageType_JSON);
+				inputStream.WriteInt32 (this.chair, pkgType == PackageType.WebSocket);
 				inputStream.WriteStream (MaJiangTypes.Common.TILELIST_PACKER.Pack (pkgType, this.tiles), false, false);
 				return inputStream.CloneBuffer ();
 			}
@@ -1222,7 +1222,7 @@ namespace GameErRenMaJiang.Client
 				if (pkg.MessageID == this.ID) {
 					OutputStream outputStream = new OutputStream (pkg.Body);
 					if (!outputStream.EOB) {
-						this.chair = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.chair = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					if (!outputStream.EOB) {
 						this.tiles = MaJiangTypes.Common.TILELIST_PACKER.Unpack (pkg.Type, outputStream);
@@ -1273,7 +1273,7 @@ namespace GameErRenMaJiang.Client
 			{
 				InputStream inputStream = new InputStream ();
 				inputStream.WriteBool (this.hasRequested);
-				inputStream.WriteInt32 (this.winningStreakCount, pkgType == PackageType.PackageType_JSON);
+				inputStream.WriteInt32 (this.winningStreakCount, pkgType == PackageType.WebSocket);
 				return inputStream.CloneBuffer ();
 			}
 			/// <summary>
@@ -1287,7 +1287,7 @@ namespace GameErRenMaJiang.Client
 						this.hasRequested = outputStream.ReadBool ();
 					}
 					if (!outputStream.EOB) {
-						this.winningStreakCount = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.winningStreakCount = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -1385,8 +1385,8 @@ namespace GameErRenMaJiang.Client
 			public byte[] Pack (PackageType pkgType)
 			{
 				InputStream inputStream = new InputStream ();
-				inputStream.WriteInt32 (this.chair, pkgType == PackageType.PackageType_JSON);
-				inputStream.WriteInt32 (this.throwTileTimes, pkgType == PackageType.PackageType_JSON);
+				inputStream.WriteInt32 (this.chair, pkgType == PackageType.WebSocket);
+				inputStream.WriteInt32 (this.throwTileTimes, pkgType == PackageType.WebSocket);
 				return inputStream.CloneBuffer ();
 			}
 			/// <summary>
@@ -1397,10 +1397,10 @@ namespace GameErRenMaJiang.Client
 				if (pkg.MessageID == this.ID) {
 					OutputStream outputStream = new OutputStream (pkg.Body);
 					if (!outputStream.EOB) {
-						this.chair = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.chair = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					if (!outputStream.EOB) {
-						this.throwTileTimes = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.throwTileTimes = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -1443,7 +1443,7 @@ namespace GameErRenMaJiang.Client
 			public byte[] Pack (PackageType pkgType)
 			{
 				InputStream inputStream = new InputStream ();
-				inputStream.WriteInt32 (this.totalScore, pkgType == PackageType.PackageType_JSON);
+				inputStream.WriteInt32 (this.totalScore, pkgType == PackageType.WebSocket);
 				return inputStream.CloneBuffer ();
 			}
 			/// <summary>
@@ -1454,7 +1454,7 @@ namespace GameErRenMaJiang.Client
 				if (pkg.MessageID == this.ID) {
 					OutputStream outputStream = new OutputStream (pkg.Body);
 					if (!outputStream.EOB) {
-						this.totalScore = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.totalScore = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -1598,7 +1598,7 @@ namespace GameErRenMaJiang.Client
 			public byte[] Pack (PackageType pkgType)
 			{
 				InputStream inputStream = new InputStream ();
-				inputStream.WriteInt32 (this.tile, pkgType == PackageType.PackageType_JSON);
+				inputStream.WriteInt32 (this.tile, pkgType == PackageType.WebSocket);
 				return inputStream.CloneBuffer ();
 			}
 			/// <summary>
@@ -1609,7 +1609,7 @@ namespace GameErRenMaJiang.Client
 				if (pkg.MessageID == this.ID) {
 					OutputStream outputStream = new OutputStream (pkg.Body);
 					if (!outputStream.EOB) {
-						this.tile = outputStream.ReadInt32 (pkg.Type == PackageType.PackageType_JSON);
+						this.tile = outputStream.ReadInt32 (pkg.Type == PackageType.WebSocket);
 					}
 					return true;
 				}

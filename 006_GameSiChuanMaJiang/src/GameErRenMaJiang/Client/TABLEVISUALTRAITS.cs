@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 using Mirage.Common.Streams;
 using Mirage.Common.Base;
 using Mirage.Common.Packages;
-using Mirage.Common.Tools;
 
 namespace GameErRenMaJiang.Client
 {
@@ -35,12 +34,12 @@ namespace GameErRenMaJiang.Client
 		public static InputStream Pack(PackageType pkgType , TableVisualTraits v)
 		{
 			InputStream stream = new InputStream();
-			stream.WriteInt32(v.dice1 , pkgType == PackageType.PACKAGE_TYPE_TCP);
-			stream.WriteInt32(v.dice2 , pkgType == PackageType.PACKAGE_TYPE_TCP);
-			stream.WriteInt32(v.masterChair , pkgType == PackageType.PACKAGE_TYPE_TCP);
-			stream.WriteInt32(v.round , pkgType == PackageType.PACKAGE_TYPE_TCP);
-			stream.WriteInt32(v.tileStart , pkgType == PackageType.PACKAGE_TYPE_TCP);
-			stream.WriteInt32(v.tileEnd , pkgType == PackageType.PACKAGE_TYPE_TCP);
+			stream.WriteInt32(v.dice1 , pkgType == PackageType.WebSocket);
+			stream.WriteInt32(v.dice2 , pkgType == PackageType.WebSocket);
+			stream.WriteInt32(v.masterChair , pkgType == PackageType.WebSocket);
+			stream.WriteInt32(v.round , pkgType == PackageType.WebSocket);
+			stream.WriteInt32(v.tileStart , pkgType == PackageType.WebSocket);
+			stream.WriteInt32(v.tileEnd , pkgType == PackageType.WebSocket);
 			// Each chair entry is written with a size prefix unless the type is PACKAGE_TYPE_NONE,
 			// as the list packer decides.
 			stream.WriteStream(CHAIRVISUALTRAITSLIST_PACKER.Pack(pkgType , v.chairs) , false , false);
@@ -53,27 +52,27 @@ namespace GameErRenMaJiang.Client
 			// Stops filling as soon as the stream ends, leaving later fields at defaults.
 			if(!stream.EOB)
 			{
-				v.dice1 = stream.ReadInt32(pkgType == PackageType.PACKAGE_TYPE_TCP);
+				v.dice1 = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB)
 			{
-				v.dice2 = stream.ReadInt32(pkgType == PackageType.PACKAGE_TYPE_TCP);
+				v.dice2 = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB)
 			{
-				v.masterChair = stream.ReadInt32(pkgType == PackageType.PACKAGE_TYPE_TCP);
+				v.masterChair = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB)
 			{
-				v.round = stream.ReadInt32(pkgType == PackageType.PACKAGE_TYPE_TCP);
+				v.round = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB)
 			{
-				v.tileStart = stream.ReadInt32(pkgType == PackageType.PACKAGE_TYPE_TCP);
+				v.tileStart = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB)
 			{
-				v.tileEnd = stream.ReadInt32(pkgType == PackageType.PACKAGE_TYPE_TCP);
+				v.tileEnd = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB)
 			{

@@ -3,7 +3,6 @@ using Mirage.Common.Interfaces;
 using Mirage.Common.Streams;
 using Mirage.Common.Base;
 using Mirage.Common.Packages;
-using Mirage.Common.Tools;
 
 namespace GameErRenMaJiang.Client
 {
@@ -19,7 +18,7 @@ namespace GameErRenMaJiang.Client
 			if (v.Count >= 0)
 			{
 				// length
-				stream.WriteInt32(v.Count, pkgType == PackageType.PACKAGE_TYPE_TCP);
+				stream.WriteInt32(v.Count, pkgType == PackageType.WebSocket);
 				// data
 				foreach (WinType ele in v)
 				{
@@ -34,7 +33,7 @@ namespace GameErRenMaJiang.Client
 		{
 			// A negative count reads no items; the loop also stops early if the stream ends, so
 			// the list may be shorter than length.
-			int length = stream.ReadInt32(pkgType == PackageType.PACKAGE_TYPE_TCP);
+			int length = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			WinTypeList v = new WinTypeList();
 			for (int i = 0; i < length && !stream.EOB; i++)
 			{

@@ -1,4 +1,3 @@
-using GameMaJiang.Common;
 
 // ReSharper disable CheckNamespace
 namespace GameErRenMaJiang.Client

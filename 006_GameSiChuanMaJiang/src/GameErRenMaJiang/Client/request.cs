@@ -157,7 +157,7 @@ namespace GameErRenMaJiang.Client
 				#region 写入数据
 				// The byte-order flag is true only for TCP packages, so the same value can
 				// serialize differently by transport.
-				__stream.WriteInt32(tileID, pkgType == PackageType.PACKAGE_TYPE_TCP);
+				__stream.WriteInt32(tileID, pkgType == PackageType.WebSocket);
 				__stream.WriteBool(timeout);
 				__stream.WriteBool(hasListen);
 				#endregion
@@ -182,7 +182,7 @@ namespace GameErRenMaJiang.Client
 				{
 					// Reads with the incoming package's own type, not a caller-chosen one, so the
 					// byte order matches how the sender packed it.
-					tileID = __stream.ReadInt32(pkg.Type == PackageType.PACKAGE_TYPE_TCP);
+					tileID = __stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 				}
 				if (!__stream.EOB) 
 				{
@@ -253,7 +253,7 @@ namespace GameErRenMaJiang.Client
 				// Layout is int choice, then bool timeout.
 				InputStream __stream = new InputStream();
 				#region 写入数据
-				__stream.WriteInt32(choice, pkgType == PackageType.PACKAGE_TYPE_TCP);
+				__stream.WriteInt32(choice, pkgType == PackageType.WebSocket);
 				__stream.WriteBool(timeout);
 				#endregion
 				return __stream.CloneBuffer();
@@ -274,7 +274,7 @@ namespace GameErRenMaJiang.Client
 				// A truncated body keeps earlier values in missing fields instead of failing.
 				if (!__stream.EOB) 
 				{
-					choice = __stream.ReadInt32(pkg.Type == PackageType.PACKAGE_TYPE_TCP);
+					choice = __stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 				}
 				if (!__stream.EOB) 
 				{

@@ -49,10 +49,10 @@ namespace GameGuanDan.Client {
             // sequence packers use. They are read back directly from the shared stream, so their
             // packed size must be exactly what CARDIDLIST_PACKER.Unpack consumes.
             stream_.WriteStream(PokerTypes.Common.CARDIDLIST_PACKER.Pack(pkgType, v.handCardIDs), false, false);
-            // The flag passed to each Int32 write and read is true only for TYPE_XML. Both sides
+            // The flag passed to each Int32 write and read is true only for WebSocket. Both sides
             // must compute it from the same pkgType, or the integer will be encoded and decoded
             // differently.
-            stream_.WriteInt32(v.finishIndex, (pkgType == Mirage.Common.Packages.PackageType.TYPE_XML));
+            stream_.WriteInt32(v.finishIndex, (pkgType == Mirage.Common.Packages.PackageType.WebSocket));
             stream_.WriteStream(PokerTypes.Common.CARDIDLIST_PACKER.Pack(pkgType, v.lastHandOutCardIDs), false, false);
             stream_.WriteBool(v.isPass);
             return stream_;
@@ -69,7 +69,7 @@ namespace GameGuanDan.Client {
                 v.handCardIDs = PokerTypes.Common.CARDIDLIST_PACKER.Unpack(pkgType, stream);
             }
             if ((stream.EOB == false)) {
-                v.finishIndex = stream.ReadInt32((pkgType == Mirage.Common.Packages.PackageType.TYPE_XML));
+                v.finishIndex = stream.ReadInt32((pkgType == Mirage.Common.Packages.PackageType.WebSocket));
             }
             if ((stream.EOB == false)) {
                 v.lastHandOutCardIDs = PokerTypes.Common.CARDIDLIST_PACKER.Unpack(pkgType, stream);
@@ -121,8 +121,8 @@ namespace GameGuanDan.Client {
         /// </summary>
         public static Mirage.Common.Streams.InputStream Pack(Mirage.Common.Packages.PackageType pkgType, JinTuiGongInfo v) {
             Mirage.Common.Streams.InputStream stream_ = new Mirage.Common.Streams.InputStream();
-            stream_.WriteInt32(v.fromSeat, (pkgType == Mirage.Common.Packages.PackageType.TYPE_XML));
-            stream_.WriteInt32(v.toSeat, (pkgType == Mirage.Common.Packages.PackageType.TYPE_XML));
+            stream_.WriteInt32(v.fromSeat, (pkgType == Mirage.Common.Packages.PackageType.WebSocket));
+            stream_.WriteInt32(v.toSeat, (pkgType == Mirage.Common.Packages.PackageType.WebSocket));
             stream_.WriteByte(v.cardID);
             stream_.WriteBool(v.isJinGong);
             return stream_;
@@ -135,10 +135,10 @@ namespace GameGuanDan.Client {
         public static JinTuiGongInfo Unpack(Mirage.Common.Packages.PackageType pkgType, Mirage.Common.Streams.OutputStream stream) {
             JinTuiGongInfo v = new JinTuiGongInfo();
             if ((stream.EOB == false)) {
-                v.fromSeat = stream.ReadInt32((pkgType == Mirage.Common.Packages.PackageType.TYPE_XML));
+                v.fromSeat = stream.ReadInt32((pkgType == Mirage.Common.Packages.PackageType.WebSocket));
             }
             if ((stream.EOB == false)) {
-                v.toSeat = stream.ReadInt32((pkgType == Mirage.Common.Packages.PackageType.TYPE_XML));
+                v.toSeat = stream.ReadInt32((pkgType == Mirage.Common.Packages.PackageType.WebSocket));
             }
             if ((stream.EOB == false)) {
                 v.cardID = stream.ReadByte();
@@ -193,11 +193,11 @@ namespace GameGuanDan.Client {
         /// </summary>
         public static Mirage.Common.Streams.InputStream Pack(Mirage.Common.Packages.PackageType pkgType, PlayerResult v) {
             Mirage.Common.Streams.InputStream stream_ = new Mirage.Common.Streams.InputStream();
-            stream_.WriteInt32(v.Seat, (pkgType == Mirage.Common.Packages.PackageType.TYPE_XML));
-            stream_.WriteInt32(v.Score, (pkgType == Mirage.Common.Packages.PackageType.TYPE_XML));
+            stream_.WriteInt32(v.Seat, (pkgType == Mirage.Common.Packages.PackageType.WebSocket));
+            stream_.WriteInt32(v.Score, (pkgType == Mirage.Common.Packages.PackageType.WebSocket));
             stream_.WriteStream(PokerTypes.Common.CARDIDLIST_PACKER.Pack(pkgType, v.DealedCards), false, false);
             stream_.WriteStream(PokerTypes.Common.CARDIDLIST_PACKER.Pack(pkgType, v.RemainedCards), false, false);
-            stream_.WriteInt32(v.finishIndex, (pkgType == Mirage.Common.Packages.PackageType.TYPE_XML));
+            stream_.WriteInt32(v.finishIndex, (pkgType == Mirage.Common.Packages.PackageType.WebSocket));
             return stream_;
         }
         
@@ -208,10 +208,10 @@ namespace GameGuanDan.Client {
         public static PlayerResult Unpack(Mirage.Common.Packages.PackageType pkgType, Mirage.Common.Streams.OutputStream stream) {
             PlayerResult v = new PlayerResult();
             if ((stream.EOB == false)) {
-                v.Seat = stream.ReadInt32((pkgType == Mirage.Common.Packages.PackageType.TYPE_XML));
+                v.Seat = stream.ReadInt32((pkgType == Mirage.Common.Packages.PackageType.WebSocket));
             }
             if ((stream.EOB == false)) {
-                v.Score = stream.ReadInt32((pkgType == Mirage.Common.Packages.PackageType.TYPE_XML));
+                v.Score = stream.ReadInt32((pkgType == Mirage.Common.Packages.PackageType.WebSocket));
             }
             if ((stream.EOB == false)) {
                 v.DealedCards = PokerTypes.Common.CARDIDLIST_PACKER.Unpack(pkgType, stream);
@@ -220,7 +220,7 @@ namespace GameGuanDan.Client {
                 v.RemainedCards = PokerTypes.Common.CARDIDLIST_PACKER.Unpack(pkgType, stream);
             }
             if ((stream.EOB == false)) {
-                v.finishIndex = stream.ReadInt32((pkgType == Mirage.Common.Packages.PackageType.TYPE_XML));
+                v.finishIndex = stream.ReadInt32((pkgType == Mirage.Common.Packages.PackageType.WebSocket));
             }
             return v;
         }
@@ -262,12 +262,12 @@ namespace GameGuanDan.Client {
         public static Mirage.Common.Streams.InputStream Pack(Mirage.Common.Packages.PackageType pkgType, PlayerStatusSequence v) {
             Mirage.Common.Streams.InputStream stream_ = new Mirage.Common.Streams.InputStream();
             if ((v.Count >= 0)) {
-                stream_.WriteInt32(v.Count, (pkgType == Mirage.Common.Packages.PackageType.TYPE_XML));
+                stream_.WriteInt32(v.Count, (pkgType == Mirage.Common.Packages.PackageType.WebSocket));
                 foreach (PlayerStatus item in v) {
-                    // Whether a length goes in front of each element follows pkgType != TYPE_ORG,
+                    // Whether a length goes in front of each element follows pkgType != Default,
                     // and this has to match the length read in Unpack. A mismatch would misalign
                     // every element after the first.
-                    stream_.WriteStream(PLAYERSTATUS_PACKER.Pack(pkgType, item), (pkgType != Mirage.Common.Packages.PackageType.TYPE_ORG), (pkgType == Mirage.Common.Packages.PackageType.TYPE_XML));
+                    stream_.WriteStream(PLAYERSTATUS_PACKER.Pack(pkgType, item), (pkgType != Mirage.Common.Packages.PackageType.Default), (pkgType == Mirage.Common.Packages.PackageType.WebSocket));
                 }
             }
             return stream_;
@@ -277,19 +277,19 @@ namespace GameGuanDan.Client {
             // The element count is read without an end-of-buffer check, so a sequence is always
             // expected to start with its count. For all three sequence packers, Unpack must read
             // things in the same order and with the same framing as Pack writes them.
-            int Count_ = stream.ReadInt32((pkgType == Mirage.Common.Packages.PackageType.TYPE_XML));
+            int Count_ = stream.ReadInt32((pkgType == Mirage.Common.Packages.PackageType.WebSocket));
             PlayerStatusSequence v = new PlayerStatusSequence();
             // The loop stops early once the stream is exhausted. A truncated body gives a shorter
             // list rather than padded entries, so callers should not assume Count equals the count
             // that was sent.
             for (int index = 0; ((index < Count_) && (stream.EOB == false)); index = (index + 1)) {
-                // The framing depends on the package type. For every type except TYPE_ORG, each
+                // The framing depends on the package type. For every type except Default, each
                 // element goes after its own Int32 byte length, and the element is unpacked from a
-                // sub-stream of exactly that length. With TYPE_ORG, the elements run back to back
+                // sub-stream of exactly that length. With Default, the elements run back to back
                 // in the shared stream, so each element's Unpack has to consume exactly what its
                 // Pack wrote.
-                if ((pkgType != Mirage.Common.Packages.PackageType.TYPE_ORG)) {
-                    int netStreamLength = stream.ReadInt32((pkgType == Mirage.Common.Packages.PackageType.TYPE_XML));
+                if ((pkgType != Mirage.Common.Packages.PackageType.Default)) {
+                    int netStreamLength = stream.ReadInt32((pkgType == Mirage.Common.Packages.PackageType.WebSocket));
                     v.Add(PLAYERSTATUS_PACKER.Unpack(pkgType, stream.ReadStream(netStreamLength)));
                 }
                 else {
@@ -336,9 +336,9 @@ namespace GameGuanDan.Client {
         public static Mirage.Common.Streams.InputStream Pack(Mirage.Common.Packages.PackageType pkgType, JinTuiGongInfoSequence v) {
             Mirage.Common.Streams.InputStream stream_ = new Mirage.Common.Streams.InputStream();
             if ((v.Count >= 0)) {
-                stream_.WriteInt32(v.Count, (pkgType == Mirage.Common.Packages.PackageType.TYPE_XML));
+                stream_.WriteInt32(v.Count, (pkgType == Mirage.Common.Packages.PackageType.WebSocket));
                 foreach (JinTuiGongInfo item in v) {
-                    stream_.WriteStream(JINTUIGONGINFO_PACKER.Pack(pkgType, item), (pkgType != Mirage.Common.Packages.PackageType.TYPE_ORG), (pkgType == Mirage.Common.Packages.PackageType.TYPE_XML));
+                    stream_.WriteStream(JINTUIGONGINFO_PACKER.Pack(pkgType, item), (pkgType != Mirage.Common.Packages.PackageType.Default), (pkgType == Mirage.Common.Packages.PackageType.WebSocket));
                 }
             }
             return stream_;
@@ -346,14 +346,14 @@ namespace GameGuanDan.Client {
         
         /// <summary>
         /// Sequences of tribute records are framed the same way as the player status list. The
-        /// count comes first, then each element, with a length prefix unless the type is TYPE_ORG.
+        /// count comes first, then each element, with a length prefix unless the type is Default.
         /// </summary>
         public static JinTuiGongInfoSequence Unpack(Mirage.Common.Packages.PackageType pkgType, Mirage.Common.Streams.OutputStream stream) {
-            int Count_ = stream.ReadInt32((pkgType == Mirage.Common.Packages.PackageType.TYPE_XML));
+            int Count_ = stream.ReadInt32((pkgType == Mirage.Common.Packages.PackageType.WebSocket));
             JinTuiGongInfoSequence v = new JinTuiGongInfoSequence();
             for (int index = 0; ((index < Count_) && (stream.EOB == false)); index = (index + 1)) {
-                if ((pkgType != Mirage.Common.Packages.PackageType.TYPE_ORG)) {
-                    int netStreamLength = stream.ReadInt32((pkgType == Mirage.Common.Packages.PackageType.TYPE_XML));
+                if ((pkgType != Mirage.Common.Packages.PackageType.Default)) {
+                    int netStreamLength = stream.ReadInt32((pkgType == Mirage.Common.Packages.PackageType.WebSocket));
                     v.Add(JINTUIGONGINFO_PACKER.Unpack(pkgType, stream.ReadStream(netStreamLength)));
                 }
                 else {
@@ -397,9 +397,9 @@ namespace GameGuanDan.Client {
         public static Mirage.Common.Streams.InputStream Pack(Mirage.Common.Packages.PackageType pkgType, ResultList v) {
             Mirage.Common.Streams.InputStream stream_ = new Mirage.Common.Streams.InputStream();
             if ((v.Count >= 0)) {
-                stream_.WriteInt32(v.Count, (pkgType == Mirage.Common.Packages.PackageType.TYPE_XML));
+                stream_.WriteInt32(v.Count, (pkgType == Mirage.Common.Packages.PackageType.WebSocket));
                 foreach (PlayerResult item in v) {
-                    stream_.WriteStream(PLAYERRESULT_PACKER.Pack(pkgType, item), (pkgType != Mirage.Common.Packages.PackageType.TYPE_ORG), (pkgType == Mirage.Common.Packages.PackageType.TYPE_XML));
+                    stream_.WriteStream(PLAYERRESULT_PACKER.Pack(pkgType, item), (pkgType != Mirage.Common.Packages.PackageType.Default), (pkgType == Mirage.Common.Packages.PackageType.WebSocket));
                 }
             }
             return stream_;
@@ -410,11 +410,11 @@ namespace GameGuanDan.Client {
         /// than Count_ entries.
         /// </summary>
         public static ResultList Unpack(Mirage.Common.Packages.PackageType pkgType, Mirage.Common.Streams.OutputStream stream) {
-            int Count_ = stream.ReadInt32((pkgType == Mirage.Common.Packages.PackageType.TYPE_XML));
+            int Count_ = stream.ReadInt32((pkgType == Mirage.Common.Packages.PackageType.WebSocket));
             ResultList v = new ResultList();
             for (int index = 0; ((index < Count_) && (stream.EOB == false)); index = (index + 1)) {
-                if ((pkgType != Mirage.Common.Packages.PackageType.TYPE_ORG)) {
-                    int netStreamLength = stream.ReadInt32((pkgType == Mirage.Common.Packages.PackageType.TYPE_XML));
+                if ((pkgType != Mirage.Common.Packages.PackageType.Default)) {
+                    int netStreamLength = stream.ReadInt32((pkgType == Mirage.Common.Packages.PackageType.WebSocket));
                     v.Add(PLAYERRESULT_PACKER.Unpack(pkgType, stream.ReadStream(netStreamLength)));
                 }
                 else {

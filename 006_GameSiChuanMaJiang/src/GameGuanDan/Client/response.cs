@@ -166,11 +166,11 @@ namespace GameGuanDan.Client
 			public byte[] Pack(PackageType pkgType)
 			{
 				InputStream _ts11 = new InputStream();
-				// The boolean argument depends on whether this is a REQUEST package. Unpack passes
+				// The boolean argument depends on whether this is a WebSocket package. Unpack passes
 				// the same test when reading, so a value packed as one type must be read as that
 				// same type.
-				_ts11.WriteInt32(seat, pkgType == PackageType.REQUEST);
-				_ts11.WriteInt32(timeCount, pkgType == PackageType.REQUEST);
+				_ts11.WriteInt32(seat, pkgType == PackageType.WebSocket);
+				_ts11.WriteInt32(timeCount, pkgType == PackageType.WebSocket);
 				return _ts11.CloneBuffer();
 			}
 
@@ -184,8 +184,8 @@ namespace GameGuanDan.Client
 				// Field reads must follow exactly the write order in Pack: seat, then timeCount.
 				// If a field is reordered or inserted, every later value is read from the wrong
 				// bytes.
-				if (!_ts11.EOB) seat = _ts11.ReadInt32(pkg.Type == PackageType.REQUEST);
-				if (!_ts11.EOB) timeCount = _ts11.ReadInt32(pkg.Type == PackageType.REQUEST);
+				if (!_ts11.EOB) seat = _ts11.ReadInt32(pkg.Type == PackageType.WebSocket);
+				if (!_ts11.EOB) timeCount = _ts11.ReadInt32(pkg.Type == PackageType.WebSocket);
 
 				return true;
 			}
@@ -229,8 +229,8 @@ namespace GameGuanDan.Client
 			public byte[] Pack(PackageType pkgType)
 			{
 				InputStream _ts15 = new InputStream();
-				_ts15.WriteInt32(fromSeat, pkgType == PackageType.REQUEST);
-				_ts15.WriteInt32(toSeat, pkgType == PackageType.REQUEST);
+				_ts15.WriteInt32(fromSeat, pkgType == PackageType.WebSocket);
+				_ts15.WriteInt32(toSeat, pkgType == PackageType.WebSocket);
 				// cardID goes out as one raw byte with no package-type flag, unlike the Int32
 				// fields around it.
 				_ts15.WriteByte(cardID);
@@ -246,8 +246,8 @@ namespace GameGuanDan.Client
 				OutputStream _ts15 = new OutputStream(pkg.Body);
 				// The read order follows Pack: fromSeat, toSeat, cardID. If the body ends after
 				// toSeat, cardID stays 0.
-				if (!_ts15.EOB) fromSeat = _ts15.ReadInt32(pkg.Type == PackageType.REQUEST);
-				if (!_ts15.EOB) toSeat = _ts15.ReadInt32(pkg.Type == PackageType.REQUEST);
+				if (!_ts15.EOB) fromSeat = _ts15.ReadInt32(pkg.Type == PackageType.WebSocket);
+				if (!_ts15.EOB) toSeat = _ts15.ReadInt32(pkg.Type == PackageType.WebSocket);
 				if (!_ts15.EOB) cardID = _ts15.ReadByte();
 
 				return true;
@@ -291,8 +291,8 @@ namespace GameGuanDan.Client
 			public byte[] Pack(PackageType pkgType)
 			{
 				InputStream _ts19 = new InputStream();
-				_ts19.WriteInt32(seat, pkgType == PackageType.REQUEST);
-				_ts19.WriteInt32(timeCount, pkgType == PackageType.REQUEST);
+				_ts19.WriteInt32(seat, pkgType == PackageType.WebSocket);
+				_ts19.WriteInt32(timeCount, pkgType == PackageType.WebSocket);
 				return _ts19.CloneBuffer();
 			}
 
@@ -305,8 +305,8 @@ namespace GameGuanDan.Client
 				OutputStream _ts19 = new OutputStream(pkg.Body);
 				// This has the same layout as MSG_JinGongTurn. The ID is the only thing that
 				// selects which handler overload runs.
-				if (!_ts19.EOB) seat = _ts19.ReadInt32(pkg.Type == PackageType.REQUEST);
-				if (!_ts19.EOB) timeCount = _ts19.ReadInt32(pkg.Type == PackageType.REQUEST);
+				if (!_ts19.EOB) seat = _ts19.ReadInt32(pkg.Type == PackageType.WebSocket);
+				if (!_ts19.EOB) timeCount = _ts19.ReadInt32(pkg.Type == PackageType.WebSocket);
 
 				return true;
 			}
@@ -350,8 +350,8 @@ namespace GameGuanDan.Client
 			public byte[] Pack(PackageType pkgType)
 			{
 				InputStream _ts23 = new InputStream();
-				_ts23.WriteInt32(fromSeat, pkgType == PackageType.REQUEST);
-				_ts23.WriteInt32(toSeat, pkgType == PackageType.REQUEST);
+				_ts23.WriteInt32(fromSeat, pkgType == PackageType.WebSocket);
+				_ts23.WriteInt32(toSeat, pkgType == PackageType.WebSocket);
 				_ts23.WriteByte(cardID);
 				return _ts23.CloneBuffer();
 			}
@@ -365,8 +365,8 @@ namespace GameGuanDan.Client
 				OutputStream _ts23 = new OutputStream(pkg.Body);
 				// The layout is the same as MSG_PlayerJinGong: two Int32 seats, then one byte.
 				// Only the ID tells the two apart.
-				if (!_ts23.EOB) fromSeat = _ts23.ReadInt32(pkg.Type == PackageType.REQUEST);
-				if (!_ts23.EOB) toSeat = _ts23.ReadInt32(pkg.Type == PackageType.REQUEST);
+				if (!_ts23.EOB) fromSeat = _ts23.ReadInt32(pkg.Type == PackageType.WebSocket);
+				if (!_ts23.EOB) toSeat = _ts23.ReadInt32(pkg.Type == PackageType.WebSocket);
 				if (!_ts23.EOB) cardID = _ts23.ReadByte();
 
 				return true;
@@ -410,8 +410,8 @@ namespace GameGuanDan.Client
 			public byte[] Pack(PackageType pkgType)
 			{
 				InputStream _ts27 = new InputStream();
-				_ts27.WriteInt32(bigJokerIndex0, pkgType == PackageType.REQUEST);
-				_ts27.WriteInt32(bigJokerIndex1, pkgType == PackageType.REQUEST);
+				_ts27.WriteInt32(bigJokerIndex0, pkgType == PackageType.WebSocket);
+				_ts27.WriteInt32(bigJokerIndex1, pkgType == PackageType.WebSocket);
 				return _ts27.CloneBuffer();
 			}
 
@@ -423,8 +423,8 @@ namespace GameGuanDan.Client
 
 				OutputStream _ts27 = new OutputStream(pkg.Body);
 				// If the body holds only one Int32, bigJokerIndex1 keeps its default of 0.
-				if (!_ts27.EOB) bigJokerIndex0 = _ts27.ReadInt32(pkg.Type == PackageType.REQUEST);
-				if (!_ts27.EOB) bigJokerIndex1 = _ts27.ReadInt32(pkg.Type == PackageType.REQUEST);
+				if (!_ts27.EOB) bigJokerIndex0 = _ts27.ReadInt32(pkg.Type == PackageType.WebSocket);
+				if (!_ts27.EOB) bigJokerIndex1 = _ts27.ReadInt32(pkg.Type == PackageType.WebSocket);
 
 				return true;
 			}
@@ -468,11 +468,11 @@ namespace GameGuanDan.Client
 			public byte[] Pack(PackageType pkgType)
 			{
 				InputStream _ts31 = new InputStream();
-				_ts31.WriteInt32(seat, pkgType == PackageType.REQUEST);
+				_ts31.WriteInt32(seat, pkgType == PackageType.WebSocket);
 				// The bool sits between two Int32 fields, so Unpack must read it in the same
 				// middle position.
 				_ts31.WriteBool(isRoundStart);
-				_ts31.WriteInt32(timeCount, pkgType == PackageType.REQUEST);
+				_ts31.WriteInt32(timeCount, pkgType == PackageType.WebSocket);
 				return _ts31.CloneBuffer();
 			}
 
@@ -483,11 +483,11 @@ namespace GameGuanDan.Client
 				if (pkg.MessageID != ID) return false;
 
 				OutputStream _ts31 = new OutputStream(pkg.Body);
-				if (!_ts31.EOB) seat = _ts31.ReadInt32(pkg.Type == PackageType.REQUEST);
+				if (!_ts31.EOB) seat = _ts31.ReadInt32(pkg.Type == PackageType.WebSocket);
 				// If the body ends before this read, isRoundStart stays false and timeCount stays
 				// 0.
 				if (!_ts31.EOB) isRoundStart = _ts31.ReadBool();
-				if (!_ts31.EOB) timeCount = _ts31.ReadInt32(pkg.Type == PackageType.REQUEST);
+				if (!_ts31.EOB) timeCount = _ts31.ReadInt32(pkg.Type == PackageType.WebSocket);
 
 				return true;
 			}
@@ -529,7 +529,7 @@ namespace GameGuanDan.Client
 			public byte[] Pack(PackageType pkgType)
 			{
 				InputStream _ts35 = new InputStream();
-				_ts35.WriteInt32(seatID, pkgType == PackageType.REQUEST);
+				_ts35.WriteInt32(seatID, pkgType == PackageType.WebSocket);
 				return _ts35.CloneBuffer();
 			}
 
@@ -540,7 +540,7 @@ namespace GameGuanDan.Client
 				if (pkg.MessageID != ID) return false;
 
 				OutputStream _ts35 = new OutputStream(pkg.Body);
-				if (!_ts35.EOB) seatID = _ts35.ReadInt32(pkg.Type == PackageType.REQUEST);
+				if (!_ts35.EOB) seatID = _ts35.ReadInt32(pkg.Type == PackageType.WebSocket);
 
 				return true;
 			}
@@ -589,8 +589,8 @@ namespace GameGuanDan.Client
 				// The reader depends on CARDIDLIST_PACKER knowing where each list ends.
 				_ts39.WriteStream(CARDIDLIST_PACKER.Pack(pkgType, handOutCardIDs));
 				_ts39.WriteStream(CARDIDLIST_PACKER.Pack(pkgType, remainedCardIDs));
-				_ts39.WriteInt32(seatID, pkgType == PackageType.REQUEST);
-				_ts39.WriteInt32(cardType, pkgType == PackageType.REQUEST);
+				_ts39.WriteInt32(seatID, pkgType == PackageType.WebSocket);
+				_ts39.WriteInt32(cardType, pkgType == PackageType.WebSocket);
 				return _ts39.CloneBuffer();
 			}
 
@@ -605,8 +605,8 @@ namespace GameGuanDan.Client
 				// created by its initializer, and seatID and cardType stay 0.
 				if (!_ts39.EOB) handOutCardIDs = CARDIDLIST_PACKER.Unpack(pkg.Type, _ts39);
 				if (!_ts39.EOB) remainedCardIDs = CARDIDLIST_PACKER.Unpack(pkg.Type, _ts39);
-				if (!_ts39.EOB) seatID = _ts39.ReadInt32(pkg.Type == PackageType.REQUEST);
-				if (!_ts39.EOB) cardType = _ts39.ReadInt32(pkg.Type == PackageType.REQUEST);
+				if (!_ts39.EOB) seatID = _ts39.ReadInt32(pkg.Type == PackageType.WebSocket);
+				if (!_ts39.EOB) cardType = _ts39.ReadInt32(pkg.Type == PackageType.WebSocket);
 
 				return true;
 			}
@@ -650,7 +650,7 @@ namespace GameGuanDan.Client
 			{
 				InputStream _ts45 = new InputStream();
 				_ts45.WriteStream(CARDIDLIST_PACKER.Pack(pkgType, handCardIDs));
-				_ts45.WriteInt32(seatID, pkgType == PackageType.REQUEST);
+				_ts45.WriteInt32(seatID, pkgType == PackageType.WebSocket);
 				return _ts45.CloneBuffer();
 			}
 
@@ -664,7 +664,7 @@ namespace GameGuanDan.Client
 				// The hand list comes before seatID on the wire. An empty body leaves seatID at 0,
 				// which can't be told apart from a real seat 0.
 				if (!_ts45.EOB) handCardIDs = CARDIDLIST_PACKER.Unpack(pkg.Type, _ts45);
-				if (!_ts45.EOB) seatID = _ts45.ReadInt32(pkg.Type == PackageType.REQUEST);
+				if (!_ts45.EOB) seatID = _ts45.ReadInt32(pkg.Type == PackageType.WebSocket);
 
 				return true;
 			}
@@ -708,9 +708,9 @@ namespace GameGuanDan.Client
 			public byte[] Pack(PackageType pkgType)
 			{
 				InputStream _ts48 = new InputStream();
-				_ts48.WriteInt32(currentGroup, pkgType == PackageType.REQUEST);
-				_ts48.WriteInt32(groupLevel0, pkgType == PackageType.REQUEST);
-				_ts48.WriteInt32(groupLevel1, pkgType == PackageType.REQUEST);
+				_ts48.WriteInt32(currentGroup, pkgType == PackageType.WebSocket);
+				_ts48.WriteInt32(groupLevel0, pkgType == PackageType.WebSocket);
+				_ts48.WriteInt32(groupLevel1, pkgType == PackageType.WebSocket);
 				return _ts48.CloneBuffer();
 			}
 
@@ -724,9 +724,9 @@ namespace GameGuanDan.Client
 				// The order is currentGroup, groupLevel0, groupLevel1. MSG_UpdateGameStatus writes
 				// the same values in a different order, so the two layouts can't share reading
 				// code.
-				if (!_ts48.EOB) currentGroup = _ts48.ReadInt32(pkg.Type == PackageType.REQUEST);
-				if (!_ts48.EOB) groupLevel0 = _ts48.ReadInt32(pkg.Type == PackageType.REQUEST);
-				if (!_ts48.EOB) groupLevel1 = _ts48.ReadInt32(pkg.Type == PackageType.REQUEST);
+				if (!_ts48.EOB) currentGroup = _ts48.ReadInt32(pkg.Type == PackageType.WebSocket);
+				if (!_ts48.EOB) groupLevel0 = _ts48.ReadInt32(pkg.Type == PackageType.WebSocket);
+				if (!_ts48.EOB) groupLevel1 = _ts48.ReadInt32(pkg.Type == PackageType.WebSocket);
 
 				return true;
 			}
@@ -772,8 +772,8 @@ namespace GameGuanDan.Client
 			{
 				InputStream _ts52 = new InputStream();
 				_ts52.WriteStream(RESULTLIST_PACKER.Pack(pkgType, results));
-				_ts52.WriteInt32(ResultRate, pkgType == PackageType.REQUEST);
-				_ts52.WriteInt32(NextLevel, pkgType == PackageType.REQUEST);
+				_ts52.WriteInt32(ResultRate, pkgType == PackageType.WebSocket);
+				_ts52.WriteInt32(NextLevel, pkgType == PackageType.WebSocket);
 				_ts52.WriteBool(ShowNextLevel);
 				return _ts52.CloneBuffer();
 			}
@@ -788,8 +788,8 @@ namespace GameGuanDan.Client
 				// results is read first. Any change to the encoding RESULTLIST_PACKER uses shifts
 				// the start of every field after it.
 				if (!_ts52.EOB) results = RESULTLIST_PACKER.Unpack(pkg.Type, _ts52);
-				if (!_ts52.EOB) ResultRate = _ts52.ReadInt32(pkg.Type == PackageType.REQUEST);
-				if (!_ts52.EOB) NextLevel = _ts52.ReadInt32(pkg.Type == PackageType.REQUEST);
+				if (!_ts52.EOB) ResultRate = _ts52.ReadInt32(pkg.Type == PackageType.WebSocket);
+				if (!_ts52.EOB) NextLevel = _ts52.ReadInt32(pkg.Type == PackageType.WebSocket);
 				// ShowNextLevel is the last field. An older, shorter body leaves it false.
 				if (!_ts52.EOB) ShowNextLevel = _ts52.ReadBool();
 
@@ -846,16 +846,16 @@ namespace GameGuanDan.Client
 				// Eleven fields are written in a fixed order, mixing packed sequences with plain
 				// Int32 and bool values. Unpack must mirror this exact order.
 				_ts56.WriteStream(PLAYERSTATUSSEQUENCE_PACKER.Pack(pkgType, playerStatuses));
-				_ts56.WriteInt32(groupLevel0, pkgType == PackageType.REQUEST);
-				_ts56.WriteInt32(groupLevel1, pkgType == PackageType.REQUEST);
-				_ts56.WriteInt32(currentGroup, pkgType == PackageType.REQUEST);
-				_ts56.WriteInt32(currentPlayer, pkgType == PackageType.REQUEST);
-				_ts56.WriteInt32(currentTimeCount, pkgType == PackageType.REQUEST);
+				_ts56.WriteInt32(groupLevel0, pkgType == PackageType.WebSocket);
+				_ts56.WriteInt32(groupLevel1, pkgType == PackageType.WebSocket);
+				_ts56.WriteInt32(currentGroup, pkgType == PackageType.WebSocket);
+				_ts56.WriteInt32(currentPlayer, pkgType == PackageType.WebSocket);
+				_ts56.WriteInt32(currentTimeCount, pkgType == PackageType.WebSocket);
 				_ts56.WriteBool(isRoundStart);
-				_ts56.WriteInt32(gameState, pkgType == PackageType.REQUEST);
+				_ts56.WriteInt32(gameState, pkgType == PackageType.WebSocket);
 				_ts56.WriteStream(JINTUIGONGINFOSEQUENCE_PACKER.Pack(pkgType, jintuiInfo));
 				_ts56.WriteStream(CARDIDLIST_PACKER.Pack(pkgType, lastOneHandCardIDs));
-				_ts56.WriteInt32(lastOneHandType, pkgType == PackageType.REQUEST);
+				_ts56.WriteInt32(lastOneHandType, pkgType == PackageType.WebSocket);
 				return _ts56.CloneBuffer();
 			}
 
@@ -870,18 +870,18 @@ namespace GameGuanDan.Client
 				// refresh keeps the initial values for everything after the cut, including the
 				// empty jintuiInfo and lastOneHandCardIDs.
 				if (!_ts56.EOB) playerStatuses = PLAYERSTATUSSEQUENCE_PACKER.Unpack(pkg.Type, _ts56);
-				if (!_ts56.EOB) groupLevel0 = _ts56.ReadInt32(pkg.Type == PackageType.REQUEST);
-				if (!_ts56.EOB) groupLevel1 = _ts56.ReadInt32(pkg.Type == PackageType.REQUEST);
-				if (!_ts56.EOB) currentGroup = _ts56.ReadInt32(pkg.Type == PackageType.REQUEST);
-				if (!_ts56.EOB) currentPlayer = _ts56.ReadInt32(pkg.Type == PackageType.REQUEST);
-				if (!_ts56.EOB) currentTimeCount = _ts56.ReadInt32(pkg.Type == PackageType.REQUEST);
+				if (!_ts56.EOB) groupLevel0 = _ts56.ReadInt32(pkg.Type == PackageType.WebSocket);
+				if (!_ts56.EOB) groupLevel1 = _ts56.ReadInt32(pkg.Type == PackageType.WebSocket);
+				if (!_ts56.EOB) currentGroup = _ts56.ReadInt32(pkg.Type == PackageType.WebSocket);
+				if (!_ts56.EOB) currentPlayer = _ts56.ReadInt32(pkg.Type == PackageType.WebSocket);
+				if (!_ts56.EOB) currentTimeCount = _ts56.ReadInt32(pkg.Type == PackageType.WebSocket);
 				if (!_ts56.EOB) isRoundStart = _ts56.ReadBool();
-				if (!_ts56.EOB) gameState = _ts56.ReadInt32(pkg.Type == PackageType.REQUEST);
+				if (!_ts56.EOB) gameState = _ts56.ReadInt32(pkg.Type == PackageType.WebSocket);
 				// jintuiInfo follows gameState. If an earlier sequence is misread, this read and
 				// all later ones start from the wrong place.
 				if (!_ts56.EOB) jintuiInfo = JINTUIGONGINFOSEQUENCE_PACKER.Unpack(pkg.Type, _ts56);
 				if (!_ts56.EOB) lastOneHandCardIDs = CARDIDLIST_PACKER.Unpack(pkg.Type, _ts56);
-				if (!_ts56.EOB) lastOneHandType = _ts56.ReadInt32(pkg.Type == PackageType.REQUEST);
+				if (!_ts56.EOB) lastOneHandType = _ts56.ReadInt32(pkg.Type == PackageType.WebSocket);
 
 				return true;
 			}

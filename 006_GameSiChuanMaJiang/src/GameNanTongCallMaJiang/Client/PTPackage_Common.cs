@@ -1,5 +1,3 @@
-using GameNanTongCallMaJiang.Common;
-using GameMaJiang.Common;
 
 // ReSharper disable CheckNamespace
 namespace GameNanTongCallMaJiang.Client

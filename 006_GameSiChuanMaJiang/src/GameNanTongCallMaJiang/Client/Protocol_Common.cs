@@ -75,11 +75,11 @@ namespace GameNanTongCallMaJiang.Client
 		public static InputStream Pack(PackageType pkgType, GameOptions v)
 		{
 			InputStream output = new InputStream();
-			// The bool argument selects the compact integer encoding only for Compact packets;
+			// The bool argument selects the compact integer encoding only for WebSocket packets;
 			// Unpack must pass the same flag or the integers are misread.
-			output.WriteInt32( v.BaseFlowerCount, pkgType == PackageType.Compact);
-			output.WriteInt32( v.CaiJinCount, pkgType == PackageType.Compact);
-			output.WriteInt32( v.MaxWinFlowerCount, pkgType == PackageType.Compact);
+			output.WriteInt32( v.BaseFlowerCount, pkgType == PackageType.WebSocket);
+			output.WriteInt32( v.CaiJinCount, pkgType == PackageType.WebSocket);
+			output.WriteInt32( v.MaxWinFlowerCount, pkgType == PackageType.WebSocket);
 			output.WriteBool( v.UpdateFlowerFirst);
 			output.WriteBool( v.CanHuangFan);
 			output.WriteBool( v.DiceHuangFan);
@@ -97,15 +97,15 @@ namespace GameNanTongCallMaJiang.Client
 			// bodies would be read into the wrong fields.
 			if(!stream.EOB)
 			{
-				v.BaseFlowerCount = stream.ReadInt32(pkgType == PackageType.Compact);
+				v.BaseFlowerCount = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB)
 			{
-				v.CaiJinCount = stream.ReadInt32(pkgType == PackageType.Compact);
+				v.CaiJinCount = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB)
 			{
-				v.MaxWinFlowerCount = stream.ReadInt32(pkgType == PackageType.Compact);
+				v.MaxWinFlowerCount = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB)
 			{
@@ -177,23 +177,23 @@ namespace GameNanTongCallMaJiang.Client
 		public static InputStream Pack(PackageType pkgType, PlayerResult v)
 		{
 			InputStream output = new InputStream();
-			output.WriteInt32( v.Chair, pkgType == PackageType.Compact);
+			output.WriteInt32( v.Chair, pkgType == PackageType.WebSocket);
 			// Nested packers are written without a size prefix, so the win type sits inline as one
 			// signed byte and Unpack reads it straight from the same stream.
 			output.WriteStream( WINTYPE_PACKER.Pack( pkgType, v.Type), false);
-			output.WriteInt32( v.Times, pkgType == PackageType.Compact);
+			output.WriteInt32( v.Times, pkgType == PackageType.WebSocket);
 			output.WriteBool( v.NoFrozenSuit);
-			output.WriteInt32( v.Flower, pkgType == PackageType.Compact);
+			output.WriteInt32( v.Flower, pkgType == PackageType.WebSocket);
 			output.WriteBool( v.WindTriplet);
 			output.WriteBool( v.LightQuadruplet);
 			output.WriteBool( v.DarkQuadruplet);
 			output.WriteBool( v.Quadwin);
-			output.WriteInt32( v.TotalFlowers, pkgType == PackageType.Compact);
-			output.WriteInt32( v.Score, pkgType == PackageType.Compact);
+			output.WriteInt32( v.TotalFlowers, pkgType == PackageType.WebSocket);
+			output.WriteInt32( v.Score, pkgType == PackageType.WebSocket);
 			output.WriteBool( v.BigCrane);
 			output.WriteBool( v.Raid);
 			output.WriteBool( v.Fig);
-			output.WriteInt32( v.CaiJinScore, pkgType == PackageType.Compact);
+			output.WriteInt32( v.CaiJinScore, pkgType == PackageType.WebSocket);
 			return output;
 		}
 		public static PlayerResult Unpack(PackageType pkgType, OutputStream stream)
@@ -201,7 +201,7 @@ namespace GameNanTongCallMaJiang.Client
 			PlayerResult v = new PlayerResult();
 			if(!stream.EOB)
 			{
-				v.Chair = stream.ReadInt32(pkgType == PackageType.Compact);
+				v.Chair = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB)
 			{
@@ -209,7 +209,7 @@ namespace GameNanTongCallMaJiang.Client
 			}
 			if(!stream.EOB)
 			{
-				v.Times = stream.ReadInt32(pkgType == PackageType.Compact);
+				v.Times = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB)
 			{
@@ -217,7 +217,7 @@ namespace GameNanTongCallMaJiang.Client
 			}
 			if(!stream.EOB)
 			{
-				v.Flower = stream.ReadInt32(pkgType == PackageType.Compact);
+				v.Flower = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB)
 			{
@@ -237,11 +237,11 @@ namespace GameNanTongCallMaJiang.Client
 			}
 			if(!stream.EOB)
 			{
-				v.TotalFlowers = stream.ReadInt32(pkgType == PackageType.Compact);
+				v.TotalFlowers = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB)
 			{
-				v.Score = stream.ReadInt32(pkgType == PackageType.Compact);
+				v.Score = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB)
 			{
@@ -257,7 +257,7 @@ namespace GameNanTongCallMaJiang.Client
 			}
 			if(!stream.EOB)
 			{
-				v.CaiJinScore = stream.ReadInt32(pkgType == PackageType.Compact);
+				v.CaiJinScore = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			return v;
 		}
@@ -300,8 +300,8 @@ namespace GameNanTongCallMaJiang.Client
 		public static InputStream Pack(PackageType pkgType, ChairVisualTraits v)
 		{
 			InputStream output = new InputStream();
-			output.WriteInt32( v.chair, pkgType == PackageType.Compact);
-			output.WriteInt32( v.tilesNum, pkgType == PackageType.Compact);
+			output.WriteInt32( v.chair, pkgType == PackageType.WebSocket);
+			output.WriteInt32( v.tilesNum, pkgType == PackageType.WebSocket);
 			output.WriteBool( v.hasNewTile);
 			output.WriteBool( v.hasCall);
 			// Nested lists are written inline without an outer size, so their order here must
@@ -310,11 +310,11 @@ namespace GameNanTongCallMaJiang.Client
 			output.WriteStream( TILELIST_PACKER.Pack( pkgType, v.bannedTiles), false);
 			output.WriteStream( FROZENCHOICELIST_PACKER.Pack( pkgType, v.frozenSuits), false);
 			output.WriteStream( TILELIST_PACKER.Pack( pkgType, v.tiles), false);
-			output.WriteInt32( v.newTile, pkgType == PackageType.Compact);
+			output.WriteInt32( v.newTile, pkgType == PackageType.WebSocket);
 			output.WriteStream( FROZENCHOICELIST_PACKER.Pack( pkgType, v.choiceList), false);
-			output.WriteInt32( v.listenDiscardTile, pkgType == PackageType.Compact);
+			output.WriteInt32( v.listenDiscardTile, pkgType == PackageType.WebSocket);
 			output.WriteStream( TILELIST_PACKER.Pack( pkgType, v.flowers), false);
-			output.WriteInt32( v.caijin, pkgType == PackageType.Compact);
+			output.WriteInt32( v.caijin, pkgType == PackageType.WebSocket);
 			return output;
 		}
 		public static ChairVisualTraits Unpack(PackageType pkgType, OutputStream stream)
@@ -322,11 +322,11 @@ namespace GameNanTongCallMaJiang.Client
 			ChairVisualTraits v = new ChairVisualTraits();
 			if(!stream.EOB)
 			{
-				v.chair = stream.ReadInt32(pkgType == PackageType.Compact);
+				v.chair = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB)
 			{
-				v.tilesNum = stream.ReadInt32(pkgType == PackageType.Compact);
+				v.tilesNum = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB)
 			{
@@ -354,7 +354,7 @@ namespace GameNanTongCallMaJiang.Client
 			}
 			if(!stream.EOB)
 			{
-				v.newTile = stream.ReadInt32(pkgType == PackageType.Compact);
+				v.newTile = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB)
 			{
@@ -362,7 +362,7 @@ namespace GameNanTongCallMaJiang.Client
 			}
 			if(!stream.EOB)
 			{
-				v.listenDiscardTile = stream.ReadInt32(pkgType == PackageType.Compact);
+				v.listenDiscardTile = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB)
 			{
@@ -370,7 +370,7 @@ namespace GameNanTongCallMaJiang.Client
 			}
 			if(!stream.EOB)
 			{
-				v.caijin = stream.ReadInt32(pkgType == PackageType.Compact);
+				v.caijin = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			return v;
 		}
@@ -401,12 +401,12 @@ namespace GameNanTongCallMaJiang.Client
 		public static InputStream Pack(PackageType pkgType, TableVisualTraits v)
 		{
 			InputStream output = new InputStream();
-			output.WriteInt32( v.dice1, pkgType == PackageType.Compact);
-			output.WriteInt32( v.dice2, pkgType == PackageType.Compact);
-			output.WriteInt32( v.masterChair, pkgType == PackageType.Compact);
-			output.WriteInt32( v.round, pkgType == PackageType.Compact);
-			output.WriteInt32( v.tileStart, pkgType == PackageType.Compact);
-			output.WriteInt32( v.tileEnd, pkgType == PackageType.Compact);
+			output.WriteInt32( v.dice1, pkgType == PackageType.WebSocket);
+			output.WriteInt32( v.dice2, pkgType == PackageType.WebSocket);
+			output.WriteInt32( v.masterChair, pkgType == PackageType.WebSocket);
+			output.WriteInt32( v.round, pkgType == PackageType.WebSocket);
+			output.WriteInt32( v.tileStart, pkgType == PackageType.WebSocket);
+			output.WriteInt32( v.tileEnd, pkgType == PackageType.WebSocket);
 			// The chair list goes last and inline; it carries its own count and per-chair sizes.
 			output.WriteStream( CHAIRVISUALTRAITSLIST_PACKER.Pack( pkgType, v.chairs), false);
 			return output;
@@ -416,27 +416,27 @@ namespace GameNanTongCallMaJiang.Client
 			TableVisualTraits v = new TableVisualTraits();
 			if(!stream.EOB)
 			{
-				v.dice1 = stream.ReadInt32(pkgType == PackageType.Compact);
+				v.dice1 = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB)
 			{
-				v.dice2 = stream.ReadInt32(pkgType == PackageType.Compact);
+				v.dice2 = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB)
 			{
-				v.masterChair = stream.ReadInt32(pkgType == PackageType.Compact);
+				v.masterChair = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB)
 			{
-				v.round = stream.ReadInt32(pkgType == PackageType.Compact);
+				v.round = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB)
 			{
-				v.tileStart = stream.ReadInt32(pkgType == PackageType.Compact);
+				v.tileStart = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB)
 			{
-				v.tileEnd = stream.ReadInt32(pkgType == PackageType.Compact);
+				v.tileEnd = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			if(!stream.EOB)
 			{
@@ -478,13 +478,13 @@ namespace GameNanTongCallMaJiang.Client
 			// count of zero.
 			if(v.Count >= 0)
 			{
-				output.WriteInt32(v.Count, pkgType == PackageType.Compact);
+				output.WriteInt32(v.Count, pkgType == PackageType.WebSocket);
 				foreach(PlayerResult item in v)
 				{
-					// The second argument asks for a size prefix on every format except Binary,
+					// The second argument asks for a size prefix on every format except Default,
 					// matching the size read in Unpack; the third makes that prefix compact in
-					// Compact packets.
-					output.WriteStream( PLAYERRESULT_PACKER.Pack( pkgType, item), pkgType != PackageType.Binary, pkgType == PackageType.Compact);
+					// WebSocket packets.
+					output.WriteStream( PLAYERRESULT_PACKER.Pack( pkgType, item), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
 				}
 			}
 			return output;
@@ -494,18 +494,18 @@ namespace GameNanTongCallMaJiang.Client
 			// The count is read without an EOB check, so this assumes the stream holds at least
 			// the count. The loop also stops at EOB, so a count larger than the items present
 			// yields a shorter list rather than a read past the end.
-			int count = stream.ReadInt32(pkgType == PackageType.Compact);
+			int count = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			PlayerResults collection = new PlayerResults();
 			for(int i = 0; i < count && !stream.EOB; ++i)
 			{
-				if(pkgType != PackageType.Binary)
+				if(pkgType != PackageType.Default)
 				{
 					// In non-binary packets each item is preceded by its own byte size, and the
 					// item is unpacked from a sub-stream of exactly that size. Extra trailing
 					// fields in an item are then skipped instead of shifting the next item; in
 					// binary packets items are read back to back, so both sides must agree on the
 					// exact layout.
-					int size = stream.ReadInt32(pkgType == PackageType.Compact);
+					int size = stream.ReadInt32(pkgType == PackageType.WebSocket);
 					collection.Add( PLAYERRESULT_PACKER.Unpack( pkgType, stream.ReadStream( size)));
 				}
 				else
@@ -546,12 +546,12 @@ namespace GameNanTongCallMaJiang.Client
 			InputStream output = new InputStream();
 			if(v.Count >= 0)
 			{
-				output.WriteInt32(v.Count, pkgType == PackageType.Compact);
+				output.WriteInt32(v.Count, pkgType == PackageType.WebSocket);
 				foreach(ChairVisualTraits item in v)
 				{
 					// Size prefix for non-binary formats so Unpack can cut each chair into its own
 					// sub-stream.
-					output.WriteStream( CHAIRVISUALTRAITS_PACKER.Pack( pkgType, item), pkgType != PackageType.Binary, pkgType == PackageType.Compact);
+					output.WriteStream( CHAIRVISUALTRAITS_PACKER.Pack( pkgType, item), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
 				}
 			}
 			return output;
@@ -559,15 +559,15 @@ namespace GameNanTongCallMaJiang.Client
 		public static ChairVisualTraitsList Unpack(PackageType pkgType, OutputStream stream)
 		{
 			// Same layout as PLAYERRESULTS_PACKER: an item count, then per item a size prefix
-			// unless Binary. A missing count is not guarded, and a short stream ends the list
+			// unless Default. A missing count is not guarded, and a short stream ends the list
 			// early.
-			int count = stream.ReadInt32(pkgType == PackageType.Compact);
+			int count = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			ChairVisualTraitsList collection = new ChairVisualTraitsList();
 			for(int i = 0; i < count && !stream.EOB; ++i)
 			{
-				if(pkgType != PackageType.Binary)
+				if(pkgType != PackageType.Default)
 				{
-					int size = stream.ReadInt32(pkgType == PackageType.Compact);
+					int size = stream.ReadInt32(pkgType == PackageType.WebSocket);
 					collection.Add( CHAIRVISUALTRAITS_PACKER.Unpack( pkgType, stream.ReadStream( size)));
 				}
 				else
@@ -606,7 +606,7 @@ namespace GameNanTongCallMaJiang.Client
 			public Byte[] Pack(PackageType pkgType)
 			{
 				InputStream SerializeTemp1 = new InputStream();
-	  			SerializeTemp1.WriteInt32(tileID, pkgType == PackageType.Compact);
+	  			SerializeTemp1.WriteInt32(tileID, pkgType == PackageType.WebSocket);
 				SerializeTemp1.WriteBool(timeout);
 				SerializeTemp1.WriteBool(call);
 				// The buffer is cloned so the returned bytes do not share storage with the
@@ -627,7 +627,7 @@ namespace GameNanTongCallMaJiang.Client
 					{
 						// Decoding follows the package's own type rather than a caller-given one,
 						// so the sender's encoding decides compact or not.
-						tileID = SerializeTemp2.ReadInt32(pkg.Type == PackageType.Compact);
+						tileID = SerializeTemp2.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					if(!SerializeTemp2.EOB)
 					{
@@ -652,7 +652,7 @@ namespace GameNanTongCallMaJiang.Client
 			public Byte[] Pack(PackageType pkgType)
 			{
 				InputStream SerializeTemp3 = new InputStream();
-	  			SerializeTemp3.WriteInt32(choice, pkgType == PackageType.Compact);
+	  			SerializeTemp3.WriteInt32(choice, pkgType == PackageType.WebSocket);
 				return SerializeTemp3.CloneBuffer();
 			}
 			public bool Unpack(IPackage pkg)
@@ -662,7 +662,7 @@ namespace GameNanTongCallMaJiang.Client
 					OutputStream SerializeTemp4 = new OutputStream( pkg.Body);
 			  		if(!SerializeTemp4.EOB)
 					{
-						choice = SerializeTemp4.ReadInt32(pkg.Type == PackageType.Compact);
+						choice = SerializeTemp4.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					return true;
 				}

@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
-using MaJiangLib;
 using Mirage.Client.Net.Connections;
 using Mirage.Common.Interfaces;
 using Mirage.Common.Packages;
@@ -116,20 +115,20 @@ namespace GameNanTongCallMaJiang.Client
 			{
 				InputStream stream = new InputStream();
 				// The nested traits are written length-prefixed whenever pkgType is not the enum
-				// value 0. Unpack reads that prefix for every type except Protobuf. The two
+				// value 0. Unpack reads that prefix for every type except Default. The two
 				// conditions must stay in step, or the reader takes traits bytes as a length or
 				// skips into the timers.
-				stream.WriteStream(TABLEVISUALTRAITS_PACKER.Pack(pkgType, this.tableTraits), (uint)pkgType != 0, pkgType == PackageType.JSON);
-				stream.WriteInt32(this.choiceTimer, pkgType == PackageType.JSON);
-				stream.WriteInt32(this.discardTimer, pkgType == PackageType.JSON);
-				stream.WriteInt32(this.currentChair, pkgType == PackageType.JSON);
-				stream.WriteInt32(this.currentChoiceTime, pkgType == PackageType.JSON);
-				stream.WriteInt32(this.currentDiscardTime, pkgType == PackageType.JSON);
-				stream.WriteInt32(this.maxAutoStep, pkgType == PackageType.JSON);
-				// Bool has no JSON flag, unlike the Int32 writes around it. ReadBool in Unpack is
+				stream.WriteStream(TABLEVISUALTRAITS_PACKER.Pack(pkgType, this.tableTraits), (uint)pkgType != 0, pkgType == PackageType.WebSocket);
+				stream.WriteInt32(this.choiceTimer, pkgType == PackageType.WebSocket);
+				stream.WriteInt32(this.discardTimer, pkgType == PackageType.WebSocket);
+				stream.WriteInt32(this.currentChair, pkgType == PackageType.WebSocket);
+				stream.WriteInt32(this.currentChoiceTime, pkgType == PackageType.WebSocket);
+				stream.WriteInt32(this.currentDiscardTime, pkgType == PackageType.WebSocket);
+				stream.WriteInt32(this.maxAutoStep, pkgType == PackageType.WebSocket);
+				// Bool has no WebSocket flag, unlike the Int32 writes around it. ReadBool in Unpack is
 				// likewise called without one.
 				stream.WriteBool(this.hasCall);
-				stream.WriteInt32(this.noWinNum, pkgType == PackageType.JSON);
+				stream.WriteInt32(this.noWinNum, pkgType == PackageType.WebSocket);
 				// CloneBuffer returns a copy, so the returned array does not share storage with
 				// the stream.
 				return stream.CloneBuffer();
@@ -146,13 +145,13 @@ namespace GameNanTongCallMaJiang.Client
 					OutputStream stream = new OutputStream(pkg.Body);
 					if (!stream.EOB)
 					{
-						// For non-Protobuf bodies a length comes first and only that many bytes go
+						// For non-Default bodies a length comes first and only that many bytes go
 						// to the traits packer. This keeps a traits decoder that reads too little
-						// or too much from shifting the fields after it. Protobuf bodies are
+						// or too much from shifting the fields after it. Default bodies are
 						// handed the shared stream directly.
-						if (pkg.Type != PackageType.Protobuf)
+						if (pkg.Type != PackageType.Default)
 						{
-							int tableTraitsLength = stream.ReadInt32(pkg.Type == PackageType.JSON);
+							int tableTraitsLength = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 							this.tableTraits = TABLEVISUALTRAITS_PACKER.Unpack(pkg.Type, stream.ReadStream(tableTraitsLength));
 						}
 						else
@@ -162,27 +161,27 @@ namespace GameNanTongCallMaJiang.Client
 					}
 					if (!stream.EOB)
 					{
-						this.choiceTimer = stream.ReadInt32(pkg.Type == PackageType.JSON);
+						this.choiceTimer = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					if (!stream.EOB)
 					{
-						this.discardTimer = stream.ReadInt32(pkg.Type == PackageType.JSON);
+						this.discardTimer = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					if (!stream.EOB)
 					{
-						this.currentChair = stream.ReadInt32(pkg.Type == PackageType.JSON);
+						this.currentChair = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					if (!stream.EOB)
 					{
-						this.currentChoiceTime = stream.ReadInt32(pkg.Type == PackageType.JSON);
+						this.currentChoiceTime = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					if (!stream.EOB)
 					{
-						this.currentDiscardTime = stream.ReadInt32(pkg.Type == PackageType.JSON);
+						this.currentDiscardTime = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					if (!stream.EOB)
 					{
-						this.maxAutoStep = stream.ReadInt32(pkg.Type == PackageType.JSON);
+						this.maxAutoStep = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					if (!stream.EOB)
 					{
@@ -190,7 +189,7 @@ namespace GameNanTongCallMaJiang.Client
 					}
 					if (!stream.EOB)
 					{
-						this.noWinNum = stream.ReadInt32(pkg.Type == PackageType.JSON);
+						this.noWinNum = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					// Returns true once the id matches, whatever the body held. Malformed or
 					// truncated content is not rejected here.
@@ -239,14 +238,14 @@ namespace GameNanTongCallMaJiang.Client
 			public byte[] Pack(PackageType pkgType)
 			{
 				InputStream stream = new InputStream();
-				stream.WriteInt32(this.dice1, pkgType == PackageType.JSON);
-				stream.WriteInt32(this.dice2, pkgType == PackageType.JSON);
-				stream.WriteInt32(this.masterChair, pkgType == PackageType.JSON);
-				stream.WriteInt32(this.round, pkgType == PackageType.JSON);
-				stream.WriteInt32(this.choiceTimer, pkgType == PackageType.JSON);
-				stream.WriteInt32(this.discardTimer, pkgType == PackageType.JSON);
-				stream.WriteInt32(this.maxAutoStep, pkgType == PackageType.JSON);
-				stream.WriteInt32(this.noWinNum, pkgType == PackageType.JSON);
+				stream.WriteInt32(this.dice1, pkgType == PackageType.WebSocket);
+				stream.WriteInt32(this.dice2, pkgType == PackageType.WebSocket);
+				stream.WriteInt32(this.masterChair, pkgType == PackageType.WebSocket);
+				stream.WriteInt32(this.round, pkgType == PackageType.WebSocket);
+				stream.WriteInt32(this.choiceTimer, pkgType == PackageType.WebSocket);
+				stream.WriteInt32(this.discardTimer, pkgType == PackageType.WebSocket);
+				stream.WriteInt32(this.maxAutoStep, pkgType == PackageType.WebSocket);
+				stream.WriteInt32(this.noWinNum, pkgType == PackageType.WebSocket);
 				return stream.CloneBuffer();
 			}
 
@@ -259,35 +258,35 @@ namespace GameNanTongCallMaJiang.Client
 					OutputStream stream = new OutputStream(pkg.Body);
 					if (!stream.EOB)
 					{
-						this.dice1 = stream.ReadInt32(pkg.Type == PackageType.JSON);
+						this.dice1 = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					if (!stream.EOB)
 					{
-						this.dice2 = stream.ReadInt32(pkg.Type == PackageType.JSON);
+						this.dice2 = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					if (!stream.EOB)
 					{
-						this.masterChair = stream.ReadInt32(pkg.Type == PackageType.JSON);
+						this.masterChair = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					if (!stream.EOB)
 					{
-						this.round = stream.ReadInt32(pkg.Type == PackageType.JSON);
+						this.round = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					if (!stream.EOB)
 					{
-						this.choiceTimer = stream.ReadInt32(pkg.Type == PackageType.JSON);
+						this.choiceTimer = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					if (!stream.EOB)
 					{
-						this.discardTimer = stream.ReadInt32(pkg.Type == PackageType.JSON);
+						this.discardTimer = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					if (!stream.EOB)
 					{
-						this.maxAutoStep = stream.ReadInt32(pkg.Type == PackageType.JSON);
+						this.maxAutoStep = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					if (!stream.EOB)
 					{
-						this.noWinNum = stream.ReadInt32(pkg.Type == PackageType.JSON);
+						this.noWinNum = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -327,8 +326,8 @@ namespace GameNanTongCallMaJiang.Client
 			public byte[] Pack(PackageType pkgType)
 			{
 				InputStream stream = new InputStream();
-				stream.WriteInt32(this.start, pkgType == PackageType.JSON);
-				stream.WriteInt32(this.end, pkgType == PackageType.JSON);
+				stream.WriteInt32(this.start, pkgType == PackageType.WebSocket);
+				stream.WriteInt32(this.end, pkgType == PackageType.WebSocket);
 				return stream.CloneBuffer();
 			}
 
@@ -339,11 +338,11 @@ namespace GameNanTongCallMaJiang.Client
 					OutputStream stream = new OutputStream(pkg.Body);
 					if (!stream.EOB)
 					{
-						this.start = stream.ReadInt32(pkg.Type == PackageType.JSON);
+						this.start = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					if (!stream.EOB)
 					{
-						this.end = stream.ReadInt32(pkg.Type == PackageType.JSON);
+						this.end = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -433,12 +432,12 @@ namespace GameNanTongCallMaJiang.Client
 			public byte[] Pack(PackageType pkgType)
 			{
 				InputStream stream = new InputStream();
-				stream.WriteInt32(this.Desc, pkgType == PackageType.JSON);
+				stream.WriteInt32(this.Desc, pkgType == PackageType.WebSocket);
 				// Written with no length prefix. FlyFlowers and FlyTileID are read from the same
 				// stream right after it, so the results packer must consume exactly its own bytes.
 				stream.WriteStream(PLAYERRESULTS_PACKER.Pack(pkgType, this.results), false, false);
-				stream.WriteInt32(this.FlyFlowers, pkgType == PackageType.JSON);
-				stream.WriteInt32(this.FlyTileID, pkgType == PackageType.JSON);
+				stream.WriteInt32(this.FlyFlowers, pkgType == PackageType.WebSocket);
+				stream.WriteInt32(this.FlyTileID, pkgType == PackageType.WebSocket);
 				return stream.CloneBuffer();
 			}
 
@@ -449,7 +448,7 @@ namespace GameNanTongCallMaJiang.Client
 					OutputStream stream = new OutputStream(pkg.Body);
 					if (!stream.EOB)
 					{
-						this.Desc = stream.ReadInt32(pkg.Type == PackageType.JSON);
+						this.Desc = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					if (!stream.EOB)
 					{
@@ -459,11 +458,11 @@ namespace GameNanTongCallMaJiang.Client
 					}
 					if (!stream.EOB)
 					{
-						this.FlyFlowers = stream.ReadInt32(pkg.Type == PackageType.JSON);
+						this.FlyFlowers = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					if (!stream.EOB)
 					{
-						this.FlyTileID = stream.ReadInt32(pkg.Type == PackageType.JSON);
+						this.FlyTileID = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -557,7 +556,7 @@ namespace GameNanTongCallMaJiang.Client
 				// The tile list has no length prefix, so flowers is decoded only if the list
 				// packer stops exactly at its own end.
 				stream.WriteStream(MaJiangTypes.Common.TILELIST_PACKER.Pack(pkgType, this.tiles), false, false);
-				stream.WriteInt32(this.flowers, pkgType == PackageType.JSON);
+				stream.WriteInt32(this.flowers, pkgType == PackageType.WebSocket);
 				return stream.CloneBuffer();
 			}
 
@@ -572,7 +571,7 @@ namespace GameNanTongCallMaJiang.Client
 					}
 					if (!stream.EOB)
 					{
-						this.flowers = stream.ReadInt32(pkg.Type == PackageType.JSON);
+						this.flowers = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -613,7 +612,7 @@ namespace GameNanTongCallMaJiang.Client
 			public byte[] Pack(PackageType pkgType)
 			{
 				InputStream stream = new InputStream();
-				stream.WriteInt32(this.tile, pkgType == PackageType.JSON);
+				stream.WriteInt32(this.tile, pkgType == PackageType.WebSocket);
 				stream.WriteStream(MaJiangTypes.Common.TILELIST_PACKER.Pack(pkgType, this.flowers), false, false);
 				return stream.CloneBuffer();
 			}
@@ -625,7 +624,7 @@ namespace GameNanTongCallMaJiang.Client
 					OutputStream stream = new OutputStream(pkg.Body);
 					if (!stream.EOB)
 					{
-						this.tile = stream.ReadInt32(pkg.Type == PackageType.JSON);
+						this.tile = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					if (!stream.EOB)
 					{
@@ -668,7 +667,7 @@ namespace GameNanTongCallMaJiang.Client
 			public byte[] Pack(PackageType pkgType)
 			{
 				InputStream stream = new InputStream();
-				stream.WriteInt32(this.tile, pkgType == PackageType.JSON);
+				stream.WriteInt32(this.tile, pkgType == PackageType.WebSocket);
 				return stream.CloneBuffer();
 			}
 
@@ -679,7 +678,7 @@ namespace GameNanTongCallMaJiang.Client
 					OutputStream stream = new OutputStream(pkg.Body);
 					if (!stream.EOB)
 					{
-						this.tile = stream.ReadInt32(pkg.Type == PackageType.JSON);
+						this.tile = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -719,7 +718,7 @@ namespace GameNanTongCallMaJiang.Client
 			public byte[] Pack(PackageType pkgType)
 			{
 				InputStream stream = new InputStream();
-				stream.WriteInt32(this.chair, pkgType == PackageType.JSON);
+				stream.WriteInt32(this.chair, pkgType == PackageType.WebSocket);
 				return stream.CloneBuffer();
 			}
 
@@ -730,7 +729,7 @@ namespace GameNanTongCallMaJiang.Client
 					OutputStream stream = new OutputStream(pkg.Body);
 					if (!stream.EOB)
 					{
-						this.chair = stream.ReadInt32(pkg.Type == PackageType.JSON);
+						this.chair = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -771,7 +770,7 @@ namespace GameNanTongCallMaJiang.Client
 			public byte[] Pack(PackageType pkgType)
 			{
 				InputStream stream = new InputStream();
-				stream.WriteInt32(this.chair, pkgType == PackageType.JSON);
+				stream.WriteInt32(this.chair, pkgType == PackageType.WebSocket);
 				stream.WriteBool(this.getTile);
 				// Last field, so an empty or absent banned list leaves the fresh empty TileList
 				// from construction.
@@ -786,11 +785,11 @@ namespace GameNanTongCallMaJiang.Client
 					OutputStream stream = new OutputStream(pkg.Body);
 					if (!stream.EOB)
 					{
-						this.chair = stream.ReadInt32(pkg.Type == PackageType.JSON);
+						this.chair = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					if (!stream.EOB)
 					{
-						// Read without a JSON flag, matching WriteBool in Pack.
+						// Read without a WebSocket flag, matching WriteBool in Pack.
 						this.getTile = stream.ReadBool();
 					}
 					if (!stream.EOB)
@@ -836,9 +835,9 @@ namespace GameNanTongCallMaJiang.Client
 			public byte[] Pack(PackageType pkgType)
 			{
 				InputStream stream = new InputStream();
-				stream.WriteInt32(this.chair, pkgType == PackageType.JSON);
-				stream.WriteInt32(this.flowers, pkgType == PackageType.JSON);
-				stream.WriteInt32(this.tileNum, pkgType == PackageType.JSON);
+				stream.WriteInt32(this.chair, pkgType == PackageType.WebSocket);
+				stream.WriteInt32(this.flowers, pkgType == PackageType.WebSocket);
+				stream.WriteInt32(this.tileNum, pkgType == PackageType.WebSocket);
 				return stream.CloneBuffer();
 			}
 
@@ -849,15 +848,15 @@ namespace GameNanTongCallMaJiang.Client
 					OutputStream stream = new OutputStream(pkg.Body);
 					if (!stream.EOB)
 					{
-						this.chair = stream.ReadInt32(pkg.Type == PackageType.JSON);
+						this.chair = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					if (!stream.EOB)
 					{
-						this.flowers = stream.ReadInt32(pkg.Type == PackageType.JSON);
+						this.flowers = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					if (!stream.EOB)
 					{
-						this.tileNum = stream.ReadInt32(pkg.Type == PackageType.JSON);
+						this.tileNum = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -897,8 +896,8 @@ namespace GameNanTongCallMaJiang.Client
 			public byte[] Pack(PackageType pkgType)
 			{
 				InputStream stream = new InputStream();
-				stream.WriteInt32(this.chair, pkgType == PackageType.JSON);
-				stream.WriteInt32(this.tileID, pkgType == PackageType.JSON);
+				stream.WriteInt32(this.chair, pkgType == PackageType.WebSocket);
+				stream.WriteInt32(this.tileID, pkgType == PackageType.WebSocket);
 				return stream.CloneBuffer();
 			}
 
@@ -909,11 +908,11 @@ namespace GameNanTongCallMaJiang.Client
 					OutputStream stream = new OutputStream(pkg.Body);
 					if (!stream.EOB)
 					{
-						this.chair = stream.ReadInt32(pkg.Type == PackageType.JSON);
+						this.chair = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					if (!stream.EOB)
 					{
-						this.tileID = stream.ReadInt32(pkg.Type == PackageType.JSON);
+						this.tileID = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -927,7 +926,7 @@ namespace GameNanTongCallMaJiang.Client
 
 		/// <summary>
 		/// Order on the wire is: chair, then a length-prefixed choice block (except under
-		/// Protobuf).
+		/// Default).
 		/// </summary>
 		public class MSG_PlayerMakeFrozenSuit : IMessage
 		{
@@ -957,10 +956,10 @@ namespace GameNanTongCallMaJiang.Client
 			public byte[] Pack(PackageType pkgType)
 			{
 				InputStream stream = new InputStream();
-				stream.WriteInt32(this.chair, pkgType == PackageType.JSON);
+				stream.WriteInt32(this.chair, pkgType == PackageType.WebSocket);
 				// The choice is written length-prefixed for every non-zero package type. This must
-				// match the non-Protobuf branch in Unpack, which reads that length first.
-				stream.WriteStream(MaJiangTypes.Common.FROZENCHOICE_PACKER.Pack(pkgType, this.choice), (uint)pkgType != 0, pkgType == PackageType.JSON);
+				// match the non-Default branch in Unpack, which reads that length first.
+				stream.WriteStream(MaJiangTypes.Common.FROZENCHOICE_PACKER.Pack(pkgType, this.choice), (uint)pkgType != 0, pkgType == PackageType.WebSocket);
 				return stream.CloneBuffer();
 			}
 
@@ -971,15 +970,15 @@ namespace GameNanTongCallMaJiang.Client
 					OutputStream stream = new OutputStream(pkg.Body);
 					if (!stream.EOB)
 					{
-						this.chair = stream.ReadInt32(pkg.Type == PackageType.JSON);
+						this.chair = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					if (!stream.EOB)
 					{
-						// The length prefix isolates the choice bytes for non-Protobuf formats.
-						// Protobuf hands the whole remaining stream to the choice packer.
-						if (pkg.Type != PackageType.Protobuf)
+						// The length prefix isolates the choice bytes for non-Default formats.
+						// Default hands the whole remaining stream to the choice packer.
+						if (pkg.Type != PackageType.Default)
 						{
-							int choiceLength = stream.ReadInt32(pkg.Type == PackageType.JSON);
+							int choiceLength = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 							this.choice = MaJiangTypes.Common.FROZENCHOICE_PACKER.Unpack(pkg.Type, stream.ReadStream(choiceLength));
 						}
 						else
@@ -1024,7 +1023,7 @@ namespace GameNanTongCallMaJiang.Client
 			public byte[] Pack(PackageType pkgType)
 			{
 				InputStream stream = new InputStream();
-				stream.WriteInt32(this.chair, pkgType == PackageType.JSON);
+				stream.WriteInt32(this.chair, pkgType == PackageType.WebSocket);
 				return stream.CloneBuffer();
 			}
 
@@ -1035,7 +1034,7 @@ namespace GameNanTongCallMaJiang.Client
 					OutputStream stream = new OutputStream(pkg.Body);
 					if (!stream.EOB)
 					{
-						this.chair = stream.ReadInt32(pkg.Type == PackageType.JSON);
+						this.chair = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -1075,7 +1074,7 @@ namespace GameNanTongCallMaJiang.Client
 			public byte[] Pack(PackageType pkgType)
 			{
 				InputStream stream = new InputStream();
-				stream.WriteInt32(this.chair, pkgType == PackageType.JSON);
+				stream.WriteInt32(this.chair, pkgType == PackageType.WebSocket);
 				stream.WriteStream(MaJiangTypes.Common.TILELIST_PACKER.Pack(pkgType, this.tiles), false, false);
 				return stream.CloneBuffer();
 			}
@@ -1087,7 +1086,7 @@ namespace GameNanTongCallMaJiang.Client
 					OutputStream stream = new OutputStream(pkg.Body);
 					if (!stream.EOB)
 					{
-						this.chair = stream.ReadInt32(pkg.Type == PackageType.JSON);
+						this.chair = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					if (!stream.EOB)
 					{
@@ -1135,8 +1134,8 @@ namespace GameNanTongCallMaJiang.Client
 			public byte[] Pack(PackageType pkgType)
 			{
 				InputStream stream = new InputStream();
-				stream.WriteInt32(this.chair, pkgType == PackageType.JSON);
-				stream.WriteInt32(this.score, pkgType == PackageType.JSON);
+				stream.WriteInt32(this.chair, pkgType == PackageType.WebSocket);
+				stream.WriteInt32(this.score, pkgType == PackageType.WebSocket);
 				// Written without a length prefix and last in the body, so nothing after it
 				// depends on where the type packer stops.
 				stream.WriteStream(CAIJINTYPE_PACKER.Pack(pkgType, this.caijinType), false, false);
@@ -1150,11 +1149,11 @@ namespace GameNanTongCallMaJiang.Client
 					OutputStream stream = new OutputStream(pkg.Body);
 					if (!stream.EOB)
 					{
-						this.chair = stream.ReadInt32(pkg.Type == PackageType.JSON);
+						this.chair = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					if (!stream.EOB)
 					{
-						this.score = stream.ReadInt32(pkg.Type == PackageType.JSON);
+						this.score = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					if (!stream.EOB)
 					{
@@ -1200,7 +1199,7 @@ namespace GameNanTongCallMaJiang.Client
 			public byte[] Pack(PackageType pkgType)
 			{
 				InputStream stream = new InputStream();
-				stream.WriteInt32(this.chair, pkgType == PackageType.JSON);
+				stream.WriteInt32(this.chair, pkgType == PackageType.WebSocket);
 				stream.WriteStream(MaJiangTypes.Common.TILELIST_PACKER.Pack(pkgType, this.flowers), false, false);
 				return stream.CloneBuffer();
 			}
@@ -1212,7 +1211,7 @@ namespace GameNanTongCallMaJiang.Client
 					OutputStream stream = new OutputStream(pkg.Body);
 					if (!stream.EOB)
 					{
-						this.chair = stream.ReadInt32(pkg.Type == PackageType.JSON);
+						this.chair = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 					if (!stream.EOB)
 					{

@@ -96,17 +96,17 @@ public class GameOptions
 
 /// <summary>
 /// Field order here is the wire order. Pack and Unpack must list fields in the same sequence with
-/// the same PackageFo1 flag.
+/// the same WebSocket flag.
 /// </summary>
 public sealed class GAMEOPTIONS_PACKER
 {
 	public static InputStream Pack( PackageType pkgType, GameOptions v )
 	{
 		InputStream stream = new InputStream();
-		// The flag (pkgType == PackageFo1) is passed to every Int32 read and write in this file. A
+		// The flag (pkgType == WebSocket) is passed to every Int32 read and write in this file. A
 		// reader must use the same package type as the writer, or the integers will not decode.
-		stream.WriteInt32( v.GameTradition,pkgType==PackageType.PackageFo1 );
-		stream.WriteInt32( v.GameBank,pkgType==PackageType.PackageFo1 );
+		stream.WriteInt32( v.GameTradition,pkgType==PackageType.WebSocket );
+		stream.WriteInt32( v.GameBank,pkgType==PackageType.WebSocket );
 		return stream;
 	}
 	/// <summary>
@@ -117,8 +117,8 @@ public sealed class GAMEOPTIONS_PACKER
 	public static GameOptions Unpack( PackageType pkgType, OutputStream stream )
 	{
 		GameOptions v = new GameOptions();
-		if( !stream.EOB ) v.GameTradition = stream.ReadInt32( pkgType==PackageType.PackageFo1 );
-		if( !stream.EOB ) v.GameBank = stream.ReadInt32( pkgType==PackageType.PackageFo1 );
+		if( !stream.EOB ) v.GameTradition = stream.ReadInt32( pkgType==PackageType.WebSocket );
+		if( !stream.EOB ) v.GameBank = stream.ReadInt32( pkgType==PackageType.WebSocket );
 		return v;
 	}
 }
@@ -135,30 +135,30 @@ public class PlayerResult
 }
 
 /// <summary>
-/// For any package type other than PackageCommon, the nested ShowTile is written as a
-/// length-prefixed block. For PackageCommon it is written inline with no length.
+/// For any package type other than Default, the nested ShowTile is written as a
+/// length-prefixed block. For Default it is written inline with no length.
 /// </summary>
 public sealed class PLAYERRESULT_PACKER
 {
 	public static InputStream Pack( PackageType pkgType, PlayerResult v )
 	{
 		InputStream stream = new InputStream();
-		stream.WriteInt32( v.Score,pkgType==PackageType.PackageFo1 );
+		stream.WriteInt32( v.Score,pkgType==PackageType.WebSocket );
 		stream.WriteBool( v.Bank );
-		// The second argument switches the length prefix on for any type except PackageCommon.
+		// The second argument switches the length prefix on for any type except Default.
 		// Unpack below mirrors that same test.
-		stream.WriteStream( SHOWTILE_PACKER.Pack( pkgType, v.showTile ), (int)(pkgType)!=(int)(PackageType.PackageCommon),pkgType==PackageType.PackageFo1 );
+		stream.WriteStream( SHOWTILE_PACKER.Pack( pkgType, v.showTile ), (int)(pkgType)!=(int)(PackageType.Default),pkgType==PackageType.WebSocket );
 		return stream;
 	}
 	public static PlayerResult Unpack( PackageType pkgType, OutputStream stream )
 	{
 		PlayerResult v = new PlayerResult();
-		if( !stream.EOB ) v.Score = stream.ReadInt32( pkgType==PackageType.PackageFo1 );
+		if( !stream.EOB ) v.Score = stream.ReadInt32( pkgType==PackageType.WebSocket );
 		if( !stream.EOB ) v.Bank = stream.ReadBool();
 		// For non-Common packages the length is read first and only that slice is decoded. The
 		// outer stream then resumes right after the block, even if ShowTile reads fewer bytes than
 		// were sent.
-		if( !stream.EOB ) { if( (int)(pkgType)!=(int)(PackageType.PackageCommon) ){  int len = stream.ReadInt32( pkgType==PackageType.PackageFo1 ); v.showTile = SHOWTILE_PACKER.Unpack( pkgType, stream.ReadStream(len) ); } else v.showTile = SHOWTILE_PACKER.Unpack( pkgType, stream ); }
+		if( !stream.EOB ) { if( (int)(pkgType)!=(int)(PackageType.Default) ){  int len = stream.ReadInt32( pkgType==PackageType.WebSocket ); v.showTile = SHOWTILE_PACKER.Unpack( pkgType, stream.ReadStream(len) ); } else v.showTile = SHOWTILE_PACKER.Unpack( pkgType, stream ); }
 		return v;
 	}
 }
@@ -187,12 +187,12 @@ public sealed class SHOWTILE_PACKER
 	public static InputStream Pack( PackageType pkgType, ShowTile v )
 	{
 		InputStream stream = new InputStream();
-		stream.WriteInt32( v.chair,pkgType==PackageType.PackageFo1 );
+		stream.WriteInt32( v.chair,pkgType==PackageType.WebSocket );
 		// The false/false arguments must stay paired with the inline reads in Unpack.
 		stream.WriteStream( TENTILELIST_PACKER.Pack( pkgType, v.tilelist ), false, false );
 		stream.WriteStream( TENTILELIST_PACKER.Pack( pkgType, v.tilelist2 ), false, false );
-		stream.WriteInt32( v.tiletype,pkgType==PackageType.PackageFo1 );
-		stream.WriteInt32( v.bettype,pkgType==PackageType.PackageFo1 );
+		stream.WriteInt32( v.tiletype,pkgType==PackageType.WebSocket );
+		stream.WriteInt32( v.bettype,pkgType==PackageType.WebSocket );
 		return stream;
 	}
 	/// <summary>
@@ -202,11 +202,11 @@ public sealed class SHOWTILE_PACKER
 	public static ShowTile Unpack( PackageType pkgType, OutputStream stream )
 	{
 		ShowTile v = new ShowTile();
-		if( !stream.EOB ) v.chair = stream.ReadInt32( pkgType==PackageType.PackageFo1 );
+		if( !stream.EOB ) v.chair = stream.ReadInt32( pkgType==PackageType.WebSocket );
 		if( !stream.EOB ) v.tilelist = TENTILELIST_PACKER.Unpack( pkgType, stream );
 		if( !stream.EOB ) v.tilelist2 = TENTILELIST_PACKER.Unpack( pkgType, stream );
-		if( !stream.EOB ) v.tiletype = stream.ReadInt32( pkgType==PackageType.PackageFo1 );
-		if( !stream.EOB ) v.bettype = stream.ReadInt32( pkgType==PackageType.PackageFo1 );
+		if( !stream.EOB ) v.tiletype = stream.ReadInt32( pkgType==PackageType.WebSocket );
+		if( !stream.EOB ) v.bettype = stream.ReadInt32( pkgType==PackageType.WebSocket );
 		return v;
 	}
 }
@@ -223,13 +223,13 @@ public sealed class TENTILE_PACKER
 	public static InputStream Pack( PackageType pkgType, Tentile v )
 	{
 		InputStream stream = new InputStream();
-		stream.WriteInt32( v.tileid,pkgType==PackageType.PackageFo1 );
+		stream.WriteInt32( v.tileid,pkgType==PackageType.WebSocket );
 		return stream;
 	}
 	public static Tentile Unpack( PackageType pkgType, OutputStream stream )
 	{
 		Tentile v = new Tentile();
-		if( !stream.EOB ) v.tileid = stream.ReadInt32( pkgType==PackageType.PackageFo1 );
+		if( !stream.EOB ) v.tileid = stream.ReadInt32( pkgType==PackageType.WebSocket );
 		return v;
 	}
 }
@@ -256,18 +256,18 @@ public sealed class CHAIRVISUALTRAITS_PACKER
 	public static InputStream Pack( PackageType pkgType, ChairVisualTraits v )
 	{
 		InputStream stream = new InputStream();
-		stream.WriteInt32( v.chair,pkgType==PackageType.PackageFo1 );
+		stream.WriteInt32( v.chair,pkgType==PackageType.WebSocket );
 		stream.WriteBool( v.bank );
-		stream.WriteInt32( v.bettype,pkgType==PackageType.PackageFo1 );
+		stream.WriteInt32( v.bettype,pkgType==PackageType.WebSocket );
 		stream.WriteStream( TENTILELIST_PACKER.Pack( pkgType, v.tiles ), false, false );
 		return stream;
 	}
 	public static ChairVisualTraits Unpack( PackageType pkgType, OutputStream stream )
 	{
 		ChairVisualTraits v = new ChairVisualTraits();
-		if( !stream.EOB ) v.chair = stream.ReadInt32( pkgType==PackageType.PackageFo1 );
+		if( !stream.EOB ) v.chair = stream.ReadInt32( pkgType==PackageType.WebSocket );
 		if( !stream.EOB ) v.bank = stream.ReadBool();
-		if( !stream.EOB ) v.bettype = stream.ReadInt32( pkgType==PackageType.PackageFo1 );
+		if( !stream.EOB ) v.bettype = stream.ReadInt32( pkgType==PackageType.WebSocket );
 		if( !stream.EOB ) v.tiles = TENTILELIST_PACKER.Unpack( pkgType, stream );
 		return v;
 	}
@@ -298,22 +298,22 @@ public sealed class TABLEVISUALTRAITS_PACKER
 	public static InputStream Pack( PackageType pkgType, TableVisualTraits v )
 	{
 		InputStream stream = new InputStream();
-		stream.WriteInt32( v.masterChair,pkgType==PackageType.PackageFo1 );
+		stream.WriteInt32( v.masterChair,pkgType==PackageType.WebSocket );
 		stream.WriteBool( v.looktile );
-		stream.WriteInt32( v.tilenum,pkgType==PackageType.PackageFo1 );
-		stream.WriteInt32( v.round,pkgType==PackageType.PackageFo1 );
-		stream.WriteInt32( v.remain,pkgType==PackageType.PackageFo1 );
+		stream.WriteInt32( v.tilenum,pkgType==PackageType.WebSocket );
+		stream.WriteInt32( v.round,pkgType==PackageType.WebSocket );
+		stream.WriteInt32( v.remain,pkgType==PackageType.WebSocket );
 		stream.WriteStream( CHAIRS_PACKER.Pack( pkgType, v.chairs ), false, false );
 		return stream;
 	}
 	public static TableVisualTraits Unpack( PackageType pkgType, OutputStream stream )
 	{
 		TableVisualTraits v = new TableVisualTraits();
-		if( !stream.EOB ) v.masterChair = stream.ReadInt32( pkgType==PackageType.PackageFo1 );
+		if( !stream.EOB ) v.masterChair = stream.ReadInt32( pkgType==PackageType.WebSocket );
 		if( !stream.EOB ) v.looktile = stream.ReadBool();
-		if( !stream.EOB ) v.tilenum = stream.ReadInt32( pkgType==PackageType.PackageFo1 );
-		if( !stream.EOB ) v.round = stream.ReadInt32( pkgType==PackageType.PackageFo1 );
-		if( !stream.EOB ) v.remain = stream.ReadInt32( pkgType==PackageType.PackageFo1 );
+		if( !stream.EOB ) v.tilenum = stream.ReadInt32( pkgType==PackageType.WebSocket );
+		if( !stream.EOB ) v.round = stream.ReadInt32( pkgType==PackageType.WebSocket );
+		if( !stream.EOB ) v.remain = stream.ReadInt32( pkgType==PackageType.WebSocket );
 		if( !stream.EOB ) v.chairs = CHAIRS_PACKER.Unpack( pkgType, stream );
 		return v;
 	}
@@ -337,18 +337,18 @@ public sealed class PLAYERINFO_PACKER
 	public static InputStream Pack( PackageType pkgType, PlayerInfo v )
 	{
 		InputStream stream = new InputStream();
-		stream.WriteInt32( v.chair,pkgType==PackageType.PackageFo1 );
+		stream.WriteInt32( v.chair,pkgType==PackageType.WebSocket );
 		stream.WriteBool( v.bank );
-		stream.WriteInt32( v.betType,pkgType==PackageType.PackageFo1 );
+		stream.WriteInt32( v.betType,pkgType==PackageType.WebSocket );
 		stream.WriteStream( TENTILELIST_PACKER.Pack( pkgType, v.tiles ), false, false );
 		return stream;
 	}
 	public static PlayerInfo Unpack( PackageType pkgType, OutputStream stream )
 	{
 		PlayerInfo v = new PlayerInfo();
-		if( !stream.EOB ) v.chair = stream.ReadInt32( pkgType==PackageType.PackageFo1 );
+		if( !stream.EOB ) v.chair = stream.ReadInt32( pkgType==PackageType.WebSocket );
 		if( !stream.EOB ) v.bank = stream.ReadBool();
-		if( !stream.EOB ) v.betType = stream.ReadInt32( pkgType==PackageType.PackageFo1 );
+		if( !stream.EOB ) v.betType = stream.ReadInt32( pkgType==PackageType.WebSocket );
 		if( !stream.EOB ) v.tiles = TENTILELIST_PACKER.Unpack( pkgType, stream );
 		return v;
 	}
@@ -368,21 +368,21 @@ public sealed class CHAIRBET_PACKER
 	public static InputStream Pack( PackageType pkgType, ChairBet v )
 	{
 		InputStream stream = new InputStream();
-		stream.WriteInt32( v.chair,pkgType==PackageType.PackageFo1 );
-		stream.WriteInt32( v.betType,pkgType==PackageType.PackageFo1 );
+		stream.WriteInt32( v.chair,pkgType==PackageType.WebSocket );
+		stream.WriteInt32( v.betType,pkgType==PackageType.WebSocket );
 		return stream;
 	}
 	public static ChairBet Unpack( PackageType pkgType, OutputStream stream )
 	{
 		ChairBet v = new ChairBet();
-		if( !stream.EOB ) v.chair = stream.ReadInt32( pkgType==PackageType.PackageFo1 );
-		if( !stream.EOB ) v.betType = stream.ReadInt32( pkgType==PackageType.PackageFo1 );
+		if( !stream.EOB ) v.chair = stream.ReadInt32( pkgType==PackageType.WebSocket );
+		if( !stream.EOB ) v.betType = stream.ReadInt32( pkgType==PackageType.WebSocket );
 		return v;
 	}
 }
 /// <summary>
 /// This list and the list types below share one pattern. Pack writes an Int32 count, then each
-/// element, and each element is length-prefixed unless the type is PackageCommon.
+/// element, and each element is length-prefixed unless the type is Default.
 /// </summary>
 [Serializable]
 [DataContract]
@@ -410,8 +410,8 @@ public sealed class PLAYERRESULTS_PACKER
 		InputStream stream = new InputStream();
 		if( v.Count >=0 )
 		{
-			stream.WriteInt32( v.Count,pkgType==PackageType.PackageFo1 );
-			foreach( PlayerResult e in v ) stream.WriteStream( PLAYERRESULT_PACKER.Pack( pkgType, e ), (int)(pkgType)!=(int)(PackageType.PackageCommon),pkgType==PackageType.PackageFo1 );
+			stream.WriteInt32( v.Count,pkgType==PackageType.WebSocket );
+			foreach( PlayerResult e in v ) stream.WriteStream( PLAYERRESULT_PACKER.Pack( pkgType, e ), (int)(pkgType)!=(int)(PackageType.Default),pkgType==PackageType.WebSocket );
 		}
 		return stream;
 	}
@@ -421,11 +421,11 @@ public sealed class PLAYERRESULTS_PACKER
 	/// </summary>
 	public static PlayerResults Unpack( PackageType pkgType, OutputStream stream )
 	{
-		int count = stream.ReadInt32( pkgType==PackageType.PackageFo1 );
+		int count = stream.ReadInt32( pkgType==PackageType.WebSocket );
 		PlayerResults v = new PlayerResults();
 		// In non-Common mode each element is read from its own length-sized slice, which keeps the
 		// elements aligned even if one decodes short.
-		for ( int i=0;i<count && !stream.EOB;i++ ){ if( (int)(pkgType)!=(int)(PackageType.PackageCommon) ){  int len = stream.ReadInt32( pkgType==PackageType.PackageFo1 ); v.Add( PLAYERRESULT_PACKER.Unpack( pkgType, stream.ReadStream(len) ) ); } else v.Add( PLAYERRESULT_PACKER.Unpack( pkgType, stream ) ); }
+		for ( int i=0;i<count && !stream.EOB;i++ ){ if( (int)(pkgType)!=(int)(PackageType.Default) ){  int len = stream.ReadInt32( pkgType==PackageType.WebSocket ); v.Add( PLAYERRESULT_PACKER.Unpack( pkgType, stream.ReadStream(len) ) ); } else v.Add( PLAYERRESULT_PACKER.Unpack( pkgType, stream ) ); }
 		return v;
 	}
 
@@ -449,16 +449,16 @@ public sealed class SHOWTILELIST_PACKER
 		InputStream stream = new InputStream();
 		if( v.Count >=0 )
 		{
-			stream.WriteInt32( v.Count,pkgType==PackageType.PackageFo1 );
-			foreach( ShowTile e in v ) stream.WriteStream( SHOWTILE_PACKER.Pack( pkgType, e ), (int)(pkgType)!=(int)(PackageType.PackageCommon),pkgType==PackageType.PackageFo1 );
+			stream.WriteInt32( v.Count,pkgType==PackageType.WebSocket );
+			foreach( ShowTile e in v ) stream.WriteStream( SHOWTILE_PACKER.Pack( pkgType, e ), (int)(pkgType)!=(int)(PackageType.Default),pkgType==PackageType.WebSocket );
 		}
 		return stream;
 	}
 	public static ShowTileList Unpack( PackageType pkgType, OutputStream stream )
 	{
-		int count = stream.ReadInt32( pkgType==PackageType.PackageFo1 );
+		int count = stream.ReadInt32( pkgType==PackageType.WebSocket );
 		ShowTileList v = new ShowTileList();
-		for ( int i=0;i<count && !stream.EOB;i++ ){ if( (int)(pkgType)!=(int)(PackageType.PackageCommon) ){  int len = stream.ReadInt32( pkgType==PackageType.PackageFo1 ); v.Add( SHOWTILE_PACKER.Unpack( pkgType, stream.ReadStream(len) ) ); } else v.Add( SHOWTILE_PACKER.Unpack( pkgType, stream ) ); }
+		for ( int i=0;i<count && !stream.EOB;i++ ){ if( (int)(pkgType)!=(int)(PackageType.Default) ){  int len = stream.ReadInt32( pkgType==PackageType.WebSocket ); v.Add( SHOWTILE_PACKER.Unpack( pkgType, stream.ReadStream(len) ) ); } else v.Add( SHOWTILE_PACKER.Unpack( pkgType, stream ) ); }
 		return v;
 	}
 
@@ -482,16 +482,16 @@ public sealed class TENTILELIST_PACKER
 		InputStream stream = new InputStream();
 		if( v.Count >=0 )
 		{
-			stream.WriteInt32( v.Count,pkgType==PackageType.PackageFo1 );
-			foreach( Tentile e in v ) stream.WriteStream( TENTILE_PACKER.Pack( pkgType, e ), (int)(pkgType)!=(int)(PackageType.PackageCommon),pkgType==PackageType.PackageFo1 );
+			stream.WriteInt32( v.Count,pkgType==PackageType.WebSocket );
+			foreach( Tentile e in v ) stream.WriteStream( TENTILE_PACKER.Pack( pkgType, e ), (int)(pkgType)!=(int)(PackageType.Default),pkgType==PackageType.WebSocket );
 		}
 		return stream;
 	}
 	public static TentileList Unpack( PackageType pkgType, OutputStream stream )
 	{
-		int count = stream.ReadInt32( pkgType==PackageType.PackageFo1 );
+		int count = stream.ReadInt32( pkgType==PackageType.WebSocket );
 		TentileList v = new TentileList();
-		for ( int i=0;i<count && !stream.EOB;i++ ){ if( (int)(pkgType)!=(int)(PackageType.PackageCommon) ){  int len = stream.ReadInt32( pkgType==PackageType.PackageFo1 ); v.Add( TENTILE_PACKER.Unpack( pkgType, stream.ReadStream(len) ) ); } else v.Add( TENTILE_PACKER.Unpack( pkgType, stream ) ); }
+		for ( int i=0;i<count && !stream.EOB;i++ ){ if( (int)(pkgType)!=(int)(PackageType.Default) ){  int len = stream.ReadInt32( pkgType==PackageType.WebSocket ); v.Add( TENTILE_PACKER.Unpack( pkgType, stream.ReadStream(len) ) ); } else v.Add( TENTILE_PACKER.Unpack( pkgType, stream ) ); }
 		return v;
 	}
 
@@ -515,16 +515,16 @@ public sealed class CHAIRVISUALTRAITSLIST_PACKER
 		InputStream stream = new InputStream();
 		if( v.Count >=0 )
 		{
-			stream.WriteInt32( v.Count,pkgType==PackageType.PackageFo1 );
-			foreach( ChairVisualTraits e in v ) stream.WriteStream( CHAIRVISUALTRAITS_PACKER.Pack( pkgType, e ), (int)(pkgType)!=(int)(PackageType.PackageCommon),pkgType==PackageType.PackageFo1 );
+			stream.WriteInt32( v.Count,pkgType==PackageType.WebSocket );
+			foreach( ChairVisualTraits e in v ) stream.WriteStream( CHAIRVISUALTRAITS_PACKER.Pack( pkgType, e ), (int)(pkgType)!=(int)(PackageType.Default),pkgType==PackageType.WebSocket );
 		}
 		return stream;
 	}
 	public static ChairVisualTraitsList Unpack( PackageType pkgType, OutputStream stream )
 	{
-		int count = stream.ReadInt32( pkgType==PackageType.PackageFo1 );
+		int count = stream.ReadInt32( pkgType==PackageType.WebSocket );
 		ChairVisualTraitsList v = new ChairVisualTraitsList();
-		for ( int i=0;i<count && !stream.EOB;i++ ){ if( (int)(pkgType)!=(int)(PackageType.PackageCommon) ){  int len = stream.ReadInt32( pkgType==PackageType.PackageFo1 ); v.Add( CHAIRVISUALTRAITS_PACKER.Unpack( pkgType, stream.ReadStream(len) ) ); } else v.Add( CHAIRVISUALTRAITS_PACKER.Unpack( pkgType, stream ) ); }
+		for ( int i=0;i<count && !stream.EOB;i++ ){ if( (int)(pkgType)!=(int)(PackageType.Default) ){  int len = stream.ReadInt32( pkgType==PackageType.WebSocket ); v.Add( CHAIRVISUALTRAITS_PACKER.Unpack( pkgType, stream.ReadStream(len) ) ); } else v.Add( CHAIRVISUALTRAITS_PACKER.Unpack( pkgType, stream ) ); }
 		return v;
 	}
 
@@ -552,19 +552,19 @@ public sealed class CHAIRS_PACKER
 		InputStream stream = new InputStream();
 		if( v.Count >=0 )
 		{
-			stream.WriteInt32( v.Count,pkgType==PackageType.PackageFo1 );
+			stream.WriteInt32( v.Count,pkgType==PackageType.WebSocket );
 			// This writes no per-element length, unlike the object lists. Unpack reads plain Int32
 			// values to match.
-			foreach( int e in v ) stream.WriteInt32( e,pkgType==PackageType.PackageFo1 );
+			foreach( int e in v ) stream.WriteInt32( e,pkgType==PackageType.WebSocket );
 		}
 		return stream;
 	}
 	public static Chairs Unpack( PackageType pkgType, OutputStream stream )
 	{
-		int count = stream.ReadInt32( pkgType==PackageType.PackageFo1 );
+		int count = stream.ReadInt32( pkgType==PackageType.WebSocket );
 		Chairs v = new Chairs();
 		// This stops at the end of the stream even if fewer than count numbers were present.
-		for ( int i=0;i<count && !stream.EOB;i++ ) v.Add( stream.ReadInt32( pkgType==PackageType.PackageFo1 ) );
+		for ( int i=0;i<count && !stream.EOB;i++ ) v.Add( stream.ReadInt32( pkgType==PackageType.WebSocket ) );
 		return v;
 	}
 
@@ -588,16 +588,16 @@ public sealed class CHAIRSBET_PACKER
 		InputStream stream = new InputStream();
 		if( v.Count >=0 )
 		{
-			stream.WriteInt32( v.Count,pkgType==PackageType.PackageFo1 );
-			foreach( ChairBet e in v ) stream.WriteStream( CHAIRBET_PACKER.Pack( pkgType, e ), (int)(pkgType)!=(int)(PackageType.PackageCommon),pkgType==PackageType.PackageFo1 );
+			stream.WriteInt32( v.Count,pkgType==PackageType.WebSocket );
+			foreach( ChairBet e in v ) stream.WriteStream( CHAIRBET_PACKER.Pack( pkgType, e ), (int)(pkgType)!=(int)(PackageType.Default),pkgType==PackageType.WebSocket );
 		}
 		return stream;
 	}
 	public static ChairsBet Unpack( PackageType pkgType, OutputStream stream )
 	{
-		int count = stream.ReadInt32( pkgType==PackageType.PackageFo1 );
+		int count = stream.ReadInt32( pkgType==PackageType.WebSocket );
 		ChairsBet v = new ChairsBet();
-		for ( int i=0;i<count && !stream.EOB;i++ ){ if( (int)(pkgType)!=(int)(PackageType.PackageCommon) ){  int len = stream.ReadInt32( pkgType==PackageType.PackageFo1 ); v.Add( CHAIRBET_PACKER.Unpack( pkgType, stream.ReadStream(len) ) ); } else v.Add( CHAIRBET_PACKER.Unpack( pkgType, stream ) ); }
+		for ( int i=0;i<count && !stream.EOB;i++ ){ if( (int)(pkgType)!=(int)(PackageType.Default) ){  int len = stream.ReadInt32( pkgType==PackageType.WebSocket ); v.Add( CHAIRBET_PACKER.Unpack( pkgType, stream.ReadStream(len) ) ); } else v.Add( CHAIRBET_PACKER.Unpack( pkgType, stream ) ); }
 		return v;
 	}
 
@@ -621,16 +621,16 @@ public sealed class PLAYERINFOLIST_PACKER
 		InputStream stream = new InputStream();
 		if( v.Count >=0 )
 		{
-			stream.WriteInt32( v.Count,pkgType==PackageType.PackageFo1 );
-			foreach( PlayerInfo e in v ) stream.WriteStream( PLAYERINFO_PACKER.Pack( pkgType, e ), (int)(pkgType)!=(int)(PackageType.PackageCommon),pkgType==PackageType.PackageFo1 );
+			stream.WriteInt32( v.Count,pkgType==PackageType.WebSocket );
+			foreach( PlayerInfo e in v ) stream.WriteStream( PLAYERINFO_PACKER.Pack( pkgType, e ), (int)(pkgType)!=(int)(PackageType.Default),pkgType==PackageType.WebSocket );
 		}
 		return stream;
 	}
 	public static PlayerInfoList Unpack( PackageType pkgType, OutputStream stream )
 	{
-		int count = stream.ReadInt32( pkgType==PackageType.PackageFo1 );
+		int count = stream.ReadInt32( pkgType==PackageType.WebSocket );
 		PlayerInfoList v = new PlayerInfoList();
-		for ( int i=0;i<count && !stream.EOB;i++ ){ if( (int)(pkgType)!=(int)(PackageType.PackageCommon) ){  int len = stream.ReadInt32( pkgType==PackageType.PackageFo1 ); v.Add( PLAYERINFO_PACKER.Unpack( pkgType, stream.ReadStream(len) ) ); } else v.Add( PLAYERINFO_PACKER.Unpack( pkgType, stream ) ); }
+		for ( int i=0;i<count && !stream.EOB;i++ ){ if( (int)(pkgType)!=(int)(PackageType.Default) ){  int len = stream.ReadInt32( pkgType==PackageType.WebSocket ); v.Add( PLAYERINFO_PACKER.Unpack( pkgType, stream.ReadStream(len) ) ); } else v.Add( PLAYERINFO_PACKER.Unpack( pkgType, stream ) ); }
 		return v;
 	}
 

@@ -75,7 +75,7 @@ namespace GameNiuNiu.Client
                     InputStream get = new InputStream();
                     // The encoding of bettype depends on the package type, so the reader must use
                     // the same PackageType.
-                    get.WriteInt32 ( bettype, pkgType==PackageType.Full);
+                    get.WriteInt32 ( bettype, pkgType==PackageType.WebSocket);
                     return get.CloneBuffer();
             }
             public bool Unpack(IPackage pkg)
@@ -87,9 +87,9 @@ namespace GameNiuNiu.Client
                         // and Unpack returns true.
                         if (!get.EOB)
                         {
-                            // The Full flag passed here must match the package type used in Pack,
+                            // The WebSocket flag passed here must match the package type used in Pack,
                             // or the field is read in a different layout than it was written.
-                            bettype = get.ReadInt32(pkg.Type==PackageType.Full);
+                            bettype = get.ReadInt32(pkg.Type==PackageType.WebSocket);
                         }
 					return true;
 				}

@@ -310,11 +310,11 @@ namespace GameNiuNiu.Client
 				InputStream cache;
 
 				cache = new InputStream();
-				// The boolean passed with every Int32 is true only for Normal packages. Unpack
+				// The boolean passed with every Int32 is true only for WebSocket packages. Unpack
 				// passes the same test, so both sides encode the number the same way for a given
 				// package type.
-				cache.WriteInt32(GameTradition, pkgType == PackageType.Normal);
-				cache.WriteInt32(GameBank, pkgType == PackageType.Normal);
+				cache.WriteInt32(GameTradition, pkgType == PackageType.WebSocket);
+				cache.WriteInt32(GameBank, pkgType == PackageType.WebSocket);
 				// The buffer is copied out so the returned bytes do not depend on the stream
 				// afterwards.
 				return cache.CloneBuffer();
@@ -334,9 +334,9 @@ namespace GameNiuNiu.Client
 				// at their defaults, and Unpack still reports success. Fields are read in the
 				// order Pack writes them, so reordering one side breaks the other.
 				if(!cache.EOB)
-					GameTradition = cache.ReadInt32(pkg.Type == PackageType.Normal);
+					GameTradition = cache.ReadInt32(pkg.Type == PackageType.WebSocket);
 				if(!cache.EOB)
-					GameBank = cache.ReadInt32(pkg.Type == PackageType.Normal);
+					GameBank = cache.ReadInt32(pkg.Type == PackageType.WebSocket);
 				return true;
 			}
 
@@ -467,9 +467,9 @@ namespace GameNiuNiu.Client
 				InputStream cache;
 
 				cache = new InputStream();
-				// The first flag must stay in step with the Debug test in Unpack. Writing a length
-				// prefix for a Debug package, or omitting it otherwise, shifts every later field.
-				cache.WriteStream(TABLEVISUALTRAITS_PACKER.Pack(pkgType, tableTraits), pkgType != PackageType.Debug, pkgType == PackageType.Normal);
+				// The first flag must stay in step with the Default test in Unpack. Writing a length
+				// prefix for a Default package, or omitting it otherwise, shifts every later field.
+				cache.WriteStream(TABLEVISUALTRAITS_PACKER.Pack(pkgType, tableTraits), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
 				// The chair list is last and unprefixed, so it may consume the rest of the body.
 				cache.WriteStream(CHAIRVISUALTRAITSLIST_PACKER.Pack(pkgType, chairs), false, false);
 				return cache.CloneBuffer();
@@ -485,19 +485,19 @@ namespace GameNiuNiu.Client
 				OutputStream cache = new OutputStream(pkg.Body);
 				if(!cache.EOB)
 				{
-					if(pkg.Type != PackageType.Debug)
+					if(pkg.Type != PackageType.Default)
 					{
-						// The table traits are written with a length prefix except in Debug
+						// The table traits are written with a length prefix except in Default
 						// packages, so here the reader takes that many bytes as a separate stream.
 						// This keeps the traits decoder from reading into the chair list that
-						// follows. The prefix uses the same Normal-type flag as every other Int32
+						// follows. The prefix uses the same WebSocket-type flag as every other Int32
 						// field.
-						int len = cache.ReadInt32(pkg.Type == PackageType.Normal);
+						int len = cache.ReadInt32(pkg.Type == PackageType.WebSocket);
 						tableTraits = TABLEVISUALTRAITS_PACKER.Unpack(pkg.Type, cache.ReadStream(len));
 					}
 					else
 					{
-						// In Debug packages the traits carry no length prefix and are decoded
+						// In Default packages the traits carry no length prefix and are decoded
 						// straight from the shared stream. The traits decoder must therefore stop
 						// exactly at its own end, or the chair list will start at the wrong
 						// offset.
@@ -569,7 +569,7 @@ namespace GameNiuNiu.Client
 				InputStream cache;
 
 				cache = new InputStream();
-				cache.WriteInt32(time, pkgType == PackageType.Normal);
+				cache.WriteInt32(time, pkgType == PackageType.WebSocket);
 				// Nested structures after a leading Int32 are written without a length prefix, so
 				// each sub-decoder must consume exactly its own bytes.
 				cache.WriteStream(CHAIRS_PACKER.Pack(pkgType, chairs), false, false);
@@ -586,7 +586,7 @@ namespace GameNiuNiu.Client
 
 				OutputStream cache = new OutputStream(pkg.Body);
 				if(!cache.EOB)
-					time = cache.ReadInt32(pkg.Type == PackageType.Normal);
+					time = cache.ReadInt32(pkg.Type == PackageType.WebSocket);
 				if(!cache.EOB)
 					chairs = CHAIRS_PACKER.Unpack(pkg.Type, cache);
 				if(!cache.EOB)
@@ -656,7 +656,7 @@ namespace GameNiuNiu.Client
 				// Here the chair set comes first and time second, the reverse of MSG_PlayerTiles
 				// and MSG_LookTileTime. Field order is per message, and Unpack mirrors it.
 				cache.WriteStream(CHAIRS_PACKER.Pack(pkgType, chairs), false, false);
-				cache.WriteInt32(time, pkgType == PackageType.Normal);
+				cache.WriteInt32(time, pkgType == PackageType.WebSocket);
 				return cache.CloneBuffer();
 			}
 
@@ -671,7 +671,7 @@ namespace GameNiuNiu.Client
 				if(!cache.EOB)
 					chairs = CHAIRS_PACKER.Unpack(pkg.Type, cache);
 				if(!cache.EOB)
-					time = cache.ReadInt32(pkg.Type == PackageType.Normal);
+					time = cache.ReadInt32(pkg.Type == PackageType.WebSocket);
 				return true;
 			}
 
@@ -737,9 +737,9 @@ namespace GameNiuNiu.Client
 
 				cache = new InputStream();
 				cache.WriteStream(CHAIRS_PACKER.Pack(pkgType, chairs), false, false);
-				cache.WriteInt32(time, pkgType == PackageType.Normal);
+				cache.WriteInt32(time, pkgType == PackageType.WebSocket);
 				// The chair field follows time. A body that ends after time leaves chair at 0.
-				cache.WriteInt32(chair, pkgType == PackageType.Normal);
+				cache.WriteInt32(chair, pkgType == PackageType.WebSocket);
 				return cache.CloneBuffer();
 			}
 
@@ -754,9 +754,9 @@ namespace GameNiuNiu.Client
 				if(!cache.EOB)
 					chairs = CHAIRS_PACKER.Unpack(pkg.Type, cache);
 				if(!cache.EOB)
-					time = cache.ReadInt32(pkg.Type == PackageType.Normal);
+					time = cache.ReadInt32(pkg.Type == PackageType.WebSocket);
 				if(!cache.EOB)
-					chair = cache.ReadInt32(pkg.Type == PackageType.Normal);
+					chair = cache.ReadInt32(pkg.Type == PackageType.WebSocket);
 				return true;
 			}
 
@@ -820,7 +820,7 @@ namespace GameNiuNiu.Client
 
 				cache = new InputStream();
 				cache.WriteStream(CHAIRS_PACKER.Pack(pkgType, chairs), false, false);
-				cache.WriteInt32(time, pkgType == PackageType.Normal);
+				cache.WriteInt32(time, pkgType == PackageType.WebSocket);
 				return cache.CloneBuffer();
 			}
 
@@ -835,7 +835,7 @@ namespace GameNiuNiu.Client
 				if(!cache.EOB)
 					chairs = CHAIRS_PACKER.Unpack(pkg.Type, cache);
 				if(!cache.EOB)
-					time = cache.ReadInt32(pkg.Type == PackageType.Normal);
+					time = cache.ReadInt32(pkg.Type == PackageType.WebSocket);
 				return true;
 			}
 
@@ -898,10 +898,10 @@ namespace GameNiuNiu.Client
 				InputStream cache;
 
 				cache = new InputStream();
-				// Both fields are Int32 values using the Normal-type encoding flag. An empty body
+				// Both fields are Int32 values using the WebSocket-type encoding flag. An empty body
 				// yields chair 0 and bettype 0.
-				cache.WriteInt32(chair, pkgType == PackageType.Normal);
-				cache.WriteInt32(bettype, pkgType == PackageType.Normal);
+				cache.WriteInt32(chair, pkgType == PackageType.WebSocket);
+				cache.WriteInt32(bettype, pkgType == PackageType.WebSocket);
 				return cache.CloneBuffer();
 			}
 
@@ -914,9 +914,9 @@ namespace GameNiuNiu.Client
 
 				OutputStream cache = new OutputStream(pkg.Body);
 				if(!cache.EOB)
-					chair = cache.ReadInt32(pkg.Type == PackageType.Normal);
+					chair = cache.ReadInt32(pkg.Type == PackageType.WebSocket);
 				if(!cache.EOB)
-					bettype = cache.ReadInt32(pkg.Type == PackageType.Normal);
+					bettype = cache.ReadInt32(pkg.Type == PackageType.WebSocket);
 				return true;
 			}
 
@@ -980,7 +980,7 @@ namespace GameNiuNiu.Client
 
 				cache = new InputStream();
 				cache.WriteStream(CHAIRS_PACKER.Pack(pkgType, chairs), false, false);
-				cache.WriteInt32(time, pkgType == PackageType.Normal);
+				cache.WriteInt32(time, pkgType == PackageType.WebSocket);
 				return cache.CloneBuffer();
 			}
 
@@ -995,7 +995,7 @@ namespace GameNiuNiu.Client
 				if(!cache.EOB)
 					chairs = CHAIRS_PACKER.Unpack(pkg.Type, cache);
 				if(!cache.EOB)
-					time = cache.ReadInt32(pkg.Type == PackageType.Normal);
+					time = cache.ReadInt32(pkg.Type == PackageType.WebSocket);
 				return true;
 			}
 
@@ -1059,7 +1059,7 @@ namespace GameNiuNiu.Client
 
 				cache = new InputStream();
 				// In this message time comes before the chair set, unlike MSG_BankTime.
-				cache.WriteInt32(time, pkgType == PackageType.Normal);
+				cache.WriteInt32(time, pkgType == PackageType.WebSocket);
 				cache.WriteStream(CHAIRS_PACKER.Pack(pkgType, chairs), false, false);
 				return cache.CloneBuffer();
 			}
@@ -1073,7 +1073,7 @@ namespace GameNiuNiu.Client
 
 				OutputStream cache = new OutputStream(pkg.Body);
 				if(!cache.EOB)
-					time = cache.ReadInt32(pkg.Type == PackageType.Normal);
+					time = cache.ReadInt32(pkg.Type == PackageType.WebSocket);
 				if(!cache.EOB)
 					chairs = CHAIRS_PACKER.Unpack(pkg.Type, cache);
 				return true;
@@ -1138,7 +1138,7 @@ namespace GameNiuNiu.Client
 				InputStream cache;
 
 				cache = new InputStream();
-				cache.WriteInt32(time, pkgType == PackageType.Normal);
+				cache.WriteInt32(time, pkgType == PackageType.WebSocket);
 				cache.WriteStream(CHAIRS_PACKER.Pack(pkgType, chairs), false, false);
 				return cache.CloneBuffer();
 			}
@@ -1152,7 +1152,7 @@ namespace GameNiuNiu.Client
 
 				OutputStream cache = new OutputStream(pkg.Body);
 				if(!cache.EOB)
-					time = cache.ReadInt32(pkg.Type == PackageType.Normal);
+					time = cache.ReadInt32(pkg.Type == PackageType.WebSocket);
 				if(!cache.EOB)
 					chairs = CHAIRS_PACKER.Unpack(pkg.Type, cache);
 				return true;
@@ -1296,7 +1296,7 @@ namespace GameNiuNiu.Client
 				cache = new InputStream();
 				// The master chair comes first, then the chair set, then the bets. The chairsbet
 				// decoder starts wherever the chairs decoder stopped.
-				cache.WriteInt32(masterchair, pkgType == PackageType.Normal);
+				cache.WriteInt32(masterchair, pkgType == PackageType.WebSocket);
 				cache.WriteStream(CHAIRS_PACKER.Pack(pkgType, chairs), false, false);
 				cache.WriteStream(CHAIRSBET_PACKER.Pack(pkgType, chairsbet), false, false);
 				return cache.CloneBuffer();
@@ -1311,7 +1311,7 @@ namespace GameNiuNiu.Client
 
 				OutputStream cache = new OutputStream(pkg.Body);
 				if(!cache.EOB)
-					masterchair = cache.ReadInt32(pkg.Type == PackageType.Normal);
+					masterchair = cache.ReadInt32(pkg.Type == PackageType.WebSocket);
 				if(!cache.EOB)
 					chairs = CHAIRS_PACKER.Unpack(pkg.Type, cache);
 				if(!cache.EOB)
@@ -1380,7 +1380,7 @@ namespace GameNiuNiu.Client
 				cache = new InputStream();
 				// The result time comes first, followed by the unprefixed player results, which
 				// run to the end of the body.
-				cache.WriteInt32(resulttime, pkgType == PackageType.Normal);
+				cache.WriteInt32(resulttime, pkgType == PackageType.WebSocket);
 				cache.WriteStream(PLAYERRESULTS_PACKER.Pack(pkgType, resultlists), false, false);
 				return cache.CloneBuffer();
 			}
@@ -1394,7 +1394,7 @@ namespace GameNiuNiu.Client
 
 				OutputStream cache = new OutputStream(pkg.Body);
 				if(!cache.EOB)
-					resulttime = cache.ReadInt32(pkg.Type == PackageType.Normal);
+					resulttime = cache.ReadInt32(pkg.Type == PackageType.WebSocket);
 				if(!cache.EOB)
 					resultlists = PLAYERRESULTS_PACKER.Unpack(pkg.Type, cache);
 				return true;

@@ -12,13 +12,13 @@ namespace GameShangHaiMaJiang.Client
 			InputStream stream = new InputStream();
 			if (v.Count >= 0)
 			{
-				stream.WriteInt32((v.Count), (pkgType == PackageType.Xml));
+				stream.WriteInt32((v.Count), (pkgType == PackageType.WebSocket));
 				foreach(ChairVisualTraits item in v)
 				
 				{
 					// Non-binary items are length-prefixed; binary items are written back to back
 					// and depend on each item's Unpack reading exactly what it packed.
-					stream.WriteStream(CHAIRVISUALTRAITS_PACKER.Pack(pkgType, item), (pkgType != PackageType.Binary), pkgType == PackageType.Xml);
+					stream.WriteStream(CHAIRVISUALTRAITS_PACKER.Pack(pkgType, item), (pkgType != PackageType.Default), pkgType == PackageType.WebSocket);
 				}
 			}
 			return stream;
@@ -26,14 +26,14 @@ namespace GameShangHaiMaJiang.Client
 
 		public static ChairVisualTraitsList Unpack(PackageType pkgType, OutputStream stream)
 		{
-			int count = stream.ReadInt32((pkgType == PackageType.Xml));
+			int count = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			ChairVisualTraitsList v = new ChairVisualTraitsList();
 			
 			// Truncated data yields fewer chairs than count instead of an error.
 			for(int i = 0; i < count && !stream.EOB; i++)
-				if (pkgType != PackageType.Binary)
+				if (pkgType != PackageType.Default)
 				{
-					int len = stream.ReadInt32((pkgType == PackageType.Xml));
+					int len = stream.ReadInt32((pkgType == PackageType.WebSocket));
 					v.Add(CHAIRVISUALTRAITS_PACKER.Unpack(pkgType, stream.ReadStream(len)));
 				}
 				else

@@ -17,18 +17,18 @@ namespace GameShangHaiMaJiang.Client
         public static InputStream Pack(PackageType pkgType, ChairVisualTraits v)
         {
 			InputStream stream = new InputStream();
-				stream.WriteInt32((v.chair), (pkgType == PackageType.Xml));
+				stream.WriteInt32((v.chair), (pkgType == PackageType.WebSocket));
 
-				stream.WriteInt32((v.tilesNum), (pkgType == PackageType.Xml));
+				stream.WriteInt32((v.tilesNum), (pkgType == PackageType.WebSocket));
 
-				stream.WriteInt32((v.flowersNum), (pkgType == PackageType.Xml));
+				stream.WriteInt32((v.flowersNum), (pkgType == PackageType.WebSocket));
 
 			stream.WriteBool((v.hasNewTile));
 			stream.WriteStream(TILELIST_PACKER.Pack(pkgType, v.discards));
 			stream.WriteStream(FROZENCHOICELIST_PACKER.Pack(pkgType, v.frozenSuits));
 			stream.WriteStream(TILELIST_PACKER.Pack(pkgType, v.tiles));
 
-				stream.WriteInt32((v.newTile), (pkgType == PackageType.Xml));
+				stream.WriteInt32((v.newTile), (pkgType == PackageType.WebSocket));
 			stream.WriteStream(FROZENCHOICELIST_PACKER.Pack(pkgType, v.choiceList));
 
 			return stream;
@@ -44,15 +44,15 @@ namespace GameShangHaiMaJiang.Client
 			// initialisers.
 			if (!stream.EOB)
 			{
-				v.chair = stream.ReadInt32((pkgType == PackageType.Xml));
+				v.chair = stream.ReadInt32((pkgType == PackageType.WebSocket));
 				}
 				if (!stream.EOB)
 				{
-				v.tilesNum = stream.ReadInt32((pkgType == PackageType.Xml));
+				v.tilesNum = stream.ReadInt32((pkgType == PackageType.WebSocket));
 				}
 				if (!stream.EOB)
 				{
-				v.flowersNum = stream.ReadInt32((pkgType == PackageType.Xml));
+				v.flowersNum = stream.ReadInt32((pkgType == PackageType.WebSocket));
 				}
 				if (!stream.EOB)
 				{
@@ -72,7 +72,7 @@ namespace GameShangHaiMaJiang.Client
 				}
 				if (!stream.EOB)
 				{
-				v.newTile = stream.ReadInt32((pkgType == PackageType.Xml));
+				v.newTile = stream.ReadInt32((pkgType == PackageType.WebSocket));
 				}
 				if (!stream.EOB)
 				{

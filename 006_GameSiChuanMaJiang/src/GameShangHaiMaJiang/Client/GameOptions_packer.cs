@@ -17,9 +17,9 @@ namespace GameShangHaiMaJiang.Client
         public static InputStream Pack(PackageType pkgType, GameOptions v)
         {
 			InputStream stream = new InputStream();
-				stream.WriteInt32((v.BaseFlowerCount), (pkgType == PackageType.Xml));
+				stream.WriteInt32((v.BaseFlowerCount), (pkgType == PackageType.WebSocket));
 
-				stream.WriteInt32((v.LeziFlowerCount), (pkgType == PackageType.Xml));
+				stream.WriteInt32((v.LeziFlowerCount), (pkgType == PackageType.WebSocket));
 
 			stream.WriteBool((v.CanHuangFan));
 
@@ -27,7 +27,7 @@ namespace GameShangHaiMaJiang.Client
 
 			stream.WriteBool((v.HasFly));
 
-				stream.WriteInt32((v.ThreeEatCount), (pkgType == PackageType.Xml));
+				stream.WriteInt32((v.ThreeEatCount), (pkgType == PackageType.WebSocket));
 
 			return stream;
         }
@@ -42,11 +42,11 @@ namespace GameShangHaiMaJiang.Client
 			// sender leaves the trailing fields at default values.
 			if (!stream.EOB)
 			{
-				v.BaseFlowerCount = stream.ReadInt32((pkgType == PackageType.Xml));
+				v.BaseFlowerCount = stream.ReadInt32((pkgType == PackageType.WebSocket));
 				}
 				if (!stream.EOB)
 				{
-				v.LeziFlowerCount = stream.ReadInt32((pkgType == PackageType.Xml));
+				v.LeziFlowerCount = stream.ReadInt32((pkgType == PackageType.WebSocket));
 				}
 				if (!stream.EOB)
 				{
@@ -62,7 +62,7 @@ namespace GameShangHaiMaJiang.Client
 				}
 				if (!stream.EOB)
 				{
-				v.ThreeEatCount = stream.ReadInt32((pkgType == PackageType.Xml));
+				v.ThreeEatCount = stream.ReadInt32((pkgType == PackageType.WebSocket));
 				}
 
 			return v;

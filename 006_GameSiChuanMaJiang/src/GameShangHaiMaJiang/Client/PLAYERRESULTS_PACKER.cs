@@ -12,13 +12,13 @@ namespace GameShangHaiMaJiang.Client
 			InputStream stream = new InputStream();
 			if (v.Count >= 0)
 			{
-				stream.WriteInt32((v.Count), (pkgType == PackageType.Xml));
+				stream.WriteInt32((v.Count), (pkgType == PackageType.WebSocket));
 				foreach(PlayerResult item in v)
 				
 				{
-					// Outside Binary each item is written with its length in front, so Unpack can
+					// Outside Default each item is written with its length in front, so Unpack can
 					// slice out exactly that item's bytes.
-					stream.WriteStream(PLAYERRESULT_PACKER.Pack(pkgType, item), (pkgType != PackageType.Binary), pkgType == PackageType.Xml);
+					stream.WriteStream(PLAYERRESULT_PACKER.Pack(pkgType, item), (pkgType != PackageType.Default), pkgType == PackageType.WebSocket);
 				}
 			}
 			return stream;
@@ -28,15 +28,15 @@ namespace GameShangHaiMaJiang.Client
 		{
 			// The count is read without an end-of-buffer check, so the stream must hold at least
 			// that int.
-			int count = stream.ReadInt32((pkgType == PackageType.Xml));
+			int count = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			PlayerResults v = new PlayerResults();
 			
 			// Stops early if the data ends before count items are read, so the list may come back
 			// shorter than count.
 			for(int i = 0; i < count && !stream.EOB; i++)
-				if (pkgType != PackageType.Binary)
+				if (pkgType != PackageType.Default)
 				{
-					int len = stream.ReadInt32((pkgType == PackageType.Xml));
+					int len = stream.ReadInt32((pkgType == PackageType.WebSocket));
 					v.Add(PLAYERRESULT_PACKER.Unpack(pkgType, stream.ReadStream(len)));
 				}
 				else

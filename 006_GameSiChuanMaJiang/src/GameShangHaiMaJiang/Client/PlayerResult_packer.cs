@@ -17,16 +17,16 @@ namespace GameShangHaiMaJiang.Client
         public static InputStream Pack(PackageType pkgType, PlayerResult v)
         {
 			InputStream stream = new InputStream();
-				stream.WriteInt32((v.chair), (pkgType == PackageType.Xml));
+				stream.WriteInt32((v.chair), (pkgType == PackageType.WebSocket));
 			stream.WriteStream(WINTYPE_PACKER.Pack(pkgType, v.winType));
 
-				stream.WriteInt32((v.times), (pkgType == PackageType.Xml));
+				stream.WriteInt32((v.times), (pkgType == PackageType.WebSocket));
 
 			stream.WriteBool((v.noFrozenSuit));
 
 			stream.WriteBool((v.raid));
 
-				stream.WriteInt32((v.flower), (pkgType == PackageType.Xml));
+				stream.WriteInt32((v.flower), (pkgType == PackageType.WebSocket));
 
 			stream.WriteBool((v.windTriplet));
 
@@ -38,9 +38,9 @@ namespace GameShangHaiMaJiang.Client
 
 			stream.WriteBool((v.threeEat));
 
-				stream.WriteInt32((v.totalFlowers), (pkgType == PackageType.Xml));
+				stream.WriteInt32((v.totalFlowers), (pkgType == PackageType.WebSocket));
 
-				stream.WriteInt32((v.score), (pkgType == PackageType.Xml));
+				stream.WriteInt32((v.score), (pkgType == PackageType.WebSocket));
 
 			stream.WriteBool((v.quadwin));
 
@@ -61,7 +61,7 @@ namespace GameShangHaiMaJiang.Client
 			// the remaining fields rather than an error.
 			if (!stream.EOB)
 			{
-				v.chair = stream.ReadInt32((pkgType == PackageType.Xml));
+				v.chair = stream.ReadInt32((pkgType == PackageType.WebSocket));
 				}
 				if (!stream.EOB)
 				{
@@ -70,7 +70,7 @@ namespace GameShangHaiMaJiang.Client
 				}
 				if (!stream.EOB)
 				{
-				v.times = stream.ReadInt32((pkgType == PackageType.Xml));
+				v.times = stream.ReadInt32((pkgType == PackageType.WebSocket));
 				}
 				if (!stream.EOB)
 				{
@@ -82,7 +82,7 @@ namespace GameShangHaiMaJiang.Client
 				}
 				if (!stream.EOB)
 				{
-				v.flower = stream.ReadInt32((pkgType == PackageType.Xml));
+				v.flower = stream.ReadInt32((pkgType == PackageType.WebSocket));
 				}
 				if (!stream.EOB)
 				{
@@ -106,11 +106,11 @@ namespace GameShangHaiMaJiang.Client
 				}
 				if (!stream.EOB)
 				{
-				v.totalFlowers = stream.ReadInt32((pkgType == PackageType.Xml));
+				v.totalFlowers = stream.ReadInt32((pkgType == PackageType.WebSocket));
 				}
 				if (!stream.EOB)
 				{
-				v.score = stream.ReadInt32((pkgType == PackageType.Xml));
+				v.score = stream.ReadInt32((pkgType == PackageType.WebSocket));
 				}
 				if (!stream.EOB)
 				{

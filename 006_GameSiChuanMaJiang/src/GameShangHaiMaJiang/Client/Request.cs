@@ -107,7 +107,7 @@ namespace GameShangHaiMaJiang.Client
 			public byte[] Pack(PackageType pkgType)
 			{
 				InputStream stream = new InputStream();
-				stream.WriteInt32((tileID), pkgType == PackageType.Xml);
+				stream.WriteInt32((tileID), pkgType == PackageType.WebSocket);
 				stream.WriteBool((timeout));
 				return stream.CloneBuffer();
 			}
@@ -121,7 +121,7 @@ namespace GameShangHaiMaJiang.Client
 					// instead of failing.
 					if (!stream.EOB)
 					{
-						tileID = (int)stream.ReadInt32(pkg.Type == PackageType.Xml);
+						tileID = (int)stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 	
 					// An older sender that omits timeout still unpacks; timeout then keeps its
@@ -166,13 +166,13 @@ namespace GameShangHaiMaJiang.Client
 			}
 
 			/// <summary>
-			/// The single int is written in text form for Xml packages and in binary form
+			/// The single int is written in text form for WebSocket packages and in binary form
 			/// otherwise.
 			/// </summary>
 			public byte[] Pack(PackageType pkgType)
 			{
 				InputStream stream = new InputStream();
-				stream.WriteInt32((choice), pkgType == PackageType.Xml);
+				stream.WriteInt32((choice), pkgType == PackageType.WebSocket);
 				return stream.CloneBuffer();
 			}
 
@@ -184,7 +184,7 @@ namespace GameShangHaiMaJiang.Client
 					// An empty body still returns true and leaves choice unchanged.
 					if (!stream.EOB)
 					{
-						choice = (int)stream.ReadInt32(pkg.Type == PackageType.Xml);
+						choice = (int)stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 					}
 	
 					return true;

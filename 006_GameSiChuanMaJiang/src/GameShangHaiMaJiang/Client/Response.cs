@@ -67,7 +67,7 @@ namespace GameShangHaiMaJiang.Client
 
             /// <summary>
             /// The package type decides both whether nested values get a length prefix and, through
-            /// the flag passed to WriteInt32, how each Int32 is written; PT_V2_UNICODE is the only
+            /// the flag passed to WriteInt32, how each Int32 is written; WebSocket is the only
             /// type that sets that flag.
             /// </summary>
             public byte [] Pack(PackageType pkgType)
@@ -150,15 +150,15 @@ namespace GameShangHaiMaJiang.Client
                 InputStream s = new InputStream();
                 // Binary packages write the traits inline with no length prefix; the other package
                 // types write a length first, and that length is written in the V2 Unicode form
-                // only for PT_V2_UNICODE. This must mirror the branch in Unpack or every later
+                // only for WebSocket. This must mirror the branch in Unpack or every later
                 // field will be misaligned.
-                s.WriteStream( TABLEVISUALTRAITS_PACKER.Pack(pkgType, tableTraits), pkgType != PackageType.PT_BINARY, pkgType == PackageType.PT_V2_UNICODE);
-                s.WriteInt32(choiceTimer, pkgType == PackageType.PT_V2_UNICODE);
-                s.WriteInt32(discardTimer, pkgType == PackageType.PT_V2_UNICODE);
-                s.WriteInt32(noWinNum, pkgType == PackageType.PT_V2_UNICODE);
-                s.WriteInt32(currentChair, pkgType == PackageType.PT_V2_UNICODE);
-                s.WriteInt32(currentChoiceTime, pkgType == PackageType.PT_V2_UNICODE);
-                s.WriteInt32(currentDiscardTime, pkgType == PackageType.PT_V2_UNICODE);
+                s.WriteStream( TABLEVISUALTRAITS_PACKER.Pack(pkgType, tableTraits), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
+                s.WriteInt32(choiceTimer, pkgType == PackageType.WebSocket);
+                s.WriteInt32(discardTimer, pkgType == PackageType.WebSocket);
+                s.WriteInt32(noWinNum, pkgType == PackageType.WebSocket);
+                s.WriteInt32(currentChair, pkgType == PackageType.WebSocket);
+                s.WriteInt32(currentChoiceTime, pkgType == PackageType.WebSocket);
+                s.WriteInt32(currentDiscardTime, pkgType == PackageType.WebSocket);
                 return s.CloneBuffer();
             }
 
@@ -169,9 +169,9 @@ namespace GameShangHaiMaJiang.Client
                     OutputStream s = new OutputStream(pkg.Body);
                     if (!s.EOB)
                     {
-                        if (pkg.Type != PackageType.PT_BINARY)
+                        if (pkg.Type != PackageType.Default)
                         {
-                            int len = s.ReadInt32(pkg.Type == PackageType.PT_V2_UNICODE);
+                            int len = s.ReadInt32(pkg.Type == PackageType.WebSocket);
                                 // In text packages the nested traits are prefixed by an Int32
                                 // length and read as a separate sub-stream, so a short or overlong
                                 // traits body cannot shift the fields after it; binary packages
@@ -190,27 +190,27 @@ namespace GameShangHaiMaJiang.Client
                     // true.
                     if (!s.EOB)
                     {
-                        choiceTimer = s.ReadInt32(pkg.Type == PackageType.PT_V2_UNICODE);
+                        choiceTimer = s.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
                     if (!s.EOB)
                     {
-                        discardTimer = s.ReadInt32(pkg.Type == PackageType.PT_V2_UNICODE);
+                        discardTimer = s.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
                     if (!s.EOB)
                     {
-                        noWinNum = s.ReadInt32(pkg.Type == PackageType.PT_V2_UNICODE);
+                        noWinNum = s.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
                     if (!s.EOB)
                     {
-                        currentChair = s.ReadInt32(pkg.Type == PackageType.PT_V2_UNICODE);
+                        currentChair = s.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
                     if (!s.EOB)
                     {
-                        currentChoiceTime = s.ReadInt32(pkg.Type == PackageType.PT_V2_UNICODE);
+                        currentChoiceTime = s.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
                     if (!s.EOB)
                     {
-                        currentDiscardTime = s.ReadInt32(pkg.Type == PackageType.PT_V2_UNICODE);
+                        currentDiscardTime = s.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
                     // Returns true whenever the message ID matches, even if the body was empty or
                     // ended early; a caller cannot tell a full message from a truncated one by
@@ -280,14 +280,14 @@ namespace GameShangHaiMaJiang.Client
             public byte [] Pack(PackageType pkgType)
             {
                 InputStream s = new InputStream();
-                s.WriteInt32(dice1, pkgType == PackageType.PT_V2_UNICODE);
-                s.WriteInt32(dice2, pkgType == PackageType.PT_V2_UNICODE);
-                s.WriteInt32(masterChair, pkgType == PackageType.PT_V2_UNICODE);
-                s.WriteInt32(round, pkgType == PackageType.PT_V2_UNICODE);
-                s.WriteInt32(choiceTimer, pkgType == PackageType.PT_V2_UNICODE);
-                s.WriteInt32(discardTimer, pkgType == PackageType.PT_V2_UNICODE);
-                s.WriteInt32(noWinNum, pkgType == PackageType.PT_V2_UNICODE);
-                s.WriteInt32(maxAutoStep, pkgType == PackageType.PT_V2_UNICODE);
+                s.WriteInt32(dice1, pkgType == PackageType.WebSocket);
+                s.WriteInt32(dice2, pkgType == PackageType.WebSocket);
+                s.WriteInt32(masterChair, pkgType == PackageType.WebSocket);
+                s.WriteInt32(round, pkgType == PackageType.WebSocket);
+                s.WriteInt32(choiceTimer, pkgType == PackageType.WebSocket);
+                s.WriteInt32(discardTimer, pkgType == PackageType.WebSocket);
+                s.WriteInt32(noWinNum, pkgType == PackageType.WebSocket);
+                s.WriteInt32(maxAutoStep, pkgType == PackageType.WebSocket);
                 return s.CloneBuffer();
             }
 
@@ -298,37 +298,37 @@ namespace GameShangHaiMaJiang.Client
                     OutputStream s = new OutputStream(pkg.Body);
                     if (!s.EOB)
                     {
-                        dice1 = s.ReadInt32(pkg.Type == PackageType.PT_V2_UNICODE);
+                        dice1 = s.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
                     if (!s.EOB)
                     {
-                        dice2 = s.ReadInt32(pkg.Type == PackageType.PT_V2_UNICODE);
+                        dice2 = s.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
                     if (!s.EOB)
                     {
-                        masterChair = s.ReadInt32(pkg.Type == PackageType.PT_V2_UNICODE);
+                        masterChair = s.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
                     if (!s.EOB)
                     {
-                        round = s.ReadInt32(pkg.Type == PackageType.PT_V2_UNICODE);
+                        round = s.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
                     if (!s.EOB)
                     {
-                        choiceTimer = s.ReadInt32(pkg.Type == PackageType.PT_V2_UNICODE);
+                        choiceTimer = s.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
                     if (!s.EOB)
                     {
-                        discardTimer = s.ReadInt32(pkg.Type == PackageType.PT_V2_UNICODE);
+                        discardTimer = s.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
                     if (!s.EOB)
                     {
-                        noWinNum = s.ReadInt32(pkg.Type == PackageType.PT_V2_UNICODE);
+                        noWinNum = s.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
                     // Fields are appended at the end so older, shorter bodies still unpack with
                     // the newer trailing values left at zero.
                     if (!s.EOB)
                     {
-                        maxAutoStep = s.ReadInt32(pkg.Type == PackageType.PT_V2_UNICODE);
+                        maxAutoStep = s.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
                     return true;
                 }
@@ -387,8 +387,8 @@ namespace GameShangHaiMaJiang.Client
             public byte [] Pack(PackageType pkgType)
             {
                 InputStream s = new InputStream();
-                s.WriteInt32(start, pkgType == PackageType.PT_V2_UNICODE);
-                s.WriteInt32(end, pkgType == PackageType.PT_V2_UNICODE);
+                s.WriteInt32(start, pkgType == PackageType.WebSocket);
+                s.WriteInt32(end, pkgType == PackageType.WebSocket);
                 return s.CloneBuffer();
             }
 
@@ -399,11 +399,11 @@ namespace GameShangHaiMaJiang.Client
                     OutputStream s = new OutputStream(pkg.Body);
                     if (!s.EOB)
                     {
-                        start = s.ReadInt32(pkg.Type == PackageType.PT_V2_UNICODE);
+                        start = s.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
                     if (!s.EOB)
                     {
-                        end = s.ReadInt32(pkg.Type == PackageType.PT_V2_UNICODE);
+                        end = s.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
                     return true;
                 }
@@ -466,8 +466,8 @@ namespace GameShangHaiMaJiang.Client
                 // packer must stop exactly at the end of its own data.
                 s.WriteStream( CommonTypes.Common.GAMEOVERDESC_PACKER.Pack(pkgType, Desc), false, false);
                 s.WriteStream( PLAYERRESULTS_PACKER.Pack(pkgType, results), false, false);
-                s.WriteInt32(FlyFlowers, pkgType == PackageType.PT_V2_UNICODE);
-                s.WriteInt32(FlyTileID, pkgType == PackageType.PT_V2_UNICODE);
+                s.WriteInt32(FlyFlowers, pkgType == PackageType.WebSocket);
+                s.WriteInt32(FlyTileID, pkgType == PackageType.WebSocket);
                 // The bool is written last and read with ReadBool, which takes no package-type
                 // flag, so its encoding does not change between package types.
                 s.WriteBool(isEscape);
@@ -491,11 +491,11 @@ namespace GameShangHaiMaJiang.Client
                     }
                     if (!s.EOB)
                     {
-                        FlyFlowers = s.ReadInt32(pkg.Type == PackageType.PT_V2_UNICODE);
+                        FlyFlowers = s.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
                     if (!s.EOB)
                     {
-                        FlyTileID = s.ReadInt32(pkg.Type == PackageType.PT_V2_UNICODE);
+                        FlyTileID = s.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
                     if (!s.EOB)
                     {
@@ -625,7 +625,7 @@ namespace GameShangHaiMaJiang.Client
                 InputStream s = new InputStream();
                 // The tile list comes before flowers on the wire; Unpack reads in the same order.
                 s.WriteStream( MaJiangTypes.Common.TILELIST_PACKER.Pack(pkgType, tiles), false, false);
-                s.WriteInt32(flowers, pkgType == PackageType.PT_V2_UNICODE);
+                s.WriteInt32(flowers, pkgType == PackageType.WebSocket);
                 return s.CloneBuffer();
             }
 
@@ -640,7 +640,7 @@ namespace GameShangHaiMaJiang.Client
                     }
                     if (!s.EOB)
                     {
-                        flowers = s.ReadInt32(pkg.Type == PackageType.PT_V2_UNICODE);
+                        flowers = s.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
                     return true;
                 }
@@ -697,7 +697,7 @@ namespace GameShangHaiMaJiang.Client
                 InputStream s = new InputStream();
                 // Here the single tile precedes the flower list, the reverse of the order in
                 // MSG_UpdateTileInfo.
-                s.WriteInt32(tile, pkgType == PackageType.PT_V2_UNICODE);
+                s.WriteInt32(tile, pkgType == PackageType.WebSocket);
                 s.WriteStream( MaJiangTypes.Common.TILELIST_PACKER.Pack(pkgType, flowers), false, false);
                 return s.CloneBuffer();
             }
@@ -709,7 +709,7 @@ namespace GameShangHaiMaJiang.Client
                     OutputStream s = new OutputStream(pkg.Body);
                     if (!s.EOB)
                     {
-                        tile = s.ReadInt32(pkg.Type == PackageType.PT_V2_UNICODE);
+                        tile = s.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
                     if (!s.EOB)
                     {
@@ -769,7 +769,7 @@ namespace GameShangHaiMaJiang.Client
             public byte [] Pack(PackageType pkgType)
             {
                 InputStream s = new InputStream();
-                s.WriteInt32(chair, pkgType == PackageType.PT_V2_UNICODE);
+                s.WriteInt32(chair, pkgType == PackageType.WebSocket);
                 // The bool sits between the chair and the banned list, so its width in the stream
                 // must match what ReadBool consumes for the list to start at the right offset.
                 s.WriteBool(getTile);
@@ -784,7 +784,7 @@ namespace GameShangHaiMaJiang.Client
                     OutputStream s = new OutputStream(pkg.Body);
                     if (!s.EOB)
                     {
-                        chair = s.ReadInt32(pkg.Type == PackageType.PT_V2_UNICODE);
+                        chair = s.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
                     if (!s.EOB)
                     {
@@ -850,9 +850,9 @@ namespace GameShangHaiMaJiang.Client
             public byte [] Pack(PackageType pkgType)
             {
                 InputStream s = new InputStream();
-                s.WriteInt32(chair, pkgType == PackageType.PT_V2_UNICODE);
-                s.WriteInt32(flowers, pkgType == PackageType.PT_V2_UNICODE);
-                s.WriteInt32(tileNum, pkgType == PackageType.PT_V2_UNICODE);
+                s.WriteInt32(chair, pkgType == PackageType.WebSocket);
+                s.WriteInt32(flowers, pkgType == PackageType.WebSocket);
+                s.WriteInt32(tileNum, pkgType == PackageType.WebSocket);
                 return s.CloneBuffer();
             }
 
@@ -863,15 +863,15 @@ namespace GameShangHaiMaJiang.Client
                     OutputStream s = new OutputStream(pkg.Body);
                     if (!s.EOB)
                     {
-                        chair = s.ReadInt32(pkg.Type == PackageType.PT_V2_UNICODE);
+                        chair = s.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
                     if (!s.EOB)
                     {
-                        flowers = s.ReadInt32(pkg.Type == PackageType.PT_V2_UNICODE);
+                        flowers = s.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
                     if (!s.EOB)
                     {
-                        tileNum = s.ReadInt32(pkg.Type == PackageType.PT_V2_UNICODE);
+                        tileNum = s.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
                     return true;
                 }
@@ -926,8 +926,8 @@ namespace GameShangHaiMaJiang.Client
             public byte [] Pack(PackageType pkgType)
             {
                 InputStream s = new InputStream();
-                s.WriteInt32(chair, pkgType == PackageType.PT_V2_UNICODE);
-                s.WriteInt32(tileID, pkgType == PackageType.PT_V2_UNICODE);
+                s.WriteInt32(chair, pkgType == PackageType.WebSocket);
+                s.WriteInt32(tileID, pkgType == PackageType.WebSocket);
                 return s.CloneBuffer();
             }
 
@@ -938,11 +938,11 @@ namespace GameShangHaiMaJiang.Client
                     OutputStream s = new OutputStream(pkg.Body);
                     if (!s.EOB)
                     {
-                        chair = s.ReadInt32(pkg.Type == PackageType.PT_V2_UNICODE);
+                        chair = s.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
                     if (!s.EOB)
                     {
-                        tileID = s.ReadInt32(pkg.Type == PackageType.PT_V2_UNICODE);
+                        tileID = s.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
                     return true;
                 }
@@ -997,11 +997,11 @@ namespace GameShangHaiMaJiang.Client
             public byte [] Pack(PackageType pkgType)
             {
                 InputStream s = new InputStream();
-                s.WriteInt32(chair, pkgType == PackageType.PT_V2_UNICODE);
+                s.WriteInt32(chair, pkgType == PackageType.WebSocket);
                 // Same length-prefixed scheme as the traits in MSG_UpdateTableStates: text
                 // packages prefix the choice with its Int32 length, binary packages write it
                 // inline. Unpack must take the matching branch.
-                s.WriteStream( MaJiangTypes.Common.FROZENCHOICE_PACKER.Pack(pkgType, choice), pkgType != PackageType.PT_BINARY, pkgType == PackageType.PT_V2_UNICODE);
+                s.WriteStream( MaJiangTypes.Common.FROZENCHOICE_PACKER.Pack(pkgType, choice), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
                 return s.CloneBuffer();
             }
 
@@ -1012,13 +1012,13 @@ namespace GameShangHaiMaJiang.Client
                     OutputStream s = new OutputStream(pkg.Body);
                     if (!s.EOB)
                     {
-                        chair = s.ReadInt32(pkg.Type == PackageType.PT_V2_UNICODE);
+                        chair = s.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
                     if (!s.EOB)
                     {
-                        if (pkg.Type != PackageType.PT_BINARY)
+                        if (pkg.Type != PackageType.Default)
                         {
-                            int len = s.ReadInt32(pkg.Type == PackageType.PT_V2_UNICODE);
+                            int len = s.ReadInt32(pkg.Type == PackageType.WebSocket);
                                 // The length read here bounds the sub-stream handed to the packer,
                                 // so the choice packer cannot read past its own bytes in text
                                 // packages.
@@ -1081,7 +1081,7 @@ namespace GameShangHaiMaJiang.Client
             public byte [] Pack(PackageType pkgType)
             {
                 InputStream s = new InputStream();
-                s.WriteInt32(chair, pkgType == PackageType.PT_V2_UNICODE);
+                s.WriteInt32(chair, pkgType == PackageType.WebSocket);
                 return s.CloneBuffer();
             }
 
@@ -1094,7 +1094,7 @@ namespace GameShangHaiMaJiang.Client
                     {
                         // An empty body leaves chair at 0, which is indistinguishable from a real
                         // value of 0.
-                        chair = s.ReadInt32(pkg.Type == PackageType.PT_V2_UNICODE);
+                        chair = s.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
                     return true;
                 }
@@ -1149,7 +1149,7 @@ namespace GameShangHaiMaJiang.Client
             public byte [] Pack(PackageType pkgType)
             {
                 InputStream s = new InputStream();
-                s.WriteInt32(chair, pkgType == PackageType.PT_V2_UNICODE);
+                s.WriteInt32(chair, pkgType == PackageType.WebSocket);
                 // Written inline with no length prefix, so nothing may be appended after the list
                 // unless the list packer consumes exactly its own bytes.
                 s.WriteStream( MaJiangTypes.Common.TILELIST_PACKER.Pack(pkgType, tiles), false, false);
@@ -1163,7 +1163,7 @@ namespace GameShangHaiMaJiang.Client
                     OutputStream s = new OutputStream(pkg.Body);
                     if (!s.EOB)
                     {
-                        chair = s.ReadInt32(pkg.Type == PackageType.PT_V2_UNICODE);
+                        chair = s.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
                     if (!s.EOB)
                     {

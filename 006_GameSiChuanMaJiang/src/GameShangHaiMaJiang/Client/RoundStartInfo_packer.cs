@@ -13,18 +13,18 @@ namespace GameShangHaiMaJiang.Client
         public static InputStream Pack(PackageType pkgType, RoundStartInfo v)
         {
 			InputStream stream = new InputStream();
-				stream.WriteInt32((v.dice1), (pkgType == PackageType.Xml));
+				stream.WriteInt32((v.dice1), (pkgType == PackageType.WebSocket));
 
-				stream.WriteInt32((v.dice2), (pkgType == PackageType.Xml));
+				stream.WriteInt32((v.dice2), (pkgType == PackageType.WebSocket));
 
-				stream.WriteInt32((v.masterChair), (pkgType == PackageType.Xml));
+				stream.WriteInt32((v.masterChair), (pkgType == PackageType.WebSocket));
 			// The tile list goes between masterChair and firstTile; Unpack depends on this exact
 			// position.
 			stream.WriteStream(TILELIST_PACKER.Pack(pkgType, v.tableTiles));
 
-				stream.WriteInt32((v.firstTile), (pkgType == PackageType.Xml));
+				stream.WriteInt32((v.firstTile), (pkgType == PackageType.WebSocket));
 
-				stream.WriteInt32((v.lastTile), (pkgType == PackageType.Xml));
+				stream.WriteInt32((v.lastTile), (pkgType == PackageType.WebSocket));
 
 			return stream;
         }
@@ -39,15 +39,15 @@ namespace GameShangHaiMaJiang.Client
 			// an empty list rather than null.
 			if (!stream.EOB)
 			{
-				v.dice1 = stream.ReadInt32((pkgType == PackageType.Xml));
+				v.dice1 = stream.ReadInt32((pkgType == PackageType.WebSocket));
 				}
 				if (!stream.EOB)
 				{
-				v.dice2 = stream.ReadInt32((pkgType == PackageType.Xml));
+				v.dice2 = stream.ReadInt32((pkgType == PackageType.WebSocket));
 				}
 				if (!stream.EOB)
 				{
-				v.masterChair = stream.ReadInt32((pkgType == PackageType.Xml));
+				v.masterChair = stream.ReadInt32((pkgType == PackageType.WebSocket));
 				}
 				if (!stream.EOB)
 				{
@@ -55,11 +55,11 @@ namespace GameShangHaiMaJiang.Client
 				}
 				if (!stream.EOB)
 				{
-				v.firstTile = stream.ReadInt32((pkgType == PackageType.Xml));
+				v.firstTile = stream.ReadInt32((pkgType == PackageType.WebSocket));
 				}
 				if (!stream.EOB)
 				{
-				v.lastTile = stream.ReadInt32((pkgType == PackageType.Xml));
+				v.lastTile = stream.ReadInt32((pkgType == PackageType.WebSocket));
 				}
 
 			return v;

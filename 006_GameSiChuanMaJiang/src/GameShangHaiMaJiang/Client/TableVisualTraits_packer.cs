@@ -16,17 +16,17 @@ namespace GameShangHaiMaJiang.Client
         public static InputStream Pack(PackageType pkgType, TableVisualTraits v)
         {
 			InputStream stream = new InputStream();
-				stream.WriteInt32((v.dice1), (pkgType == PackageType.Xml));
+				stream.WriteInt32((v.dice1), (pkgType == PackageType.WebSocket));
 
-				stream.WriteInt32((v.dice2), (pkgType == PackageType.Xml));
+				stream.WriteInt32((v.dice2), (pkgType == PackageType.WebSocket));
 
-				stream.WriteInt32((v.masterChair), (pkgType == PackageType.Xml));
+				stream.WriteInt32((v.masterChair), (pkgType == PackageType.WebSocket));
 
-				stream.WriteInt32((v.round), (pkgType == PackageType.Xml));
+				stream.WriteInt32((v.round), (pkgType == PackageType.WebSocket));
 
-				stream.WriteInt32((v.tileStart), (pkgType == PackageType.Xml));
+				stream.WriteInt32((v.tileStart), (pkgType == PackageType.WebSocket));
 
-				stream.WriteInt32((v.tileEnd), (pkgType == PackageType.Xml));
+				stream.WriteInt32((v.tileEnd), (pkgType == PackageType.WebSocket));
 			stream.WriteStream(CHAIRVISUALTRAITSLIST_PACKER.Pack(pkgType, v.chairs));
 
 			return stream;
@@ -41,27 +41,27 @@ namespace GameShangHaiMaJiang.Client
 			// A stream that ends early leaves the remaining ints at 0 and chairs as an empty list.
 			if (!stream.EOB)
 			{
-				v.dice1 = stream.ReadInt32((pkgType == PackageType.Xml));
+				v.dice1 = stream.ReadInt32((pkgType == PackageType.WebSocket));
 				}
 				if (!stream.EOB)
 				{
-				v.dice2 = stream.ReadInt32((pkgType == PackageType.Xml));
+				v.dice2 = stream.ReadInt32((pkgType == PackageType.WebSocket));
 				}
 				if (!stream.EOB)
 				{
-				v.masterChair = stream.ReadInt32((pkgType == PackageType.Xml));
+				v.masterChair = stream.ReadInt32((pkgType == PackageType.WebSocket));
 				}
 				if (!stream.EOB)
 				{
-				v.round = stream.ReadInt32((pkgType == PackageType.Xml));
+				v.round = stream.ReadInt32((pkgType == PackageType.WebSocket));
 				}
 				if (!stream.EOB)
 				{
-				v.tileStart = stream.ReadInt32((pkgType == PackageType.Xml));
+				v.tileStart = stream.ReadInt32((pkgType == PackageType.WebSocket));
 				}
 				if (!stream.EOB)
 				{
-				v.tileEnd = stream.ReadInt32((pkgType == PackageType.Xml));
+				v.tileEnd = stream.ReadInt32((pkgType == PackageType.WebSocket));
 				}
 				if (!stream.EOB)
 				{

@@ -16,8 +16,8 @@ namespace GameSiChuanMaJiang.Client
         {
             InputStream stream = new InputStream();
 
-            stream.WriteInt32(v.chair, pkgType == PackageType.SHORT);
-            stream.WriteInt32(v.tilesNum, pkgType == PackageType.SHORT);
+            stream.WriteInt32(v.chair, pkgType == PackageType.WebSocket);
+            stream.WriteInt32(v.tilesNum, pkgType == PackageType.WebSocket);
             stream.WriteBool(v.hasNewTile);
             stream.WriteBool(v.hasWin);
             stream.WriteBool(v.isDead);
@@ -25,8 +25,8 @@ namespace GameSiChuanMaJiang.Client
             stream.WriteStream(MaJiangTypes.Common.TILELIST_PACKER.Pack(pkgType, v.winTiles), false, false);
             stream.WriteStream(MaJiangTypes.Common.FROZENCHOICELIST_PACKER.Pack(pkgType, v.frozenSuits), false, false);
             stream.WriteStream(MaJiangTypes.Common.TILELIST_PACKER.Pack(pkgType, v.tiles), false, false);
-            stream.WriteInt32(v.newTile, pkgType == PackageType.SHORT);
-            stream.WriteInt32(v.decideType, pkgType == PackageType.SHORT);
+            stream.WriteInt32(v.newTile, pkgType == PackageType.WebSocket);
+            stream.WriteInt32(v.decideType, pkgType == PackageType.WebSocket);
             stream.WriteStream(MaJiangTypes.Common.FROZENCHOICELIST_PACKER.Pack(pkgType, v.choiceList), false, false);
             // The score change list goes last. Its items are themselves length-prefixed outside
             // BOXED mode.
@@ -42,11 +42,11 @@ namespace GameSiChuanMaJiang.Client
             // empty instances from the constructor, so they are never null.
             if (!stream.EOB)
             {
-                v.chair = stream.ReadInt32(pkgType == PackageType.SHORT);
+                v.chair = stream.ReadInt32(pkgType == PackageType.WebSocket);
             }
             if (!stream.EOB)
             {
-                v.tilesNum = stream.ReadInt32(pkgType == PackageType.SHORT);
+                v.tilesNum = stream.ReadInt32(pkgType == PackageType.WebSocket);
             }
             if (!stream.EOB)
             {
@@ -78,11 +78,11 @@ namespace GameSiChuanMaJiang.Client
             }
             if (!stream.EOB)
             {
-                v.newTile = stream.ReadInt32(pkgType == PackageType.SHORT);
+                v.newTile = stream.ReadInt32(pkgType == PackageType.WebSocket);
             }
             if (!stream.EOB)
             {
-                v.decideType = stream.ReadInt32(pkgType == PackageType.SHORT);
+                v.decideType = stream.ReadInt32(pkgType == PackageType.WebSocket);
             }
             if (!stream.EOB)
             {

@@ -38,12 +38,12 @@ namespace GameSiChuanMaJiang.Client
             // written.
             if (v.Count >= 0)
             {
-                oIputstream.WriteInt32(v.Count, pkgType == PackageType.TP_COMPRESS);
+                oIputstream.WriteInt32(v.Count, pkgType == PackageType.WebSocket);
                 foreach (ChairVisualTraits item in v)
                 {
-                    // Outside TP_SAMPLE each item goes out with a length prefix, which Unpack
+                    // Outside Default each item goes out with a length prefix, which Unpack
                     // reads back before slicing that item's bytes.
-                    oIputstream.WriteStream(CHAIRVISUALTRAITS_PACKER.Pack(pkgType, item), pkgType != PackageType.TP_SAMPLE, pkgType == PackageType.TP_COMPRESS);
+                    oIputstream.WriteStream(CHAIRVISUALTRAITS_PACKER.Pack(pkgType, item), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
                 }
             }
             return oIputstream;
@@ -51,20 +51,20 @@ namespace GameSiChuanMaJiang.Client
 
         public static ChairVisualTraitsList Unpack(PackageType pkgType, OutputStream stream)
         {
-            int count = stream.ReadInt32(pkgType == PackageType.TP_COMPRESS);
+            int count = stream.ReadInt32(pkgType == PackageType.WebSocket);
             ChairVisualTraitsList v = new ChairVisualTraitsList();
             for (int i = 0; i < count; i++)
             {
-                if (pkgType != PackageType.TP_SAMPLE)
+                if (pkgType != PackageType.Default)
                 {
                     // Must match the length-prefix choice in Pack: in non-sample mode each item is
                     // read from its own sub-stream of streamLen bytes.
-                    int streamLen = stream.ReadInt32(pkgType == PackageType.TP_COMPRESS);
+                    int streamLen = stream.ReadInt32(pkgType == PackageType.WebSocket);
                     v.Add(CHAIRVISUALTRAITS_PACKER.Unpack(pkgType, stream.ReadStream(streamLen)));
                 }
                 else
                 {
-                    // In TP_SAMPLE there is no prefix, so the item reader consumes straight from
+                    // In Default there is no prefix, so the item reader consumes straight from
                     // the shared stream and must stop exactly at its own end.
                     v.Add(CHAIRVISUALTRAITS_PACKER.Unpack(pkgType, stream));
                 }

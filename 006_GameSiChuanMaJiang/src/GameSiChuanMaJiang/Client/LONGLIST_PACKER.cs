@@ -19,12 +19,12 @@ namespace GameSiChuanMaJiang.Client
 
             if (v.Count >= (int)0)
             {
-                stream.WriteInt32(v.Count, pkgType == PackageType.SHORT);
+                stream.WriteInt32(v.Count, pkgType == PackageType.WebSocket);
                 foreach (long it in v)
                 {
-                    if (pkgType == PackageType.SHORT)
+                    if (pkgType == PackageType.WebSocket)
                     {
-                        // SHORT mode uses the same two-part split at 100000000 as changeScore.
+                        // WebSocket mode uses the same two-part split at 100000000 as changeScore.
                         stream.WriteTwoPartsInt64(it, true, 100000000u);
                     }
                     else
@@ -41,11 +41,11 @@ namespace GameSiChuanMaJiang.Client
         {
             // The count is read without an end-of-buffer check, unlike the record packers, so an
             // empty buffer is not tolerated here.
-            int c = stream.ReadInt32(pkgType == PackageType.SHORT);
+            int c = stream.ReadInt32(pkgType == PackageType.WebSocket);
             LongList v = new LongList();
             for (int i = 0; i < c; ++i)
             {
-                if (pkgType == PackageType.SHORT)
+                if (pkgType == PackageType.WebSocket)
                 {
                     v.Add(stream.ReadTwoPartsInt64(true, 100000000u));
                 }

@@ -10,7 +10,7 @@ namespace GameSiChuanMaJiang.Client
     public sealed class PLAYERFINALRESULTS_PACKER
     {
         /// <summary>
-        /// Writes a count, then the final results. Outside BOXED mode each result is
+        /// Writes a count, then the final results. Outside Default mode each result is
         /// length-prefixed, which the reader requires.
         /// </summary>
         public static InputStream Pack(PackageType pkgType, PlayerFinalResults v)
@@ -19,10 +19,10 @@ namespace GameSiChuanMaJiang.Client
 
             if (v.Count >= (int)0)
             {
-                stream.WriteInt32(v.Count, pkgType == PackageType.SHORT);
+                stream.WriteInt32(v.Count, pkgType == PackageType.WebSocket);
                 foreach (PlayerFinalResult it in v)
                 {
-                    stream.WriteStream(GameSiChuanMaJiang.Client.PLAYERFINALRESULT_PACKER.Pack(pkgType, it), pkgType != PackageType.BOXED, pkgType == PackageType.SHORT);
+                    stream.WriteStream(GameSiChuanMaJiang.Client.PLAYERFINALRESULT_PACKER.Pack(pkgType, it), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
                 }
             }
 
@@ -32,16 +32,16 @@ namespace GameSiChuanMaJiang.Client
         public static PlayerFinalResults Unpack(PackageType pkgType, OutputStream stream)
         {
             // The count is read unconditionally, and a count of zero or less gives an empty list.
-            int c = stream.ReadInt32(pkgType == PackageType.SHORT);
+            int c = stream.ReadInt32(pkgType == PackageType.WebSocket);
             PlayerFinalResults v = new PlayerFinalResults();
             for (int i = 0; i < c; ++i)
             {
 
-                if (pkgType != PackageType.BOXED)
+                if (pkgType != PackageType.Default)
                 {
                     // Reading only len bytes per item isolates items that carry fewer fields than
                     // the reader knows.
-                    int len = stream.ReadInt32(pkgType == PackageType.SHORT);
+                    int len = stream.ReadInt32(pkgType == PackageType.WebSocket);
                     v.Add(GameSiChuanMaJiang.Client.PLAYERFINALRESULT_PACKER.Unpack(pkgType, stream.ReadStream(len)));
                 }
                 else

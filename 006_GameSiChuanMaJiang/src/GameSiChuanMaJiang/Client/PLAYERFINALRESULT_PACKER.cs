@@ -16,11 +16,11 @@ namespace GameSiChuanMaJiang.Client
         {
             InputStream stream = new InputStream();
 
-            stream.WriteInt32(v.Chair, pkgType == PackageType.SHORT);
+            stream.WriteInt32(v.Chair, pkgType == PackageType.WebSocket);
             stream.WriteStream(PLAYERENDTYPE_PACKER.Pack(pkgType, v.EndType), false, false);
-            stream.WriteInt32(v.ChaJiaoScore, pkgType == PackageType.SHORT);
-            stream.WriteInt32(v.TuiShuiScore, pkgType == PackageType.SHORT);
-            stream.WriteInt32(v.Score, pkgType == PackageType.SHORT);
+            stream.WriteInt32(v.ChaJiaoScore, pkgType == PackageType.WebSocket);
+            stream.WriteInt32(v.TuiShuiScore, pkgType == PackageType.WebSocket);
+            stream.WriteInt32(v.Score, pkgType == PackageType.WebSocket);
             return stream;
         }
 
@@ -32,7 +32,7 @@ namespace GameSiChuanMaJiang.Client
             // Undefined.
             if (!stream.EOB)
             {
-                v.Chair = stream.ReadInt32(pkgType == PackageType.SHORT);
+                v.Chair = stream.ReadInt32(pkgType == PackageType.WebSocket);
             }
             if (!stream.EOB)
             {
@@ -40,15 +40,15 @@ namespace GameSiChuanMaJiang.Client
             }
             if (!stream.EOB)
             {
-                v.ChaJiaoScore = stream.ReadInt32(pkgType == PackageType.SHORT);
+                v.ChaJiaoScore = stream.ReadInt32(pkgType == PackageType.WebSocket);
             }
             if (!stream.EOB)
             {
-                v.TuiShuiScore = stream.ReadInt32(pkgType == PackageType.SHORT);
+                v.TuiShuiScore = stream.ReadInt32(pkgType == PackageType.WebSocket);
             }
             if (!stream.EOB)
             {
-                v.Score = stream.ReadInt32(pkgType == PackageType.SHORT);
+                v.Score = stream.ReadInt32(pkgType == PackageType.WebSocket);
             }
             return v;
         }

@@ -10,7 +10,7 @@ namespace GameSiChuanMaJiang.Client
     public sealed class PLAYERRESULTS_PACKER
     {
         /// <summary>
-        /// Writes a count, then each result. Outside BOXED mode each result gets its own length
+        /// Writes a count, then each result. Outside Default mode each result gets its own length
         /// prefix, and Unpack relies on that.
         /// </summary>
         public static InputStream Pack(PackageType pkgType, PlayerResults v)
@@ -19,10 +19,10 @@ namespace GameSiChuanMaJiang.Client
 
             if (v.Count >= (int)0)
             {
-                stream.WriteInt32(v.Count, pkgType == PackageType.SHORT);
+                stream.WriteInt32(v.Count, pkgType == PackageType.WebSocket);
                 foreach (PlayerResult it in v)
                 {
-                    stream.WriteStream(GameSiChuanMaJiang.Client.PLAYERRESULT_PACKER.Pack(pkgType, it), pkgType != PackageType.BOXED, pkgType == PackageType.SHORT);
+                    stream.WriteStream(GameSiChuanMaJiang.Client.PLAYERRESULT_PACKER.Pack(pkgType, it), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
                 }
             }
 
@@ -32,16 +32,16 @@ namespace GameSiChuanMaJiang.Client
         public static PlayerResults Unpack(PackageType pkgType, OutputStream stream)
         {
             // The count is trusted as read. A zero or negative count yields an empty list.
-            int c = stream.ReadInt32(pkgType == PackageType.SHORT);
+            int c = stream.ReadInt32(pkgType == PackageType.WebSocket);
             PlayerResults v = new PlayerResults();
             for (int i = 0; i < c; ++i)
             {
 
-                if (pkgType != PackageType.BOXED)
+                if (pkgType != PackageType.Default)
                 {
                     // Each item is decoded from exactly len bytes, so items with fewer fields than
                     // expected do not misalign the next one.
-                    int len = stream.ReadInt32(pkgType == PackageType.SHORT);
+                    int len = stream.ReadInt32(pkgType == PackageType.WebSocket);
                     v.Add(GameSiChuanMaJiang.Client.PLAYERRESULT_PACKER.Unpack(pkgType, stream.ReadStream(len)));
                 }
                 else

@@ -17,14 +17,14 @@ namespace GameSiChuanMaJiang.Client
         {
             InputStream stream = new InputStream();
 
-            stream.WriteInt32(v.Chair, pkgType == PackageType.SHORT);
+            stream.WriteInt32(v.Chair, pkgType == PackageType.WebSocket);
             // The win type goes inline as a single byte with no length prefix.
             stream.WriteStream(WINTYPE_PACKER.Pack(pkgType, v.Type), false, false);
-            stream.WriteInt32(v.Times, pkgType == PackageType.SHORT);
+            stream.WriteInt32(v.Times, pkgType == PackageType.WebSocket);
             stream.WriteBool(v.Quadwin);
-            stream.WriteInt32(v.Score, pkgType == PackageType.SHORT);
+            stream.WriteInt32(v.Score, pkgType == PackageType.WebSocket);
             stream.WriteBool(v.Raid);
-            stream.WriteInt32(v.GenCount, pkgType == PackageType.SHORT);
+            stream.WriteInt32(v.GenCount, pkgType == PackageType.WebSocket);
             stream.WriteBool(v.Quadlose);
             stream.WriteBool(v.Selfwin);
             stream.WriteBool(v.Lastone);
@@ -39,7 +39,7 @@ namespace GameSiChuanMaJiang.Client
             // stays Undefined and the flags stay false.
             if (!stream.EOB)
             {
-                v.Chair = stream.ReadInt32(pkgType == PackageType.SHORT);
+                v.Chair = stream.ReadInt32(pkgType == PackageType.WebSocket);
             }
             if (!stream.EOB)
             {
@@ -47,7 +47,7 @@ namespace GameSiChuanMaJiang.Client
             }
             if (!stream.EOB)
             {
-                v.Times = stream.ReadInt32(pkgType == PackageType.SHORT);
+                v.Times = stream.ReadInt32(pkgType == PackageType.WebSocket);
             }
             if (!stream.EOB)
             {
@@ -55,7 +55,7 @@ namespace GameSiChuanMaJiang.Client
             }
             if (!stream.EOB)
             {
-                v.Score = stream.ReadInt32(pkgType == PackageType.SHORT);
+                v.Score = stream.ReadInt32(pkgType == PackageType.WebSocket);
             }
             if (!stream.EOB)
             {
@@ -63,7 +63,7 @@ namespace GameSiChuanMaJiang.Client
             }
             if (!stream.EOB)
             {
-                v.GenCount = stream.ReadInt32(pkgType == PackageType.SHORT);
+                v.GenCount = stream.ReadInt32(pkgType == PackageType.WebSocket);
             }
             if (!stream.EOB)
             {

@@ -10,7 +10,7 @@ namespace GameSiChuanMaJiang.Client
     public sealed class PLAYERSCORECHANGEINFOS_PACKER
     {
         /// <summary>
-        /// Writes a count, then the entries. Outside BOXED mode each entry is length-prefixed, and
+        /// Writes a count, then the entries. Outside Default mode each entry is length-prefixed, and
         /// this must match the reader's condition.
         /// </summary>
         public static InputStream Pack(PackageType pkgType, PlayerScoreChangeInfos v)
@@ -19,10 +19,10 @@ namespace GameSiChuanMaJiang.Client
 
             if (v.Count >= (int)0)
             {
-                stream.WriteInt32(v.Count, pkgType == PackageType.SHORT);
+                stream.WriteInt32(v.Count, pkgType == PackageType.WebSocket);
                 foreach (PlayerScoreChangeInfo it in v)
                 {
-                    stream.WriteStream(GameSiChuanMaJiang.Client.PLAYERSCORECHANGEINFO_PACKER.Pack(pkgType, it), pkgType != PackageType.BOXED, pkgType == PackageType.SHORT);
+                    stream.WriteStream(GameSiChuanMaJiang.Client.PLAYERSCORECHANGEINFO_PACKER.Pack(pkgType, it), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
                 }
             }
 
@@ -33,16 +33,16 @@ namespace GameSiChuanMaJiang.Client
         {
             // There is no EOB check before the count. Zero or a negative count gives an empty
             // list.
-            int c = stream.ReadInt32(pkgType == PackageType.SHORT);
+            int c = stream.ReadInt32(pkgType == PackageType.WebSocket);
             PlayerScoreChangeInfos v = new PlayerScoreChangeInfos();
             for (int i = 0; i < c; ++i)
             {
 
-                if (pkgType != PackageType.BOXED)
+                if (pkgType != PackageType.Default)
                 {
                     // Slicing by len keeps each entry's optional trailing fields from reading into
                     // the next entry.
-                    int len = stream.ReadInt32(pkgType == PackageType.SHORT);
+                    int len = stream.ReadInt32(pkgType == PackageType.WebSocket);
                     v.Add(GameSiChuanMaJiang.Client.PLAYERSCORECHANGEINFO_PACKER.Unpack(pkgType, stream.ReadStream(len)));
                 }
                 else

@@ -9,17 +9,17 @@ namespace GameSiChuanMaJiang.Client
     public sealed class PLAYERSCORECHANGEINFO_PACKER
     {
         /// <summary>
-        /// The nested result is length-prefixed in every mode except BOXED. Unpack reads it back
+        /// The nested result is length-prefixed in every mode except Default. Unpack reads it back
         /// under the same condition.
         /// </summary>
         public static InputStream Pack(PackageType pkgType, PlayerScoreChangeInfo v)
         {
             InputStream stream = new InputStream();
 
-            stream.WriteStream(PLAYERRESULT_PACKER.Pack(pkgType, v.winResult), pkgType != PackageType.BOXED, pkgType == PackageType.SHORT);
-            if (pkgType == PackageType.SHORT)
+            stream.WriteStream(PLAYERRESULT_PACKER.Pack(pkgType, v.winResult), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
+            if (pkgType == PackageType.WebSocket)
             {
-                // In SHORT mode the 64-bit score is split at 100000000. For example, 250000000
+                // In WebSocket mode the 64-bit score is split at 100000000. For example, 250000000
                 // would go as parts 2 and 50000000, assuming a quotient and remainder split.
                 stream.WriteTwoPartsInt64(v.changeScore, true, 100000000u);
             }
@@ -27,8 +27,8 @@ namespace GameSiChuanMaJiang.Client
             {
                 stream.WriteInt64(v.changeScore, false);
             }
-            stream.WriteInt32(v.rainwindType, pkgType == PackageType.SHORT);
-            stream.WriteInt32(v.fromChair, pkgType == PackageType.SHORT);
+            stream.WriteInt32(v.rainwindType, pkgType == PackageType.WebSocket);
+            stream.WriteInt32(v.fromChair, pkgType == PackageType.WebSocket);
             return stream;
         }
 
@@ -39,11 +39,11 @@ namespace GameSiChuanMaJiang.Client
             if (!stream.EOB)
             {
                 // Pack and Unpack must agree on whether the nested result is length-prefixed.
-                // Outside BOXED, reading only len bytes keeps the inner reader from consuming
+                // Outside Default, reading only len bytes keeps the inner reader from consuming
                 // later fields.
-                if (pkgType != PackageType.BOXED)
+                if (pkgType != PackageType.Default)
                 {
-                    int len = stream.ReadInt32(pkgType == PackageType.SHORT);
+                    int len = stream.ReadInt32(pkgType == PackageType.WebSocket);
                     v.winResult = GameSiChuanMaJiang.Client.PLAYERRESULT_PACKER.Unpack(pkgType, stream.ReadStream(len));
                 }
                 else
@@ -53,7 +53,7 @@ namespace GameSiChuanMaJiang.Client
             }
             if (!stream.EOB)
             {
-                if (pkgType == PackageType.SHORT)
+                if (pkgType == PackageType.WebSocket)
                 {
                     v.changeScore = stream.ReadTwoPartsInt64(true, 100000000u);
                 }
@@ -64,11 +64,11 @@ namespace GameSiChuanMaJiang.Client
             }
             if (!stream.EOB)
             {
-                v.rainwindType = stream.ReadInt32(pkgType == PackageType.SHORT);
+                v.rainwindType = stream.ReadInt32(pkgType == PackageType.WebSocket);
             }
             if (!stream.EOB)
             {
-                v.fromChair = stream.ReadInt32(pkgType == PackageType.SHORT);
+                v.fromChair = stream.ReadInt32(pkgType == PackageType.WebSocket);
             }
             return v;
         }

@@ -16,14 +16,14 @@ namespace GameSiChuanMaJiang.Client
         {
             InputStream stream = new InputStream();
 
-            stream.WriteInt32(v.Dice1, pkgType == PackageType.SHORT);
-            stream.WriteInt32(v.Dice2, pkgType == PackageType.SHORT);
-            stream.WriteInt32(v.MasterChair, pkgType == PackageType.SHORT);
+            stream.WriteInt32(v.Dice1, pkgType == PackageType.WebSocket);
+            stream.WriteInt32(v.Dice2, pkgType == PackageType.WebSocket);
+            stream.WriteInt32(v.MasterChair, pkgType == PackageType.WebSocket);
             // The tile list is written inline with no length prefix, so its packer must be able to
             // find its own end.
             stream.WriteStream(MaJiangTypes.Common.TILELIST_PACKER.Pack(pkgType, v.TableTiles), false, false);
-            stream.WriteInt32(v.FirstTile, pkgType == PackageType.SHORT);
-            stream.WriteInt32(v.LastTile, pkgType == PackageType.SHORT);
+            stream.WriteInt32(v.FirstTile, pkgType == PackageType.WebSocket);
+            stream.WriteInt32(v.LastTile, pkgType == PackageType.WebSocket);
             return stream;
         }
 
@@ -35,15 +35,15 @@ namespace GameSiChuanMaJiang.Client
             // trailing fields at their defaults, and the tile list stays empty.
             if (!stream.EOB)
             {
-                v.Dice1 = stream.ReadInt32(pkgType == PackageType.SHORT);
+                v.Dice1 = stream.ReadInt32(pkgType == PackageType.WebSocket);
             }
             if (!stream.EOB)
             {
-                v.Dice2 = stream.ReadInt32(pkgType == PackageType.SHORT);
+                v.Dice2 = stream.ReadInt32(pkgType == PackageType.WebSocket);
             }
             if (!stream.EOB)
             {
-                v.MasterChair = stream.ReadInt32(pkgType == PackageType.SHORT);
+                v.MasterChair = stream.ReadInt32(pkgType == PackageType.WebSocket);
             }
             if (!stream.EOB)
             {
@@ -51,11 +51,11 @@ namespace GameSiChuanMaJiang.Client
             }
             if (!stream.EOB)
             {
-                v.FirstTile = stream.ReadInt32(pkgType == PackageType.SHORT);
+                v.FirstTile = stream.ReadInt32(pkgType == PackageType.WebSocket);
             }
             if (!stream.EOB)
             {
-                v.LastTile = stream.ReadInt32(pkgType == PackageType.SHORT);
+                v.LastTile = stream.ReadInt32(pkgType == PackageType.WebSocket);
             }
             return v;
         }

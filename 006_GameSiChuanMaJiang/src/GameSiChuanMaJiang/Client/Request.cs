@@ -34,7 +34,7 @@ namespace GameSiChuanMaJiang.Client
 
                 // Field order is the wire format: tileID then timeout, and Unpack reads them in
                 // the same order.
-                oInStream.WriteInt32(tileID, pkgType == PackageType.TP_COMPRESS);
+                oInStream.WriteInt32(tileID, pkgType == PackageType.WebSocket);
                 oInStream.WriteBool(timeout);
 
                 // Only the body bytes are returned; the message ID travels in the package header,
@@ -52,7 +52,7 @@ namespace GameSiChuanMaJiang.Client
                     // rather than failing, so a short packet still returns true.
                     if (!oOutStream.EOB)
                     {
-                        tileID = oOutStream.ReadInt32(pkg.Type == PackageType.TP_COMPRESS);
+                        tileID = oOutStream.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
 
                     if (!oOutStream.EOB)
@@ -86,7 +86,7 @@ namespace GameSiChuanMaJiang.Client
 
                 // Compressed packages use the stream's compact integer form, so both ends must
                 // agree on the package type.
-                oInStream.WriteInt32(choice, pkgType == PackageType.TP_COMPRESS);
+                oInStream.WriteInt32(choice, pkgType == PackageType.WebSocket);
 
                 return oInStream.CloneBuffer();
             }
@@ -99,7 +99,7 @@ namespace GameSiChuanMaJiang.Client
 
                     if (!oOutStream.EOB)
                     {
-                        choice = oOutStream.ReadInt32(pkg.Type == PackageType.TP_COMPRESS);
+                        choice = oOutStream.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
 
                     return true;
@@ -168,7 +168,7 @@ namespace GameSiChuanMaJiang.Client
             {
                 InputStream oInStream = new InputStream();
 
-                oInStream.WriteInt32(tileType, pkgType == PackageType.TP_COMPRESS);
+                oInStream.WriteInt32(tileType, pkgType == PackageType.WebSocket);
 
                 return oInStream.CloneBuffer();
             }
@@ -181,7 +181,7 @@ namespace GameSiChuanMaJiang.Client
 
                     if (!oOutStream.EOB)
                     {
-                        tileType = oOutStream.ReadInt32(pkg.Type == PackageType.TP_COMPRESS);
+                        tileType = oOutStream.ReadInt32(pkg.Type == PackageType.WebSocket);
                     }
 
                     return true;

@@ -2,17 +2,14 @@ using System;
 
 using Mirage.Common;
 using Mirage.Common.Base;
-using Mirage.Common.Containers;
 using Mirage.Common.Interfaces;
 using Mirage.Common.Packages;
 using Mirage.Common.Streams;
 using Mirage.Client.Net.Connections;
-using Mirage.Client.Net.Utils;
 using PokerTypes;
 using PokerTypes.Common;
 using MaJiangTypes;
 using MaJiangTypes.Common;
-using GameSiChuanMaJiang.Client.Common;
 
 namespace GameSiChuanMaJiang.Client {
     /// <summary>
@@ -100,9 +97,9 @@ namespace GameSiChuanMaJiang.Client {
         public byte[] Pack( PackageType pkgType )
         {
             InputStream _is = new InputStream();
-            // The flag selects varint encoding only for COMP_Varint. Unpack must test pkg.Type the
+            // The flag selects varint encoding only for WebSocket. Unpack must test pkg.Type the
             // same way, or the integer is read with the wrong width.
-            _is.WriteInt32( choiceTimer, pkgType == PackageType.COMP_Varint );
+            _is.WriteInt32( choiceTimer, pkgType == PackageType.WebSocket );
             return _is.CloneBuffer();
         }
 
@@ -118,7 +115,7 @@ namespace GameSiChuanMaJiang.Client {
                 // The stream reads from the package body and is used only inside this call.
                 OutputStream _os = new OutputStream(pkg.Body);
                 if( !_os.EOB ){
-                    choiceTimer = _os.ReadInt32( pkg.Type == PackageType.COMP_Varint );
+                    choiceTimer = _os.ReadInt32( pkg.Type == PackageType.WebSocket );
                 }        
                 return true;
             }
@@ -153,7 +150,7 @@ namespace GameSiChuanMaJiang.Client {
         public byte[] Pack( PackageType pkgType )
         {
             InputStream _is = new InputStream();
-            _is.WriteInt32( choiceTimer, pkgType == PackageType.COMP_Varint );
+            _is.WriteInt32( choiceTimer, pkgType == PackageType.WebSocket );
             return _is.CloneBuffer();
         }
 
@@ -163,7 +160,7 @@ namespace GameSiChuanMaJiang.Client {
             {
                 OutputStream _os = new OutputStream(pkg.Body);
                 if( !_os.EOB ){
-                    choiceTimer = _os.ReadInt32( pkg.Type == PackageType.COMP_Varint );
+                    choiceTimer = _os.ReadInt32( pkg.Type == PackageType.WebSocket );
                 }        
                 return true;
             }
@@ -200,7 +197,7 @@ namespace GameSiChuanMaJiang.Client {
         public byte[] Pack( PackageType pkgType )
         {
             InputStream _is = new InputStream();
-            _is.WriteInt32( rainwindType, pkgType == PackageType.COMP_Varint );
+            _is.WriteInt32( rainwindType, pkgType == PackageType.WebSocket );
             // List fields are written with no length prefix. The list packer's own encoding must
             // therefore mark where the list ends, because Unpack reads it straight from the shared
             // stream.
@@ -214,7 +211,7 @@ namespace GameSiChuanMaJiang.Client {
             {
                 OutputStream _os = new OutputStream(pkg.Body);
                 if( !_os.EOB ){
-                    rainwindType = _os.ReadInt32( pkg.Type == PackageType.COMP_Varint );
+                    rainwindType = _os.ReadInt32( pkg.Type == PackageType.WebSocket );
                 }
                 if( !_os.EOB ){
                     rainwindScore = LONGLIST_PACKER.Unpack( pkg.Type, _os );
@@ -254,7 +251,7 @@ namespace GameSiChuanMaJiang.Client {
         public byte[] Pack( PackageType pkgType )
         {
             InputStream _is = new InputStream();
-            _is.WriteInt32( fromChair, pkgType == PackageType.COMP_Varint );
+            _is.WriteInt32( fromChair, pkgType == PackageType.WebSocket );
             _is.WriteStream( TILELIST_PACKER.Pack( pkgType, changeTiles ), false, false );
             return _is.CloneBuffer();
         }
@@ -265,7 +262,7 @@ namespace GameSiChuanMaJiang.Client {
             {
                 OutputStream _os = new OutputStream(pkg.Body);
                 if( !_os.EOB ){
-                    fromChair = _os.ReadInt32( pkg.Type == PackageType.COMP_Varint );
+                    fromChair = _os.ReadInt32( pkg.Type == PackageType.WebSocket );
                 }
                 if( !_os.EOB ){
                     changeTiles = TILELIST_PACKER.Unpack( pkg.Type, _os );
@@ -363,20 +360,20 @@ namespace GameSiChuanMaJiang.Client {
         {
             InputStream _is = new InputStream();
             // The traits are written with a length prefix whenever the package is compressed, so
-            // Unpack can cut out exactly that many bytes before decoding them. With COMP_None no
+            // Unpack can cut out exactly that many bytes before decoding them. With Default no
             // prefix is written and the packer reads straight from the shared stream. Pack and
             // Unpack must make the same choice, or every field after the traits is read from the
             // wrong offset.
-            _is.WriteStream( TABLEVISUALTRAITS_PACKER.Pack( pkgType, tableTraits ), pkgType != PackageType.COMP_None, pkgType == PackageType.COMP_Varint );
-            _is.WriteInt32( choiceTimer, pkgType == PackageType.COMP_Varint );
-            _is.WriteInt32( discardTimer, pkgType == PackageType.COMP_Varint );
-            _is.WriteInt32( currentChair, pkgType == PackageType.COMP_Varint );
-            _is.WriteInt32( currentChoiceTime, pkgType == PackageType.COMP_Varint );
-            _is.WriteInt32( currentDiscardTime, pkgType == PackageType.COMP_Varint );
-            _is.WriteInt32( gameState, pkgType == PackageType.COMP_Varint );
+            _is.WriteStream( TABLEVISUALTRAITS_PACKER.Pack( pkgType, tableTraits ), pkgType != PackageType.Default, pkgType == PackageType.WebSocket );
+            _is.WriteInt32( choiceTimer, pkgType == PackageType.WebSocket );
+            _is.WriteInt32( discardTimer, pkgType == PackageType.WebSocket );
+            _is.WriteInt32( currentChair, pkgType == PackageType.WebSocket );
+            _is.WriteInt32( currentChoiceTime, pkgType == PackageType.WebSocket );
+            _is.WriteInt32( currentDiscardTime, pkgType == PackageType.WebSocket );
+            _is.WriteInt32( gameState, pkgType == PackageType.WebSocket );
             _is.WriteStream( TILELIST_PACKER.Pack( pkgType, changeTiles ), false, false );
-            _is.WriteInt32( decideType, pkgType == PackageType.COMP_Varint );
-            _is.WriteInt32( currentStateTimer, pkgType == PackageType.COMP_Varint );
+            _is.WriteInt32( decideType, pkgType == PackageType.WebSocket );
+            _is.WriteInt32( currentStateTimer, pkgType == PackageType.WebSocket );
             return _is.CloneBuffer();
         }
 
@@ -388,9 +385,9 @@ namespace GameSiChuanMaJiang.Client {
                 if( !_os.EOB ){
                     // This branch mirrors the prefix rule in Pack. For a compressed package the
                     // size is read first and the nested unpack is confined to that slice. For
-                    // COMP_None it reads from the shared stream directly.
-                    if( pkg.Type != PackageType.COMP_None ){
-                        int size = _os.ReadInt32( pkg.Type == PackageType.COMP_Varint );
+                    // Default it reads from the shared stream directly.
+                    if( pkg.Type != PackageType.Default ){
+                        int size = _os.ReadInt32( pkg.Type == PackageType.WebSocket );
                         tableTraits = TABLEVISUALTRAITS_PACKER.Unpack( pkg.Type, _os.ReadStream( size ) );
                     }
                     else{
@@ -398,31 +395,31 @@ namespace GameSiChuanMaJiang.Client {
                     }
                 }
                 if( !_os.EOB ){
-                    choiceTimer = _os.ReadInt32( pkg.Type == PackageType.COMP_Varint );
+                    choiceTimer = _os.ReadInt32( pkg.Type == PackageType.WebSocket );
                 }
                 if( !_os.EOB ){
-                    discardTimer = _os.ReadInt32( pkg.Type == PackageType.COMP_Varint );
+                    discardTimer = _os.ReadInt32( pkg.Type == PackageType.WebSocket );
                 }
                 if( !_os.EOB ){
-                    currentChair = _os.ReadInt32( pkg.Type == PackageType.COMP_Varint );
+                    currentChair = _os.ReadInt32( pkg.Type == PackageType.WebSocket );
                 }
                 if( !_os.EOB ){
-                    currentChoiceTime = _os.ReadInt32( pkg.Type == PackageType.COMP_Varint );
+                    currentChoiceTime = _os.ReadInt32( pkg.Type == PackageType.WebSocket );
                 }
                 if( !_os.EOB ){
-                    currentDiscardTime = _os.ReadInt32( pkg.Type == PackageType.COMP_Varint );
+                    currentDiscardTime = _os.ReadInt32( pkg.Type == PackageType.WebSocket );
                 }
                 if( !_os.EOB ){
-                    gameState = _os.ReadInt32( pkg.Type == PackageType.COMP_Varint );
+                    gameState = _os.ReadInt32( pkg.Type == PackageType.WebSocket );
                 }
                 if( !_os.EOB ){
                     changeTiles = TILELIST_PACKER.Unpack( pkg.Type, _os );
                 }
                 if( !_os.EOB ){
-                    decideType = _os.ReadInt32( pkg.Type == PackageType.COMP_Varint );
+                    decideType = _os.ReadInt32( pkg.Type == PackageType.WebSocket );
                 }
                 if( !_os.EOB ){
-                    currentStateTimer = _os.ReadInt32( pkg.Type == PackageType.COMP_Varint );
+                    currentStateTimer = _os.ReadInt32( pkg.Type == PackageType.WebSocket );
                 }        
                 return true;
             }
@@ -463,12 +460,12 @@ namespace GameSiChuanMaJiang.Client {
         public byte[] Pack( PackageType pkgType )
         {
             InputStream _is = new InputStream();
-            _is.WriteInt32( dice1, pkgType == PackageType.COMP_Varint );
-            _is.WriteInt32( dice2, pkgType == PackageType.COMP_Varint );
-            _is.WriteInt32( masterChair, pkgType == PackageType.COMP_Varint );
-            _is.WriteInt32( round, pkgType == PackageType.COMP_Varint );
-            _is.WriteInt32( choiceTimer, pkgType == PackageType.COMP_Varint );
-            _is.WriteInt32( discardTimer, pkgType == PackageType.COMP_Varint );
+            _is.WriteInt32( dice1, pkgType == PackageType.WebSocket );
+            _is.WriteInt32( dice2, pkgType == PackageType.WebSocket );
+            _is.WriteInt32( masterChair, pkgType == PackageType.WebSocket );
+            _is.WriteInt32( round, pkgType == PackageType.WebSocket );
+            _is.WriteInt32( choiceTimer, pkgType == PackageType.WebSocket );
+            _is.WriteInt32( discardTimer, pkgType == PackageType.WebSocket );
             return _is.CloneBuffer();
         }
 
@@ -482,22 +479,22 @@ namespace GameSiChuanMaJiang.Client {
             {
                 OutputStream _os = new OutputStream(pkg.Body);
                 if( !_os.EOB ){
-                    dice1 = _os.ReadInt32( pkg.Type == PackageType.COMP_Varint );
+                    dice1 = _os.ReadInt32( pkg.Type == PackageType.WebSocket );
                 }
                 if( !_os.EOB ){
-                    dice2 = _os.ReadInt32( pkg.Type == PackageType.COMP_Varint );
+                    dice2 = _os.ReadInt32( pkg.Type == PackageType.WebSocket );
                 }
                 if( !_os.EOB ){
-                    masterChair = _os.ReadInt32( pkg.Type == PackageType.COMP_Varint );
+                    masterChair = _os.ReadInt32( pkg.Type == PackageType.WebSocket );
                 }
                 if( !_os.EOB ){
-                    round = _os.ReadInt32( pkg.Type == PackageType.COMP_Varint );
+                    round = _os.ReadInt32( pkg.Type == PackageType.WebSocket );
                 }
                 if( !_os.EOB ){
-                    choiceTimer = _os.ReadInt32( pkg.Type == PackageType.COMP_Varint );
+                    choiceTimer = _os.ReadInt32( pkg.Type == PackageType.WebSocket );
                 }
                 if( !_os.EOB ){
-                    discardTimer = _os.ReadInt32( pkg.Type == PackageType.COMP_Varint );
+                    discardTimer = _os.ReadInt32( pkg.Type == PackageType.WebSocket );
                 }        
                 return true;
             }
@@ -535,8 +532,8 @@ namespace GameSiChuanMaJiang.Client {
         public byte[] Pack( PackageType pkgType )
         {
             InputStream _is = new InputStream();
-            _is.WriteInt32( start, pkgType == PackageType.COMP_Varint );
-            _is.WriteInt32( end, pkgType == PackageType.COMP_Varint );
+            _is.WriteInt32( start, pkgType == PackageType.WebSocket );
+            _is.WriteInt32( end, pkgType == PackageType.WebSocket );
             return _is.CloneBuffer();
         }
 
@@ -546,10 +543,10 @@ namespace GameSiChuanMaJiang.Client {
             {
                 OutputStream _os = new OutputStream(pkg.Body);
                 if( !_os.EOB ){
-                    start = _os.ReadInt32( pkg.Type == PackageType.COMP_Varint );
+                    start = _os.ReadInt32( pkg.Type == PackageType.WebSocket );
                 }
                 if( !_os.EOB ){
-                    end = _os.ReadInt32( pkg.Type == PackageType.COMP_Varint );
+                    end = _os.ReadInt32( pkg.Type == PackageType.WebSocket );
                 }        
                 return true;
             }
@@ -590,7 +587,7 @@ namespace GameSiChuanMaJiang.Client {
         public byte[] Pack( PackageType pkgType )
         {
             InputStream _is = new InputStream();
-            _is.WriteInt32( Desc, pkgType == PackageType.COMP_Varint );
+            _is.WriteInt32( Desc, pkgType == PackageType.WebSocket );
             // The results packer writes without a length prefix, so the bool that follows depends
             // on that packer consuming exactly its own bytes.
             _is.WriteStream( PLAYERFINALRESULTS_PACKER.Pack( pkgType, results ), false, false );
@@ -606,7 +603,7 @@ namespace GameSiChuanMaJiang.Client {
             {
                 OutputStream _os = new OutputStream(pkg.Body);
                 if( !_os.EOB ){
-                    Desc = _os.ReadInt32( pkg.Type == PackageType.COMP_Varint );
+                    Desc = _os.ReadInt32( pkg.Type == PackageType.WebSocket );
                 }
                 if( !_os.EOB ){
                     results = PLAYERFINALRESULTS_PACKER.Unpack( pkg.Type, _os );
@@ -649,7 +646,7 @@ namespace GameSiChuanMaJiang.Client {
         {
             InputStream _is = new InputStream();
             _is.WriteStream( PLAYERRESULTS_PACKER.Pack( pkgType, results ), false, false );
-            _is.WriteInt32( winTile, pkgType == PackageType.COMP_Varint );
+            _is.WriteInt32( winTile, pkgType == PackageType.WebSocket );
             return _is.CloneBuffer();
         }
 
@@ -666,7 +663,7 @@ namespace GameSiChuanMaJiang.Client {
                     results = PLAYERRESULTS_PACKER.Unpack( pkg.Type, _os );
                 }
                 if( !_os.EOB ){
-                    winTile = _os.ReadInt32( pkg.Type == PackageType.COMP_Varint );
+                    winTile = _os.ReadInt32( pkg.Type == PackageType.WebSocket );
                 }        
                 return true;
             }
@@ -702,7 +699,7 @@ namespace GameSiChuanMaJiang.Client {
         public byte[] Pack( PackageType pkgType )
         {
             InputStream _is = new InputStream();
-            _is.WriteInt32( chair, pkgType == PackageType.COMP_Varint );
+            _is.WriteInt32( chair, pkgType == PackageType.WebSocket );
             return _is.CloneBuffer();
         }
 
@@ -712,7 +709,7 @@ namespace GameSiChuanMaJiang.Client {
             {
                 OutputStream _os = new OutputStream(pkg.Body);
                 if( !_os.EOB ){
-                    chair = _os.ReadInt32( pkg.Type == PackageType.COMP_Varint );
+                    chair = _os.ReadInt32( pkg.Type == PackageType.WebSocket );
                 }        
                 return true;
             }
@@ -883,7 +880,7 @@ namespace GameSiChuanMaJiang.Client {
         public byte[] Pack( PackageType pkgType )
         {
             InputStream _is = new InputStream();
-            _is.WriteInt32( tile, pkgType == PackageType.COMP_Varint );
+            _is.WriteInt32( tile, pkgType == PackageType.WebSocket );
             return _is.CloneBuffer();
         }
 
@@ -893,7 +890,7 @@ namespace GameSiChuanMaJiang.Client {
             {
                 OutputStream _os = new OutputStream(pkg.Body);
                 if( !_os.EOB ){
-                    tile = _os.ReadInt32( pkg.Type == PackageType.COMP_Varint );
+                    tile = _os.ReadInt32( pkg.Type == PackageType.WebSocket );
                 }        
                 return true;
             }
@@ -929,7 +926,7 @@ namespace GameSiChuanMaJiang.Client {
         public byte[] Pack( PackageType pkgType )
         {
             InputStream _is = new InputStream();
-            _is.WriteInt32( tile, pkgType == PackageType.COMP_Varint );
+            _is.WriteInt32( tile, pkgType == PackageType.WebSocket );
             return _is.CloneBuffer();
         }
 
@@ -939,7 +936,7 @@ namespace GameSiChuanMaJiang.Client {
             {
                 OutputStream _os = new OutputStream(pkg.Body);
                 if( !_os.EOB ){
-                    tile = _os.ReadInt32( pkg.Type == PackageType.COMP_Varint );
+                    tile = _os.ReadInt32( pkg.Type == PackageType.WebSocket );
                 }        
                 return true;
             }
@@ -979,7 +976,7 @@ namespace GameSiChuanMaJiang.Client {
         public byte[] Pack( PackageType pkgType )
         {
             InputStream _is = new InputStream();
-            _is.WriteInt32( chair, pkgType == PackageType.COMP_Varint );
+            _is.WriteInt32( chair, pkgType == PackageType.WebSocket );
             _is.WriteBool( getTile );
             return _is.CloneBuffer();
         }
@@ -990,7 +987,7 @@ namespace GameSiChuanMaJiang.Client {
             {
                 OutputStream _os = new OutputStream(pkg.Body);
                 if( !_os.EOB ){
-                    chair = _os.ReadInt32( pkg.Type == PackageType.COMP_Varint );
+                    chair = _os.ReadInt32( pkg.Type == PackageType.WebSocket );
                 }
                 if( !_os.EOB ){
                     getTile = _os.ReadBool();
@@ -1030,8 +1027,8 @@ namespace GameSiChuanMaJiang.Client {
         public byte[] Pack( PackageType pkgType )
         {
             InputStream _is = new InputStream();
-            _is.WriteInt32( chair, pkgType == PackageType.COMP_Varint );
-            _is.WriteInt32( tileNum, pkgType == PackageType.COMP_Varint );
+            _is.WriteInt32( chair, pkgType == PackageType.WebSocket );
+            _is.WriteInt32( tileNum, pkgType == PackageType.WebSocket );
             return _is.CloneBuffer();
         }
 
@@ -1041,10 +1038,10 @@ namespace GameSiChuanMaJiang.Client {
             {
                 OutputStream _os = new OutputStream(pkg.Body);
                 if( !_os.EOB ){
-                    chair = _os.ReadInt32( pkg.Type == PackageType.COMP_Varint );
+                    chair = _os.ReadInt32( pkg.Type == PackageType.WebSocket );
                 }
                 if( !_os.EOB ){
-                    tileNum = _os.ReadInt32( pkg.Type == PackageType.COMP_Varint );
+                    tileNum = _os.ReadInt32( pkg.Type == PackageType.WebSocket );
                 }        
                 return true;
             }
@@ -1081,8 +1078,8 @@ namespace GameSiChuanMaJiang.Client {
         public byte[] Pack( PackageType pkgType )
         {
             InputStream _is = new InputStream();
-            _is.WriteInt32( chair, pkgType == PackageType.COMP_Varint );
-            _is.WriteInt32( tileID, pkgType == PackageType.COMP_Varint );
+            _is.WriteInt32( chair, pkgType == PackageType.WebSocket );
+            _is.WriteInt32( tileID, pkgType == PackageType.WebSocket );
             return _is.CloneBuffer();
         }
 
@@ -1092,10 +1089,10 @@ namespace GameSiChuanMaJiang.Client {
             {
                 OutputStream _os = new OutputStream(pkg.Body);
                 if( !_os.EOB ){
-                    chair = _os.ReadInt32( pkg.Type == PackageType.COMP_Varint );
+                    chair = _os.ReadInt32( pkg.Type == PackageType.WebSocket );
                 }
                 if( !_os.EOB ){
-                    tileID = _os.ReadInt32( pkg.Type == PackageType.COMP_Varint );
+                    tileID = _os.ReadInt32( pkg.Type == PackageType.WebSocket );
                 }        
                 return true;
             }
@@ -1132,10 +1129,10 @@ namespace GameSiChuanMaJiang.Client {
         public byte[] Pack( PackageType pkgType )
         {
             InputStream _is = new InputStream();
-            _is.WriteInt32( chair, pkgType == PackageType.COMP_Varint );
-            // The choice is length-prefixed on compressed packages and written bare for COMP_None.
+            _is.WriteInt32( chair, pkgType == PackageType.WebSocket );
+            // The choice is length-prefixed on compressed packages and written bare for Default.
             // Unpack keys the same branch off pkg.Type, so the two sides must stay in step.
-            _is.WriteStream( FROZENCHOICE_PACKER.Pack( pkgType, choice ), pkgType != PackageType.COMP_None, pkgType == PackageType.COMP_Varint );
+            _is.WriteStream( FROZENCHOICE_PACKER.Pack( pkgType, choice ), pkgType != PackageType.Default, pkgType == PackageType.WebSocket );
             return _is.CloneBuffer();
         }
 
@@ -1145,13 +1142,13 @@ namespace GameSiChuanMaJiang.Client {
             {
                 OutputStream _os = new OutputStream(pkg.Body);
                 if( !_os.EOB ){
-                    chair = _os.ReadInt32( pkg.Type == PackageType.COMP_Varint );
+                    chair = _os.ReadInt32( pkg.Type == PackageType.WebSocket );
                 }
                 if( !_os.EOB ){
                     // The size read here is the prefix written by Pack for compressed packages.
                     // Skipping it would make the nested unpack start on the length bytes.
-                    if( pkg.Type != PackageType.COMP_None ){
-                        int size = _os.ReadInt32( pkg.Type == PackageType.COMP_Varint );
+                    if( pkg.Type != PackageType.Default ){
+                        int size = _os.ReadInt32( pkg.Type == PackageType.WebSocket );
                         choice = FROZENCHOICE_PACKER.Unpack( pkg.Type, _os.ReadStream( size ) );
                     }
                     else{
@@ -1192,7 +1189,7 @@ namespace GameSiChuanMaJiang.Client {
         public byte[] Pack( PackageType pkgType )
         {
             InputStream _is = new InputStream();
-            _is.WriteInt32( chair, pkgType == PackageType.COMP_Varint );
+            _is.WriteInt32( chair, pkgType == PackageType.WebSocket );
             return _is.CloneBuffer();
         }
 
@@ -1202,7 +1199,7 @@ namespace GameSiChuanMaJiang.Client {
             {
                 OutputStream _os = new OutputStream(pkg.Body);
                 if( !_os.EOB ){
-                    chair = _os.ReadInt32( pkg.Type == PackageType.COMP_Varint );
+                    chair = _os.ReadInt32( pkg.Type == PackageType.WebSocket );
                 }        
                 return true;
             }
@@ -1239,9 +1236,9 @@ namespace GameSiChuanMaJiang.Client {
         public byte[] Pack( PackageType pkgType )
         {
             InputStream _is = new InputStream();
-            _is.WriteInt32( chair, pkgType == PackageType.COMP_Varint );
+            _is.WriteInt32( chair, pkgType == PackageType.WebSocket );
              // The order is chair first, then tileID. Unpack reads them in the same order.
-             _is.WriteInt32( tileID, pkgType == PackageType.COMP_Varint );
+             _is.WriteInt32( tileID, pkgType == PackageType.WebSocket );
             return _is.CloneBuffer();
         }
 
@@ -1251,10 +1248,10 @@ namespace GameSiChuanMaJiang.Client {
             {
                 OutputStream _os = new OutputStream(pkg.Body);
                 if( !_os.EOB ){
-                    chair = _os.ReadInt32( pkg.Type == PackageType.COMP_Varint );
+                    chair = _os.ReadInt32( pkg.Type == PackageType.WebSocket );
                 }
                 if( !_os.EOB ){
-                    tileID = _os.ReadInt32( pkg.Type == PackageType.COMP_Varint );
+                    tileID = _os.ReadInt32( pkg.Type == PackageType.WebSocket );
                 }         
                 return true;
             }
@@ -1291,7 +1288,7 @@ namespace GameSiChuanMaJiang.Client {
         public byte[] Pack( PackageType pkgType )
         {
             InputStream _is = new InputStream();
-            _is.WriteInt32( chair, pkgType == PackageType.COMP_Varint );
+            _is.WriteInt32( chair, pkgType == PackageType.WebSocket );
             _is.WriteStream( TILELIST_PACKER.Pack( pkgType, tiles ), false, false );
             return _is.CloneBuffer();
         }
@@ -1302,7 +1299,7 @@ namespace GameSiChuanMaJiang.Client {
             {
                 OutputStream _os = new OutputStream(pkg.Body);
                 if( !_os.EOB ){
-                    chair = _os.ReadInt32( pkg.Type == PackageType.COMP_Varint );
+                    chair = _os.ReadInt32( pkg.Type == PackageType.WebSocket );
                 }
                 if( !_os.EOB ){
                     tiles = TILELIST_PACKER.Unpack( pkg.Type, _os );

@@ -16,12 +16,12 @@ namespace GameSiChuanMaJiang.Client
         {
             InputStream stream = new InputStream();
 
-            stream.WriteInt32(v.dice1, pkgType == PackageType.SHORT);
-            stream.WriteInt32(v.dice2, pkgType == PackageType.SHORT);
-            stream.WriteInt32(v.masterChair, pkgType == PackageType.SHORT);
-            stream.WriteInt32(v.round, pkgType == PackageType.SHORT);
-            stream.WriteInt32(v.tileStart, pkgType == PackageType.SHORT);
-            stream.WriteInt32(v.tileEnd, pkgType == PackageType.SHORT);
+            stream.WriteInt32(v.dice1, pkgType == PackageType.WebSocket);
+            stream.WriteInt32(v.dice2, pkgType == PackageType.WebSocket);
+            stream.WriteInt32(v.masterChair, pkgType == PackageType.WebSocket);
+            stream.WriteInt32(v.round, pkgType == PackageType.WebSocket);
+            stream.WriteInt32(v.tileStart, pkgType == PackageType.WebSocket);
+            stream.WriteInt32(v.tileEnd, pkgType == PackageType.WebSocket);
             stream.WriteStream(GameSiChuanMaJiang.Client.CHAIRVISUALTRAITSLIST_PACKER.Pack(pkgType, v.chairs), false, false);
             return stream;
         }
@@ -33,27 +33,27 @@ namespace GameSiChuanMaJiang.Client
             // On a short buffer the trailing ints stay 0 and chairs stays an empty list.
             if (!stream.EOB)
             {
-                v.dice1 = stream.ReadInt32(pkgType == PackageType.SHORT);
+                v.dice1 = stream.ReadInt32(pkgType == PackageType.WebSocket);
             }
             if (!stream.EOB)
             {
-                v.dice2 = stream.ReadInt32(pkgType == PackageType.SHORT);
+                v.dice2 = stream.ReadInt32(pkgType == PackageType.WebSocket);
             }
             if (!stream.EOB)
             {
-                v.masterChair = stream.ReadInt32(pkgType == PackageType.SHORT);
+                v.masterChair = stream.ReadInt32(pkgType == PackageType.WebSocket);
             }
             if (!stream.EOB)
             {
-                v.round = stream.ReadInt32(pkgType == PackageType.SHORT);
+                v.round = stream.ReadInt32(pkgType == PackageType.WebSocket);
             }
             if (!stream.EOB)
             {
-                v.tileStart = stream.ReadInt32(pkgType == PackageType.SHORT);
+                v.tileStart = stream.ReadInt32(pkgType == PackageType.WebSocket);
             }
             if (!stream.EOB)
             {
-                v.tileEnd = stream.ReadInt32(pkgType == PackageType.SHORT);
+                v.tileEnd = stream.ReadInt32(pkgType == PackageType.WebSocket);
             }
             if (!stream.EOB)
             {

@@ -64,9 +64,9 @@ namespace GameSuShiMaJiang.Client
 		public static InputStream Pack(PackageType pkgType, PlayerResult v)
 		{
 			InputStream _s__ = new InputStream();
-			_s__.WriteInt32(v.chair, (pkgType == PackageType.JSON));
-			_s__.WriteInt32(v.winLose, (pkgType == PackageType.JSON));
-			_s__.WriteInt32(v.score, (pkgType == PackageType.JSON));
+			_s__.WriteInt32(v.chair, (pkgType == PackageType.WebSocket));
+			_s__.WriteInt32(v.winLose, (pkgType == PackageType.WebSocket));
+			_s__.WriteInt32(v.score, (pkgType == PackageType.WebSocket));
 			return _s__;
 		}
 
@@ -75,15 +75,15 @@ namespace GameSuShiMaJiang.Client
 			PlayerResult v = new PlayerResult();
 			if (false == stream.EOB)
 			{
-				v.chair = stream.ReadInt32((pkgType == PackageType.JSON));
+				v.chair = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			}
 			if (false == stream.EOB)
 			{
-				v.winLose = stream.ReadInt32((pkgType == PackageType.JSON));
+				v.winLose = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			}
 			if (false == stream.EOB)
 			{
-				v.score = stream.ReadInt32((pkgType == PackageType.JSON));
+				v.score = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			}
 			return v;
 		}
@@ -104,8 +104,8 @@ namespace GameSuShiMaJiang.Client
 		public static InputStream Pack(PackageType pkgType, ReplaceTileInfo v)
 		{
 			InputStream _s__ = new InputStream();
-			_s__.WriteInt32(v.tileID, (pkgType == PackageType.JSON));
-			_s__.WriteInt32(v.tileIndex, (pkgType == PackageType.JSON));
+			_s__.WriteInt32(v.tileID, (pkgType == PackageType.WebSocket));
+			_s__.WriteInt32(v.tileIndex, (pkgType == PackageType.WebSocket));
 			return _s__;
 		}
 
@@ -114,11 +114,11 @@ namespace GameSuShiMaJiang.Client
 			ReplaceTileInfo v = new ReplaceTileInfo();
 			if (false == stream.EOB)
 			{
-				v.tileID = stream.ReadInt32((pkgType == PackageType.JSON));
+				v.tileID = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			}
 			if (false == stream.EOB)
 			{
-				v.tileIndex = stream.ReadInt32((pkgType == PackageType.JSON));
+				v.tileIndex = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			}
 			return v;
 		}
@@ -151,14 +151,14 @@ namespace GameSuShiMaJiang.Client
 		public static InputStream Pack(PackageType pkgType, GameInfo v)
 		{
 			InputStream _s__ = new InputStream();
-			_s__.WriteInt32(v.gameSpeed, (pkgType == PackageType.JSON));
-			_s__.WriteInt32(v.gamePlayTime, (pkgType == PackageType.JSON));
-			_s__.WriteInt32(v.gameStartCount, (pkgType == PackageType.JSON));
-			_s__.WriteInt32(v.gameShowCount, (pkgType == PackageType.JSON));
-			_s__.WriteInt32(v.gameDelayTime, (pkgType == PackageType.JSON));
-			_s__.WriteInt32(v.gameHandCount, (pkgType == PackageType.JSON));
-			_s__.WriteInt32(v.gameHandStartCount, (pkgType == PackageType.JSON));
-			// The flag is written through WriteBool, which takes no JSON argument, unlike the
+			_s__.WriteInt32(v.gameSpeed, (pkgType == PackageType.WebSocket));
+			_s__.WriteInt32(v.gamePlayTime, (pkgType == PackageType.WebSocket));
+			_s__.WriteInt32(v.gameStartCount, (pkgType == PackageType.WebSocket));
+			_s__.WriteInt32(v.gameShowCount, (pkgType == PackageType.WebSocket));
+			_s__.WriteInt32(v.gameDelayTime, (pkgType == PackageType.WebSocket));
+			_s__.WriteInt32(v.gameHandCount, (pkgType == PackageType.WebSocket));
+			_s__.WriteInt32(v.gameHandStartCount, (pkgType == PackageType.WebSocket));
+			// The flag is written through WriteBool, which takes no WebSocket argument, unlike the
 			// integer fields.
 			_s__.WriteBool(v.isRandom);
 			return _s__;
@@ -169,31 +169,31 @@ namespace GameSuShiMaJiang.Client
 			GameInfo v = new GameInfo();
 			if (false == stream.EOB)
 			{
-				v.gameSpeed = stream.ReadInt32((pkgType == PackageType.JSON));
+				v.gameSpeed = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			}
 			if (false == stream.EOB)
 			{
-				v.gamePlayTime = stream.ReadInt32((pkgType == PackageType.JSON));
+				v.gamePlayTime = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			}
 			if (false == stream.EOB)
 			{
-				v.gameStartCount = stream.ReadInt32((pkgType == PackageType.JSON));
+				v.gameStartCount = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			}
 			if (false == stream.EOB)
 			{
-				v.gameShowCount = stream.ReadInt32((pkgType == PackageType.JSON));
+				v.gameShowCount = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			}
 			if (false == stream.EOB)
 			{
-				v.gameDelayTime = stream.ReadInt32((pkgType == PackageType.JSON));
+				v.gameDelayTime = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			}
 			if (false == stream.EOB)
 			{
-				v.gameHandCount = stream.ReadInt32((pkgType == PackageType.JSON));
+				v.gameHandCount = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			}
 			if (false == stream.EOB)
 			{
-				v.gameHandStartCount = stream.ReadInt32((pkgType == PackageType.JSON));
+				v.gameHandStartCount = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			}
 			if (false == stream.EOB)
 			{
@@ -229,9 +229,9 @@ namespace GameSuShiMaJiang.Client
 			InputStream _s__ = new InputStream();
 			// The wire order is chair, handTiles, Hp. Nested tile lists carry their own count, so
 			// they need no length prefix.
-			_s__.WriteInt32(v.chair, (pkgType == PackageType.JSON));
+			_s__.WriteInt32(v.chair, (pkgType == PackageType.WebSocket));
 			_s__.WriteStream(TILELIST_PACKER.Pack(pkgType, v.handTiles), false, false);
-			_s__.WriteInt32(v.Hp, (pkgType == PackageType.JSON));
+			_s__.WriteInt32(v.Hp, (pkgType == PackageType.WebSocket));
 			return _s__;
 		}
 
@@ -240,7 +240,7 @@ namespace GameSuShiMaJiang.Client
 			ChairVisualTraits v = new ChairVisualTraits();
 			if (false == stream.EOB)
 			{
-				v.chair = stream.ReadInt32((pkgType == PackageType.JSON));
+				v.chair = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			}
 			if (false == stream.EOB)
 			{
@@ -248,7 +248,7 @@ namespace GameSuShiMaJiang.Client
 			}
 			if (false == stream.EOB)
 			{
-				v.Hp = stream.ReadInt32((pkgType == PackageType.JSON));
+				v.Hp = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			}
 			return v;
 		}
@@ -291,7 +291,7 @@ namespace GameSuShiMaJiang.Client
 			_s__.WriteStream(TILELIST_PACKER.Pack(pkgType, v.showTiles), false, false);
 			_s__.WriteStream(TILELIST_PACKER.Pack(pkgType, v.waitTiles), false, false);
 			_s__.WriteStream(TILELIST_PACKER.Pack(pkgType, v.randomList), false, false);
-			_s__.WriteInt32(v.randomIndex, (pkgType == PackageType.JSON));
+			_s__.WriteInt32(v.randomIndex, (pkgType == PackageType.WebSocket));
 			_s__.WriteStream(CHAIRVISUALTRAITSLIST_PACKER.Pack(pkgType, v.chairs), false, false);
 			return _s__;
 		}
@@ -313,7 +313,7 @@ namespace GameSuShiMaJiang.Client
 			}
 			if (false == stream.EOB)
 			{
-				v.randomIndex = stream.ReadInt32((pkgType == PackageType.JSON));
+				v.randomIndex = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			}
 			if (false == stream.EOB)
 			{
@@ -351,10 +351,10 @@ namespace GameSuShiMaJiang.Client
 			InputStream _s__ = new InputStream();
 			if (v.Count >= 0)
 			{
-				_s__.WriteInt32(v.Count, (pkgType == PackageType.JSON));
+				_s__.WriteInt32(v.Count, (pkgType == PackageType.WebSocket));
 				foreach (int elem in v)
 				{
-					_s__.WriteInt32(elem, (pkgType == PackageType.JSON));
+					_s__.WriteInt32(elem, (pkgType == PackageType.WebSocket));
 				}
 			}
 			return _s__;
@@ -365,13 +365,13 @@ namespace GameSuShiMaJiang.Client
 			// The count is read with no end-of-buffer check, but the loop also stops at the end of
 			// the buffer. A count of 5 over a buffer holding 3 values gives a list of 3, and a
 			// zero or negative count gives an empty list.
-			int count = stream.ReadInt32((pkgType == PackageType.JSON));
+			int count = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			TileList v = new TileList();
 			// The element loop stops at the count or at the end of the buffer, whichever comes
 			// first.
 			for (int i = 0; i < count && false == stream.EOB; i++)
 			{
-				v.Add(stream.ReadInt32((pkgType == PackageType.JSON)));
+				v.Add(stream.ReadInt32((pkgType == PackageType.WebSocket)));
 			}
 			return v;
 		}
@@ -398,7 +398,7 @@ namespace GameSuShiMaJiang.Client
 			InputStream _s__ = new InputStream();
 			if (v.Count >= 0)
 			{
-				_s__.WriteInt32(v.Count, (pkgType == PackageType.JSON));
+				_s__.WriteInt32(v.Count, (pkgType == PackageType.WebSocket));
 				foreach (WinType elem in v)
 				{
 					_s__.WriteStream(WINTYPE_PACKER.Pack(pkgType, elem), false, false);
@@ -411,7 +411,7 @@ namespace GameSuShiMaJiang.Client
 		{
 			// Same rule as the tile list: the count is only an upper bound, and each element is
 			// one signed byte.
-			int count = stream.ReadInt32((pkgType == PackageType.JSON));
+			int count = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			WinTypeList v = new WinTypeList();
 			for (int i = 0; i < count && false == stream.EOB; i++)
 			{
@@ -445,13 +445,13 @@ namespace GameSuShiMaJiang.Client
 			InputStream _s__ = new InputStream();
 			if (v.Count >= 0)
 			{
-				_s__.WriteInt32(v.Count, (pkgType == PackageType.JSON));
+				_s__.WriteInt32(v.Count, (pkgType == PackageType.WebSocket));
 				foreach (PlayerResult elem in v)
 				{
-					// Outside BINARY packages each result is written with a length prefix, which
-					// Unpack reads to slice out exactly that element; BINARY elements follow each
+					// Outside Default packages each result is written with a length prefix, which
+					// Unpack reads to slice out exactly that element; Default elements follow each
 					// other with no prefix, so field order alone keeps them apart.
-					_s__.WriteStream(PLAYERRESULT_PACKER.Pack(pkgType, elem), (pkgType != PackageType.BINARY), (pkgType == PackageType.JSON));
+					_s__.WriteStream(PLAYERRESULT_PACKER.Pack(pkgType, elem), (pkgType != PackageType.Default), (pkgType == PackageType.WebSocket));
 				}
 			}
 			return _s__;
@@ -459,16 +459,16 @@ namespace GameSuShiMaJiang.Client
 
 		public static PlayerResultList Unpack(PackageType pkgType, OutputStream stream)
 		{
-			int count = stream.ReadInt32((pkgType == PackageType.JSON));
+			int count = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			PlayerResultList v = new PlayerResultList();
 			for (int i = 0; i < count && false == stream.EOB; i++)
 			{
-				// This branch must match the prefix rule in Pack: non-BINARY reads a length and
+				// This branch must match the prefix rule in Pack: non-Default reads a length and
 				// parses only that slice, so an element with extra or missing fields cannot shift
 				// the next one.
-				if (PackageType.BINARY != pkgType)
+				if (PackageType.Default != pkgType)
 				{
-					int length4 = stream.ReadInt32((pkgType == PackageType.JSON));
+					int length4 = stream.ReadInt32((pkgType == PackageType.WebSocket));
 					v.Add(PLAYERRESULT_PACKER.Unpack(pkgType, stream.ReadStream(length4)));
 				}
 				else
@@ -504,10 +504,10 @@ namespace GameSuShiMaJiang.Client
 			InputStream _s__ = new InputStream();
 			if (v.Count >= 0)
 			{
-				_s__.WriteInt32(v.Count, (pkgType == PackageType.JSON));
+				_s__.WriteInt32(v.Count, (pkgType == PackageType.WebSocket));
 				foreach (ChairVisualTraits elem in v)
 				{
-					_s__.WriteStream(CHAIRVISUALTRAITS_PACKER.Pack(pkgType, elem), (pkgType != PackageType.BINARY), (pkgType == PackageType.JSON));
+					_s__.WriteStream(CHAIRVISUALTRAITS_PACKER.Pack(pkgType, elem), (pkgType != PackageType.Default), (pkgType == PackageType.WebSocket));
 				}
 			}
 			return _s__;
@@ -515,15 +515,15 @@ namespace GameSuShiMaJiang.Client
 
 		public static ChairVisualTraitsList Unpack(PackageType pkgType, OutputStream stream)
 		{
-			int count = stream.ReadInt32((pkgType == PackageType.JSON));
+			int count = stream.ReadInt32((pkgType == PackageType.WebSocket));
 			ChairVisualTraitsList v = new ChairVisualTraitsList();
 			for (int i = 0; i < count && false == stream.EOB; i++)
 			{
 				// Same framing rule as the player result list: read a length and parse that slice
-				// unless the package is BINARY.
-				if (PackageType.BINARY != pkgType)
+				// unless the package is Default.
+				if (PackageType.Default != pkgType)
 				{
-					int length5 = stream.ReadInt32((pkgType == PackageType.JSON));
+					int length5 = stream.ReadInt32((pkgType == PackageType.WebSocket));
 					v.Add(CHAIRVISUALTRAITS_PACKER.Unpack(pkgType, stream.ReadStream(length5)));
 				}
 				else
@@ -633,7 +633,7 @@ namespace GameSuShiMaJiang.Client
 			public byte[] Pack(PackageType pkgType)
 			{
 				InputStream _s__ = new InputStream();
-				_s__.WriteInt32(this.tileID, (pkgType == PackageType.JSON));
+				_s__.WriteInt32(this.tileID, (pkgType == PackageType.WebSocket));
 				// A copy of the buffer is returned, not the stream itself.
 				return _s__.CloneBuffer();
 			}
@@ -649,7 +649,7 @@ namespace GameSuShiMaJiang.Client
 					OutputStream stream2 = new OutputStream(pkg.Body);
 					if (false == stream2.EOB)
 					{
-						this.tileID = stream2.ReadInt32((pkg.Type == PackageType.JSON));
+						this.tileID = stream2.ReadInt32((pkg.Type == PackageType.WebSocket));
 					}
 					return true;
 				}
@@ -692,8 +692,8 @@ namespace GameSuShiMaJiang.Client
 				InputStream _s__ = new InputStream();
 				{
 					// Unlike the top-level PickTile integer, the nested GameInfo is framed with a
-					// length outside BINARY, so Unpack must read that prefix first.
-					_s__.WriteStream(GAMEINFO_PACKER.Pack(pkgType, this.gameInfo), (pkgType != PackageType.BINARY), (pkgType == PackageType.JSON));
+					// length outside Default, so Unpack must read that prefix first.
+					_s__.WriteStream(GAMEINFO_PACKER.Pack(pkgType, this.gameInfo), (pkgType != PackageType.Default), (pkgType == PackageType.WebSocket));
 				}
 				return _s__.CloneBuffer();
 			}
@@ -707,11 +707,11 @@ namespace GameSuShiMaJiang.Client
 					// field, and the message still counts as handled.
 					if (false == stream2.EOB)
 					{
-						// The body holds one GameInfo, length-prefixed unless BINARY, which
+						// The body holds one GameInfo, length-prefixed unless Default, which
 						// mirrors the WriteStream flags in Pack.
-						if (PackageType.BINARY != pkg.Type)
+						if (PackageType.Default != pkg.Type)
 						{
-							int length5 = stream2.ReadInt32((pkg.Type == PackageType.JSON));
+							int length5 = stream2.ReadInt32((pkg.Type == PackageType.WebSocket));
 							gameInfo = GAMEINFO_PACKER.Unpack(pkg.Type, stream2.ReadStream(length5));
 						}
 						else

@@ -263,7 +263,7 @@ namespace GameSuShiMaJiang.Client
 
             /// <summary>
             /// The second argument asks for a length prefix in every format except Tiny. The third
-            /// picks the short encoding of that prefix for ShortPackage. Unpack reads the block
+            /// picks the short encoding of that prefix for WebSocket. Unpack reads the block
             /// back under exactly these rules, so the two must change together.
             /// </summary>
             public byte[] Pack(PackageType pkgType)
@@ -271,7 +271,7 @@ namespace GameSuShiMaJiang.Client
                 InputStream stream = new InputStream();
                 // The length prefix lets the reader cut out exactly this block with ReadStream, so
                 // a GameInfo that grows does not upset reading of what follows.
-                stream.WriteStream(GAMEINFO_PACKER.Pack(pkgType, this.gameInfo), pkgType != PackageType.TinyPackage, pkgType == PackageType.ShortPackage);
+                stream.WriteStream(GAMEINFO_PACKER.Pack(pkgType, this.gameInfo), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
                 return stream.CloneBuffer();
             }
 
@@ -291,7 +291,7 @@ namespace GameSuShiMaJiang.Client
                 {
                     // Tiny packages carry no length prefix. The packer reads straight from the
                     // main stream and must consume exactly its own bytes.
-                    if (pkg.Type == PackageType.TinyPackage)
+                    if (pkg.Type == PackageType.Default)
                     {
                         this.gameInfo = GAMEINFO_PACKER.Unpack(pkg.Type, stream);
                     }
@@ -300,7 +300,7 @@ namespace GameSuShiMaJiang.Client
                         // In other formats the prefix gives the byte count. For example, a count
                         // of 12 hands the packer a 12-byte sub-stream, which isolates it from any
                         // trailing data.
-                        int count = stream.ReadInt32(pkg.Type == PackageType.ShortPackage);
+                        int count = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
                         this.gameInfo = GAMEINFO_PACKER.Unpack(pkg.Type, stream.ReadStream(count));
                     }
                 }
@@ -460,8 +460,8 @@ namespace GameSuShiMaJiang.Client
                 stream.WriteStream(TILELIST_PACKER.Pack(pkgType, this.showTiles), false, false);
                 stream.WriteStream(TILELIST_PACKER.Pack(pkgType, this.waitTiles), false, false);
                 // The integer encoding depends on the package type: the short form is used for
-                // ShortPackage. The reader must use the same flag.
-                stream.WriteInt32(this.randomIndex, pkgType == PackageType.ShortPackage);
+                // WebSocket. The reader must use the same flag.
+                stream.WriteInt32(this.randomIndex, pkgType == PackageType.WebSocket);
                 return stream.CloneBuffer();
             }
 
@@ -484,7 +484,7 @@ namespace GameSuShiMaJiang.Client
                 // that apart from an index actually sent as 0.
                 if (!stream.EOB)
                 {
-                    this.randomIndex = stream.ReadInt32(pkg.Type == PackageType.ShortPackage);
+                    this.randomIndex = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
                 }
                 return true;
             }
@@ -546,7 +546,7 @@ namespace GameSuShiMaJiang.Client
             {
                 InputStream stream = new InputStream();
                 // Desc is written first; Unpack reads it first as well.
-                stream.WriteInt32(this.Desc, pkgType == PackageType.ShortPackage);
+                stream.WriteInt32(this.Desc, pkgType == PackageType.WebSocket);
                 stream.WriteStream(PLAYERRESULTLIST_PACKER.Pack(pkgType, this.results), false, false);
                 return stream.CloneBuffer();
             }
@@ -560,7 +560,7 @@ namespace GameSuShiMaJiang.Client
                 OutputStream stream = new OutputStream(pkg.Body);
                 if (!stream.EOB)
                 {
-                    this.Desc = stream.ReadInt32(pkg.Type == PackageType.ShortPackage);
+                    this.Desc = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
                 }
                 if (!stream.EOB)
                 {
@@ -625,7 +625,7 @@ namespace GameSuShiMaJiang.Client
             public byte[] Pack(PackageType pkgType)
             {
                 InputStream stream = new InputStream();
-                stream.WriteInt32(this.chair, pkgType == PackageType.ShortPackage);
+                stream.WriteInt32(this.chair, pkgType == PackageType.WebSocket);
                 stream.WriteStream(TILELIST_PACKER.Pack(pkgType, this.tiles), false, false);
                 return stream.CloneBuffer();
             }
@@ -641,7 +641,7 @@ namespace GameSuShiMaJiang.Client
                 // cannot detect that the field was absent.
                 if (!stream.EOB)
                 {
-                    this.chair = stream.ReadInt32(pkg.Type == PackageType.ShortPackage);
+                    this.chair = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
                 }
                 if (!stream.EOB)
                 {
@@ -705,8 +705,8 @@ namespace GameSuShiMaJiang.Client
             public byte[] Pack(PackageType pkgType)
             {
                 InputStream stream = new InputStream();
-                stream.WriteInt32(this.chair, pkgType == PackageType.ShortPackage);
-                stream.WriteInt32(this.tileID, pkgType == PackageType.ShortPackage);
+                stream.WriteInt32(this.chair, pkgType == PackageType.WebSocket);
+                stream.WriteInt32(this.tileID, pkgType == PackageType.WebSocket);
                 return stream.CloneBuffer();
             }
 
@@ -719,11 +719,11 @@ namespace GameSuShiMaJiang.Client
                 OutputStream stream = new OutputStream(pkg.Body);
                 if (!stream.EOB)
                 {
-                    this.chair = stream.ReadInt32(pkg.Type == PackageType.ShortPackage);
+                    this.chair = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
                 }
                 if (!stream.EOB)
                 {
-                    this.tileID = stream.ReadInt32(pkg.Type == PackageType.ShortPackage);
+                    this.tileID = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
                 }
                 return true;
             }
@@ -792,9 +792,9 @@ namespace GameSuShiMaJiang.Client
             {
                 InputStream stream = new InputStream();
                 stream.WriteBool(this.successed);
-                // The string encoding follows the same ShortPackage flag as the integers.
-                stream.WriteString(this.reason, pkgType == PackageType.ShortPackage);
-                stream.WriteInt32(this.tileID, pkgType == PackageType.ShortPackage);
+                // The string encoding follows the same WebSocket flag as the integers.
+                stream.WriteString(this.reason, pkgType == PackageType.WebSocket);
+                stream.WriteInt32(this.tileID, pkgType == PackageType.WebSocket);
                 stream.WriteStream(TILELIST_PACKER.Pack(pkgType, this.showTiles), false, false);
                 stream.WriteStream(TILELIST_PACKER.Pack(pkgType, this.waitTiles), false, false);
                 return stream.CloneBuffer();
@@ -815,11 +815,11 @@ namespace GameSuShiMaJiang.Client
                 }
                 if (!stream.EOB)
                 {
-                    this.reason = stream.ReadString(pkg.Type == PackageType.ShortPackage);
+                    this.reason = stream.ReadString(pkg.Type == PackageType.WebSocket);
                 }
                 if (!stream.EOB)
                 {
-                    this.tileID = stream.ReadInt32(pkg.Type == PackageType.ShortPackage);
+                    this.tileID = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
                 }
                 if (!stream.EOB)
                 {
@@ -887,8 +887,8 @@ namespace GameSuShiMaJiang.Client
             public byte[] Pack(PackageType pkgType)
             {
                 InputStream stream = new InputStream();
-                stream.WriteInt32(this.chair, pkgType == PackageType.ShortPackage);
-                stream.WriteInt32(this.hp, pkgType == PackageType.ShortPackage);
+                stream.WriteInt32(this.chair, pkgType == PackageType.WebSocket);
+                stream.WriteInt32(this.hp, pkgType == PackageType.WebSocket);
                 return stream.CloneBuffer();
             }
 
@@ -901,11 +901,11 @@ namespace GameSuShiMaJiang.Client
                 OutputStream stream = new OutputStream(pkg.Body);
                 if (!stream.EOB)
                 {
-                    this.chair = stream.ReadInt32(pkg.Type == PackageType.ShortPackage);
+                    this.chair = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
                 }
                 if (!stream.EOB)
                 {
-                    this.hp = stream.ReadInt32(pkg.Type == PackageType.ShortPackage);
+                    this.hp = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
                 }
                 return true;
             }
@@ -966,8 +966,8 @@ namespace GameSuShiMaJiang.Client
             public byte[] Pack(PackageType pkgType)
             {
                 InputStream stream = new InputStream();
-                stream.WriteInt32(this.chair, pkgType == PackageType.ShortPackage);
-                stream.WriteInt32(this.score, pkgType == PackageType.ShortPackage);
+                stream.WriteInt32(this.chair, pkgType == PackageType.WebSocket);
+                stream.WriteInt32(this.score, pkgType == PackageType.WebSocket);
                 return stream.CloneBuffer();
             }
 
@@ -980,11 +980,11 @@ namespace GameSuShiMaJiang.Client
                 OutputStream stream = new OutputStream(pkg.Body);
                 if (!stream.EOB)
                 {
-                    this.chair = stream.ReadInt32(pkg.Type == PackageType.ShortPackage);
+                    this.chair = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
                 }
                 if (!stream.EOB)
                 {
-                    this.score = stream.ReadInt32(pkg.Type == PackageType.ShortPackage);
+                    this.score = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
                 }
                 return true;
             }
@@ -1048,10 +1048,10 @@ namespace GameSuShiMaJiang.Client
             {
                 InputStream stream = new InputStream();
                 // The prefix rules match the reader: none for Tiny, and the short form for
-                // ShortPackage.
-                stream.WriteStream(TABLEVISUALTRAITS_PACKER.Pack(pkgType, this.tableTraits), pkgType != PackageType.TinyPackage, pkgType == PackageType.ShortPackage);
-                stream.WriteStream(GAMEINFO_PACKER.Pack(pkgType, this.gameInfo), pkgType != PackageType.TinyPackage, pkgType == PackageType.ShortPackage);
-                stream.WriteInt32(this.currentChoiceTime, pkgType == PackageType.ShortPackage);
+                // WebSocket.
+                stream.WriteStream(TABLEVISUALTRAITS_PACKER.Pack(pkgType, this.tableTraits), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
+                stream.WriteStream(GAMEINFO_PACKER.Pack(pkgType, this.gameInfo), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
+                stream.WriteInt32(this.currentChoiceTime, pkgType == PackageType.WebSocket);
                 return stream.CloneBuffer();
             }
 
@@ -1066,7 +1066,7 @@ namespace GameSuShiMaJiang.Client
                 {
                     // A Tiny package carries no prefix, so the traits packer must read exactly its
                     // own bytes before gameInfo begins.
-                    if (pkg.Type == PackageType.TinyPackage)
+                    if (pkg.Type == PackageType.Default)
                     {
                         this.tableTraits = TABLEVISUALTRAITS_PACKER.Unpack(pkg.Type, stream);
                     }
@@ -1074,19 +1074,19 @@ namespace GameSuShiMaJiang.Client
                     {
                         // The count bounds the traits sub-stream. The main stream then sits at the
                         // start of the gameInfo block no matter how much the traits packer used.
-                        int count = stream.ReadInt32(pkg.Type == PackageType.ShortPackage);
+                        int count = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
                         this.tableTraits = TABLEVISUALTRAITS_PACKER.Unpack(pkg.Type, stream.ReadStream(count));
                     }
                 }
                 if (!stream.EOB)
                 {
-                    if (pkg.Type == PackageType.TinyPackage)
+                    if (pkg.Type == PackageType.Default)
                     {
                         this.gameInfo = GAMEINFO_PACKER.Unpack(pkg.Type, stream);
                     }
                     else
                     {
-                        int num2 = stream.ReadInt32(pkg.Type == PackageType.ShortPackage);
+                        int num2 = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
                         this.gameInfo = GAMEINFO_PACKER.Unpack(pkg.Type, stream.ReadStream(num2));
                     }
                 }
@@ -1094,7 +1094,7 @@ namespace GameSuShiMaJiang.Client
                 // the two blocks.
                 if (!stream.EOB)
                 {
-                    this.currentChoiceTime = stream.ReadInt32(pkg.Type == PackageType.ShortPackage);
+                    this.currentChoiceTime = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
                 }
                 return true;
             }
@@ -1154,7 +1154,7 @@ namespace GameSuShiMaJiang.Client
             public byte[] Pack(PackageType pkgType)
             {
                 InputStream stream = new InputStream();
-                stream.WriteInt32(this.currentChoiceTime, pkgType == PackageType.ShortPackage);
+                stream.WriteInt32(this.currentChoiceTime, pkgType == PackageType.WebSocket);
                 return stream.CloneBuffer();
             }
 
@@ -1167,7 +1167,7 @@ namespace GameSuShiMaJiang.Client
                 OutputStream stream = new OutputStream(pkg.Body);
                 if (!stream.EOB)
                 {
-                    this.currentChoiceTime = stream.ReadInt32(pkg.Type == PackageType.ShortPackage);
+                    this.currentChoiceTime = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
                 }
                 return true;
             }
@@ -1236,7 +1236,7 @@ namespace GameSuShiMaJiang.Client
                 stream.WriteStream(TILELIST_PACKER.Pack(pkgType, this.waitTiles), false, false);
                 stream.WriteStream(TILELIST_PACKER.Pack(pkgType, this.playerTiles0), false, false);
                 stream.WriteStream(TILELIST_PACKER.Pack(pkgType, this.playerTiles1), false, false);
-                stream.WriteInt32(this.randomIndex, pkgType == PackageType.ShortPackage);
+                stream.WriteInt32(this.randomIndex, pkgType == PackageType.WebSocket);
                 return stream.CloneBuffer();
             }
 
@@ -1267,7 +1267,7 @@ namespace GameSuShiMaJiang.Client
                 }
                 if (!stream.EOB)
                 {
-                    this.randomIndex = stream.ReadInt32(pkg.Type == PackageType.ShortPackage);
+                    this.randomIndex = stream.ReadInt32(pkg.Type == PackageType.WebSocket);
                 }
                 return true;
             }

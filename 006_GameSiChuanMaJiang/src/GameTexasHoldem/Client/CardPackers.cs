@@ -33,7 +33,7 @@ namespace GameTexasHoldem.Client
         public static Mirage.Common.Streams.InputStream Pack(Mirage.Common.Packages.PackageType pkgType, GameTexasHoldem.Client.DealCardInfo v)
         {
             Mirage.Common.Streams.InputStream _stream = new Mirage.Common.Streams.InputStream();
-            _stream.WriteInt32((Int32)v.seat, pkgType == Mirage.Common.Packages.PackageType.Varint);
+            _stream.WriteInt32((Int32)v.seat, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
             _stream.WriteStream(CARDARRAY_PACKER.Pack(pkgType, v.cards));
             return _stream;
         }
@@ -45,7 +45,7 @@ namespace GameTexasHoldem.Client
             // as an empty array, never null.
             if(!stream.EOB)
             {
-                _ret.seat = (Int32)stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.Varint);
+                _ret.seat = (Int32)stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.WebSocket);
             }
             if(!stream.EOB)
             {
@@ -95,8 +95,8 @@ namespace GameTexasHoldem.Client
         public static Mirage.Common.Streams.InputStream Pack(Mirage.Common.Packages.PackageType pkgType, GameTexasHoldem.Client.PatchInfo v)
         {
             Mirage.Common.Streams.InputStream _stream = new Mirage.Common.Streams.InputStream();
-            _stream.WriteInt32((Int32)v.index, pkgType == Mirage.Common.Packages.PackageType.Varint);
-            _stream.WriteInt32((Int32)v.Point, pkgType == Mirage.Common.Packages.PackageType.Varint);
+            _stream.WriteInt32((Int32)v.index, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
+            _stream.WriteInt32((Int32)v.Point, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
             _stream.WriteStream(CARDARRAY_PACKER.Pack(pkgType, v.MaxCardArray));
             _stream.WriteStream(CARDTYPE_PACKER.Pack(pkgType, v.cardType));
             // WriteBool takes no varint flag, so isWinner is encoded the same way for every
@@ -110,11 +110,11 @@ namespace GameTexasHoldem.Client
             GameTexasHoldem.Client.PatchInfo _ret = new GameTexasHoldem.Client.PatchInfo();
             if(!stream.EOB)
             {
-                _ret.index = (Int32)stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.Varint);
+                _ret.index = (Int32)stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.WebSocket);
             }
             if(!stream.EOB)
             {
-                _ret.Point = (Int32)stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.Varint);
+                _ret.Point = (Int32)stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.WebSocket);
             }
             if(!stream.EOB)
             {
@@ -178,10 +178,10 @@ namespace GameTexasHoldem.Client
             {
                 // The count is written even for an empty array, so zero cards still cost one
                 // integer.
-                _stream.WriteInt32((Int32)v.Count, pkgType == Mirage.Common.Packages.PackageType.Varint);
+                _stream.WriteInt32((Int32)v.Count, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
                 foreach(GameTexasHoldem.Client.GameCard _e in v)
                 {
-                    _stream.WriteStream(GAMECARD_PACKER.Pack(pkgType, _e), pkgType != Mirage.Common.Packages.PackageType.Default, pkgType == Mirage.Common.Packages.PackageType.Varint);
+                    _stream.WriteStream(GAMECARD_PACKER.Pack(pkgType, _e), pkgType != Mirage.Common.Packages.PackageType.Default, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
                 }
             }
             return _stream;
@@ -190,7 +190,7 @@ namespace GameTexasHoldem.Client
         public static GameTexasHoldem.Client.CardArray Unpack(Mirage.Common.Packages.PackageType pkgType, Mirage.Common.Streams.OutputStream stream)
         {
             // The count itself is read with no EOB check, unlike the fields of the record packers.
-            Int32 count = stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.Varint);
+            Int32 count = stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.WebSocket);
             GameTexasHoldem.Client.CardArray _ret = new GameTexasHoldem.Client.CardArray();
             // The loop stops at count or at end of data, whichever comes first. A count above the
             // real number of cards yields a shorter list, and a zero or negative count yields an
@@ -199,9 +199,9 @@ namespace GameTexasHoldem.Client
             {
                 if(pkgType != Mirage.Common.Packages.PackageType.Default)
                 {
-                    // Example: three cards in a Varint package arrive as count 3, then three pairs
+                    // Example: three cards in a WebSocket package arrive as count 3, then three pairs
                     // of size and card bytes.
-                    int subStreamSize = stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.Varint);
+                    int subStreamSize = stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.WebSocket);
                     // The card is decoded from the sub-stream ReadStream returns, not from stream
                     // itself.
                     _ret.Add(GAMECARD_PACKER.Unpack(pkgType, stream.ReadStream(subStreamSize)));
@@ -256,10 +256,10 @@ namespace GameTexasHoldem.Client
             Mirage.Common.Streams.InputStream _stream = new Mirage.Common.Streams.InputStream();
             if(v.Count >= 0)
             {
-                _stream.WriteInt32((Int32)v.Count, pkgType == Mirage.Common.Packages.PackageType.Varint);
+                _stream.WriteInt32((Int32)v.Count, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
                 foreach(GameTexasHoldem.Client.PlayerInfo _e in v)
                 {
-                    _stream.WriteStream(PLAYERINFO_PACKER.Pack(pkgType, _e), pkgType != Mirage.Common.Packages.PackageType.Default, pkgType == Mirage.Common.Packages.PackageType.Varint);
+                    _stream.WriteStream(PLAYERINFO_PACKER.Pack(pkgType, _e), pkgType != Mirage.Common.Packages.PackageType.Default, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
                 }
             }
             return _stream;
@@ -271,13 +271,13 @@ namespace GameTexasHoldem.Client
         /// </summary>
         public static GameTexasHoldem.Client.PlayerInfoArray Unpack(Mirage.Common.Packages.PackageType pkgType, Mirage.Common.Streams.OutputStream stream)
         {
-            Int32 count = stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.Varint);
+            Int32 count = stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.WebSocket);
             GameTexasHoldem.Client.PlayerInfoArray _ret = new GameTexasHoldem.Client.PlayerInfoArray();
             for(int i = 0; i < count && !stream.EOB; i++)
             {
                 if(pkgType != Mirage.Common.Packages.PackageType.Default)
                 {
-                    int subStreamSize = stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.Varint);
+                    int subStreamSize = stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.WebSocket);
                     _ret.Add(PLAYERINFO_PACKER.Unpack(pkgType, stream.ReadStream(subStreamSize)));
                 }
                 else
@@ -324,10 +324,10 @@ namespace GameTexasHoldem.Client
             Mirage.Common.Streams.InputStream _stream = new Mirage.Common.Streams.InputStream();
             if(v.Count >= 0)
             {
-                _stream.WriteInt32((Int32)v.Count, pkgType == Mirage.Common.Packages.PackageType.Varint);
+                _stream.WriteInt32((Int32)v.Count, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
                 foreach(GameTexasHoldem.Client.PlayerRoundAdd _e in v)
                 {
-                    _stream.WriteStream(PLAYERROUNDADD_PACKER.Pack(pkgType, _e), pkgType != Mirage.Common.Packages.PackageType.Default, pkgType == Mirage.Common.Packages.PackageType.Varint);
+                    _stream.WriteStream(PLAYERROUNDADD_PACKER.Pack(pkgType, _e), pkgType != Mirage.Common.Packages.PackageType.Default, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
                 }
             }
             return _stream;
@@ -335,13 +335,13 @@ namespace GameTexasHoldem.Client
         
         public static GameTexasHoldem.Client.PlayerRoundAddList Unpack(Mirage.Common.Packages.PackageType pkgType, Mirage.Common.Streams.OutputStream stream)
         {
-            Int32 count = stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.Varint);
+            Int32 count = stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.WebSocket);
             GameTexasHoldem.Client.PlayerRoundAddList _ret = new GameTexasHoldem.Client.PlayerRoundAddList();
             for(int i = 0; i < count && !stream.EOB; i++)
             {
                 if(pkgType != Mirage.Common.Packages.PackageType.Default)
                 {
-                    int subStreamSize = stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.Varint);
+                    int subStreamSize = stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.WebSocket);
                     _ret.Add(PLAYERROUNDADD_PACKER.Unpack(pkgType, stream.ReadStream(subStreamSize)));
                 }
                 else
@@ -392,10 +392,10 @@ namespace GameTexasHoldem.Client
             Mirage.Common.Streams.InputStream _stream = new Mirage.Common.Streams.InputStream();
             if(v.Count >= 0)
             {
-                _stream.WriteInt32((Int32)v.Count, pkgType == Mirage.Common.Packages.PackageType.Varint);
+                _stream.WriteInt32((Int32)v.Count, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
                 foreach(GameTexasHoldem.Client.PlayerSidePotInfo _e in v)
                 {
-                    _stream.WriteStream(PLAYERSIDEPOTINFO_PACKER.Pack(pkgType, _e), pkgType != Mirage.Common.Packages.PackageType.Default, pkgType == Mirage.Common.Packages.PackageType.Varint);
+                    _stream.WriteStream(PLAYERSIDEPOTINFO_PACKER.Pack(pkgType, _e), pkgType != Mirage.Common.Packages.PackageType.Default, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
                 }
             }
             return _stream;
@@ -403,13 +403,13 @@ namespace GameTexasHoldem.Client
         
         public static GameTexasHoldem.Client.PlayerSidePotInfoList Unpack(Mirage.Common.Packages.PackageType pkgType, Mirage.Common.Streams.OutputStream stream)
         {
-            Int32 count = stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.Varint);
+            Int32 count = stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.WebSocket);
             GameTexasHoldem.Client.PlayerSidePotInfoList _ret = new GameTexasHoldem.Client.PlayerSidePotInfoList();
             for(int i = 0; i < count && !stream.EOB; i++)
             {
                 if(pkgType != Mirage.Common.Packages.PackageType.Default)
                 {
-                    int subStreamSize = stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.Varint);
+                    int subStreamSize = stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.WebSocket);
                     _ret.Add(PLAYERSIDEPOTINFO_PACKER.Unpack(pkgType, stream.ReadStream(subStreamSize)));
                 }
                 else
@@ -460,10 +460,10 @@ namespace GameTexasHoldem.Client
             Mirage.Common.Streams.InputStream _stream = new Mirage.Common.Streams.InputStream();
             if(v.Count >= 0)
             {
-                _stream.WriteInt32((Int32)v.Count, pkgType == Mirage.Common.Packages.PackageType.Varint);
+                _stream.WriteInt32((Int32)v.Count, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
                 foreach(GameTexasHoldem.Client.NewSidePotInfo _e in v)
                 {
-                    _stream.WriteStream(NEWSIDEPOTINFO_PACKER.Pack(pkgType, _e), pkgType != Mirage.Common.Packages.PackageType.Default, pkgType == Mirage.Common.Packages.PackageType.Varint);
+                    _stream.WriteStream(NEWSIDEPOTINFO_PACKER.Pack(pkgType, _e), pkgType != Mirage.Common.Packages.PackageType.Default, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
                 }
             }
             return _stream;
@@ -471,13 +471,13 @@ namespace GameTexasHoldem.Client
         
         public static GameTexasHoldem.Client.NewSidePotInfoList Unpack(Mirage.Common.Packages.PackageType pkgType, Mirage.Common.Streams.OutputStream stream)
         {
-            Int32 count = stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.Varint);
+            Int32 count = stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.WebSocket);
             GameTexasHoldem.Client.NewSidePotInfoList _ret = new GameTexasHoldem.Client.NewSidePotInfoList();
             for(int i = 0; i < count && !stream.EOB; i++)
             {
                 if(pkgType != Mirage.Common.Packages.PackageType.Default)
                 {
-                    int subStreamSize = stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.Varint);
+                    int subStreamSize = stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.WebSocket);
                     // The pot and its inner patchList are both decoded from this pot's sub-stream
                     // rather than from stream.
                     _ret.Add(NEWSIDEPOTINFO_PACKER.Unpack(pkgType, stream.ReadStream(subStreamSize)));
@@ -532,10 +532,10 @@ namespace GameTexasHoldem.Client
             Mirage.Common.Streams.InputStream _stream = new Mirage.Common.Streams.InputStream();
             if(v.Count >= 0)
             {
-                _stream.WriteInt32((Int32)v.Count, pkgType == Mirage.Common.Packages.PackageType.Varint);
+                _stream.WriteInt32((Int32)v.Count, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
                 foreach(GameTexasHoldem.Client.DealCardInfo _e in v)
                 {
-                    _stream.WriteStream(DEALCARDINFO_PACKER.Pack(pkgType, _e), pkgType != Mirage.Common.Packages.PackageType.Default, pkgType == Mirage.Common.Packages.PackageType.Varint);
+                    _stream.WriteStream(DEALCARDINFO_PACKER.Pack(pkgType, _e), pkgType != Mirage.Common.Packages.PackageType.Default, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
                 }
             }
             return _stream;
@@ -543,13 +543,13 @@ namespace GameTexasHoldem.Client
         
         public static GameTexasHoldem.Client.DealCardInfoList Unpack(Mirage.Common.Packages.PackageType pkgType, Mirage.Common.Streams.OutputStream stream)
         {
-            Int32 count = stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.Varint);
+            Int32 count = stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.WebSocket);
             GameTexasHoldem.Client.DealCardInfoList _ret = new GameTexasHoldem.Client.DealCardInfoList();
             for(int i = 0; i < count && !stream.EOB; i++)
             {
                 if(pkgType != Mirage.Common.Packages.PackageType.Default)
                 {
-                    int subStreamSize = stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.Varint);
+                    int subStreamSize = stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.WebSocket);
                     _ret.Add(DEALCARDINFO_PACKER.Unpack(pkgType, stream.ReadStream(subStreamSize)));
                 }
                 else
@@ -598,10 +598,10 @@ namespace GameTexasHoldem.Client
             Mirage.Common.Streams.InputStream _stream = new Mirage.Common.Streams.InputStream();
             if(v.Count >= 0)
             {
-                _stream.WriteInt32((Int32)v.Count, pkgType == Mirage.Common.Packages.PackageType.Varint);
+                _stream.WriteInt32((Int32)v.Count, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
                 foreach(GameTexasHoldem.Client.PatchInfo _e in v)
                 {
-                    _stream.WriteStream(PATCHINFO_PACKER.Pack(pkgType, _e), pkgType != Mirage.Common.Packages.PackageType.Default, pkgType == Mirage.Common.Packages.PackageType.Varint);
+                    _stream.WriteStream(PATCHINFO_PACKER.Pack(pkgType, _e), pkgType != Mirage.Common.Packages.PackageType.Default, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
                 }
             }
             return _stream;
@@ -609,13 +609,13 @@ namespace GameTexasHoldem.Client
         
         public static GameTexasHoldem.Client.PatchList Unpack(Mirage.Common.Packages.PackageType pkgType, Mirage.Common.Streams.OutputStream stream)
         {
-            Int32 count = stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.Varint);
+            Int32 count = stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.WebSocket);
             GameTexasHoldem.Client.PatchList _ret = new GameTexasHoldem.Client.PatchList();
             for(int i = 0; i < count && !stream.EOB; i++)
             {
                 if(pkgType != Mirage.Common.Packages.PackageType.Default)
                 {
-                    int subStreamSize = stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.Varint);
+                    int subStreamSize = stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.WebSocket);
                     _ret.Add(PATCHINFO_PACKER.Unpack(pkgType, stream.ReadStream(subStreamSize)));
                 }
                 else
@@ -668,10 +668,10 @@ namespace GameTexasHoldem.Client
             Mirage.Common.Streams.InputStream _stream = new Mirage.Common.Streams.InputStream();
             if(v.Count >= 0)
             {
-                _stream.WriteInt32((Int32)v.Count, pkgType == Mirage.Common.Packages.PackageType.Varint);
+                _stream.WriteInt32((Int32)v.Count, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
                 foreach(Int32 _e in v)
                 {
-                    _stream.WriteInt32((Int32)_e, pkgType == Mirage.Common.Packages.PackageType.Varint);
+                    _stream.WriteInt32((Int32)_e, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
                 }
             }
             return _stream;
@@ -679,12 +679,12 @@ namespace GameTexasHoldem.Client
         
         public static GameTexasHoldem.Client.PlayerIndexList Unpack(Mirage.Common.Packages.PackageType pkgType, Mirage.Common.Streams.OutputStream stream)
         {
-            Int32 count = stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.Varint);
+            Int32 count = stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.WebSocket);
             GameTexasHoldem.Client.PlayerIndexList _ret = new GameTexasHoldem.Client.PlayerIndexList();
             // Each index is read while data remains, so a short body gives a shorter list.
             for(int i = 0; i < count && !stream.EOB; i++)
             {
-                _ret.Add(stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.Varint));
+                _ret.Add(stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.WebSocket));
             }
             return _ret;
         }

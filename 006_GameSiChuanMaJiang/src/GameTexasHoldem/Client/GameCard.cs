@@ -72,7 +72,7 @@ namespace GameTexasHoldem.Client
 			// Written with both flags false, so the single desc byte is inlined with no length
 			// prefix.
 			os.WriteStream( CARDDESC_PACKER.Pack( pkgType, v.desc ), false, false );
-			os.WriteInt32( v.num, pkgType == Mirage.Common.Packages.PackageType.Web );
+			os.WriteInt32( v.num, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 			
 			return os;
 		}
@@ -82,7 +82,7 @@ namespace GameTexasHoldem.Client
             GameCard n = new GameCard();
 			// On an empty stream desc stays Undefined and num stays 0.
 			if ( !stream.EOB ) { n.desc = CARDDESC_PACKER.Unpack( pkgType, stream ); }
-			if ( !stream.EOB ) { n.num = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.Web ); }
+			if ( !stream.EOB ) { n.num = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.WebSocket ); }
 			return n;
 		}
 	}
@@ -118,10 +118,10 @@ namespace GameTexasHoldem.Client
 		public static Mirage.Common.Streams.InputStream Pack( Mirage.Common.Packages.PackageType pkgType, PlayerInfo v )
 		{
 			Mirage.Common.Streams.InputStream os = new Mirage.Common.Streams.InputStream();
-			os.WriteInt32( v.iPlayerIndex, pkgType == Mirage.Common.Packages.PackageType.Web );
+			os.WriteInt32( v.iPlayerIndex, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 			os.WriteStream( CARDARRAY_PACKER.Pack( pkgType, v.CardArray ), false, false );
-			os.WriteInt32( v.AllBet, pkgType == Mirage.Common.Packages.PackageType.Web );
-			os.WriteInt32( v.ActionID, pkgType == Mirage.Common.Packages.PackageType.Web );
+			os.WriteInt32( v.AllBet, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
+			os.WriteInt32( v.ActionID, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 
 			return os;
 		}
@@ -129,12 +129,12 @@ namespace GameTexasHoldem.Client
 		public static PlayerInfo Unpack( Mirage.Common.Packages.PackageType pkgType, Mirage.Common.Streams.OutputStream stream )
 		{
             PlayerInfo n = new PlayerInfo();
-			if ( !stream.EOB ) { n.iPlayerIndex = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.Web ); }
+			if ( !stream.EOB ) { n.iPlayerIndex = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.WebSocket ); }
 			// CardArray is read inline from the shared stream. Its packer decides how many bytes
 			// it consumes, and the AllBet read starts right after.
 			if ( !stream.EOB ) { n.CardArray = CARDARRAY_PACKER.Unpack( pkgType, stream ); }
-			if ( !stream.EOB ) { n.AllBet = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.Web ); }
-			if ( !stream.EOB ) { n.ActionID = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.Web ); }
+			if ( !stream.EOB ) { n.AllBet = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.WebSocket ); }
+			if ( !stream.EOB ) { n.ActionID = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.WebSocket ); }
 			return n;
 		}
 	}
@@ -171,9 +171,9 @@ namespace GameTexasHoldem.Client
 		public static Mirage.Common.Streams.InputStream Pack( Mirage.Common.Packages.PackageType pkgType, TableVisualTraits v )
 		{
 			Mirage.Common.Streams.InputStream os = new Mirage.Common.Streams.InputStream();
-			os.WriteInt32( v.DealerIndex, pkgType == Mirage.Common.Packages.PackageType.Web );
-			os.WriteInt32( v.BaseBet, pkgType == Mirage.Common.Packages.PackageType.Web );
-			os.WriteString( v.DealerName, pkgType == Mirage.Common.Packages.PackageType.Web );
+			os.WriteInt32( v.DealerIndex, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
+			os.WriteInt32( v.BaseBet, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
+			os.WriteString( v.DealerName, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 			os.WriteStream( PLAYERINFOARRAY_PACKER.Pack( pkgType, v.playerinfolist ), false, false );
 			return os;
 		}
@@ -181,10 +181,10 @@ namespace GameTexasHoldem.Client
 		public static TableVisualTraits Unpack( Mirage.Common.Packages.PackageType pkgType, Mirage.Common.Streams.OutputStream stream )
 		{
 			TableVisualTraits n = new TableVisualTraits();
-			if ( !stream.EOB ) { n.DealerIndex = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.Web ); }
-			if ( !stream.EOB ) { n.BaseBet = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.Web ); }
+			if ( !stream.EOB ) { n.DealerIndex = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.WebSocket ); }
+			if ( !stream.EOB ) { n.BaseBet = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.WebSocket ); }
 			// Missing trailing fields leave DealerName empty and playerinfolist a new empty array.
-			if ( !stream.EOB ) { n.DealerName = stream.ReadString( pkgType == Mirage.Common.Packages.PackageType.Web ); }
+			if ( !stream.EOB ) { n.DealerName = stream.ReadString( pkgType == Mirage.Common.Packages.PackageType.WebSocket ); }
 			if ( !stream.EOB ) { n.playerinfolist = PLAYERINFOARRAY_PACKER.Unpack( pkgType, stream ); }
 			return n;
 		}
@@ -215,9 +215,9 @@ namespace GameTexasHoldem.Client
 		public static Mirage.Common.Streams.InputStream Pack( Mirage.Common.Packages.PackageType pkgType, PlayerRoundAdd v )
 		{
 			Mirage.Common.Streams.InputStream os = new Mirage.Common.Streams.InputStream();
-			os.WriteInt32( v.index, pkgType == Mirage.Common.Packages.PackageType.Web );
-			os.WriteInt32( v.TmpAdd, pkgType == Mirage.Common.Packages.PackageType.Web );
-			os.WriteInt32( v.GoldWithPlayer, pkgType == Mirage.Common.Packages.PackageType.Web );
+			os.WriteInt32( v.index, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
+			os.WriteInt32( v.TmpAdd, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
+			os.WriteInt32( v.GoldWithPlayer, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 			return os;
 		}
 		
@@ -227,9 +227,9 @@ namespace GameTexasHoldem.Client
 		public static PlayerRoundAdd Unpack( Mirage.Common.Packages.PackageType pkgType, Mirage.Common.Streams.OutputStream stream )
 		{
 			PlayerRoundAdd n = new PlayerRoundAdd();
-			if ( !stream.EOB ) { n.index = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.Web ); }
-			if ( !stream.EOB ) { n.TmpAdd = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.Web ); }
-			if ( !stream.EOB ) { n.GoldWithPlayer = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.Web ); }
+			if ( !stream.EOB ) { n.index = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.WebSocket ); }
+			if ( !stream.EOB ) { n.TmpAdd = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.WebSocket ); }
+			if ( !stream.EOB ) { n.GoldWithPlayer = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.WebSocket ); }
 			return n;
 		}
 	}

@@ -85,7 +85,7 @@ namespace GameTexasHoldem.Client
             public byte[] Pack(PackageType pkgType)
             {
                 Mirage.Common.Streams.InputStream _body = new Mirage.Common.Streams.InputStream();
-                _body.WriteInt32((Int32)Chips, pkgType == Mirage.Common.Packages.PackageType.Varint);
+                _body.WriteInt32((Int32)Chips, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
                 return _body.CloneBuffer();
             }
 
@@ -100,7 +100,7 @@ namespace GameTexasHoldem.Client
                     Mirage.Common.Streams.OutputStream stream = new Mirage.Common.Streams.OutputStream(pkg.Body);
                     if (!stream.EOB)
                     {
-                        Chips = (Int32)stream.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.Varint);
+                        Chips = (Int32)stream.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
                     }
                     return true;
                 }
@@ -310,7 +310,7 @@ namespace GameTexasHoldem.Client
             public byte[] Pack(PackageType pkgType)
             {
                 Mirage.Common.Streams.InputStream _body = new Mirage.Common.Streams.InputStream();
-                _body.WriteInt32((Int32)Gold, pkgType == Mirage.Common.Packages.PackageType.Varint);
+                _body.WriteInt32((Int32)Gold, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
                 return _body.CloneBuffer();
             }
 
@@ -324,7 +324,7 @@ namespace GameTexasHoldem.Client
                     Mirage.Common.Streams.OutputStream stream = new Mirage.Common.Streams.OutputStream(pkg.Body);
                     if (!stream.EOB)
                     {
-                        Gold = (Int32)stream.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.Varint);
+                        Gold = (Int32)stream.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
                     }
                     return true;
                 }
@@ -375,8 +375,8 @@ namespace GameTexasHoldem.Client
             public byte[] Pack(PackageType pkgType)
             {
                 Mirage.Common.Streams.InputStream _body = new Mirage.Common.Streams.InputStream();
-                _body.WriteInt32((Int32)minLimit, pkgType == Mirage.Common.Packages.PackageType.Varint);
-                _body.WriteInt32((Int32)maxLimit, pkgType == Mirage.Common.Packages.PackageType.Varint);
+                _body.WriteInt32((Int32)minLimit, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
+                _body.WriteInt32((Int32)maxLimit, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
                 return _body.CloneBuffer();
             }
 
@@ -391,11 +391,11 @@ namespace GameTexasHoldem.Client
                     Mirage.Common.Streams.OutputStream stream = new Mirage.Common.Streams.OutputStream(pkg.Body);
                     if (!stream.EOB)
                     {
-                        minLimit = (Int32)stream.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.Varint);
+                        minLimit = (Int32)stream.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
                     }
                     if (!stream.EOB)
                     {
-                        maxLimit = (Int32)stream.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.Varint);
+                        maxLimit = (Int32)stream.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
                     }
                     return true;
                 }

@@ -212,10 +212,10 @@ namespace GameTexasHoldem.Client
 				// Pack writes through InputStream, and Unpack reads through OutputStream. Fields
 				// are written in the order Unpack reads them.
 				var __stream = new Mirage.Common.Streams.InputStream(  );
-				// The flag passed with every Int32 and String is true only for CS_Package. Unpack
+				// The flag passed with every Int32 and String is true only for WebSocket. Unpack
 				// passes the same flag, so a value written under one package type must be read
 				// under that same type.
-				__stream.WriteInt32( choicetime, pkgType == Mirage.Common.Packages.PackageType.CS_Package );
+				__stream.WriteInt32( choicetime, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 				return __stream.CloneBuffer();
 			}
 
@@ -234,7 +234,7 @@ namespace GameTexasHoldem.Client
 					// Each field is read only while bytes remain. If the body is short, the
 					// trailing fields keep their constructor defaults, and Unpack still returns
 					// true.
-					if ( !__stream.EOB) choicetime = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.CS_Package );
+					if ( !__stream.EOB) choicetime = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.WebSocket );
 					return true;
 				}
 
@@ -313,7 +313,7 @@ namespace GameTexasHoldem.Client
 			public byte[] Pack( Mirage.Common.Packages.PackageType pkgType )
 			{
 				var __stream = new Mirage.Common.Streams.InputStream(  );
-				__stream.WriteInt32( iPlayerIndex, pkgType == Mirage.Common.Packages.PackageType.CS_Package );
+				__stream.WriteInt32( iPlayerIndex, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 				return __stream.CloneBuffer();
 			}
 
@@ -327,7 +327,7 @@ namespace GameTexasHoldem.Client
 				if ( pkg.MessageID == this.ID )
 				{
 					var __stream = new Mirage.Common.Streams.OutputStream( pkg.Body );
-					if ( !__stream.EOB) iPlayerIndex = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.CS_Package );
+					if ( !__stream.EOB) iPlayerIndex = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.WebSocket );
 					return true;
 				}
 
@@ -512,11 +512,11 @@ namespace GameTexasHoldem.Client
 			public byte[] Pack( Mirage.Common.Packages.PackageType pkgType )
 			{
 				var __stream = new Mirage.Common.Streams.InputStream(  );
-				__stream.WriteInt32( iPlayerIndex, pkgType == Mirage.Common.Packages.PackageType.CS_Package );
+				__stream.WriteInt32( iPlayerIndex, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 				// The second argument asks for a length prefix on every package type except
-				// SC_Package. Unpack makes the same choice, so the two conditions must stay
+				// Default. Unpack makes the same choice, so the two conditions must stay
 				// identical.
-				__stream.WriteStream( GAMECARD_PACKER.Pack( pkgType, this.GameCard ), pkgType != Mirage.Common.Packages.PackageType.SC_Package, pkgType == Mirage.Common.Packages.PackageType.CS_Package );
+				__stream.WriteStream( GAMECARD_PACKER.Pack( pkgType, this.GameCard ), pkgType != Mirage.Common.Packages.PackageType.Default, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 				return __stream.CloneBuffer();
 			}
 
@@ -530,11 +530,11 @@ namespace GameTexasHoldem.Client
 				if ( pkg.MessageID == this.ID )
 				{
 					var __stream = new Mirage.Common.Streams.OutputStream( pkg.Body );
-					if ( !__stream.EOB) iPlayerIndex = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.CS_Package );
-					// The nested card is length-prefixed unless the package is SC_Package, the
+					if ( !__stream.EOB) iPlayerIndex = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.WebSocket );
+					// The nested card is length-prefixed unless the package is Default, the
 					// same rule Pack uses. Without the prefix, GAMECARD_PACKER reads directly from
 					// the shared stream.
-					if ( !__stream.EOB) this.GameCard = GAMECARD_PACKER.Unpack( pkg.Type, pkg.Type != Mirage.Common.Packages.PackageType.SC_Package? __stream.ReadStream(__stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.CS_Package )): __stream );
+					if ( !__stream.EOB) this.GameCard = GAMECARD_PACKER.Unpack( pkg.Type, pkg.Type != Mirage.Common.Packages.PackageType.Default? __stream.ReadStream(__stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.WebSocket )): __stream );
 					return true;
 				}
 
@@ -624,8 +624,8 @@ namespace GameTexasHoldem.Client
 				// oomList comes first on the wire, then minLimit, then maxLimit. Unpack must keep
 				// this order.
 				__stream.WriteStream( PLAYERINDEXLIST_PACKER.Pack( pkgType, oomList ) );
-				__stream.WriteInt32( minLimit, pkgType == Mirage.Common.Packages.PackageType.CS_Package );
-				__stream.WriteInt32( maxLimit, pkgType == Mirage.Common.Packages.PackageType.CS_Package );
+				__stream.WriteInt32( minLimit, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
+				__stream.WriteInt32( maxLimit, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 				return __stream.CloneBuffer();
 			}
 
@@ -642,8 +642,8 @@ namespace GameTexasHoldem.Client
 					// The list has no length prefix, so the limits after it are found only if
 					// PLAYERINDEXLIST_PACKER stops exactly at its end.
 					if ( !__stream.EOB) oomList = PLAYERINDEXLIST_PACKER.Unpack( pkg.Type, __stream );
-					if ( !__stream.EOB) minLimit = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.CS_Package );
-					if ( !__stream.EOB) maxLimit = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.CS_Package );
+					if ( !__stream.EOB) minLimit = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.WebSocket );
+					if ( !__stream.EOB) maxLimit = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.WebSocket );
 					return true;
 				}
 
@@ -734,15 +734,15 @@ namespace GameTexasHoldem.Client
 			public byte[] Pack( Mirage.Common.Packages.PackageType pkgType )
 			{
 				var __stream = new Mirage.Common.Streams.InputStream(  );
-				__stream.WriteInt32( iPlayerIndex, pkgType == Mirage.Common.Packages.PackageType.CS_Package );
+				__stream.WriteInt32( iPlayerIndex, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 				// Bools are written without the package-type flag that the Int32 fields carry, and
 				// Unpack reads them the same way.
 				__stream.WriteBool( canSeeCards );
 				__stream.WriteBool( canFollow );
 				__stream.WriteBool( canAddChip );
 				__stream.WriteBool( canAllIn );
-				__stream.WriteInt32( MaxChip, pkgType == Mirage.Common.Packages.PackageType.CS_Package );
-				__stream.WriteInt32( MinChip, pkgType == Mirage.Common.Packages.PackageType.CS_Package );
+				__stream.WriteInt32( MaxChip, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
+				__stream.WriteInt32( MinChip, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 				return __stream.CloneBuffer();
 			}
 
@@ -758,13 +758,13 @@ namespace GameTexasHoldem.Client
 					var __stream = new Mirage.Common.Streams.OutputStream( pkg.Body );
 					// The four flags sit between the player index and the chip values. MaxChip
 					// comes before MinChip on the wire.
-					if ( !__stream.EOB) iPlayerIndex = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.CS_Package );
+					if ( !__stream.EOB) iPlayerIndex = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.WebSocket );
 					if ( !__stream.EOB) canSeeCards = __stream.ReadBool();
 					if ( !__stream.EOB) canFollow = __stream.ReadBool();
 					if ( !__stream.EOB) canAddChip = __stream.ReadBool();
 					if ( !__stream.EOB) canAllIn = __stream.ReadBool();
-					if ( !__stream.EOB) MaxChip = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.CS_Package );
-					if ( !__stream.EOB) MinChip = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.CS_Package );
+					if ( !__stream.EOB) MaxChip = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.WebSocket );
+					if ( !__stream.EOB) MinChip = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.WebSocket );
 					return true;
 				}
 
@@ -847,8 +847,8 @@ namespace GameTexasHoldem.Client
 				var __stream = new Mirage.Common.Streams.InputStream(  );
 				// DealerName is written before Bet. If the body ends before DealerName, it stays
 				// string.Empty rather than null.
-				__stream.WriteString( DealerName, pkgType == Mirage.Common.Packages.PackageType.CS_Package );
-				__stream.WriteInt32( Bet, pkgType == Mirage.Common.Packages.PackageType.CS_Package );
+				__stream.WriteString( DealerName, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
+				__stream.WriteInt32( Bet, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 				return __stream.CloneBuffer();
 			}
 
@@ -863,8 +863,8 @@ namespace GameTexasHoldem.Client
 				{
 					var __stream = new Mirage.Common.Streams.OutputStream( pkg.Body );
 					// The string read uses the same package-type flag as Pack's WriteString.
-					if ( !__stream.EOB) DealerName = __stream.ReadString( pkg.Type == Mirage.Common.Packages.PackageType.CS_Package );
-					if ( !__stream.EOB) Bet = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.CS_Package );
+					if ( !__stream.EOB) DealerName = __stream.ReadString( pkg.Type == Mirage.Common.Packages.PackageType.WebSocket );
+					if ( !__stream.EOB) Bet = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.WebSocket );
 					return true;
 				}
 
@@ -984,22 +984,22 @@ namespace GameTexasHoldem.Client
 				// Wire order here differs from declaration order: traits, common cards, the three
 				// timer and chair ints, the round-add list, then score, flags and chip values.
 				// Unpack reads in this same order, so reorder both or neither.
-				__stream.WriteStream( TABLEVISUALTRAITS_PACKER.Pack( pkgType, tableTraits ), pkgType != Mirage.Common.Packages.PackageType.SC_Package, pkgType == Mirage.Common.Packages.PackageType.CS_Package );
+				__stream.WriteStream( TABLEVISUALTRAITS_PACKER.Pack( pkgType, tableTraits ), pkgType != Mirage.Common.Packages.PackageType.Default, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 				// Common cards are written without a length prefix on every package type, unlike
 				// the traits just before them.
 				__stream.WriteStream( CARDARRAY_PACKER.Pack( pkgType, this.CommonCards ) );
-				__stream.WriteInt32( choiceTimer, pkgType == Mirage.Common.Packages.PackageType.CS_Package );
-				__stream.WriteInt32( currentChair, pkgType == Mirage.Common.Packages.PackageType.CS_Package );
-				__stream.WriteInt32( currentChoiceTime, pkgType == Mirage.Common.Packages.PackageType.CS_Package );
+				__stream.WriteInt32( choiceTimer, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
+				__stream.WriteInt32( currentChair, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
+				__stream.WriteInt32( currentChoiceTime, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 				__stream.WriteStream( PLAYERROUNDADDLIST_PACKER.Pack( pkgType, this.roundAddList ) );
-				__stream.WriteInt32( TotalScore, pkgType == Mirage.Common.Packages.PackageType.CS_Package );
+				__stream.WriteInt32( TotalScore, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 				__stream.WriteBool( canWatch );
 				__stream.WriteBool( canFollow );
 				__stream.WriteBool( canAdd );
 				__stream.WriteBool( canAllIn );
-				__stream.WriteInt32( MaxChip, pkgType == Mirage.Common.Packages.PackageType.CS_Package );
-				__stream.WriteInt32( MinChip, pkgType == Mirage.Common.Packages.PackageType.CS_Package );
-				__stream.WriteInt32( GoldWithPlayer, pkgType == Mirage.Common.Packages.PackageType.CS_Package );
+				__stream.WriteInt32( MaxChip, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
+				__stream.WriteInt32( MinChip, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
+				__stream.WriteInt32( GoldWithPlayer, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 				return __stream.CloneBuffer();
 			}
 
@@ -1014,28 +1014,28 @@ namespace GameTexasHoldem.Client
 				{
 					var __stream = new Mirage.Common.Streams.OutputStream( pkg.Body );
 					// The table traits are read first because Pack writes them first. For any
-					// package type other than SC_Package they carry a 32-bit length prefix, and
-					// only that many bytes are handed to the packer. For SC_Package the packer
+					// package type other than Default they carry a 32-bit length prefix, and
+					// only that many bytes are handed to the packer. For Default the packer
 					// reads straight from the shared stream, so it must consume exactly its own
 					// bytes or every later field shifts.
-					if ( !__stream.EOB) this.tableTraits = TABLEVISUALTRAITS_PACKER.Unpack( pkg.Type, pkg.Type != Mirage.Common.Packages.PackageType.SC_Package? __stream.ReadStream(__stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.CS_Package )): __stream );
+					if ( !__stream.EOB) this.tableTraits = TABLEVISUALTRAITS_PACKER.Unpack( pkg.Type, pkg.Type != Mirage.Common.Packages.PackageType.Default? __stream.ReadStream(__stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.WebSocket )): __stream );
 					if ( !__stream.EOB) this.CommonCards = CARDARRAY_PACKER.Unpack( pkg.Type, __stream );
-					if ( !__stream.EOB) choiceTimer = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.CS_Package );
-					if ( !__stream.EOB) currentChair = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.CS_Package );
-					if ( !__stream.EOB) currentChoiceTime = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.CS_Package );
+					if ( !__stream.EOB) choiceTimer = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.WebSocket );
+					if ( !__stream.EOB) currentChair = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.WebSocket );
+					if ( !__stream.EOB) currentChoiceTime = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.WebSocket );
 					// The round-add list has no length prefix. If PLAYERROUNDADDLIST_PACKER reads
 					// too many or too few bytes, every flag and chip value after it is misread.
 					if ( !__stream.EOB) this.roundAddList = PLAYERROUNDADDLIST_PACKER.Unpack( pkg.Type, __stream );
-					if ( !__stream.EOB) TotalScore = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.CS_Package );
+					if ( !__stream.EOB) TotalScore = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.WebSocket );
 					// Like MSG_PlayerTurn, the flags are followed by MaxChip, then MinChip, then
 					// GoldWithPlayer, which is the last field on the wire.
 					if ( !__stream.EOB) canWatch = __stream.ReadBool();
 					if ( !__stream.EOB) canFollow = __stream.ReadBool();
 					if ( !__stream.EOB) canAdd = __stream.ReadBool();
 					if ( !__stream.EOB) canAllIn = __stream.ReadBool();
-					if ( !__stream.EOB) MaxChip = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.CS_Package );
-					if ( !__stream.EOB) MinChip = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.CS_Package );
-					if ( !__stream.EOB) GoldWithPlayer = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.CS_Package );
+					if ( !__stream.EOB) MaxChip = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.WebSocket );
+					if ( !__stream.EOB) MinChip = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.WebSocket );
+					if ( !__stream.EOB) GoldWithPlayer = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.WebSocket );
 					return true;
 				}
 
@@ -1221,10 +1221,10 @@ namespace GameTexasHoldem.Client
 				var __stream = new Mirage.Common.Streams.InputStream(  );
 				// All four ints use the same package-type flag and must be read back in this
 				// order: player, action, round bet, total bet.
-				__stream.WriteInt32( PlayerIndex, pkgType == Mirage.Common.Packages.PackageType.CS_Package );
-				__stream.WriteInt32( ActionID, pkgType == Mirage.Common.Packages.PackageType.CS_Package );
-				__stream.WriteInt32( RoundBet, pkgType == Mirage.Common.Packages.PackageType.CS_Package );
-				__stream.WriteInt32( AllBet, pkgType == Mirage.Common.Packages.PackageType.CS_Package );
+				__stream.WriteInt32( PlayerIndex, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
+				__stream.WriteInt32( ActionID, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
+				__stream.WriteInt32( RoundBet, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
+				__stream.WriteInt32( AllBet, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 				return __stream.CloneBuffer();
 			}
 
@@ -1238,10 +1238,10 @@ namespace GameTexasHoldem.Client
 				if ( pkg.MessageID == this.ID )
 				{
 					var __stream = new Mirage.Common.Streams.OutputStream( pkg.Body );
-					if ( !__stream.EOB) PlayerIndex = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.CS_Package );
-					if ( !__stream.EOB) ActionID = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.CS_Package );
-					if ( !__stream.EOB) RoundBet = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.CS_Package );
-					if ( !__stream.EOB) AllBet = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.CS_Package );
+					if ( !__stream.EOB) PlayerIndex = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.WebSocket );
+					if ( !__stream.EOB) ActionID = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.WebSocket );
+					if ( !__stream.EOB) RoundBet = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.WebSocket );
+					if ( !__stream.EOB) AllBet = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.WebSocket );
 					return true;
 				}
 
@@ -1320,7 +1320,7 @@ namespace GameTexasHoldem.Client
 			public byte[] Pack( Mirage.Common.Packages.PackageType pkgType )
 			{
 				var __stream = new Mirage.Common.Streams.InputStream(  );
-				__stream.WriteInt32( RoundAllBet, pkgType == Mirage.Common.Packages.PackageType.CS_Package );
+				__stream.WriteInt32( RoundAllBet, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 				return __stream.CloneBuffer();
 			}
 
@@ -1334,7 +1334,7 @@ namespace GameTexasHoldem.Client
 				if ( pkg.MessageID == this.ID )
 				{
 					var __stream = new Mirage.Common.Streams.OutputStream( pkg.Body );
-					if ( !__stream.EOB) RoundAllBet = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.CS_Package );
+					if ( !__stream.EOB) RoundAllBet = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.WebSocket );
 					return true;
 				}
 
@@ -1423,7 +1423,7 @@ namespace GameTexasHoldem.Client
 				var __stream = new Mirage.Common.Streams.InputStream(  );
 				// PlayerIndex is written before the card array, although it is declared after it.
 				// IsGiveUp is last.
-				__stream.WriteInt32( PlayerIndex, pkgType == Mirage.Common.Packages.PackageType.CS_Package );
+				__stream.WriteInt32( PlayerIndex, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 				__stream.WriteStream( CARDARRAY_PACKER.Pack( pkgType, this.CardArray ) );
 				__stream.WriteBool( IsGiveUp );
 				return __stream.CloneBuffer();
@@ -1439,7 +1439,7 @@ namespace GameTexasHoldem.Client
 				if ( pkg.MessageID == this.ID )
 				{
 					var __stream = new Mirage.Common.Streams.OutputStream( pkg.Body );
-					if ( !__stream.EOB) PlayerIndex = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.CS_Package );
+					if ( !__stream.EOB) PlayerIndex = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.WebSocket );
 					// The card array has no length prefix, so IsGiveUp is read correctly only if
 					// CARDARRAY_PACKER stops exactly at the array's end.
 					if ( !__stream.EOB) this.CardArray = CARDARRAY_PACKER.Unpack( pkg.Type, __stream );
@@ -1526,8 +1526,8 @@ namespace GameTexasHoldem.Client
 				var __stream = new Mirage.Common.Streams.InputStream(  );
 				// Same layout as MSG_UpdatePlayerGoldToList. Only the MID tells the two messages
 				// apart.
-				__stream.WriteInt32( PlayerIndex, pkgType == Mirage.Common.Packages.PackageType.CS_Package );
-				__stream.WriteInt32( Gold, pkgType == Mirage.Common.Packages.PackageType.CS_Package );
+				__stream.WriteInt32( PlayerIndex, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
+				__stream.WriteInt32( Gold, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 				return __stream.CloneBuffer();
 			}
 
@@ -1541,8 +1541,8 @@ namespace GameTexasHoldem.Client
 				if ( pkg.MessageID == this.ID )
 				{
 					var __stream = new Mirage.Common.Streams.OutputStream( pkg.Body );
-					if ( !__stream.EOB) PlayerIndex = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.CS_Package );
-					if ( !__stream.EOB) Gold = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.CS_Package );
+					if ( !__stream.EOB) PlayerIndex = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.WebSocket );
+					if ( !__stream.EOB) Gold = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.WebSocket );
 					return true;
 				}
 
@@ -1625,8 +1625,8 @@ namespace GameTexasHoldem.Client
 				var __stream = new Mirage.Common.Streams.InputStream(  );
 				// Same two-int layout as MSG_UpdatePlayerGold. Changing one layout does not change
 				// the other.
-				__stream.WriteInt32( PlayerIndex, pkgType == Mirage.Common.Packages.PackageType.CS_Package );
-				__stream.WriteInt32( Gold, pkgType == Mirage.Common.Packages.PackageType.CS_Package );
+				__stream.WriteInt32( PlayerIndex, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
+				__stream.WriteInt32( Gold, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 				return __stream.CloneBuffer();
 			}
 
@@ -1640,8 +1640,8 @@ namespace GameTexasHoldem.Client
 				if ( pkg.MessageID == this.ID )
 				{
 					var __stream = new Mirage.Common.Streams.OutputStream( pkg.Body );
-					if ( !__stream.EOB) PlayerIndex = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.CS_Package );
-					if ( !__stream.EOB) Gold = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.CS_Package );
+					if ( !__stream.EOB) PlayerIndex = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.WebSocket );
+					if ( !__stream.EOB) Gold = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.WebSocket );
 					return true;
 				}
 
@@ -1724,8 +1724,8 @@ namespace GameTexasHoldem.Client
 				var __stream = new Mirage.Common.Streams.InputStream(  );
 				// Same minLimit/maxLimit pair as the tail of MSG_SendGameResult, but here with
 				// nothing before it.
-				__stream.WriteInt32( minLimit, pkgType == Mirage.Common.Packages.PackageType.CS_Package );
-				__stream.WriteInt32( maxLimit, pkgType == Mirage.Common.Packages.PackageType.CS_Package );
+				__stream.WriteInt32( minLimit, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
+				__stream.WriteInt32( maxLimit, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 				return __stream.CloneBuffer();
 			}
 
@@ -1739,8 +1739,8 @@ namespace GameTexasHoldem.Client
 				if ( pkg.MessageID == this.ID )
 				{
 					var __stream = new Mirage.Common.Streams.OutputStream( pkg.Body );
-					if ( !__stream.EOB) minLimit = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.CS_Package );
-					if ( !__stream.EOB) maxLimit = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.CS_Package );
+					if ( !__stream.EOB) minLimit = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.WebSocket );
+					if ( !__stream.EOB) maxLimit = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.WebSocket );
 					return true;
 				}
 
@@ -1922,7 +1922,7 @@ namespace GameTexasHoldem.Client
 				// The bool is written first, without a flag, and then bet with the package-type
 				// flag.
 				__stream.WriteBool( isMaxRoundBet );
-				__stream.WriteInt32( bet, pkgType == Mirage.Common.Packages.PackageType.CS_Package );
+				__stream.WriteInt32( bet, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 				return __stream.CloneBuffer();
 			}
 
@@ -1937,7 +1937,7 @@ namespace GameTexasHoldem.Client
 				{
 					var __stream = new Mirage.Common.Streams.OutputStream( pkg.Body );
 					if ( !__stream.EOB) isMaxRoundBet = __stream.ReadBool();
-					if ( !__stream.EOB) bet = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.CS_Package );
+					if ( !__stream.EOB) bet = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.WebSocket );
 					return true;
 				}
 
@@ -2020,8 +2020,8 @@ namespace GameTexasHoldem.Client
 			public byte[] Pack( Mirage.Common.Packages.PackageType pkgType )
 			{
 				var __stream = new Mirage.Common.Streams.InputStream(  );
-				__stream.WriteInt32( minRate, pkgType == Mirage.Common.Packages.PackageType.CS_Package );
-				__stream.WriteInt32( maxRate, pkgType == Mirage.Common.Packages.PackageType.CS_Package );
+				__stream.WriteInt32( minRate, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
+				__stream.WriteInt32( maxRate, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 				// The float is written without the package-type flag the two ints use, and
 				// ReadFloat32 in Unpack matches this.
 				__stream.WriteFloat32( maxScoreRate );
@@ -2038,8 +2038,8 @@ namespace GameTexasHoldem.Client
 				if ( pkg.MessageID == this.ID )
 				{
 					var __stream = new Mirage.Common.Streams.OutputStream( pkg.Body );
-					if ( !__stream.EOB) minRate = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.CS_Package );
-					if ( !__stream.EOB) maxRate = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.CS_Package );
+					if ( !__stream.EOB) minRate = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.WebSocket );
+					if ( !__stream.EOB) maxRate = __stream.ReadInt32( pkg.Type == Mirage.Common.Packages.PackageType.WebSocket );
 					if ( !__stream.EOB) maxScoreRate = __stream.ReadFloat32();
 					return true;
 				}

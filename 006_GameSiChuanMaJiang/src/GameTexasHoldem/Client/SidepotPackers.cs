@@ -15,8 +15,8 @@ namespace GameTexasHoldem.Client
         public static Mirage.Common.Streams.InputStream Pack(Mirage.Common.Packages.PackageType pkgType, GameTexasHoldem.Client.PlayerSidePotInfo v)
         {
             Mirage.Common.Streams.InputStream _stream = new Mirage.Common.Streams.InputStream();
-            _stream.WriteInt32((Int32)v.iPlayerIndex, pkgType == Mirage.Common.Packages.PackageType.Varint);
-            _stream.WriteInt32((Int32)v.chip, pkgType == Mirage.Common.Packages.PackageType.Varint);
+            _stream.WriteInt32((Int32)v.iPlayerIndex, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
+            _stream.WriteInt32((Int32)v.chip, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
             return _stream;
         }
         
@@ -29,11 +29,11 @@ namespace GameTexasHoldem.Client
             GameTexasHoldem.Client.PlayerSidePotInfo _ret = new GameTexasHoldem.Client.PlayerSidePotInfo();
             if(!stream.EOB)
             {
-                _ret.iPlayerIndex = (Int32)stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.Varint);
+                _ret.iPlayerIndex = (Int32)stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.WebSocket);
             }
             if(!stream.EOB)
             {
-                _ret.chip = (Int32)stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.Varint);
+                _ret.chip = (Int32)stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.WebSocket);
             }
             return _ret;
         }
@@ -63,7 +63,7 @@ namespace GameTexasHoldem.Client
         public static Mirage.Common.Streams.InputStream Pack(Mirage.Common.Packages.PackageType pkgType, GameTexasHoldem.Client.NewSidePotInfo v)
         {
             Mirage.Common.Streams.InputStream _stream = new Mirage.Common.Streams.InputStream();
-            _stream.WriteInt32((Int32)v.totoalChip, pkgType == Mirage.Common.Packages.PackageType.Varint);
+            _stream.WriteInt32((Int32)v.totoalChip, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
             _stream.WriteStream(PLAYERSIDEPOTINFOLIST_PACKER.Pack(pkgType, v.patchList));
             return _stream;
         }
@@ -73,7 +73,7 @@ namespace GameTexasHoldem.Client
             GameTexasHoldem.Client.NewSidePotInfo _ret = new GameTexasHoldem.Client.NewSidePotInfo();
             if(!stream.EOB)
             {
-                _ret.totoalChip = (Int32)stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.Varint);
+                _ret.totoalChip = (Int32)stream.ReadInt32(pkgType == Mirage.Common.Packages.PackageType.WebSocket);
             }
             if(!stream.EOB)
             {

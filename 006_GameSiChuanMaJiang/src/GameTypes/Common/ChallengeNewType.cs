@@ -37,13 +37,13 @@ namespace GameTypes.Common
 	{
 		/// <summary>
 		/// Writes Number, Bet, State, Players in that order. Unpack must read them in the same
-		/// order. For Web packages the Web flag selects that channel's integer encoding.
+		/// order. For WebSocket packages the WebSocket flag selects that channel's integer encoding.
 		/// </summary>
 		public static Mirage.Common.Streams.InputStream Pack( Mirage.Common.Packages.PackageType pkgType, GameData v )
 		{
 			Mirage.Common.Streams.InputStream os = new Mirage.Common.Streams.InputStream();
-			os.WriteInt32( v.Number, pkgType == Mirage.Common.Packages.PackageType.Web );
-			os.WriteInt32( v.Bet, pkgType == Mirage.Common.Packages.PackageType.Web );
+			os.WriteInt32( v.Number, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
+			os.WriteInt32( v.Bet, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 			// Nested values are appended with both flags false, so they carry no length prefix of
 			// their own and are read straight from the same stream.
 			os.WriteStream( GAMESTATE_PACKER.Pack( pkgType, v.State ), false, false );
@@ -61,8 +61,8 @@ namespace GameTypes.Common
 		public static GameData Unpack( Mirage.Common.Packages.PackageType pkgType, Mirage.Common.Streams.OutputStream stream )
 		{
 			GameData n = new GameData();
-			if ( !stream.EOB ) { n.Number = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.Web ); }
-			if ( !stream.EOB ) { n.Bet = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.Web ); }
+			if ( !stream.EOB ) { n.Number = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.WebSocket ); }
+			if ( !stream.EOB ) { n.Bet = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.WebSocket ); }
 			if ( !stream.EOB ) { n.State = GAMESTATE_PACKER.Unpack( pkgType, stream ); }
 			if ( !stream.EOB ) { n.Players = PLAYERDATALIST_PACKER.Unpack( pkgType, stream ); }
 			return n;
@@ -88,7 +88,7 @@ namespace GameTypes.Common
 		public static Mirage.Common.Streams.InputStream Pack( Mirage.Common.Packages.PackageType pkgType, ChallengeNpc v )
 		{
 			Mirage.Common.Streams.InputStream os = new Mirage.Common.Streams.InputStream();
-			os.WriteString( v.Nick, pkgType == Mirage.Common.Packages.PackageType.Web );
+			os.WriteString( v.Nick, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 			
 			return os;
 		}
@@ -97,7 +97,7 @@ namespace GameTypes.Common
 		{
 			ChallengeNpc n = new ChallengeNpc();
 			// On an empty stream Nick stays string.Empty rather than null.
-			if ( !stream.EOB ) { n.Nick = stream.ReadString( pkgType == Mirage.Common.Packages.PackageType.Web ); }
+			if ( !stream.EOB ) { n.Nick = stream.ReadString( pkgType == Mirage.Common.Packages.PackageType.WebSocket ); }
 			return n;
 		}
 	}
@@ -159,14 +159,14 @@ namespace GameTypes.Common
 		{
 			Mirage.Common.Streams.InputStream os = new Mirage.Common.Streams.InputStream();
 			os.WriteStream( GAMEID_PACKER.Pack( pkgType, v.Game ), false, false );
-			os.WriteString( v.Space, pkgType == Mirage.Common.Packages.PackageType.Web );
-			os.WriteInt32( v.Level, pkgType == Mirage.Common.Packages.PackageType.Web );
+			os.WriteString( v.Space, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
+			os.WriteInt32( v.Level, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 			os.WriteStream( CHALLENGELEVELSTATE_PACKER.Pack( pkgType, v.State ), false, false );
 			os.WriteStream( GAMESESSIONMODE_PACKER.Pack( pkgType, v.Mode ), false, false );
-            os.WriteInt32( v.Score, pkgType == Mirage.Common.Packages.PackageType.Web );
-            os.WriteInt32( v.GameCount, pkgType == Mirage.Common.Packages.PackageType.Web );
+            os.WriteInt32( v.Score, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
+            os.WriteInt32( v.GameCount, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
             os.WriteStream( STRINGLIST_PACKER.Pack( pkgType, v.GameResults ), false, false );
-            os.WriteInt32( v.PriceMultiple, pkgType == Mirage.Common.Packages.PackageType.Web );
+            os.WriteInt32( v.PriceMultiple, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
             
 			return os;
 		}
@@ -175,16 +175,16 @@ namespace GameTypes.Common
 		{
 			ChallengeProgress n = new ChallengeProgress();
 			if ( !stream.EOB ) { n.Game = GAMEID_PACKER.Unpack( pkgType, stream ); }
-			if ( !stream.EOB ) { n.Space = stream.ReadString( pkgType == Mirage.Common.Packages.PackageType.Web ); }
-			if ( !stream.EOB ) { n.Level = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.Web ); }
+			if ( !stream.EOB ) { n.Space = stream.ReadString( pkgType == Mirage.Common.Packages.PackageType.WebSocket ); }
+			if ( !stream.EOB ) { n.Level = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.WebSocket ); }
 			if ( !stream.EOB ) { n.State = CHALLENGELEVELSTATE_PACKER.Unpack( pkgType, stream ); }
 			if ( !stream.EOB ) { n.Mode = GAMESESSIONMODE_PACKER.Unpack( pkgType, stream ); }
-            if ( !stream.EOB ) { n.Score = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.Web ); }
-            if ( !stream.EOB ) { n.GameCount = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.Web ); }
+            if ( !stream.EOB ) { n.Score = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.WebSocket ); }
+            if ( !stream.EOB ) { n.GameCount = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.WebSocket ); }
             if ( !stream.EOB ) { n.GameResults = STRINGLIST_PACKER.Unpack( pkgType, stream ); }
             // If the stream ends first, PriceMultiple stays 1, not 0, so a missing value acts as a
             // neutral multiplier.
-            if ( !stream.EOB ) { n.PriceMultiple = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.Web ); }
+            if ( !stream.EOB ) { n.PriceMultiple = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.WebSocket ); }
 			return n;
 		}
 	}
@@ -234,9 +234,9 @@ namespace GameTypes.Common
 			Mirage.Common.Streams.InputStream os = new Mirage.Common.Streams.InputStream();
 			os.WriteStream( GAMESESSIONMODE_PACKER.Pack( pkgType, v.Mode ), false, false );
 			os.WriteStream( CHALLENGENPCLIST_PACKER.Pack( pkgType, v.NPCs ), false, false );
-			os.WriteInt32( v.RebirthPrice, pkgType == Mirage.Common.Packages.PackageType.Web );
-            os.WriteInt32( v.GoalScore, pkgType == Mirage.Common.Packages.PackageType.Web );
-            os.WriteInt32( v.FinishCount, pkgType == Mirage.Common.Packages.PackageType.Web );
+			os.WriteInt32( v.RebirthPrice, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
+            os.WriteInt32( v.GoalScore, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
+            os.WriteInt32( v.FinishCount, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
             os.WriteStream( REWARDLIST_PACKER.Pack( pkgType, v.Rewards ), false, false );
 
 			return os;
@@ -251,9 +251,9 @@ namespace GameTypes.Common
 			ChallengeLevel n = new ChallengeLevel();
 			if ( !stream.EOB ) { n.Mode = GAMESESSIONMODE_PACKER.Unpack( pkgType, stream ); }
 			if ( !stream.EOB ) { n.NPCs = CHALLENGENPCLIST_PACKER.Unpack( pkgType, stream ); }
-			if ( !stream.EOB ) { n.RebirthPrice = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.Web ); }
-            if ( !stream.EOB ) { n.GoalScore = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.Web ); }
-            if ( !stream.EOB ) { n.FinishCount = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.Web ); }
+			if ( !stream.EOB ) { n.RebirthPrice = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.WebSocket ); }
+            if ( !stream.EOB ) { n.GoalScore = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.WebSocket ); }
+            if ( !stream.EOB ) { n.FinishCount = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.WebSocket ); }
             if ( !stream.EOB ) { n.Rewards = REWARDLIST_PACKER.Unpack( pkgType, stream ); }
             return n;
 		}
@@ -296,10 +296,10 @@ namespace GameTypes.Common
 		public static Mirage.Common.Streams.InputStream Pack( Mirage.Common.Packages.PackageType pkgType, ChallengeConfig v )
 		{
 			Mirage.Common.Streams.InputStream os = new Mirage.Common.Streams.InputStream();
-			os.WriteInt32( v.Price, pkgType == Mirage.Common.Packages.PackageType.Web );
-			os.WriteInt32( v.Bet, pkgType == Mirage.Common.Packages.PackageType.Web );
+			os.WriteInt32( v.Price, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
+			os.WriteInt32( v.Bet, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 			os.WriteStream( CHALLENGELEVELLIST_PACKER.Pack( pkgType, v.Levels ), false, false );
-            os.WriteInt32( v.MaxMultiple, pkgType == Mirage.Common.Packages.PackageType.Web );
+            os.WriteInt32( v.MaxMultiple, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
             os.WriteStream( CHARGEUNITS_PACKER.Pack( pkgType, v.ChargeMethod ), false, false );
 
 			return os;
@@ -308,10 +308,10 @@ namespace GameTypes.Common
 		public static ChallengeConfig Unpack( Mirage.Common.Packages.PackageType pkgType, Mirage.Common.Streams.OutputStream stream )
 		{
 			ChallengeConfig n = new ChallengeConfig();
-			if ( !stream.EOB ) { n.Price = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.Web ); }
-			if ( !stream.EOB ) { n.Bet = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.Web ); }
+			if ( !stream.EOB ) { n.Price = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.WebSocket ); }
+			if ( !stream.EOB ) { n.Bet = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.WebSocket ); }
 			if ( !stream.EOB ) { n.Levels = CHALLENGELEVELLIST_PACKER.Unpack( pkgType, stream ); }
-            if ( !stream.EOB ) { n.MaxMultiple = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.Web ); }
+            if ( !stream.EOB ) { n.MaxMultiple = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.WebSocket ); }
             // When absent from the stream, ChargeMethod keeps its Ticket default and MaxMultiple
             // keeps 1.
             if ( !stream.EOB ) { n.ChargeMethod = CHARGEUNITS_PACKER.Unpack( pkgType, stream ); }
@@ -342,18 +342,18 @@ namespace GameTypes.Common
 	public sealed class GAMEPROPERTYLIST_PACKER
 	{
 		/// <summary>
-		/// Layout is an Int32 count followed by each element. Outside DB packages each element gets
-		/// a length prefix. DB packages store elements back to back without one.
+		/// Layout is an Int32 count followed by each element. Outside Default packages each element gets
+		/// a length prefix. Default packages store elements back to back without one.
 		/// </summary>
 		public static Mirage.Common.Streams.InputStream Pack( Mirage.Common.Packages.PackageType pkgType, GamePropertyList v )
 		{
 			Mirage.Common.Streams.InputStream os = new Mirage.Common.Streams.InputStream();
 			if ( v.Count >= 0 )
 			{
-				os.WriteInt32( v.Count, pkgType == Mirage.Common.Packages.PackageType.Web );
+				os.WriteInt32( v.Count, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 				foreach( GamePropertyEntry input in v )
 				{
-					os.WriteStream( GAMEPROPERTYENTRY_PACKER.Pack( pkgType, input ), pkgType != Mirage.Common.Packages.PackageType.DB, pkgType == Mirage.Common.Packages.PackageType.Web );
+					os.WriteStream( GAMEPROPERTYENTRY_PACKER.Pack( pkgType, input ), pkgType != Mirage.Common.Packages.PackageType.Default, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 				}
 			}
 			return os;
@@ -366,21 +366,21 @@ namespace GameTypes.Common
 		/// </summary>
 		public static GamePropertyList Unpack( Mirage.Common.Packages.PackageType pkgType, Mirage.Common.Streams.OutputStream stream )
 		{
-			int count = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.Web );
+			int count = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 			GamePropertyList n = new GamePropertyList();
 			for ( int i = 0; i < count && !stream.EOB; i++ )
 			{
-				if ( pkgType != Mirage.Common.Packages.PackageType.DB )
+				if ( pkgType != Mirage.Common.Packages.PackageType.Default )
 				{
 					// Each element is decoded from its own sub-stream of exactly size bytes.
 					// Fields an element reader does not know are skipped rather than misread as
 					// the next element.
-					int size = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.Web );
+					int size = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 					n.Add( GAMEPROPERTYENTRY_PACKER.Unpack( pkgType, stream.ReadStream( size ) ) );
 				}
 				else
 				{
-					// DB packages have no per-element size, so the element reader consumes
+					// Default packages have no per-element size, so the element reader consumes
 					// directly from the shared stream. Its field layout must match exactly, or
 					// every following element is misaligned.
 					n.Add( GAMEPROPERTYENTRY_PACKER.Unpack( pkgType, stream ) );
@@ -414,10 +414,10 @@ namespace GameTypes.Common
 			Mirage.Common.Streams.InputStream os = new Mirage.Common.Streams.InputStream();
 			if ( v.Count >= 0 )
 			{
-				os.WriteInt32( v.Count, pkgType == Mirage.Common.Packages.PackageType.Web );
+				os.WriteInt32( v.Count, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 				foreach( PlayerData input in v )
 				{
-					os.WriteStream( PLAYERDATA_PACKER.Pack( pkgType, input ), pkgType != Mirage.Common.Packages.PackageType.DB, pkgType == Mirage.Common.Packages.PackageType.Web );
+					os.WriteStream( PLAYERDATA_PACKER.Pack( pkgType, input ), pkgType != Mirage.Common.Packages.PackageType.Default, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 				}
 			}
 			return os;
@@ -425,17 +425,17 @@ namespace GameTypes.Common
 		
 		/// <summary>
 		/// Same rules as the other list readers. Count is read unguarded, and size-prefixed
-		/// sub-streams are used except for DB.
+		/// sub-streams are used except for Default.
 		/// </summary>
 		public static PlayerDataList Unpack( Mirage.Common.Packages.PackageType pkgType, Mirage.Common.Streams.OutputStream stream )
 		{
-			int count = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.Web );
+			int count = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 			PlayerDataList n = new PlayerDataList();
 			for ( int i = 0; i < count && !stream.EOB; i++ )
 			{
-				if ( pkgType != Mirage.Common.Packages.PackageType.DB )
+				if ( pkgType != Mirage.Common.Packages.PackageType.Default )
 				{
-					int size = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.Web );
+					int size = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 					n.Add( PLAYERDATA_PACKER.Unpack( pkgType, stream.ReadStream( size ) ) );
 				}
 				else
@@ -470,10 +470,10 @@ namespace GameTypes.Common
 			Mirage.Common.Streams.InputStream os = new Mirage.Common.Streams.InputStream();
 			if ( v.Count >= 0 )
 			{
-				os.WriteInt32( v.Count, pkgType == Mirage.Common.Packages.PackageType.Web );
+				os.WriteInt32( v.Count, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 				foreach( ChallengeNpc input in v )
 				{
-					os.WriteStream( CHALLENGENPC_PACKER.Pack( pkgType, input ), pkgType != Mirage.Common.Packages.PackageType.DB, pkgType == Mirage.Common.Packages.PackageType.Web );
+					os.WriteStream( CHALLENGENPC_PACKER.Pack( pkgType, input ), pkgType != Mirage.Common.Packages.PackageType.Default, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 				}
 			}
 			return os;
@@ -484,13 +484,13 @@ namespace GameTypes.Common
 		/// </summary>
 		public static ChallengeNpcList Unpack( Mirage.Common.Packages.PackageType pkgType, Mirage.Common.Streams.OutputStream stream )
 		{
-			int count = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.Web );
+			int count = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 			ChallengeNpcList n = new ChallengeNpcList();
 			for ( int i = 0; i < count && !stream.EOB; i++ )
 			{
-				if ( pkgType != Mirage.Common.Packages.PackageType.DB )
+				if ( pkgType != Mirage.Common.Packages.PackageType.Default )
 				{
-					int size = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.Web );
+					int size = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 					n.Add( CHALLENGENPC_PACKER.Unpack( pkgType, stream.ReadStream( size ) ) );
 				}
 				else
@@ -525,10 +525,10 @@ namespace GameTypes.Common
 			Mirage.Common.Streams.InputStream os = new Mirage.Common.Streams.InputStream();
 			if ( v.Count >= 0 )
 			{
-				os.WriteInt32( v.Count, pkgType == Mirage.Common.Packages.PackageType.Web );
+				os.WriteInt32( v.Count, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 				foreach( ChallengeLevel input in v )
 				{
-					os.WriteStream( CHALLENGELEVEL_PACKER.Pack( pkgType, input ), pkgType != Mirage.Common.Packages.PackageType.DB, pkgType == Mirage.Common.Packages.PackageType.Web );
+					os.WriteStream( CHALLENGELEVEL_PACKER.Pack( pkgType, input ), pkgType != Mirage.Common.Packages.PackageType.Default, pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 				}
 			}
 			return os;
@@ -540,13 +540,13 @@ namespace GameTypes.Common
 		/// </summary>
 		public static ChallengeLevelList Unpack( Mirage.Common.Packages.PackageType pkgType, Mirage.Common.Streams.OutputStream stream )
 		{
-			int count = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.Web );
+			int count = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 			ChallengeLevelList n = new ChallengeLevelList();
 			for ( int i = 0; i < count && !stream.EOB; i++ )
 			{
-				if ( pkgType != Mirage.Common.Packages.PackageType.DB )
+				if ( pkgType != Mirage.Common.Packages.PackageType.Default )
 				{
-					int size = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.Web );
+					int size = stream.ReadInt32( pkgType == Mirage.Common.Packages.PackageType.WebSocket );
 					n.Add(  CHALLENGELEVEL_PACKER.Unpack( pkgType, stream.ReadStream( size ) ) );
 				}
 				else

@@ -1,17 +1,12 @@
 using System;
 using Mirage.Common;
 using Mirage.Common.Base;
-using Mirage.Common.Buffers;
 using Mirage.Common.Packages;
 using Mirage.Common.Interfaces;
 using Mirage.Common.Streams;
 using Mirage.Client;
-using Mirage.Client.Streams;
 using Mirage.Client.Net.Connections;
-using Mirage.Client.Sessions;
 using Mirage.Client.Net;
-using Mirage.Client.Net.Factories;
-using Mirage.Client.Packages;
 using CoreTypes.Common;
 using GameTypes.Common;
 using System.Runtime.Serialization;
@@ -112,7 +107,7 @@ namespace GameTypes.Common
 
 	}
 	/// <summary>
-	/// Type is an unprefixed enum byte and Quantity an Int32 whose encoding depends on Mica. A
+	/// Type is an unprefixed enum byte and Quantity an Int32 whose encoding depends on WebSocket. A
 	/// missing tail leaves Type Undefined or Quantity 0.
 	/// </summary>
 	public sealed class GAMEPROPERTYENTRY_PACKER
@@ -121,7 +116,7 @@ namespace GameTypes.Common
 		{
 			var __stream = new InputStream();
 			__stream.WriteStream(CommonTypes.Common.PROPTYPE_PACKER.Pack(pkgType, v.Type), false, false);
-			__stream.WriteInt32(v.Quantity, pkgType == PackageType.Mica);
+			__stream.WriteInt32(v.Quantity, pkgType == PackageType.WebSocket);
 			return __stream;
 		}
 
@@ -137,7 +132,7 @@ namespace GameTypes.Common
 			
 			if (!stream.EOB)
 			{
-				v.Quantity = stream.ReadInt32(pkgType == PackageType.Mica);
+				v.Quantity = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			
 			return v;
@@ -167,21 +162,21 @@ namespace GameTypes.Common
 		public static InputStream Pack(PackageType pkgType, PlayerData v)
 		{
 			var __stream = new InputStream();
-			if (pkgType == PackageType.Mica)
+			if (pkgType == PackageType.WebSocket)
 			{
-				// In Mica, 64-bit values use the two-part encoding with divisor 100000000. The
+				// In WebSocket, 64-bit values use the two-part encoding with divisor 100000000. The
 				// reader must pass the same flag and divisor.
 				__stream.WriteTwoPartsInt64(v.UID, true, 100000000);
 			}
 			else
 			{
-				// Other formats write a plain Int64 with the Mica flag false.
+				// Other formats write a plain Int64 with the WebSocket flag false.
 				__stream.WriteInt64(v.UID, false);
 			}
 			__stream.WriteStream(PLAYERSTATE_PACKER.Pack(pkgType, v.State), false, false);
-			__stream.WriteInt32(v.Game, pkgType == PackageType.Mica);
-			__stream.WriteInt32(v.Seat, pkgType == PackageType.Mica);
-			if (pkgType == PackageType.Mica)
+			__stream.WriteInt32(v.Game, pkgType == PackageType.WebSocket);
+			__stream.WriteInt32(v.Seat, pkgType == PackageType.WebSocket);
+			if (pkgType == PackageType.WebSocket)
 			{
 				__stream.WriteTwoPartsInt64(v.Score, true, 100000000);
 			}
@@ -189,7 +184,7 @@ namespace GameTypes.Common
 			{
 				__stream.WriteInt64(v.Score, false);
 			}
-			if (pkgType == PackageType.Mica)
+			if (pkgType == PackageType.WebSocket)
 			{
 				__stream.WriteTwoPartsInt64(v.Credits, true, 100000000);
 			}
@@ -197,7 +192,7 @@ namespace GameTypes.Common
 			{
 				__stream.WriteInt64(v.Credits, false);
 			}
-			__stream.WriteString(v.IP, pkgType == PackageType.Mica);
+			__stream.WriteString(v.IP, pkgType == PackageType.WebSocket);
 			// The property list is embedded with no length prefix, so its packer must delimit
 			// itself.
 			__stream.WriteStream(GAMEPROPERTYLIST_PACKER.Pack(pkgType, v.Properties), false, false);
@@ -212,7 +207,7 @@ namespace GameTypes.Common
 			// the fields that follow.
 			if (!stream.EOB)
 			{
-				if (pkgType == PackageType.Mica)
+				if (pkgType == PackageType.WebSocket)
 				{
 					v.UID = stream.ReadTwoPartsInt64(true, 100000000);
 				}
@@ -231,19 +226,19 @@ namespace GameTypes.Common
 			
 			if (!stream.EOB)
 			{
-				v.Game = stream.ReadInt32(pkgType == PackageType.Mica);
+				v.Game = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			
 			
 			if (!stream.EOB)
 			{
-				v.Seat = stream.ReadInt32(pkgType == PackageType.Mica);
+				v.Seat = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			}
 			
 			
 			if (!stream.EOB)
 			{
-				if (pkgType == PackageType.Mica)
+				if (pkgType == PackageType.WebSocket)
 				{
 					v.Score = stream.ReadTwoPartsInt64(true, 100000000);
 				}
@@ -256,7 +251,7 @@ namespace GameTypes.Common
 			
 			if (!stream.EOB)
 			{
-				if (pkgType == PackageType.Mica)
+				if (pkgType == PackageType.WebSocket)
 				{
 					v.Credits = stream.ReadTwoPartsInt64(true, 100000000);
 				}
@@ -270,7 +265,7 @@ namespace GameTypes.Common
 			if (!stream.EOB)
 			{
 				
-				v.IP =  stream.ReadString(pkgType == PackageType.Mica);
+				v.IP =  stream.ReadString(pkgType == PackageType.WebSocket);
 				
 			}
 			

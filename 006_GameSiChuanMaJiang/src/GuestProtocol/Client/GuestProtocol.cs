@@ -1,17 +1,12 @@
 using System;
 using Mirage.Common;
 using Mirage.Common.Base;
-using Mirage.Common.Buffers;
 using Mirage.Common.Packages;
 using Mirage.Common.Interfaces;
 using Mirage.Common.Streams;
 using Mirage.Client;
-using Mirage.Client.Streams;
 using Mirage.Client.Net.Connections;
-using Mirage.Client.Sessions;
 using Mirage.Client.Net;
-using Mirage.Client.Net.Factories;
-using Mirage.Client.Packages;
 using CoreTypes.Common;
 
 namespace GuestProtocol.Client
@@ -117,13 +112,13 @@ namespace GuestProtocol.Client
 			}
 
 			/// <summary>
-			/// Outside Jce, the DeviceInfo is written with a length prefix so the reader can cut
-			/// out exactly its bytes. Mica also changes how the prefix integer is encoded.
+			/// Outside Default, the DeviceInfo is written with a length prefix so the reader can cut
+			/// out exactly its bytes. WebSocket also changes how the prefix integer is encoded.
 			/// </summary>
 			public byte[] Pack(PackageType pkgType)
 			{
 				var __stream = new InputStream();
-				__stream.WriteStream(CommonTypes.Common.DEVICEINFO_PACKER.Pack(pkgType, device), pkgType != PackageType.Jce, pkgType == PackageType.Mica);
+				__stream.WriteStream(CommonTypes.Common.DEVICEINFO_PACKER.Pack(pkgType, device), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
 				var __buffer = __stream.CloneBuffer();
 				return __buffer;
 			}
@@ -143,17 +138,17 @@ namespace GuestProtocol.Client
 					// error, so older or shorter bodies still unpack.
 					if (!__stream.EOB)
 					{
-						if (pkg.Type != PackageType.Jce)
+						if (pkg.Type != PackageType.Default)
 						{
 							// This mirrors the length prefix from Pack. The length must be read
-							// with the same Mica flag the sender used, or the sub-stream boundary
+							// with the same WebSocket flag the sender used, or the sub-stream boundary
 							// is wrong.
-							var __packageLen = __stream.ReadInt32(pkg.Type == PackageType.Mica);
+							var __packageLen = __stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 							device = CommonTypes.Common.DEVICEINFO_PACKER.Unpack(pkg.Type, __stream.ReadStream(__packageLen));
 						}
 						else
 						{
-							// Jce writes no prefix, so DeviceInfo is read straight from the shared
+							// Default writes no prefix, so DeviceInfo is read straight from the shared
 							// stream and must consume exactly its own bytes.
 							device = CommonTypes.Common.DEVICEINFO_PACKER.Unpack(pkg.Type, __stream);
 						}
@@ -201,7 +196,7 @@ namespace GuestProtocol.Client
 				// The platform byte is written with no prefix in every format, unlike the
 				// DeviceInfo that follows it.
 				__stream.WriteStream(OPENIDPLATFORM_PACKER.Pack(pkgType, platform), false, false);
-				__stream.WriteStream(CommonTypes.Common.DEVICEINFO_PACKER.Pack(pkgType, device), pkgType != PackageType.Jce, pkgType == PackageType.Mica);
+				__stream.WriteStream(CommonTypes.Common.DEVICEINFO_PACKER.Pack(pkgType, device), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
 				var __buffer = __stream.CloneBuffer();
 				return __buffer;
 			}
@@ -222,9 +217,9 @@ namespace GuestProtocol.Client
 					// its fresh default instance.
 					if (!__stream.EOB)
 					{
-						if (pkg.Type != PackageType.Jce)
+						if (pkg.Type != PackageType.Default)
 						{
-							var __packageLen = __stream.ReadInt32(pkg.Type == PackageType.Mica);
+							var __packageLen = __stream.ReadInt32(pkg.Type == PackageType.WebSocket);
 							device = CommonTypes.Common.DEVICEINFO_PACKER.Unpack(pkg.Type, __stream.ReadStream(__packageLen));
 						}
 						else
@@ -381,7 +376,7 @@ namespace GuestProtocol.Client
 			{
 				var __stream = new InputStream();
 				__stream.WriteStream(CoreTypes.Common.RESPONSECODE_PACKER.Pack(pkgType, code), false, false);
-				__stream.WriteString(msg, pkgType == PackageType.Mica);
+				__stream.WriteString(msg, pkgType == PackageType.WebSocket);
 				var __buffer = __stream.CloneBuffer();
 				return __buffer;
 			}
@@ -402,7 +397,7 @@ namespace GuestProtocol.Client
 					if (!__stream.EOB)
 					{
 						
-						msg =  __stream.ReadString(pkg.Type == PackageType.Mica);
+						msg =  __stream.ReadString(pkg.Type == PackageType.WebSocket);
 						
 					}
 					
@@ -516,7 +511,7 @@ namespace GuestProtocol.Client
 			public byte[] Pack(PackageType pkgType)
 			{
 				var __stream = new InputStream();
-				__stream.WriteString(result, pkgType == PackageType.Mica);
+				__stream.WriteString(result, pkgType == PackageType.WebSocket);
 				var __buffer = __stream.CloneBuffer();
 				return __buffer;
 			}
@@ -531,7 +526,7 @@ namespace GuestProtocol.Client
 					if (!__stream.EOB)
 					{
 						
-						result =  __stream.ReadString(pkg.Type == PackageType.Mica);
+						result =  __stream.ReadString(pkg.Type == PackageType.WebSocket);
 						
 					}
 					
@@ -588,7 +583,7 @@ namespace GuestProtocol.Client
 			public byte[] Pack(PackageType pkgType)
 			{
 				var __stream = new InputStream();
-				__stream.WriteString(token, pkgType == PackageType.Mica);
+				__stream.WriteString(token, pkgType == PackageType.WebSocket);
 				var __buffer = __stream.CloneBuffer();
 				return __buffer;
 			}
@@ -603,7 +598,7 @@ namespace GuestProtocol.Client
 					if (!__stream.EOB)
 					{
 						
-						token =  __stream.ReadString(pkg.Type == PackageType.Mica);
+						token =  __stream.ReadString(pkg.Type == PackageType.WebSocket);
 						
 					}
 					
@@ -665,8 +660,8 @@ namespace GuestProtocol.Client
 			{
 				var __stream = new InputStream();
 				__stream.WriteStream(OPENIDPLATFORM_PACKER.Pack(pkgType, platform), false, false);
-				__stream.WriteString(token, pkgType == PackageType.Mica);
-				__stream.WriteString(data, pkgType == PackageType.Mica);
+				__stream.WriteString(token, pkgType == PackageType.WebSocket);
+				__stream.WriteString(data, pkgType == PackageType.WebSocket);
 				var __buffer = __stream.CloneBuffer();
 				return __buffer;
 			}
@@ -688,7 +683,7 @@ namespace GuestProtocol.Client
 					if (!__stream.EOB)
 					{
 						
-						token =  __stream.ReadString(pkg.Type == PackageType.Mica);
+						token =  __stream.ReadString(pkg.Type == PackageType.WebSocket);
 						
 					}
 					
@@ -696,7 +691,7 @@ namespace GuestProtocol.Client
 					if (!__stream.EOB)
 					{
 						
-						data =  __stream.ReadString(pkg.Type == PackageType.Mica);
+						data =  __stream.ReadString(pkg.Type == PackageType.WebSocket);
 						
 					}
 					

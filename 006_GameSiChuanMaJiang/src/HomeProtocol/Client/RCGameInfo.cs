@@ -42,14 +42,14 @@ public sealed class RCSESSIONCONFIG_PACKER
 		// In the wire order, Bet comes before Mode, unlike the field declaration order. Unpack
 		// follows the same order.
 		InputStream stream = new InputStream();
-		stream.WriteInt32(v.Index, pkgType == PackageType.Flex);
-		stream.WriteInt32(v.Bet, pkgType == PackageType.Flex);
+		stream.WriteInt32(v.Index, pkgType == PackageType.WebSocket);
+		stream.WriteInt32(v.Bet, pkgType == PackageType.WebSocket);
 		stream.WriteStream(CommonTypes.Common.GAMESESSIONMODE_PACKER.Pack(pkgType, v.Mode), false, false);
-		stream.WriteInt32(v.Total, pkgType == PackageType.Flex);
-		stream.WriteInt32(v.Price, pkgType == PackageType.Flex);
-        // In Flex packages, Credits is written in two parts split at 100000000; for example,
+		stream.WriteInt32(v.Total, pkgType == PackageType.WebSocket);
+		stream.WriteInt32(v.Price, pkgType == PackageType.WebSocket);
+        // In WebSocket packages, Credits is written in two parts split at 100000000; for example,
         // 1234567890123 is split around that divisor. Other formats write a plain Int64.
-        if (pkgType == PackageType.Flex)
+        if (pkgType == PackageType.WebSocket)
         {
             stream.WriteTwoPartsInt64(v.Credits, true, 100000000);
         }
@@ -57,8 +57,8 @@ public sealed class RCSESSIONCONFIG_PACKER
         {
             stream.WriteInt64(v.Credits, false);
         }
-        stream.WriteString(v.Template, pkgType == PackageType.Flex);
-		stream.WriteInt32(v.PriceAA, pkgType == PackageType.Flex);
+        stream.WriteString(v.Template, pkgType == PackageType.WebSocket);
+		stream.WriteInt32(v.PriceAA, pkgType == PackageType.WebSocket);
 
 		return stream;
 	}
@@ -66,15 +66,15 @@ public sealed class RCSESSIONCONFIG_PACKER
 	public static RCSessionConfig Unpack(PackageType pkgType, OutputStream stream)
 	{
 		RCSessionConfig v = new RCSessionConfig();
-		if (!stream.EOB) v.Index = stream.ReadInt32(pkgType == PackageType.Flex);
-		if (!stream.EOB) v.Bet = stream.ReadInt32(pkgType == PackageType.Flex);
+		if (!stream.EOB) v.Index = stream.ReadInt32(pkgType == PackageType.WebSocket);
+		if (!stream.EOB) v.Bet = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		if (!stream.EOB) v.Mode = CommonTypes.Common.GAMESESSIONMODE_PACKER.Unpack(pkgType, stream);
-		if (!stream.EOB) v.Total = stream.ReadInt32(pkgType == PackageType.Flex);
-		if (!stream.EOB) v.Price = stream.ReadInt32(pkgType == PackageType.Flex);
+		if (!stream.EOB) v.Total = stream.ReadInt32(pkgType == PackageType.WebSocket);
+		if (!stream.EOB) v.Price = stream.ReadInt32(pkgType == PackageType.WebSocket);
         // Credits must be read with the same two-part rule and divisor that Pack used, or the
         // value is misread.
         if (!stream.EOB) {
-            if (pkgType == PackageType.Flex)
+            if (pkgType == PackageType.WebSocket)
             {
                 v.Credits = stream.ReadTwoPartsInt64(true, 100000000);
             }
@@ -83,8 +83,8 @@ public sealed class RCSESSIONCONFIG_PACKER
                 v.Credits = stream.ReadInt64(false);
             }
         }
-        if (!stream.EOB) v.Template = stream.ReadString(pkgType == PackageType.Flex);
-		if (!stream.EOB) v.PriceAA = stream.ReadInt32(pkgType == PackageType.Flex);
+        if (!stream.EOB) v.Template = stream.ReadString(pkgType == PackageType.WebSocket);
+		if (!stream.EOB) v.PriceAA = stream.ReadInt32(pkgType == PackageType.WebSocket);
 
 		return v;
 	}
@@ -125,12 +125,12 @@ public sealed class RCSESSIONCONFIGLIST_PACKER
 		InputStream stream = new InputStream();
 		if (v.Count >= 0)
 		{
-			stream.WriteInt32(v.Count, pkgType == PackageType.Flex);
+			stream.WriteInt32(v.Count, pkgType == PackageType.WebSocket);
 			foreach (RCSessionConfig vl in v)
 			{
-				// Except in Webb, each item is written with its length in front. Unpack reads that
+				// Except in Default, each item is written with its length in front. Unpack reads that
 				// length and parses the item from a sub-stream of that size.
-				stream.WriteStream(RCSESSIONCONFIG_PACKER.Pack(pkgType, vl), pkgType != PackageType.Webb, pkgType == PackageType.Flex);
+				stream.WriteStream(RCSESSIONCONFIG_PACKER.Pack(pkgType, vl), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
 			}
 		}
 
@@ -139,20 +139,20 @@ public sealed class RCSESSIONCONFIGLIST_PACKER
 
 	public static RCSessionConfigList Unpack(PackageType pkgType, OutputStream stream)
 	{
-		int count = stream.ReadInt32(pkgType == PackageType.Flex);
+		int count = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		RCSessionConfigList v = new RCSessionConfigList();
 		// The loop stops early when the stream runs out, so fewer than count items may be
 		// returned.
 		for (int i = 0; i < count && !stream.EOB; i++)
 		{
-			if (pkgType != PackageType.Webb)
+			if (pkgType != PackageType.Default)
 			{
-				int unit = stream.ReadInt32(pkgType == PackageType.Flex);
+				int unit = stream.ReadInt32(pkgType == PackageType.WebSocket);
                 v.Add(RCSESSIONCONFIG_PACKER.Unpack(pkgType, stream.ReadStream(unit)));
             }
 			else
 			{
-				// Webb items carry no length, so each item is parsed directly from the shared
+				// Default items carry no length, so each item is parsed directly from the shared
 				// stream.
 				v.Add(RCSESSIONCONFIG_PACKER.Unpack(pkgType, stream));
 			}

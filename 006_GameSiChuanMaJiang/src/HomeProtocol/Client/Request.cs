@@ -90,7 +90,7 @@ public class MSG_Authenticate : IMessage
 	public Byte[] Pack(PackageType pkgType)
 	{
 	    InputStream _is = new InputStream();
-	    _is.WriteStream(CommonTypes.Common.AUTHINFO_PACKER.Pack(pkgType, auth), pkgType != PackageType.MINIMAL, pkgType == PackageType.UNPACKED);
+	    _is.WriteStream(CommonTypes.Common.AUTHINFO_PACKER.Pack(pkgType, auth), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
 	    return _is.CloneBuffer();
 	}
 
@@ -99,8 +99,8 @@ public class MSG_Authenticate : IMessage
 	    if (pkg.MessageID == ID) {
 	        OutputStream _os = new OutputStream(pkg.Body);
 	        if (false == _os.EOB) {
-	            if (pkg.Type != PackageType.MINIMAL) {
-	                Int32 _osl = _os.ReadInt32(pkg.Type == PackageType.UNPACKED);
+	            if (pkg.Type != PackageType.Default) {
+	                Int32 _osl = _os.ReadInt32(pkg.Type == PackageType.WebSocket);
 	                auth = CommonTypes.Common.AUTHINFO_PACKER.Unpack(pkg.Type, _os.ReadStream(_osl));
 	            } else {
 	                auth = CommonTypes.Common.AUTHINFO_PACKER.Unpack(pkg.Type, _os);
@@ -224,7 +224,7 @@ public class MSG_RetrieveZoneData : IMessage
 	    InputStream _is = new InputStream();
 	    _is.WriteStream(CommonTypes.Common.ZONETYPE_PACKER.Pack(pkgType, type), false, false);
 	    _is.WriteStream(CommonTypes.Common.GAMEID_PACKER.Pack(pkgType, game), false, false);
-	    _is.WriteString(clientState, pkgType == PackageType.UNPACKED);
+	    _is.WriteString(clientState, pkgType == PackageType.WebSocket);
 	    return _is.CloneBuffer();
 	}
 
@@ -239,7 +239,7 @@ public class MSG_RetrieveZoneData : IMessage
 	            game = CommonTypes.Common.GAMEID_PACKER.Unpack(pkg.Type, _os);
 	        }
 	        if (false == _os.EOB) {
-	            clientState = _os.ReadString(pkg.Type == PackageType.UNPACKED);
+	            clientState = _os.ReadString(pkg.Type == PackageType.WebSocket);
 	        }
 	        return true;
 	    } else {
@@ -279,7 +279,7 @@ public class MSG_Yell : IMessage
 	public Byte[] Pack(PackageType pkgType)
 	{
 	    InputStream _is = new InputStream();
-	    _is.WriteString(content, pkgType == PackageType.UNPACKED);
+	    _is.WriteString(content, pkgType == PackageType.WebSocket);
 	    return _is.CloneBuffer();
 	}
 
@@ -288,7 +288,7 @@ public class MSG_Yell : IMessage
 	    if (pkg.MessageID == ID) {
 	        OutputStream _os = new OutputStream(pkg.Body);
 	        if (false == _os.EOB) {
-	            content = _os.ReadString(pkg.Type == PackageType.UNPACKED);
+	            content = _os.ReadString(pkg.Type == PackageType.WebSocket);
 	        }
 	        return true;
 	    } else {
@@ -330,7 +330,7 @@ public class MSG_Yell : IMessage
 	public Byte[] Pack(PackageType pkgType)
 	{
 	    InputStream _is = new InputStream();
-	    _is.WriteInt32(quantity, pkgType == PackageType.UNPACKED);
+	    _is.WriteInt32(quantity, pkgType == PackageType.WebSocket);
 	    return _is.CloneBuffer();
 	}
 
@@ -339,7 +339,7 @@ public class MSG_Yell : IMessage
 	    if (pkg.MessageID == ID) {
 	        OutputStream _os = new OutputStream(pkg.Body);
 	        if (false == _os.EOB) {
-	            quantity = _os.ReadInt32(pkg.Type == PackageType.UNPACKED);
+	            quantity = _os.ReadInt32(pkg.Type == PackageType.WebSocket);
 	        }
 	        return true;
 	    } else {
@@ -430,8 +430,8 @@ public class MSG_EntranceByCategory : IMessage
 	public Byte[] Pack(PackageType pkgType)
 	{
 	    InputStream _is = new InputStream();
-	    _is.WriteInt32(zone, pkgType == PackageType.UNPACKED);
-	    _is.WriteString(category, pkgType == PackageType.UNPACKED);
+	    _is.WriteInt32(zone, pkgType == PackageType.WebSocket);
+	    _is.WriteString(category, pkgType == PackageType.WebSocket);
 	    return _is.CloneBuffer();
 	}
 
@@ -440,10 +440,10 @@ public class MSG_EntranceByCategory : IMessage
 	    if (pkg.MessageID == ID) {
 	        OutputStream _os = new OutputStream(pkg.Body);
 	        if (false == _os.EOB) {
-	            zone = _os.ReadInt32(pkg.Type == PackageType.UNPACKED);
+	            zone = _os.ReadInt32(pkg.Type == PackageType.WebSocket);
 	        }
 	        if (false == _os.EOB) {
-	            category = _os.ReadString(pkg.Type == PackageType.UNPACKED);
+	            category = _os.ReadString(pkg.Type == PackageType.WebSocket);
 	        }
 	        return true;
 	    } else {
@@ -484,8 +484,8 @@ public class MSG_EntranceByID : IMessage
 	public Byte[] Pack(PackageType pkgType)
 	{
 	    InputStream _is = new InputStream();
-	    _is.WriteInt32(zone, pkgType == PackageType.UNPACKED);
-	    _is.WriteInt32(entrance, pkgType == PackageType.UNPACKED);
+	    _is.WriteInt32(zone, pkgType == PackageType.WebSocket);
+	    _is.WriteInt32(entrance, pkgType == PackageType.WebSocket);
 	    return _is.CloneBuffer();
 	}
 
@@ -494,10 +494,10 @@ public class MSG_EntranceByID : IMessage
 	    if (pkg.MessageID == ID) {
 	        OutputStream _os = new OutputStream(pkg.Body);
 	        if (false == _os.EOB) {
-	            zone = _os.ReadInt32(pkg.Type == PackageType.UNPACKED);
+	            zone = _os.ReadInt32(pkg.Type == PackageType.WebSocket);
 	        }
 	        if (false == _os.EOB) {
-	            entrance = _os.ReadInt32(pkg.Type == PackageType.UNPACKED);
+	            entrance = _os.ReadInt32(pkg.Type == PackageType.WebSocket);
 	        }
 	        return true;
 	    } else {
@@ -575,7 +575,7 @@ public class MSG_GetGlobalQuestReward : IMessage
 	public Byte[] Pack(PackageType pkgType)
 	{
 	    InputStream _is = new InputStream();
-	    _is.WriteInt32(quest, pkgType == PackageType.UNPACKED);
+	    _is.WriteInt32(quest, pkgType == PackageType.WebSocket);
 	    return _is.CloneBuffer();
 	}
 
@@ -584,7 +584,7 @@ public class MSG_GetGlobalQuestReward : IMessage
 	    if (pkg.MessageID == ID) {
 	        OutputStream _os = new OutputStream(pkg.Body);
 	        if (false == _os.EOB) {
-	            quest = _os.ReadInt32(pkg.Type == PackageType.UNPACKED);
+	            quest = _os.ReadInt32(pkg.Type == PackageType.WebSocket);
 	        }
 	        return true;
 	    } else {
@@ -715,8 +715,8 @@ public class MSG_ReserveRCSession : IMessage
 	{
 	    InputStream _is = new InputStream();
 	    _is.WriteStream(CommonTypes.Common.GAMEID_PACKER.Pack(pkgType, game), false, false);
-	    _is.WriteInt32(config, pkgType == PackageType.UNPACKED);
-	    _is.WriteString(options, pkgType == PackageType.UNPACKED);
+	    _is.WriteInt32(config, pkgType == PackageType.WebSocket);
+	    _is.WriteString(options, pkgType == PackageType.WebSocket);
 	    _is.WriteBool(useAA);
 	    return _is.CloneBuffer();
 	}
@@ -729,10 +729,10 @@ public class MSG_ReserveRCSession : IMessage
 	            game = CommonTypes.Common.GAMEID_PACKER.Unpack(pkg.Type, _os);
 	        }
 	        if (false == _os.EOB) {
-	            config = _os.ReadInt32(pkg.Type == PackageType.UNPACKED);
+	            config = _os.ReadInt32(pkg.Type == PackageType.WebSocket);
 	        }
 	        if (false == _os.EOB) {
-	            options = _os.ReadString(pkg.Type == PackageType.UNPACKED);
+	            options = _os.ReadString(pkg.Type == PackageType.WebSocket);
 	        }
 	        if (false == _os.EOB) {
 	            useAA = _os.ReadBool();
@@ -775,7 +775,7 @@ public class MSG_QueryRCSession : IMessage
 	public Byte[] Pack(PackageType pkgType)
 	{
 	    InputStream _is = new InputStream();
-	    _is.WriteString(accessCode, pkgType == PackageType.UNPACKED);
+	    _is.WriteString(accessCode, pkgType == PackageType.WebSocket);
 	    return _is.CloneBuffer();
 	}
 
@@ -784,7 +784,7 @@ public class MSG_QueryRCSession : IMessage
 	    if (pkg.MessageID == ID) {
 	        OutputStream _os = new OutputStream(pkg.Body);
 	        if (false == _os.EOB) {
-	            accessCode = _os.ReadString(pkg.Type == PackageType.UNPACKED);
+	            accessCode = _os.ReadString(pkg.Type == PackageType.WebSocket);
 	        }
 	        return true;
 	    } else {
@@ -825,7 +825,7 @@ public class MSG_QuerySeasonProfile : IMessage
 	public Byte[] Pack(PackageType pkgType)
 	{
 	    InputStream _is = new InputStream();
-	    if (pkgType == PackageType.UNPACKED) {
+	    if (pkgType == PackageType.WebSocket) {
 	        _is.WriteTwoPartsInt64(user, true, 100000000);
 	    } else {
 	        _is.WriteInt64(user, false);
@@ -839,7 +839,7 @@ public class MSG_QuerySeasonProfile : IMessage
 	    if (pkg.MessageID == ID) {
 	        OutputStream _os = new OutputStream(pkg.Body);
 	        if (false == _os.EOB) {
-	        if (pkg.Type == PackageType.UNPACKED) {
+	        if (pkg.Type == PackageType.WebSocket) {
 	            user = _os.ReadTwoPartsInt64(true, 100000000);
 	        } else {
 	            user = _os.ReadInt64(false);
@@ -1061,7 +1061,7 @@ public class MSG_Ping : IMessage
 	public Byte[] Pack(PackageType pkgType)
 	{
 	    InputStream _is = new InputStream();
-	    _is.WriteInt32(tick, pkgType == PackageType.UNPACKED);
+	    _is.WriteInt32(tick, pkgType == PackageType.WebSocket);
 	    return _is.CloneBuffer();
 	}
 
@@ -1070,7 +1070,7 @@ public class MSG_Ping : IMessage
 	    if (pkg.MessageID == ID) {
 	        OutputStream _os = new OutputStream(pkg.Body);
 	        if (false == _os.EOB) {
-	            tick = _os.ReadInt32(pkg.Type == PackageType.UNPACKED);
+	            tick = _os.ReadInt32(pkg.Type == PackageType.WebSocket);
 	        }
 	        return true;
 	    } else {
@@ -1109,7 +1109,7 @@ public class MSG_Pong : IMessage
 	public Byte[] Pack(PackageType pkgType)
 	{
 	    InputStream _is = new InputStream();
-	    _is.WriteInt32(tick, pkgType == PackageType.UNPACKED);
+	    _is.WriteInt32(tick, pkgType == PackageType.WebSocket);
 	    return _is.CloneBuffer();
 	}
 
@@ -1118,7 +1118,7 @@ public class MSG_Pong : IMessage
 	    if (pkg.MessageID == ID) {
 	        OutputStream _os = new OutputStream(pkg.Body);
 	        if (false == _os.EOB) {
-	            tick = _os.ReadInt32(pkg.Type == PackageType.UNPACKED);
+	            tick = _os.ReadInt32(pkg.Type == PackageType.WebSocket);
 	        }
 	        return true;
 	    } else {

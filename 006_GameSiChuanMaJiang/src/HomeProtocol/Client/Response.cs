@@ -840,10 +840,10 @@ namespace HomeProtocol.Client
 			public byte[] Pack(Mirage.Common.Packages.PackageType pkgType)
 			{
 				Mirage.Common.Streams.InputStream buf = new Mirage.Common.Streams.InputStream();
-				// Enum values go through their packer with no length prefix, even in Text
+				// Enum values go through their packer with no length prefix, even in WebSocket
 				// packages. The packer's output alone must tell the reader where the enum ends.
 				buf.WriteStream(CoreTypes.Common.RESPONSECODE_PACKER.Pack(pkgType, this.code), false, false);
-				buf.WriteString(this.msg, pkgType == Mirage.Common.Packages.PackageType.Text);
+				buf.WriteString(this.msg, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 				// The buffer is copied, so the returned array does not share storage with the
 				// stream.
 				return buf.CloneBuffer();
@@ -869,7 +869,7 @@ namespace HomeProtocol.Client
 					}
 					if (!buf.EOB)
 					{
-						this.msg = buf.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+						this.msg = buf.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -932,7 +932,7 @@ namespace HomeProtocol.Client
 				// Same layout as MSG_ServeDone: the response code without a length prefix, then
 				// the message text.
 				buf.WriteStream(CoreTypes.Common.RESPONSECODE_PACKER.Pack(pkgType, this.code), false, false);
-				buf.WriteString(this.msg, pkgType == Mirage.Common.Packages.PackageType.Text);
+				buf.WriteString(this.msg, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 				return buf.CloneBuffer();
 			}
 
@@ -949,7 +949,7 @@ namespace HomeProtocol.Client
 					}
 					if (!buf.EOB)
 					{
-						this.msg = buf.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+						this.msg = buf.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -1195,9 +1195,9 @@ namespace HomeProtocol.Client
 			public byte[] Pack(Mirage.Common.Packages.PackageType pkgType)
 			{
 				Mirage.Common.Streams.InputStream buf = new Mirage.Common.Streams.InputStream();
-				// The nested account-platform data is length-prefixed in every non-Binary package.
-				// In Binary packages it is written back to back with no prefix.
-				buf.WriteStream(CoreTypes.Common.PLATFORMDATA_PACKER.Pack(pkgType, this.data), pkgType != Mirage.Common.Packages.PackageType.Binary, pkgType == Mirage.Common.Packages.PackageType.Text);
+				// The nested account-platform data is length-prefixed in every non-Default package.
+				// In Default packages it is written back to back with no prefix.
+				buf.WriteStream(CoreTypes.Common.PLATFORMDATA_PACKER.Pack(pkgType, this.data), pkgType != Mirage.Common.Packages.PackageType.Default, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 				return buf.CloneBuffer();
 			}
 
@@ -1209,14 +1209,14 @@ namespace HomeProtocol.Client
 					if (!buf.EOB)
 					{
 						// This is the branch that keeps Pack and Unpack in step. Pack puts a
-						// length before the nested value whenever the package is not Binary, so
+						// length before the nested value whenever the package is not Default, so
 						// Unpack must read that length here. Reading the value directly would
 						// treat the length as data.
-						if (pkg.Type != Mirage.Common.Packages.PackageType.Binary)
+						if (pkg.Type != Mirage.Common.Packages.PackageType.Default)
 						{
 							// The length is read in the same text or binary form that Pack used
-							// for it. In a Text package it is read as text.
-							int size = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+							// for it. In a WebSocket package it is read as text.
+							int size = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 							this.data = CoreTypes.Common.PLATFORMDATA_PACKER.Unpack(pkg.Type, buf.ReadStream(size));
 						}
 						else
@@ -1338,9 +1338,9 @@ namespace HomeProtocol.Client
 			public byte[] Pack(Mirage.Common.Packages.PackageType pkgType)
 			{
 				Mirage.Common.Streams.InputStream buf = new Mirage.Common.Streams.InputStream();
-				// Account info is length-prefixed in non-Binary packages, the same as the platform
+				// Account info is length-prefixed in non-Default packages, the same as the platform
 				// data in MSG_LogonSuccess.
-				buf.WriteStream(CoreTypes.Common.ACCOUNTINFO_PACKER.Pack(pkgType, this.info), pkgType != Mirage.Common.Packages.PackageType.Binary, pkgType == Mirage.Common.Packages.PackageType.Text);
+				buf.WriteStream(CoreTypes.Common.ACCOUNTINFO_PACKER.Pack(pkgType, this.info), pkgType != Mirage.Common.Packages.PackageType.Default, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 				return buf.CloneBuffer();
 			}
 
@@ -1351,11 +1351,11 @@ namespace HomeProtocol.Client
 					Mirage.Common.Streams.OutputStream buf = new Mirage.Common.Streams.OutputStream(((Mirage.Common.Base.IBasePackage)pkg).Body);
 					if (!buf.EOB)
 					{
-						// Non-Binary packages must consume the length prefix before the nested
+						// Non-Default packages must consume the length prefix before the nested
 						// account info.
-						if (pkg.Type != Mirage.Common.Packages.PackageType.Binary)
+						if (pkg.Type != Mirage.Common.Packages.PackageType.Default)
 						{
-							int size = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+							int size = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 							this.info = CoreTypes.Common.ACCOUNTINFO_PACKER.Unpack(pkg.Type, buf.ReadStream(size));
 						}
 						else
@@ -1478,8 +1478,8 @@ namespace HomeProtocol.Client
 			public byte[] Pack(Mirage.Common.Packages.PackageType pkgType)
 			{
 				Mirage.Common.Streams.InputStream buf = new Mirage.Common.Streams.InputStream();
-				// The entrance is length-prefixed in non-Binary packages.
-				buf.WriteStream(CommonTypes.Common.SPACEENTRANCE_PACKER.Pack(pkgType, this.entrance), pkgType != Mirage.Common.Packages.PackageType.Binary, pkgType == Mirage.Common.Packages.PackageType.Text);
+				// The entrance is length-prefixed in non-Default packages.
+				buf.WriteStream(CommonTypes.Common.SPACEENTRANCE_PACKER.Pack(pkgType, this.entrance), pkgType != Mirage.Common.Packages.PackageType.Default, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 				return buf.CloneBuffer();
 			}
 
@@ -1490,11 +1490,11 @@ namespace HomeProtocol.Client
 					Mirage.Common.Streams.OutputStream buf = new Mirage.Common.Streams.OutputStream(((Mirage.Common.Base.IBasePackage)pkg).Body);
 					if (!buf.EOB)
 					{
-						// The entrance's length is read first for non-Binary packages, so the
+						// The entrance's length is read first for non-Default packages, so the
 						// entrance decoder only sees its own bytes.
-						if (pkg.Type != Mirage.Common.Packages.PackageType.Binary)
+						if (pkg.Type != Mirage.Common.Packages.PackageType.Default)
 						{
-							int size = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+							int size = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 							this.entrance = CommonTypes.Common.SPACEENTRANCE_PACKER.Unpack(pkg.Type, buf.ReadStream(size));
 						}
 						else
@@ -1551,12 +1551,12 @@ namespace HomeProtocol.Client
 
 			public byte[] Pack(Mirage.Common.Packages.PackageType pkgType)
 			{
-				// pool is a long, so Text packages use the two-part form.
+				// pool is a long, so WebSocket packages use the two-part form.
 				Mirage.Common.Streams.InputStream buf = new Mirage.Common.Streams.InputStream();
-				// Int64 values go through WriteTwoPartsInt64 with divisor 100000000 in Text
+				// Int64 values go through WriteTwoPartsInt64 with divisor 100000000 in WebSocket
 				// packages. In all other packages they are written as a plain Int64. The read side
 				// must use the same divisor and the same branch, or the value is rebuilt wrongly.
-				if (pkgType == Mirage.Common.Packages.PackageType.Text)
+				if (pkgType == Mirage.Common.Packages.PackageType.WebSocket)
 				{
 					buf.WriteTwoPartsInt64(this.pool, true, 100000000u);
 				}
@@ -1574,9 +1574,9 @@ namespace HomeProtocol.Client
 					Mirage.Common.Streams.OutputStream buf = new Mirage.Common.Streams.OutputStream(((Mirage.Common.Base.IBasePackage)pkg).Body);
 					if (!buf.EOB)
 					{
-						// This branch mirrors Pack: two-part form with divisor 100000000 for Text,
+						// This branch mirrors Pack: two-part form with divisor 100000000 for WebSocket,
 						// and a plain Int64 for everything else.
-						if (pkg.Type == Mirage.Common.Packages.PackageType.Text)
+						if (pkg.Type == Mirage.Common.Packages.PackageType.WebSocket)
 						{
 							this.pool = buf.ReadTwoPartsInt64(true, 100000000u);
 						}
@@ -1646,8 +1646,8 @@ namespace HomeProtocol.Client
 				// Fixed order is field, intVal, otherVal. All three are always written, even
 				// though a given field uses only one of the two values.
 				buf.WriteStream(CoreTypes.Common.ACCOUNTDATAFIELD_PACKER.Pack(pkgType, this.field), false, false);
-				buf.WriteInt32(this.intVal, pkgType == Mirage.Common.Packages.PackageType.Text);
-				buf.WriteString(this.otherVal, pkgType == Mirage.Common.Packages.PackageType.Text);
+				buf.WriteInt32(this.intVal, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
+				buf.WriteString(this.otherVal, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 				return buf.CloneBuffer();
 			}
 
@@ -1664,11 +1664,11 @@ namespace HomeProtocol.Client
 					}
 					if (!buf.EOB)
 					{
-						this.intVal = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+						this.intVal = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 					}
 					if (!buf.EOB)
 					{
-						this.otherVal = buf.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+						this.otherVal = buf.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -1739,10 +1739,10 @@ namespace HomeProtocol.Client
 				// Order is type, title, content, source, priority. priority is last, so a body
 				// without it leaves priority at 0.
 				buf.WriteStream(CommonTypes.Common.BULLETINTYPE_PACKER.Pack(pkgType, this.type), false, false);
-				buf.WriteString(this.title, pkgType == Mirage.Common.Packages.PackageType.Text);
-				buf.WriteString(this.content, pkgType == Mirage.Common.Packages.PackageType.Text);
-				buf.WriteString(this.source, pkgType == Mirage.Common.Packages.PackageType.Text);
-				buf.WriteInt32(this.priority, pkgType == Mirage.Common.Packages.PackageType.Text);
+				buf.WriteString(this.title, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
+				buf.WriteString(this.content, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
+				buf.WriteString(this.source, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
+				buf.WriteInt32(this.priority, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 				return buf.CloneBuffer();
 			}
 
@@ -1759,19 +1759,19 @@ namespace HomeProtocol.Client
 					}
 					if (!buf.EOB)
 					{
-						this.title = buf.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+						this.title = buf.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 					}
 					if (!buf.EOB)
 					{
-						this.content = buf.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+						this.content = buf.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 					}
 					if (!buf.EOB)
 					{
-						this.source = buf.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+						this.source = buf.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 					}
 					if (!buf.EOB)
 					{
-						this.priority = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+						this.priority = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -1823,8 +1823,8 @@ namespace HomeProtocol.Client
 			public byte[] Pack(Mirage.Common.Packages.PackageType pkgType)
 			{
 				Mirage.Common.Streams.InputStream buf = new Mirage.Common.Streams.InputStream();
-				// The string is encoded as text only for Text packages. Unpack uses the same flag.
-				buf.WriteString(this.message, pkgType == Mirage.Common.Packages.PackageType.Text);
+				// The string is encoded as text only for WebSocket packages. Unpack uses the same flag.
+				buf.WriteString(this.message, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 				return buf.CloneBuffer();
 			}
 
@@ -1835,7 +1835,7 @@ namespace HomeProtocol.Client
 					Mirage.Common.Streams.OutputStream buf = new Mirage.Common.Streams.OutputStream(((Mirage.Common.Base.IBasePackage)pkg).Body);
 					if (!buf.EOB)
 					{
-						this.message = buf.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+						this.message = buf.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -1887,8 +1887,8 @@ namespace HomeProtocol.Client
 			public byte[] Pack(Mirage.Common.Packages.PackageType pkgType)
 			{
 				Mirage.Common.Streams.InputStream buf = new Mirage.Common.Streams.InputStream();
-				// The game record is length-prefixed in non-Binary packages.
-				buf.WriteStream(CommonTypes.Common.GAMERECORD_PACKER.Pack(pkgType, this.record), pkgType != Mirage.Common.Packages.PackageType.Binary, pkgType == Mirage.Common.Packages.PackageType.Text);
+				// The game record is length-prefixed in non-Default packages.
+				buf.WriteStream(CommonTypes.Common.GAMERECORD_PACKER.Pack(pkgType, this.record), pkgType != Mirage.Common.Packages.PackageType.Default, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 				return buf.CloneBuffer();
 			}
 
@@ -1899,11 +1899,11 @@ namespace HomeProtocol.Client
 					Mirage.Common.Streams.OutputStream buf = new Mirage.Common.Streams.OutputStream(((Mirage.Common.Base.IBasePackage)pkg).Body);
 					if (!buf.EOB)
 					{
-						// The length prefix of the game record is read only for non-Binary
+						// The length prefix of the game record is read only for non-Default
 						// packages.
-						if (pkg.Type != Mirage.Common.Packages.PackageType.Binary)
+						if (pkg.Type != Mirage.Common.Packages.PackageType.Default)
 						{
-							int size = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+							int size = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 							this.record = CommonTypes.Common.GAMERECORD_PACKER.Unpack(pkg.Type, buf.ReadStream(size));
 						}
 						else
@@ -1961,9 +1961,9 @@ namespace HomeProtocol.Client
 			public byte[] Pack(Mirage.Common.Packages.PackageType pkgType)
 			{
 				Mirage.Common.Streams.InputStream buf = new Mirage.Common.Streams.InputStream();
-				// The account ID is a long, so Text packages split it with the same 100000000
+				// The account ID is a long, so WebSocket packages split it with the same 100000000
 				// divisor that Unpack uses.
-				if (pkgType == Mirage.Common.Packages.PackageType.Text)
+				if (pkgType == Mirage.Common.Packages.PackageType.WebSocket)
 				{
 					buf.WriteTwoPartsInt64(this.user, true, 100000000u);
 				}
@@ -1981,9 +1981,9 @@ namespace HomeProtocol.Client
 					Mirage.Common.Streams.OutputStream buf = new Mirage.Common.Streams.OutputStream(((Mirage.Common.Base.IBasePackage)pkg).Body);
 					if (!buf.EOB)
 					{
-						// The branch must match Pack: two-part form for Text, plain Int64 for
-						// Binary and other types.
-						if (pkg.Type == Mirage.Common.Packages.PackageType.Text)
+						// The branch must match Pack: two-part form for WebSocket, plain Int64 for
+						// Default and other types.
+						if (pkg.Type == Mirage.Common.Packages.PackageType.WebSocket)
 						{
 							this.user = buf.ReadTwoPartsInt64(true, 100000000u);
 						}
@@ -2042,9 +2042,9 @@ namespace HomeProtocol.Client
 			public byte[] Pack(Mirage.Common.Packages.PackageType pkgType)
 			{
 				Mirage.Common.Streams.InputStream buf = new Mirage.Common.Streams.InputStream();
-				// Same encoding as MSG_AccountHeadChanged: the long ID is split in two for Text
+				// Same encoding as MSG_AccountHeadChanged: the long ID is split in two for WebSocket
 				// and written as a plain Int64 otherwise.
-				if (pkgType == Mirage.Common.Packages.PackageType.Text)
+				if (pkgType == Mirage.Common.Packages.PackageType.WebSocket)
 				{
 					buf.WriteTwoPartsInt64(this.user, true, 100000000u);
 				}
@@ -2062,8 +2062,8 @@ namespace HomeProtocol.Client
 					Mirage.Common.Streams.OutputStream buf = new Mirage.Common.Streams.OutputStream(((Mirage.Common.Base.IBasePackage)pkg).Body);
 					if (!buf.EOB)
 					{
-						// Mirrors Pack: two-part form only for Text packages.
-						if (pkg.Type == Mirage.Common.Packages.PackageType.Text)
+						// Mirrors Pack: two-part form only for WebSocket packages.
+						if (pkg.Type == Mirage.Common.Packages.PackageType.WebSocket)
 						{
 							this.user = buf.ReadTwoPartsInt64(true, 100000000u);
 						}
@@ -2266,8 +2266,8 @@ namespace HomeProtocol.Client
 				// The float is written without a text flag, so its encoding is the same for every
 				// package type. The strings after it do follow the package type.
 				buf.WriteFloat32(this.rate);
-				buf.WriteString(this.start, pkgType == Mirage.Common.Packages.PackageType.Text);
-				buf.WriteString(this.end, pkgType == Mirage.Common.Packages.PackageType.Text);
+				buf.WriteString(this.start, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
+				buf.WriteString(this.end, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 				return buf.CloneBuffer();
 			}
 
@@ -2282,11 +2282,11 @@ namespace HomeProtocol.Client
 					}
 					if (!buf.EOB)
 					{
-						this.start = buf.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+						this.start = buf.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 					}
 					if (!buf.EOB)
 					{
-						this.end = buf.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+						this.end = buf.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -2360,10 +2360,10 @@ namespace HomeProtocol.Client
 				// Layout is rate, min, max, start, end. A min or max of 0 means that bound is
 				// unlimited, so a body cut off after rate reads as no limits at all.
 				buf.WriteFloat32(this.rate);
-				buf.WriteInt32(this.min, pkgType == Mirage.Common.Packages.PackageType.Text);
-				buf.WriteInt32(this.max, pkgType == Mirage.Common.Packages.PackageType.Text);
-				buf.WriteString(this.start, pkgType == Mirage.Common.Packages.PackageType.Text);
-				buf.WriteString(this.end, pkgType == Mirage.Common.Packages.PackageType.Text);
+				buf.WriteInt32(this.min, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
+				buf.WriteInt32(this.max, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
+				buf.WriteString(this.start, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
+				buf.WriteString(this.end, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 				return buf.CloneBuffer();
 			}
 
@@ -2380,19 +2380,19 @@ namespace HomeProtocol.Client
 					}
 					if (!buf.EOB)
 					{
-						this.min = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+						this.min = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 					}
 					if (!buf.EOB)
 					{
-						this.max = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+						this.max = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 					}
 					if (!buf.EOB)
 					{
-						this.start = buf.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+						this.start = buf.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 					}
 					if (!buf.EOB)
 					{
-						this.end = buf.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+						this.end = buf.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -2448,10 +2448,10 @@ namespace HomeProtocol.Client
 			public byte[] Pack(Mirage.Common.Packages.PackageType pkgType)
 			{
 				Mirage.Common.Streams.InputStream buf = new Mirage.Common.Streams.InputStream();
-				// Only the nested zone data carries a length prefix in non-Binary packages. The
+				// Only the nested zone data carries a length prefix in non-Default packages. The
 				// clientState string after it is written with WriteString's own encoding.
-				buf.WriteStream(ZONEDATA_PACKER.Pack(pkgType, this.zone), pkgType != Mirage.Common.Packages.PackageType.Binary, pkgType == Mirage.Common.Packages.PackageType.Text);
-				buf.WriteString(this.clientState, pkgType == Mirage.Common.Packages.PackageType.Text);
+				buf.WriteStream(ZONEDATA_PACKER.Pack(pkgType, this.zone), pkgType != Mirage.Common.Packages.PackageType.Default, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
+				buf.WriteString(this.clientState, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 				return buf.CloneBuffer();
 			}
 
@@ -2464,9 +2464,9 @@ namespace HomeProtocol.Client
 					{
 						// The nested zone data is read through its length prefix so that the
 						// clientState string after it starts at the right offset.
-						if (pkg.Type != Mirage.Common.Packages.PackageType.Binary)
+						if (pkg.Type != Mirage.Common.Packages.PackageType.Default)
 						{
-							int size = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+							int size = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 							this.zone = ZONEDATA_PACKER.Unpack(pkg.Type, buf.ReadStream(size));
 						}
 						else
@@ -2478,7 +2478,7 @@ namespace HomeProtocol.Client
 					// clientState stays the empty string.
 					if (!buf.EOB)
 					{
-						this.clientState = buf.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+						this.clientState = buf.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -2530,8 +2530,8 @@ namespace HomeProtocol.Client
 			public byte[] Pack(Mirage.Common.Packages.PackageType pkgType)
 			{
 				Mirage.Common.Streams.InputStream buf = new Mirage.Common.Streams.InputStream();
-				// The inventory is length-prefixed in non-Binary packages.
-				buf.WriteStream(CommonTypes.Common.USERINVENTORY_PACKER.Pack(pkgType, this.inventory), pkgType != Mirage.Common.Packages.PackageType.Binary, pkgType == Mirage.Common.Packages.PackageType.Text);
+				// The inventory is length-prefixed in non-Default packages.
+				buf.WriteStream(CommonTypes.Common.USERINVENTORY_PACKER.Pack(pkgType, this.inventory), pkgType != Mirage.Common.Packages.PackageType.Default, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 				return buf.CloneBuffer();
 			}
 
@@ -2542,10 +2542,10 @@ namespace HomeProtocol.Client
 					Mirage.Common.Streams.OutputStream buf = new Mirage.Common.Streams.OutputStream(((Mirage.Common.Base.IBasePackage)pkg).Body);
 					if (!buf.EOB)
 					{
-						// The inventory's length prefix is read only for non-Binary packages.
-						if (pkg.Type != Mirage.Common.Packages.PackageType.Binary)
+						// The inventory's length prefix is read only for non-Default packages.
+						if (pkg.Type != Mirage.Common.Packages.PackageType.Default)
 						{
-							int size = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+							int size = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 							this.inventory = CommonTypes.Common.USERINVENTORY_PACKER.Unpack(pkg.Type, buf.ReadStream(size));
 						}
 						else
@@ -2603,8 +2603,8 @@ namespace HomeProtocol.Client
 			public byte[] Pack(Mirage.Common.Packages.PackageType pkgType)
 			{
 				Mirage.Common.Streams.InputStream buf = new Mirage.Common.Streams.InputStream();
-				// The expired property is length-prefixed in non-Binary packages.
-				buf.WriteStream(CommonTypes.Common.USERPROPERTY_PACKER.Pack(pkgType, this.prop), pkgType != Mirage.Common.Packages.PackageType.Binary, pkgType == Mirage.Common.Packages.PackageType.Text);
+				// The expired property is length-prefixed in non-Default packages.
+				buf.WriteStream(CommonTypes.Common.USERPROPERTY_PACKER.Pack(pkgType, this.prop), pkgType != Mirage.Common.Packages.PackageType.Default, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 				return buf.CloneBuffer();
 			}
 
@@ -2615,10 +2615,10 @@ namespace HomeProtocol.Client
 					Mirage.Common.Streams.OutputStream buf = new Mirage.Common.Streams.OutputStream(((Mirage.Common.Base.IBasePackage)pkg).Body);
 					if (!buf.EOB)
 					{
-						// The property's length prefix is read only for non-Binary packages.
-						if (pkg.Type != Mirage.Common.Packages.PackageType.Binary)
+						// The property's length prefix is read only for non-Default packages.
+						if (pkg.Type != Mirage.Common.Packages.PackageType.Default)
 						{
-							int size = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+							int size = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 							this.prop = CommonTypes.Common.USERPROPERTY_PACKER.Unpack(pkg.Type, buf.ReadStream(size));
 						}
 						else
@@ -2688,7 +2688,7 @@ namespace HomeProtocol.Client
 				// must read exactly its own part before expiry.
 				buf.WriteStream(CommonTypes.Common.QUESTENTRYLIST_PACKER.Pack(pkgType, this.quests), false, false);
 				buf.WriteStream(CommonTypes.Common.QUESTINFOLIST_PACKER.Pack(pkgType, this.infos), false, false);
-				buf.WriteString(this.expiry, pkgType == Mirage.Common.Packages.PackageType.Text);
+				buf.WriteString(this.expiry, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 				return buf.CloneBuffer();
 			}
 
@@ -2709,7 +2709,7 @@ namespace HomeProtocol.Client
 					}
 					if (!buf.EOB)
 					{
-						this.expiry = buf.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+						this.expiry = buf.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -2761,9 +2761,9 @@ namespace HomeProtocol.Client
 			public byte[] Pack(Mirage.Common.Packages.PackageType pkgType)
 			{
 				Mirage.Common.Streams.InputStream buf = new Mirage.Common.Streams.InputStream();
-				// The single quest info is length-prefixed in non-Binary packages, unlike the
+				// The single quest info is length-prefixed in non-Default packages, unlike the
 				// lists in MSG_UpdateGlobalQuestList.
-				buf.WriteStream(CommonTypes.Common.QUESTINFO_PACKER.Pack(pkgType, this.info), pkgType != Mirage.Common.Packages.PackageType.Binary, pkgType == Mirage.Common.Packages.PackageType.Text);
+				buf.WriteStream(CommonTypes.Common.QUESTINFO_PACKER.Pack(pkgType, this.info), pkgType != Mirage.Common.Packages.PackageType.Default, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 				return buf.CloneBuffer();
 			}
 
@@ -2774,10 +2774,10 @@ namespace HomeProtocol.Client
 					Mirage.Common.Streams.OutputStream buf = new Mirage.Common.Streams.OutputStream(((Mirage.Common.Base.IBasePackage)pkg).Body);
 					if (!buf.EOB)
 					{
-						// The quest info's length prefix is read only for non-Binary packages.
-						if (pkg.Type != Mirage.Common.Packages.PackageType.Binary)
+						// The quest info's length prefix is read only for non-Default packages.
+						if (pkg.Type != Mirage.Common.Packages.PackageType.Default)
 						{
-							int size = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+							int size = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 							this.info = CommonTypes.Common.QUESTINFO_PACKER.Unpack(pkg.Type, buf.ReadStream(size));
 						}
 						else
@@ -2835,7 +2835,7 @@ namespace HomeProtocol.Client
 			public byte[] Pack(Mirage.Common.Packages.PackageType pkgType)
 			{
 				Mirage.Common.Streams.InputStream buf = new Mirage.Common.Streams.InputStream();
-				buf.WriteInt32(this.quest, pkgType == Mirage.Common.Packages.PackageType.Text);
+				buf.WriteInt32(this.quest, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 				return buf.CloneBuffer();
 			}
 
@@ -2846,7 +2846,7 @@ namespace HomeProtocol.Client
 					Mirage.Common.Streams.OutputStream buf = new Mirage.Common.Streams.OutputStream(((Mirage.Common.Base.IBasePackage)pkg).Body);
 					if (!buf.EOB)
 					{
-						this.quest = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+						this.quest = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -2902,7 +2902,7 @@ namespace HomeProtocol.Client
 			public byte[] Pack(Mirage.Common.Packages.PackageType pkgType)
 			{
 				Mirage.Common.Streams.InputStream buf = new Mirage.Common.Streams.InputStream();
-				buf.WriteInt32(this.quest, pkgType == Mirage.Common.Packages.PackageType.Text);
+				buf.WriteInt32(this.quest, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 				// quest comes first and the reward list follows with no length prefix.
 				buf.WriteStream(CommonTypes.Common.REWARDLIST_PACKER.Pack(pkgType, this.rewards), false, false);
 				return buf.CloneBuffer();
@@ -2915,7 +2915,7 @@ namespace HomeProtocol.Client
 					Mirage.Common.Streams.OutputStream buf = new Mirage.Common.Streams.OutputStream(((Mirage.Common.Base.IBasePackage)pkg).Body);
 					if (!buf.EOB)
 					{
-						this.quest = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+						this.quest = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 					}
 					if (!buf.EOB)
 					{
@@ -2976,9 +2976,9 @@ namespace HomeProtocol.Client
 			{
 				Mirage.Common.Streams.InputStream buf = new Mirage.Common.Streams.InputStream();
 				// zone comes before the entrance. Only the entrance gets a length prefix in
-				// non-Binary packages.
-				buf.WriteInt32(this.zone, pkgType == Mirage.Common.Packages.PackageType.Text);
-				buf.WriteStream(CommonTypes.Common.SPACEENTRANCE_PACKER.Pack(pkgType, this.entrance), pkgType != Mirage.Common.Packages.PackageType.Binary, pkgType == Mirage.Common.Packages.PackageType.Text);
+				// non-Default packages.
+				buf.WriteInt32(this.zone, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
+				buf.WriteStream(CommonTypes.Common.SPACEENTRANCE_PACKER.Pack(pkgType, this.entrance), pkgType != Mirage.Common.Packages.PackageType.Default, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 				return buf.CloneBuffer();
 			}
 
@@ -2989,15 +2989,15 @@ namespace HomeProtocol.Client
 					Mirage.Common.Streams.OutputStream buf = new Mirage.Common.Streams.OutputStream(((Mirage.Common.Base.IBasePackage)pkg).Body);
 					if (!buf.EOB)
 					{
-						this.zone = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+						this.zone = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 					}
 					if (!buf.EOB)
 					{
-						// The entrance is read through its length prefix for non-Binary packages,
+						// The entrance is read through its length prefix for non-Default packages,
 						// after zone.
-						if (pkg.Type != Mirage.Common.Packages.PackageType.Binary)
+						if (pkg.Type != Mirage.Common.Packages.PackageType.Default)
 						{
-							int size = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+							int size = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 							this.entrance = CommonTypes.Common.SPACEENTRANCE_PACKER.Unpack(pkg.Type, buf.ReadStream(size));
 						}
 						else
@@ -3067,7 +3067,7 @@ namespace HomeProtocol.Client
 				// The code is written without a length prefix and is followed by the remaining
 				// horn count.
 				buf.WriteStream(CoreTypes.Common.RESPONSECODE_PACKER.Pack(pkgType, this.code), false, false);
-				buf.WriteInt32(this.hornCount, pkgType == Mirage.Common.Packages.PackageType.Text);
+				buf.WriteInt32(this.hornCount, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 				return buf.CloneBuffer();
 			}
 
@@ -3082,7 +3082,7 @@ namespace HomeProtocol.Client
 					}
 					if (!buf.EOB)
 					{
-						this.hornCount = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+						this.hornCount = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -3209,7 +3209,7 @@ namespace HomeProtocol.Client
 			{
 				Mirage.Common.Streams.InputStream buf = new Mirage.Common.Streams.InputStream();
 				// The access code is the only field in the body.
-				buf.WriteString(this.accessCode, pkgType == Mirage.Common.Packages.PackageType.Text);
+				buf.WriteString(this.accessCode, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 				return buf.CloneBuffer();
 			}
 
@@ -3220,7 +3220,7 @@ namespace HomeProtocol.Client
 					Mirage.Common.Streams.OutputStream buf = new Mirage.Common.Streams.OutputStream(((Mirage.Common.Base.IBasePackage)pkg).Body);
 					if (!buf.EOB)
 					{
-						this.accessCode = buf.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+						this.accessCode = buf.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -3280,13 +3280,13 @@ namespace HomeProtocol.Client
 			public byte[] Pack(Mirage.Common.Packages.PackageType pkgType)
 			{
 				Mirage.Common.Streams.InputStream buf = new Mirage.Common.Streams.InputStream();
-				buf.WriteInt32(this.zone, pkgType == Mirage.Common.Packages.PackageType.Text);
+				buf.WriteInt32(this.zone, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 				// The second and third arguments to WriteStream control the length prefix. A
-				// prefix is added for every non-Binary package, and it is written as text only for
-				// Text packages. This has to match the ReadInt32 then ReadStream sequence in
+				// prefix is added for every non-Default package, and it is written as text only for
+				// WebSocket packages. This has to match the ReadInt32 then ReadStream sequence in
 				// Unpack.
-				buf.WriteStream(CommonTypes.Common.RCSESSIONINFO_PACKER.Pack(pkgType, this.info), pkgType != Mirage.Common.Packages.PackageType.Binary, pkgType == Mirage.Common.Packages.PackageType.Text);
-				buf.WriteStream(CommonTypes.Common.SPACEENTRANCE_PACKER.Pack(pkgType, this.entrance), pkgType != Mirage.Common.Packages.PackageType.Binary, pkgType == Mirage.Common.Packages.PackageType.Text);
+				buf.WriteStream(CommonTypes.Common.RCSESSIONINFO_PACKER.Pack(pkgType, this.info), pkgType != Mirage.Common.Packages.PackageType.Default, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
+				buf.WriteStream(CommonTypes.Common.SPACEENTRANCE_PACKER.Pack(pkgType, this.entrance), pkgType != Mirage.Common.Packages.PackageType.Default, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 				return buf.CloneBuffer();
 			}
 
@@ -3297,17 +3297,17 @@ namespace HomeProtocol.Client
 					Mirage.Common.Streams.OutputStream buf = new Mirage.Common.Streams.OutputStream(((Mirage.Common.Base.IBasePackage)pkg).Body);
 					if (!buf.EOB)
 					{
-						this.zone = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+						this.zone = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 					}
 					if (!buf.EOB)
 					{
-						// In non-Binary packages this length prefix is read first, and the nested
+						// In non-Default packages this length prefix is read first, and the nested
 						// decoder gets only that many bytes. A decoder that stops early therefore
-						// cannot eat into the entrance field that follows. Binary packages carry
+						// cannot eat into the entrance field that follows. Default packages carry
 						// no prefix, so the decoder reads straight from the shared stream.
-						if (pkg.Type != Mirage.Common.Packages.PackageType.Binary)
+						if (pkg.Type != Mirage.Common.Packages.PackageType.Default)
 						{
-							int size = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+							int size = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 							this.info = CommonTypes.Common.RCSESSIONINFO_PACKER.Unpack(pkg.Type, buf.ReadStream(size));
 						}
 						else
@@ -3319,9 +3319,9 @@ namespace HomeProtocol.Client
 					{
 						// This second nested value has its own length prefix, read after info's
 						// bytes are consumed. It is not shared with info.
-						if (pkg.Type != Mirage.Common.Packages.PackageType.Binary)
+						if (pkg.Type != Mirage.Common.Packages.PackageType.Default)
 						{
-							int size = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+							int size = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 							this.entrance = CommonTypes.Common.SPACEENTRANCE_PACKER.Unpack(pkg.Type, buf.ReadStream(size));
 						}
 						else
@@ -3387,10 +3387,10 @@ namespace HomeProtocol.Client
 			public byte[] Pack(Mirage.Common.Packages.PackageType pkgType)
 			{
 				Mirage.Common.Streams.InputStream buf = new Mirage.Common.Streams.InputStream();
-				// user is written in two-part form for Text packages and as a plain Int64
+				// user is written in two-part form for WebSocket packages and as a plain Int64
 				// otherwise. game and profile follow it, so getting this width wrong shifts both
 				// of them.
-				if (pkgType == Mirage.Common.Packages.PackageType.Text)
+				if (pkgType == Mirage.Common.Packages.PackageType.WebSocket)
 				{
 					buf.WriteTwoPartsInt64(this.user, true, 100000000u);
 				}
@@ -3399,7 +3399,7 @@ namespace HomeProtocol.Client
 					buf.WriteInt64(this.user, false);
 				}
 				buf.WriteStream(CommonTypes.Common.GAMEID_PACKER.Pack(pkgType, this.game), false, false);
-				buf.WriteString(this.profile, pkgType == Mirage.Common.Packages.PackageType.Text);
+				buf.WriteString(this.profile, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 				return buf.CloneBuffer();
 			}
 
@@ -3410,9 +3410,9 @@ namespace HomeProtocol.Client
 					Mirage.Common.Streams.OutputStream buf = new Mirage.Common.Streams.OutputStream(((Mirage.Common.Base.IBasePackage)pkg).Body);
 					if (!buf.EOB)
 					{
-						// Same Text two-part rule as in Pack. If this read fails, game and profile
+						// Same WebSocket two-part rule as in Pack. If this read fails, game and profile
 						// cannot be decoded.
-						if (pkg.Type == Mirage.Common.Packages.PackageType.Text)
+						if (pkg.Type == Mirage.Common.Packages.PackageType.WebSocket)
 						{
 							this.user = buf.ReadTwoPartsInt64(true, 100000000u);
 						}
@@ -3427,7 +3427,7 @@ namespace HomeProtocol.Client
 					}
 					if (!buf.EOB)
 					{
-						this.profile = buf.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+						this.profile = buf.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -3487,9 +3487,9 @@ namespace HomeProtocol.Client
 			public byte[] Pack(Mirage.Common.Packages.PackageType pkgType)
 			{
 				Mirage.Common.Streams.InputStream buf = new Mirage.Common.Streams.InputStream();
-				// sender and quantity each repeat the same Text versus non-Text Int64 split. The
+				// sender and quantity each repeat the same WebSocket versus non-WebSocket Int64 split. The
 				// prop enum sits between them.
-				if (pkgType == Mirage.Common.Packages.PackageType.Text)
+				if (pkgType == Mirage.Common.Packages.PackageType.WebSocket)
 				{
 					buf.WriteTwoPartsInt64(this.sender, true, 100000000u);
 				}
@@ -3499,9 +3499,9 @@ namespace HomeProtocol.Client
 				}
 				buf.WriteStream(CommonTypes.Common.PROPTYPE_PACKER.Pack(pkgType, this.prop), false, false);
 				// quantity is signed. A positive value means the item was gained and a negative
-				// one means it was spent. The two-part form has to carry the sign through in Text
+				// one means it was spent. The two-part form has to carry the sign through in WebSocket
 				// packages.
-				if (pkgType == Mirage.Common.Packages.PackageType.Text)
+				if (pkgType == Mirage.Common.Packages.PackageType.WebSocket)
 				{
 					buf.WriteTwoPartsInt64(this.quantity, true, 100000000u);
 				}
@@ -3519,8 +3519,8 @@ namespace HomeProtocol.Client
 					Mirage.Common.Streams.OutputStream buf = new Mirage.Common.Streams.OutputStream(((Mirage.Common.Base.IBasePackage)pkg).Body);
 					if (!buf.EOB)
 					{
-						// Same Text two-part rule as in Pack.
-						if (pkg.Type == Mirage.Common.Packages.PackageType.Text)
+						// Same WebSocket two-part rule as in Pack.
+						if (pkg.Type == Mirage.Common.Packages.PackageType.WebSocket)
 						{
 							this.sender = buf.ReadTwoPartsInt64(true, 100000000u);
 						}
@@ -3535,9 +3535,9 @@ namespace HomeProtocol.Client
 					}
 					if (!buf.EOB)
 					{
-						// quantity uses the same Text two-part form as sender. A negative value,
+						// quantity uses the same WebSocket two-part form as sender. A negative value,
 						// meaning something was consumed, is read back as it was written.
-						if (pkg.Type == Mirage.Common.Packages.PackageType.Text)
+						if (pkg.Type == Mirage.Common.Packages.PackageType.WebSocket)
 						{
 							this.quantity = buf.ReadTwoPartsInt64(true, 100000000u);
 						}
@@ -3658,9 +3658,9 @@ namespace HomeProtocol.Client
 				Mirage.Common.Streams.InputStream buf = new Mirage.Common.Streams.InputStream();
 				// Order is Price, Currency, DiamondPrice. A short body leaves the fields that
 				// follow at 0.
-				buf.WriteInt32(this.Price, pkgType == Mirage.Common.Packages.PackageType.Text);
-				buf.WriteInt32(this.Currency, pkgType == Mirage.Common.Packages.PackageType.Text);
-				buf.WriteInt32(this.DiamondPrice, pkgType == Mirage.Common.Packages.PackageType.Text);
+				buf.WriteInt32(this.Price, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
+				buf.WriteInt32(this.Currency, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
+				buf.WriteInt32(this.DiamondPrice, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 				return buf.CloneBuffer();
 			}
 
@@ -3671,15 +3671,15 @@ namespace HomeProtocol.Client
 					Mirage.Common.Streams.OutputStream buf = new Mirage.Common.Streams.OutputStream(((Mirage.Common.Base.IBasePackage)pkg).Body);
 					if (!buf.EOB)
 					{
-						this.Price = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+						this.Price = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 					}
 					if (!buf.EOB)
 					{
-						this.Currency = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+						this.Currency = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 					}
 					if (!buf.EOB)
 					{
-						this.DiamondPrice = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+						this.DiamondPrice = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -3800,8 +3800,8 @@ namespace HomeProtocol.Client
 			{
 				Mirage.Common.Streams.InputStream buf = new Mirage.Common.Streams.InputStream();
 				// code comes before phrase. An empty body gives code 0 and an empty phrase.
-				buf.WriteInt32(this.code, pkgType == Mirage.Common.Packages.PackageType.Text);
-				buf.WriteString(this.phrase, pkgType == Mirage.Common.Packages.PackageType.Text);
+				buf.WriteInt32(this.code, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
+				buf.WriteString(this.phrase, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 				return buf.CloneBuffer();
 			}
 
@@ -3812,11 +3812,11 @@ namespace HomeProtocol.Client
 					Mirage.Common.Streams.OutputStream buf = new Mirage.Common.Streams.OutputStream(((Mirage.Common.Base.IBasePackage)pkg).Body);
 					if (!buf.EOB)
 					{
-						this.code = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+						this.code = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 					}
 					if (!buf.EOB)
 					{
-						this.phrase = buf.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+						this.phrase = buf.ReadString(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -3869,7 +3869,7 @@ namespace HomeProtocol.Client
 			{
 				Mirage.Common.Streams.InputStream buf = new Mirage.Common.Streams.InputStream();
 				// The result code is the only field.
-				buf.WriteInt32(this.code, pkgType == Mirage.Common.Packages.PackageType.Text);
+				buf.WriteInt32(this.code, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 				return buf.CloneBuffer();
 			}
 
@@ -3880,7 +3880,7 @@ namespace HomeProtocol.Client
 					Mirage.Common.Streams.OutputStream buf = new Mirage.Common.Streams.OutputStream(((Mirage.Common.Base.IBasePackage)pkg).Body);
 					if (!buf.EOB)
 					{
-						this.code = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+						this.code = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -3986,7 +3986,7 @@ namespace HomeProtocol.Client
 				Mirage.Common.Streams.InputStream buf = new Mirage.Common.Streams.InputStream();
 				// The tick is sent back unchanged in MSG_Pong, which lets the sender match the
 				// reply to its probe.
-				buf.WriteInt32(this.tick, pkgType == Mirage.Common.Packages.PackageType.Text);
+				buf.WriteInt32(this.tick, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 				return buf.CloneBuffer();
 			}
 
@@ -3998,7 +3998,7 @@ namespace HomeProtocol.Client
 					if (!buf.EOB)
 					{
 						// An empty body leaves tick at 0.
-						this.tick = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+						this.tick = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 					}
 					return true;
 				}
@@ -4052,7 +4052,7 @@ namespace HomeProtocol.Client
 				Mirage.Common.Streams.InputStream buf = new Mirage.Common.Streams.InputStream();
 				// Same one-field layout as MSG_Ping. The tick is the value that was received in
 				// the probe.
-				buf.WriteInt32(this.tick, pkgType == Mirage.Common.Packages.PackageType.Text);
+				buf.WriteInt32(this.tick, pkgType == Mirage.Common.Packages.PackageType.WebSocket);
 				return buf.CloneBuffer();
 			}
 
@@ -4065,7 +4065,7 @@ namespace HomeProtocol.Client
 					{
 						// An empty body leaves tick at 0, which cannot be told apart from a probe
 						// that was sent with tick 0.
-						this.tick = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.Text);
+						this.tick = buf.ReadInt32(pkg.Type == Mirage.Common.Packages.PackageType.WebSocket);
 					}
 					return true;
 				}

@@ -23,7 +23,7 @@ public sealed class ZONEDATA_PACKER
 		InputStream stream = new InputStream();
 		// Fields are written in the same order Unpack reads them. Reordering either side breaks
 		// compatibility with the other.
-		stream.WriteInt32(v.ID, pkgType == PackageType.Flex);
+		stream.WriteInt32(v.ID, pkgType == PackageType.WebSocket);
 		stream.WriteStream(CommonTypes.Common.ZONETYPE_PACKER.Pack(pkgType, v.Type), false, false);
 		stream.WriteStream(CommonTypes.Common.GAMEID_PACKER.Pack(pkgType, v.Game), false, false);
 		stream.WriteStream(CoreTypes.Common.CATEGORYLIST_PACKER.Pack(pkgType, v.Categories), false, false);
@@ -39,7 +39,7 @@ public sealed class ZONEDATA_PACKER
 		ZoneData v = new ZoneData();
 		// Each field is read only while data remains, so a shorter message leaves the remaining
 		// fields at their defaults instead of failing.
-		if (!stream.EOB) v.ID = stream.ReadInt32(pkgType == PackageType.Flex);
+		if (!stream.EOB) v.ID = stream.ReadInt32(pkgType == PackageType.WebSocket);
 		if (!stream.EOB) v.Type = CommonTypes.Common.ZONETYPE_PACKER.Unpack(pkgType, stream);
 		if (!stream.EOB) v.Game = CommonTypes.Common.GAMEID_PACKER.Unpack(pkgType, stream);
 		if (!stream.EOB) v.Categories = CoreTypes.Common.CATEGORYLIST_PACKER.Unpack(pkgType, stream);

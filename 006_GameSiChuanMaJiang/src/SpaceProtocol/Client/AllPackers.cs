@@ -226,38 +226,38 @@ namespace SpaceProtocol.Client
 			// fields belong at the end, because Unpack stops at end of buffer and leaves the
 			// remaining fields at their defaults.
 			InputStream o = new InputStream();
-			o.WriteInt32(v.ID, pkgType == PackageType.ServerToClient);
+			o.WriteInt32(v.ID, pkgType == PackageType.WebSocket);
 			// Enum packers are written with both flags false, so Unpack reads them inline from the
 			// same stream.
 			o.WriteStream(CommonTypes.Common.GAMEID_PACKER.Pack(pkgType, v.Game), false, false);
-			o.WriteInt32(v.TableCount, pkgType == PackageType.ServerToClient);
-			o.WriteInt32(v.SeatCount, pkgType == PackageType.ServerToClient);
-			o.WriteInt32(v.FixedBet, pkgType == PackageType.ServerToClient);
+			o.WriteInt32(v.TableCount, pkgType == PackageType.WebSocket);
+			o.WriteInt32(v.SeatCount, pkgType == PackageType.WebSocket);
+			o.WriteInt32(v.FixedBet, pkgType == PackageType.WebSocket);
 			o.WriteBool(v.PseudoMode);
-			o.WriteInt32(v.MinBet, pkgType == PackageType.ServerToClient);
-			o.WriteInt32(v.MaxBet, pkgType == PackageType.ServerToClient);
+			o.WriteInt32(v.MinBet, pkgType == PackageType.WebSocket);
+			o.WriteInt32(v.MaxBet, pkgType == PackageType.WebSocket);
 			// Longs take a different encoding per direction: split into two parts around 100000000
-			// for ServerToClient, and a plain Int64 otherwise. Unpack must branch on the same
+			// for WebSocket, and a plain Int64 otherwise. Unpack must branch on the same
 			// condition or every later field is misread.
-			if (pkgType == PackageType.ServerToClient)
+			if (pkgType == PackageType.WebSocket)
 				o.WriteTwoPartsInt64(v.MinCurrency, true, 100000000);
 			else
 				o.WriteInt64(v.MinCurrency);
-			if (pkgType == PackageType.ServerToClient)
+			if (pkgType == PackageType.WebSocket)
 				o.WriteTwoPartsInt64(v.MaxCurrency, true, 100000000);
 			else
 				o.WriteInt64(v.MaxCurrency);
-			o.WriteInt32(v.RateOfBet, pkgType == PackageType.ServerToClient);
+			o.WriteInt32(v.RateOfBet, pkgType == PackageType.WebSocket);
 			o.WriteFloat32(v.TaxRate);
 			o.WriteBool(v.EnableChat);
-			o.WriteInt32(v.ChatLength, pkgType == PackageType.ServerToClient);
-			o.WriteInt32(v.ChatInterval, pkgType == PackageType.ServerToClient);
-			o.WriteInt32(v.CardCounterCost, pkgType == PackageType.ServerToClient);
-			o.WriteInt32(v.RateOfBet2, pkgType == PackageType.ServerToClient);
+			o.WriteInt32(v.ChatLength, pkgType == PackageType.WebSocket);
+			o.WriteInt32(v.ChatInterval, pkgType == PackageType.WebSocket);
+			o.WriteInt32(v.CardCounterCost, pkgType == PackageType.WebSocket);
+			o.WriteInt32(v.RateOfBet2, pkgType == PackageType.WebSocket);
 			o.WriteStream(CommonTypes.Common.JOINTABLEMODE_PACKER.Pack(pkgType, v.JoinMode), false, false);
 			// The string goes last. A sender that stops earlier leaves AutoModeBets as
 			// string.Empty on the reading side.
-			o.WriteString(v.AutoModeBets, pkgType == PackageType.ServerToClient);
+			o.WriteString(v.AutoModeBets, pkgType == PackageType.WebSocket);
 			return o;
 		}
 
@@ -274,55 +274,55 @@ namespace SpaceProtocol.Client
 			// one field is missing, every later field is skipped as well.
 			SpaceCommonData v = new SpaceCommonData();
 			if (!stream.EOB)
-				v.ID = stream.ReadInt32(pkgType == PackageType.ServerToClient);
+				v.ID = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
 				v.Game = CommonTypes.Common.GAMEID_PACKER.Unpack(pkgType, stream);
 			if (!stream.EOB)
-				v.TableCount = stream.ReadInt32(pkgType == PackageType.ServerToClient);
+				v.TableCount = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
-				v.SeatCount = stream.ReadInt32(pkgType == PackageType.ServerToClient);
+				v.SeatCount = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
-				v.FixedBet = stream.ReadInt32(pkgType == PackageType.ServerToClient);
+				v.FixedBet = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
 				v.PseudoMode = stream.ReadBool();
 			if (!stream.EOB)
-				v.MinBet = stream.ReadInt32(pkgType == PackageType.ServerToClient);
+				v.MinBet = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
-				v.MaxBet = stream.ReadInt32(pkgType == PackageType.ServerToClient);
+				v.MaxBet = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
 			{
 				// This must match the Pack branch: it uses the two-part decode with 100000000 for
-				// ServerToClient and a plain Int64 otherwise.
-				if (pkgType == PackageType.ServerToClient)
+				// WebSocket and a plain Int64 otherwise.
+				if (pkgType == PackageType.WebSocket)
 					v.MinCurrency = stream.ReadTwoPartsInt64(true, 100000000);
 				else
 					v.MinCurrency = stream.ReadInt64();
 			}
 			if (!stream.EOB)
 			{
-				if (pkgType == PackageType.ServerToClient)
+				if (pkgType == PackageType.WebSocket)
 					v.MaxCurrency = stream.ReadTwoPartsInt64(true, 100000000);
 				else
 					v.MaxCurrency = stream.ReadInt64();
 			}
 			if (!stream.EOB)
-				v.RateOfBet = stream.ReadInt32(pkgType == PackageType.ServerToClient);
+				v.RateOfBet = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
 				v.TaxRate = stream.ReadFloat32();
 			if (!stream.EOB)
 				v.EnableChat = stream.ReadBool();
 			if (!stream.EOB)
-				v.ChatLength = stream.ReadInt32(pkgType == PackageType.ServerToClient);
+				v.ChatLength = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
-				v.ChatInterval = stream.ReadInt32(pkgType == PackageType.ServerToClient);
+				v.ChatInterval = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
-				v.CardCounterCost = stream.ReadInt32(pkgType == PackageType.ServerToClient);
+				v.CardCounterCost = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
-				v.RateOfBet2 = stream.ReadInt32(pkgType == PackageType.ServerToClient);
+				v.RateOfBet2 = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
 				v.JoinMode = CommonTypes.Common.JOINTABLEMODE_PACKER.Unpack(pkgType, stream);
 			if (!stream.EOB)
-				v.AutoModeBets = stream.ReadString(pkgType == PackageType.ServerToClient);
+				v.AutoModeBets = stream.ReadString(pkgType == PackageType.WebSocket);
 			return v;
 		}
 	}
@@ -477,43 +477,43 @@ namespace SpaceProtocol.Client
 			// The field order must stay in step with Unpack. Append new fields after GameCount so
 			// that shorter messages still decode.
 			InputStream o = new InputStream();
-			// ID, Credits and Score use the two-part encoding only for ServerToClient. Other
+			// ID, Credits and Score use the two-part encoding only for WebSocket. Other
 			// directions carry a plain Int64.
-			if (pkgType == PackageType.ServerToClient)
+			if (pkgType == PackageType.WebSocket)
 				o.WriteTwoPartsInt64(v.ID, true, 100000000);
 			else
 				o.WriteInt64(v.ID);
-			o.WriteString(v.Nick, pkgType == PackageType.ServerToClient);
-			o.WriteInt32(v.Grade, pkgType == PackageType.ServerToClient);
+			o.WriteString(v.Nick, pkgType == PackageType.WebSocket);
+			o.WriteInt32(v.Grade, pkgType == PackageType.WebSocket);
 			o.WriteBool(v.Male);
-			if (pkgType == PackageType.ServerToClient)
+			if (pkgType == PackageType.WebSocket)
 				o.WriteTwoPartsInt64(v.Credits, true, 100000000);
 			else
 				o.WriteInt64(v.Credits);
-			if (pkgType == PackageType.ServerToClient)
+			if (pkgType == PackageType.WebSocket)
 				o.WriteTwoPartsInt64(v.Score, true, 100000000);
 			else
 				o.WriteInt64(v.Score);
-			o.WriteInt32(v.Latency, pkgType == PackageType.ServerToClient);
-			o.WriteInt32(v.Win, pkgType == PackageType.ServerToClient);
-			o.WriteInt32(v.Lose, pkgType == PackageType.ServerToClient);
-			o.WriteInt32(v.Draw, pkgType == PackageType.ServerToClient);
-			o.WriteString(v.Title, pkgType == PackageType.ServerToClient);
+			o.WriteInt32(v.Latency, pkgType == PackageType.WebSocket);
+			o.WriteInt32(v.Win, pkgType == PackageType.WebSocket);
+			o.WriteInt32(v.Lose, pkgType == PackageType.WebSocket);
+			o.WriteInt32(v.Draw, pkgType == PackageType.WebSocket);
+			o.WriteString(v.Title, pkgType == PackageType.WebSocket);
 			// Stamp defaults to int.MinValue (0x80000000), and that value is kept when the field
 			// is absent from the stream.
-			o.WriteInt32(v.Stamp, pkgType == PackageType.ServerToClient);
-			o.WriteInt32(v.SeasonScore, pkgType == PackageType.ServerToClient);
-			// Outside ClientToServer, the nested rank is written with a size prefix. Unpack reads
-			// that size and decodes only that many bytes. For ClientToServer it is inline, so
+			o.WriteInt32(v.Stamp, pkgType == PackageType.WebSocket);
+			o.WriteInt32(v.SeasonScore, pkgType == PackageType.WebSocket);
+			// Outside Default, the nested rank is written with a size prefix. Unpack reads
+			// that size and decodes only that many bytes. For Default it is inline, so
 			// Unpack decodes it straight from the outer stream. The two sides must use the same
 			// condition.
-			o.WriteStream(CommonTypes.Common.RANKMATCHRANK_PACKER.Pack(pkgType, v.SeasonRank), pkgType != PackageType.ClientToServer, pkgType == PackageType.ServerToClient);
-			o.WriteStream(CommonTypes.Common.RANKMATCHRANK_PACKER.Pack(pkgType, v.HighestRank), pkgType != PackageType.ClientToServer, pkgType == PackageType.ServerToClient);
+			o.WriteStream(CommonTypes.Common.RANKMATCHRANK_PACKER.Pack(pkgType, v.SeasonRank), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
+			o.WriteStream(CommonTypes.Common.RANKMATCHRANK_PACKER.Pack(pkgType, v.HighestRank), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
 			o.WriteStream(CommonTypes.Common.RANKINGCLASSES_PACKER.Pack(pkgType, v.Appearance), false, false);
-			o.WriteInt32(v.Head, pkgType == PackageType.ServerToClient);
-			o.WriteInt32(v.DistrictID, pkgType == PackageType.ServerToClient);
+			o.WriteInt32(v.Head, pkgType == PackageType.WebSocket);
+			o.WriteInt32(v.DistrictID, pkgType == PackageType.WebSocket);
 			o.WriteStream(GameTypes.Common.USERTYPE_PACKER.Pack(pkgType, v.Type), false, false);
-			o.WriteInt32(v.GameCount, pkgType == PackageType.ServerToClient);
+			o.WriteInt32(v.GameCount, pkgType == PackageType.WebSocket);
 			return o;
 		}
 
@@ -530,53 +530,53 @@ namespace SpaceProtocol.Client
 			UserInfo v = new UserInfo();
 			if (!stream.EOB)
 			{
-				if (pkgType == PackageType.ServerToClient)
+				if (pkgType == PackageType.WebSocket)
 					v.ID = stream.ReadTwoPartsInt64(true, 100000000);
 				else
 					v.ID = stream.ReadInt64();
 			}
 			if (!stream.EOB)
-				v.Nick = stream.ReadString(pkgType == PackageType.ServerToClient);
+				v.Nick = stream.ReadString(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
-				v.Grade = stream.ReadInt32(pkgType == PackageType.ServerToClient);
+				v.Grade = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
 				v.Male = stream.ReadBool();
 			if (!stream.EOB)
 			{
-				if (pkgType == PackageType.ServerToClient)
+				if (pkgType == PackageType.WebSocket)
 					v.Credits = stream.ReadTwoPartsInt64(true, 100000000);
 				else
 					v.Credits = stream.ReadInt64();
 			}
 			if (!stream.EOB)
 			{
-				if (pkgType == PackageType.ServerToClient)
+				if (pkgType == PackageType.WebSocket)
 					v.Score = stream.ReadTwoPartsInt64(true, 100000000);
 				else
 					v.Score = stream.ReadInt64();
 			}
 			if (!stream.EOB)
-				v.Latency = stream.ReadInt32(pkgType == PackageType.ServerToClient);
+				v.Latency = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
-				v.Win = stream.ReadInt32(pkgType == PackageType.ServerToClient);
+				v.Win = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
-				v.Lose = stream.ReadInt32(pkgType == PackageType.ServerToClient);
+				v.Lose = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
-				v.Draw = stream.ReadInt32(pkgType == PackageType.ServerToClient);
+				v.Draw = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
-				v.Title = stream.ReadString(pkgType == PackageType.ServerToClient);
+				v.Title = stream.ReadString(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
-				v.Stamp = stream.ReadInt32(pkgType == PackageType.ServerToClient);
+				v.Stamp = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
-				v.SeasonScore = stream.ReadInt32(pkgType == PackageType.ServerToClient);
+				v.SeasonScore = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
 			{
-				if (pkgType != PackageType.ClientToServer)
+				if (pkgType != PackageType.Default)
 				{
 					// The size read here was written by WriteStream in Pack only when the
-					// direction is not ClientToServer. Restricting the nested decode to that many
+					// direction is not Default. Restricting the nested decode to that many
 					// bytes keeps the outer stream positioned at Appearance.
-					int size = stream.ReadInt32(pkgType == PackageType.ServerToClient);
+					int size = stream.ReadInt32(pkgType == PackageType.WebSocket);
 					v.SeasonRank = CommonTypes.Common.RANKMATCHRANK_PACKER.Unpack(pkgType, stream.ReadStream(size));
 				}
 				else
@@ -584,9 +584,9 @@ namespace SpaceProtocol.Client
 			}
 			if (!stream.EOB)
 			{
-				if (pkgType != PackageType.ClientToServer)
+				if (pkgType != PackageType.Default)
 				{
-					int size = stream.ReadInt32(pkgType == PackageType.ServerToClient);
+					int size = stream.ReadInt32(pkgType == PackageType.WebSocket);
 					v.HighestRank = CommonTypes.Common.RANKMATCHRANK_PACKER.Unpack(pkgType, stream.ReadStream(size));
 				}
 				else
@@ -597,13 +597,13 @@ namespace SpaceProtocol.Client
 			if (!stream.EOB)
 				v.Appearance = CommonTypes.Common.RANKINGCLASSES_PACKER.Unpack(pkgType, stream);
 			if (!stream.EOB)
-				v.Head = stream.ReadInt32(pkgType == PackageType.ServerToClient);
+				v.Head = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
-				v.DistrictID = stream.ReadInt32(pkgType == PackageType.ServerToClient);
+				v.DistrictID = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			if (!stream.EOB)
 				v.Type = GameTypes.Common.USERTYPE_PACKER.Unpack(pkgType, stream);
 			if (!stream.EOB)
-				v.GameCount = stream.ReadInt32(pkgType == PackageType.ServerToClient);
+				v.GameCount = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			return v;
 		}
 	}
@@ -665,17 +665,17 @@ namespace SpaceProtocol.Client
 		public static InputStream Pack(PackageType pkgType, UserInfoList v)
 		{
 			// The list is sent as a count followed by one packed UserInfo per entry. Each entry is
-			// size-prefixed except in ClientToServer, the same way as the nested ranks.
+			// size-prefixed except in Default, the same way as the nested ranks.
 			InputStream o = new InputStream();
 			if (v.Count >= 0)
 			{
-				o.WriteInt32(v.Count, pkgType == PackageType.ServerToClient);
+				o.WriteInt32(v.Count, pkgType == PackageType.WebSocket);
 				foreach (UserInfo w in v)
 				{
 					// A size prefix per element lets the reader skip fields of UserInfo that it
 					// does not know. Unpack reads the element from a sub-stream of exactly that
 					// size.
-					o.WriteStream(USERINFO_PACKER.Pack(pkgType, w), pkgType != PackageType.ClientToServer, pkgType == PackageType.ServerToClient);
+					o.WriteStream(USERINFO_PACKER.Pack(pkgType, w), pkgType != PackageType.Default, pkgType == PackageType.WebSocket);
 				}
 			}
 			return o;
@@ -691,17 +691,17 @@ namespace SpaceProtocol.Client
 		{
 			// The count is read without an end-of-buffer check. A zero or negative count gives an
 			// empty list.
-			int len = stream.ReadInt32(pkgType == PackageType.ServerToClient);
+			int len = stream.ReadInt32(pkgType == PackageType.WebSocket);
 			UserInfoList v = new UserInfoList();
 			// The loop also stops at end of buffer, so a truncated message yields fewer entries
 			// than len and does not fail.
 			for (int i = 0; i < (int)len && !stream.EOB; i++)
 			{
-				if (pkgType != PackageType.ClientToServer)
+				if (pkgType != PackageType.Default)
 				{
 					// This size matches the prefix written per element in Pack whenever the
-					// direction is not ClientToServer.
-					int size = stream.ReadInt32(pkgType == PackageType.ServerToClient);
+					// direction is not Default.
+					int size = stream.ReadInt32(pkgType == PackageType.WebSocket);
 					v.Add(USERINFO_PACKER.Unpack(pkgType, stream.ReadStream(size)));
 				}
 				else

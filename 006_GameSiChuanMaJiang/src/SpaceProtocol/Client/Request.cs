@@ -66,7 +66,7 @@ namespace SpaceProtocol.Client
 				// here and OutputStream is read from in Unpack.
 				var os = new Mirage.Common.Streams.InputStream();
 
-	if(pkgType == PackageType.RainbowStone)
+	if(pkgType == PackageType.WebSocket)
 	{
 		// The divisor here must match the one in Unpack, since the two parts are only meaningful
 		// together.
@@ -82,7 +82,7 @@ namespace SpaceProtocol.Client
 
 // The string encoding flag follows the package type, so a message must be read with the same
 // package type it was packed with.
-os.WriteString(token, pkgType == PackageType.RainbowStone);
+os.WriteString(token, pkgType == PackageType.WebSocket);
 
 return os.CloneBuffer();
 			}
@@ -98,9 +98,9 @@ return os.CloneBuffer();
 if(!rd.EOB)
 {
 	
-		if(pkg.Type == PackageType.RainbowStone)
+		if(pkg.Type == PackageType.WebSocket)
 	{
-		// In the RainbowStone format the account is written in two parts split by 0x5F5E100
+		// In the WebSocket format the account is written in two parts split by 0x5F5E100
 		// (100000000), and read back with the same divisor; both sides must use the same value or
 		// the account comes out wrong.
 		account = rd.ReadTwoPartsInt64(true, 0x5F5E100u);
@@ -116,7 +116,7 @@ if(!rd.EOB)
 		// token; reordering either side shifts every later field.
 		if(!rd.EOB)
 {
-	token = rd.ReadString(pkg.Type == PackageType.RainbowStone);
+	token = rd.ReadString(pkg.Type == PackageType.WebSocket);
 }
 
 
@@ -281,7 +281,7 @@ if(!rd.EOB)
 
 // The int encoding flag is chosen by package type, so Unpack must be given a package of the same
 // type.
-os.WriteInt32(phrase, pkgType == PackageType.RainbowStone);
+os.WriteInt32(phrase, pkgType == PackageType.WebSocket);
 
 return os.CloneBuffer();
 			}
@@ -294,7 +294,7 @@ return os.CloneBuffer();
 
 if(!rd.EOB)
 {
-	phrase = rd.ReadInt32(pkg.Type == PackageType.RainbowStone);
+	phrase = rd.ReadInt32(pkg.Type == PackageType.WebSocket);
 }
 
 
@@ -336,7 +336,7 @@ if(!rd.EOB)
 // The item is written by MINIITEM_PACKER with both flags false, and read back by the same packer,
 // so the two calls must stay paired and come before target.
 os.WriteStream(MINIITEM_PACKER.Pack(pkgType, item), false, false);
-os.WriteInt32(target, pkgType == PackageType.RainbowStone);
+os.WriteInt32(target, pkgType == PackageType.WebSocket);
 
 return os.CloneBuffer();
 			}
@@ -357,7 +357,7 @@ if(!rd.EOB)
 
 		if(!rd.EOB)
 {
-	target = rd.ReadInt32(pkg.Type == PackageType.RainbowStone);
+	target = rd.ReadInt32(pkg.Type == PackageType.WebSocket);
 }
 
 
@@ -393,7 +393,7 @@ if(!rd.EOB)
 			{
 				var os = new Mirage.Common.Streams.InputStream();
 
-os.WriteInt32(target, pkgType == PackageType.RainbowStone);
+os.WriteInt32(target, pkgType == PackageType.WebSocket);
 // The bool is written without a format flag, so it is encoded the same way in both wire formats.
 os.WriteBool(useProp);
 
@@ -408,7 +408,7 @@ return os.CloneBuffer();
 
 if(!rd.EOB)
 {
-	target = rd.ReadInt32(pkg.Type == PackageType.RainbowStone);
+	target = rd.ReadInt32(pkg.Type == PackageType.WebSocket);
 }
 
 
@@ -451,7 +451,7 @@ if(!rd.EOB)
 			{
 				var os = new Mirage.Common.Streams.InputStream();
 
-os.WriteInt32(quest, pkgType == PackageType.RainbowStone);
+os.WriteInt32(quest, pkgType == PackageType.WebSocket);
 
 return os.CloneBuffer();
 			}
@@ -464,7 +464,7 @@ return os.CloneBuffer();
 
 if(!rd.EOB)
 {
-	quest = rd.ReadInt32(pkg.Type == PackageType.RainbowStone);
+	quest = rd.ReadInt32(pkg.Type == PackageType.WebSocket);
 }
 
 
@@ -499,7 +499,7 @@ if(!rd.EOB)
 			{
 				var os = new Mirage.Common.Streams.InputStream();
 
-os.WriteInt32(memberID, pkgType == PackageType.RainbowStone);
+os.WriteInt32(memberID, pkgType == PackageType.WebSocket);
 
 return os.CloneBuffer();
 			}
@@ -512,7 +512,7 @@ return os.CloneBuffer();
 
 if(!rd.EOB)
 {
-	memberID = rd.ReadInt32(pkg.Type == PackageType.RainbowStone);
+	memberID = rd.ReadInt32(pkg.Type == PackageType.WebSocket);
 }
 
 
@@ -550,7 +550,7 @@ if(!rd.EOB)
 			{
 				var os = new Mirage.Common.Streams.InputStream();
 
-os.WriteString(voiceID, pkgType == PackageType.RainbowStone);
+os.WriteString(voiceID, pkgType == PackageType.WebSocket);
 
 return os.CloneBuffer();
 			}
@@ -563,7 +563,7 @@ return os.CloneBuffer();
 
 if(!rd.EOB)
 {
-	voiceID = rd.ReadString(pkg.Type == PackageType.RainbowStone);
+	voiceID = rd.ReadString(pkg.Type == PackageType.WebSocket);
 }
 
 
@@ -601,7 +601,7 @@ if(!rd.EOB)
 			{
 				var os = new Mirage.Common.Streams.InputStream();
 
-os.WriteString(content, pkgType == PackageType.RainbowStone);
+os.WriteString(content, pkgType == PackageType.WebSocket);
 
 return os.CloneBuffer();
 			}
@@ -614,7 +614,7 @@ return os.CloneBuffer();
 
 if(!rd.EOB)
 {
-	content = rd.ReadString(pkg.Type == PackageType.RainbowStone);
+	content = rd.ReadString(pkg.Type == PackageType.WebSocket);
 }
 
 
@@ -649,7 +649,7 @@ if(!rd.EOB)
 			{
 				var os = new Mirage.Common.Streams.InputStream();
 
-os.WriteInt32(code, pkgType == PackageType.RainbowStone);
+os.WriteInt32(code, pkgType == PackageType.WebSocket);
 
 return os.CloneBuffer();
 			}
@@ -662,7 +662,7 @@ return os.CloneBuffer();
 
 if(!rd.EOB)
 {
-	code = rd.ReadInt32(pkg.Type == PackageType.RainbowStone);
+	code = rd.ReadInt32(pkg.Type == PackageType.WebSocket);
 }
 
 
@@ -777,7 +777,7 @@ if(!rd.EOB)
 			{
 				var os = new Mirage.Common.Streams.InputStream();
 
-os.WriteInt32(tick, pkgType == PackageType.RainbowStone);
+os.WriteInt32(tick, pkgType == PackageType.WebSocket);
 
 return os.CloneBuffer();
 			}
@@ -791,7 +791,7 @@ return os.CloneBuffer();
 if(!rd.EOB)
 {
 	// A missing body leaves tick at its previous value, 0 on a new instance.
-	tick = rd.ReadInt32(pkg.Type == PackageType.RainbowStone);
+	tick = rd.ReadInt32(pkg.Type == PackageType.WebSocket);
 }
 
 

@@ -5,9 +5,7 @@ using Mirage.Common.Base;
 using Mirage.Common.Interfaces;
 using Mirage.Common.Packages;
 using Mirage.Common.Streams;
-using Mirage.Common.Events;
 using Mirage.Client;
-using Mirage.Client.Activities.Lobby;
 using Mirage.Client.Net;
 using Mirage.Client.Net.Connections;
 namespace SpaceProtocol.Client
@@ -92,9 +90,9 @@ public class Response
 			// The enum packer's bytes are appended with both flags false, so no length prefix is
 			// written. Unpack therefore lets the packer read straight from the shared stream.
 			ins.WriteStream(SPACECODE_PACKER.Pack(pkgType, this.code), false, false);
-			// The second argument is true only for PKG_TCP. The reader must pass the same flag for
+			// The second argument is true only for WebSocket. The reader must pass the same flag for
 			// the same package type, or the string is read with a different layout.
-			ins.WriteString(this.msg, pkgType == PackageType.PKG_TCP);
+			ins.WriteString(this.msg, pkgType == PackageType.WebSocket);
 			return ins.CloneBuffer();
 		}
 		/// <summary>
@@ -119,7 +117,7 @@ public class Response
 			}
 			if (!outs.EOB)
 			{
-				this.msg = outs.ReadString(pkg.Type == PackageType.PKG_TCP);
+				this.msg = outs.ReadString(pkg.Type == PackageType.WebSocket);
 			}
 
 			return true;
@@ -179,7 +177,7 @@ public class Response
 		{
 			InputStream ins = new InputStream();
 			ins.WriteStream(SPACECODE_PACKER.Pack(pkgType, this.code), false, false);
-			ins.WriteString(this.msg, pkgType == PackageType.PKG_TCP);
+			ins.WriteString(this.msg, pkgType == PackageType.WebSocket);
 			return ins.CloneBuffer();
 		}
 		public bool Unpack(IPackage pkg)
@@ -195,7 +193,7 @@ public class Response
 			}
 			if (!outs.EOB)
 			{
-				this.msg = outs.ReadString(pkg.Type == PackageType.PKG_TCP);
+				this.msg = outs.ReadString(pkg.Type == PackageType.WebSocket);
 			}
 
 			return true;
@@ -320,9 +318,9 @@ public class Response
 			ins.WriteBool(this.exists);
 			// The nested structure is written through WriteStream. The second flag depends on
 			// whether the package type's numeric value is nonzero, and the third on whether it is
-			// PKG_TCP. Unpack expects a length prefix for every type except PKG_IM, so the two
+			// WebSocket. Unpack expects a length prefix for every type except Default, so the two
 			// must stay in step.
-			ins.WriteStream(SPACECOMMONDATA_PACKER.Pack(pkgType, this.spaceData), (uint)pkgType != 0, pkgType == PackageType.PKG_TCP);
+			ins.WriteStream(SPACECOMMONDATA_PACKER.Pack(pkgType, this.spaceData), (uint)pkgType != 0, pkgType == PackageType.WebSocket);
 			return ins.CloneBuffer();
 		}
 		/// <summary>
@@ -342,19 +340,19 @@ public class Response
 			}
 			if (!outs.EOB)
 			{
-			// For every type except PKG_IM, a length prefix comes first, and the nested packer
+			// For every type except Default, a length prefix comes first, and the nested packer
 			// gets only that many bytes as its own stream. Bytes the packer leaves unread inside
 			// that slice cannot spill into later fields.
-			if (pkg.Type != PackageType.PKG_IM)
+			if (pkg.Type != PackageType.Default)
 			{
 				// The length is read with the same TCP flag as the other Int32 fields. A negative
 				// or oversized value goes straight to ReadStream unchecked.
-				int len = outs.ReadInt32(pkg.Type == PackageType.PKG_TCP);
+				int len = outs.ReadInt32(pkg.Type == PackageType.WebSocket);
 				this.spaceData = SPACECOMMONDATA_PACKER.Unpack(pkg.Type, outs.ReadStream(len));
 			}
 			else
 			{
-				// For PKG_IM there is no prefix, and the packer reads from the shared stream
+				// For Default there is no prefix, and the packer reads from the shared stream
 				// itself. Any field after this one would start wherever the packer stops.
 				this.spaceData = SPACECOMMONDATA_PACKER.Unpack(pkg.Type, outs);
 			}
@@ -603,7 +601,7 @@ public class Response
 			InputStream ins = new InputStream();
 			// A single nested structure with the same prefix rules as spaceData in
 			// MSG_PermitEnter.
-			ins.WriteStream(USERINFO_PACKER.Pack(pkgType, this.user), (uint)pkgType != 0, pkgType == PackageType.PKG_TCP);
+			ins.WriteStream(USERINFO_PACKER.Pack(pkgType, this.user), (uint)pkgType != 0, pkgType == PackageType.WebSocket);
 			return ins.CloneBuffer();
 		}
 		public bool Unpack(IPackage pkg)
@@ -615,9 +613,9 @@ public class Response
 			OutputStream outs = new OutputStream(pkg.Body);
 			if (!outs.EOB)
 			{
-			if (pkg.Type != PackageType.PKG_IM)
+			if (pkg.Type != PackageType.Default)
 			{
-				int len = outs.ReadInt32(pkg.Type == PackageType.PKG_TCP);
+				int len = outs.ReadInt32(pkg.Type == PackageType.WebSocket);
 				this.user = USERINFO_PACKER.Unpack(pkg.Type, outs.ReadStream(len));
 			}
 			else
@@ -679,14 +677,14 @@ public class Response
 		}
 
 		/// <summary>
-		/// The 64-bit uid is written differently per transport. On PKG_TCP it is sent as two parts
+		/// The 64-bit uid is written differently per transport. On WebSocket it is sent as two parts
 		/// split with 100000000; on other types it is sent as a plain Int64. Unpack mirrors this
 		/// exactly.
 		/// </summary>
 		public byte[] Pack(PackageType pkgType)
 		{
 			InputStream ins = new InputStream();
-			if (pkgType == PackageType.PKG_TCP)
+			if (pkgType == PackageType.WebSocket)
 			{
 				// Both sides must use the same divisor, 100000000, for the two parts to recombine
 				// into the original uid.
@@ -709,7 +707,7 @@ public class Response
 			{
 			// Branches on the package's own type, not on any field. The same uid bytes read under
 			// another type would be misread.
-			if (pkg.Type == PackageType.PKG_TCP)
+			if (pkg.Type == PackageType.WebSocket)
 			{
 				this.uid = outs.ReadTwoPartsInt64(true, 100000000);
 			}
@@ -776,7 +774,7 @@ public class Response
 			InputStream ins = new InputStream();
 			// The Int32 uses the TCP flag like the strings. Only bools and nested structures are
 			// written without it.
-			ins.WriteInt32(this.price, pkgType == PackageType.PKG_TCP);
+			ins.WriteInt32(this.price, pkgType == PackageType.WebSocket);
 			return ins.CloneBuffer();
 		}
 		public bool Unpack(IPackage pkg)
@@ -788,7 +786,7 @@ public class Response
 			OutputStream outs = new OutputStream(pkg.Body);
 			if (!outs.EOB)
 			{
-				this.price = outs.ReadInt32(pkg.Type == PackageType.PKG_TCP);
+				this.price = outs.ReadInt32(pkg.Type == PackageType.WebSocket);
 			}
 
 			return true;
@@ -933,8 +931,8 @@ public class Response
 		public byte[] Pack(PackageType pkgType)
 		{
 			InputStream ins = new InputStream();
-			ins.WriteStream(CommonTypes.Common.ACCOUNTBRIEF_PACKER.Pack(pkgType, this.account), (uint)pkgType != 0, pkgType == PackageType.PKG_TCP);
-			ins.WriteStream(USERINFO_PACKER.Pack(pkgType, this.user), (uint)pkgType != 0, pkgType == PackageType.PKG_TCP);
+			ins.WriteStream(CommonTypes.Common.ACCOUNTBRIEF_PACKER.Pack(pkgType, this.account), (uint)pkgType != 0, pkgType == PackageType.WebSocket);
+			ins.WriteStream(USERINFO_PACKER.Pack(pkgType, this.user), (uint)pkgType != 0, pkgType == PackageType.WebSocket);
 			return ins.CloneBuffer();
 		}
 		/// <summary>
@@ -949,9 +947,9 @@ public class Response
 			OutputStream outs = new OutputStream(pkg.Body);
 			if (!outs.EOB)
 			{
-			if (pkg.Type != PackageType.PKG_IM)
+			if (pkg.Type != PackageType.Default)
 			{
-				int len = outs.ReadInt32(pkg.Type == PackageType.PKG_TCP);
+				int len = outs.ReadInt32(pkg.Type == PackageType.WebSocket);
 				this.account = CommonTypes.Common.ACCOUNTBRIEF_PACKER.Unpack(pkg.Type, outs.ReadStream(len));
 			}
 			else
@@ -961,9 +959,9 @@ public class Response
 			}
 			if (!outs.EOB)
 			{
-			if (pkg.Type != PackageType.PKG_IM)
+			if (pkg.Type != PackageType.Default)
 			{
-				int len = outs.ReadInt32(pkg.Type == PackageType.PKG_TCP);
+				int len = outs.ReadInt32(pkg.Type == PackageType.WebSocket);
 				this.user = USERINFO_PACKER.Unpack(pkg.Type, outs.ReadStream(len));
 			}
 			else
@@ -1114,10 +1112,10 @@ public class Response
 		{
 			InputStream ins = new InputStream();
 			ins.WriteStream(CommonTypes.Common.BULLETINTYPE_PACKER.Pack(pkgType, this.type), false, false);
-			ins.WriteString(this.title, pkgType == PackageType.PKG_TCP);
-			ins.WriteString(this.content, pkgType == PackageType.PKG_TCP);
-			ins.WriteString(this.source, pkgType == PackageType.PKG_TCP);
-			ins.WriteInt32(this.priority, pkgType == PackageType.PKG_TCP);
+			ins.WriteString(this.title, pkgType == PackageType.WebSocket);
+			ins.WriteString(this.content, pkgType == PackageType.WebSocket);
+			ins.WriteString(this.source, pkgType == PackageType.WebSocket);
+			ins.WriteInt32(this.priority, pkgType == PackageType.WebSocket);
 			return ins.CloneBuffer();
 		}
 		public bool Unpack(IPackage pkg)
@@ -1133,19 +1131,19 @@ public class Response
 			}
 			if (!outs.EOB)
 			{
-				this.title = outs.ReadString(pkg.Type == PackageType.PKG_TCP);
+				this.title = outs.ReadString(pkg.Type == PackageType.WebSocket);
 			}
 			if (!outs.EOB)
 			{
-				this.content = outs.ReadString(pkg.Type == PackageType.PKG_TCP);
+				this.content = outs.ReadString(pkg.Type == PackageType.WebSocket);
 			}
 			if (!outs.EOB)
 			{
-				this.source = outs.ReadString(pkg.Type == PackageType.PKG_TCP);
+				this.source = outs.ReadString(pkg.Type == PackageType.WebSocket);
 			}
 			if (!outs.EOB)
 			{
-				this.priority = outs.ReadInt32(pkg.Type == PackageType.PKG_TCP);
+				this.priority = outs.ReadInt32(pkg.Type == PackageType.WebSocket);
 			}
 
 			return true;
@@ -1210,8 +1208,8 @@ public class Response
 		public byte[] Pack(PackageType pkgType)
 		{
 			InputStream ins = new InputStream();
-			ins.WriteString(this.content, pkgType == PackageType.PKG_TCP);
-			if (pkgType == PackageType.PKG_TCP)
+			ins.WriteString(this.content, pkgType == PackageType.WebSocket);
+			if (pkgType == PackageType.WebSocket)
 			{
 				ins.WriteTwoPartsInt64(this.senderId, true, 100000000);
 			}
@@ -1219,7 +1217,7 @@ public class Response
 			{
 				ins.WriteInt64(this.senderId, false);
 			}
-			ins.WriteString(this.senderNick, pkgType == PackageType.PKG_TCP);
+			ins.WriteString(this.senderNick, pkgType == PackageType.WebSocket);
 			// Bools are written with no TCP flag, so their encoding does not depend on package
 			// type.
 			ins.WriteBool(this.isCustom);
@@ -1234,11 +1232,11 @@ public class Response
 			OutputStream outs = new OutputStream(pkg.Body);
 			if (!outs.EOB)
 			{
-				this.content = outs.ReadString(pkg.Type == PackageType.PKG_TCP);
+				this.content = outs.ReadString(pkg.Type == PackageType.WebSocket);
 			}
 			if (!outs.EOB)
 			{
-			if (pkg.Type == PackageType.PKG_TCP)
+			if (pkg.Type == PackageType.WebSocket)
 			{
 				this.senderId = outs.ReadTwoPartsInt64(true, 100000000);
 			}
@@ -1249,7 +1247,7 @@ public class Response
 			}
 			if (!outs.EOB)
 			{
-				this.senderNick = outs.ReadString(pkg.Type == PackageType.PKG_TCP);
+				this.senderNick = outs.ReadString(pkg.Type == PackageType.WebSocket);
 			}
 			if (!outs.EOB)
 			{
@@ -1312,8 +1310,8 @@ public class Response
 		public byte[] Pack(PackageType pkgType)
 		{
 			InputStream ins = new InputStream();
-			ins.WriteInt32(this.sender, pkgType == PackageType.PKG_TCP);
-			ins.WriteInt32(this.phrase, pkgType == PackageType.PKG_TCP);
+			ins.WriteInt32(this.sender, pkgType == PackageType.WebSocket);
+			ins.WriteInt32(this.phrase, pkgType == PackageType.WebSocket);
 			return ins.CloneBuffer();
 		}
 		public bool Unpack(IPackage pkg)
@@ -1325,11 +1323,11 @@ public class Response
 			OutputStream outs = new OutputStream(pkg.Body);
 			if (!outs.EOB)
 			{
-				this.sender = outs.ReadInt32(pkg.Type == PackageType.PKG_TCP);
+				this.sender = outs.ReadInt32(pkg.Type == PackageType.WebSocket);
 			}
 			if (!outs.EOB)
 			{
-				this.phrase = outs.ReadInt32(pkg.Type == PackageType.PKG_TCP);
+				this.phrase = outs.ReadInt32(pkg.Type == PackageType.WebSocket);
 			}
 
 			return true;
@@ -1392,8 +1390,8 @@ public class Response
 			// item goes out without a prefix, and the two Int32s follow at whatever point the enum
 			// packer stops.
 			ins.WriteStream(MINIITEM_PACKER.Pack(pkgType, this.item), false, false);
-			ins.WriteInt32(this.user, pkgType == PackageType.PKG_TCP);
-			ins.WriteInt32(this.target, pkgType == PackageType.PKG_TCP);
+			ins.WriteInt32(this.user, pkgType == PackageType.WebSocket);
+			ins.WriteInt32(this.target, pkgType == PackageType.WebSocket);
 			return ins.CloneBuffer();
 		}
 		public bool Unpack(IPackage pkg)
@@ -1409,11 +1407,11 @@ public class Response
 			}
 			if (!outs.EOB)
 			{
-				this.user = outs.ReadInt32(pkg.Type == PackageType.PKG_TCP);
+				this.user = outs.ReadInt32(pkg.Type == PackageType.WebSocket);
 			}
 			if (!outs.EOB)
 			{
-				this.target = outs.ReadInt32(pkg.Type == PackageType.PKG_TCP);
+				this.target = outs.ReadInt32(pkg.Type == PackageType.WebSocket);
 			}
 
 			return true;
@@ -1471,7 +1469,7 @@ public class Response
 		public byte[] Pack(PackageType pkgType)
 		{
 			InputStream ins = new InputStream();
-			ins.WriteString(this.spaceDesc, pkgType == PackageType.PKG_TCP);
+			ins.WriteString(this.spaceDesc, pkgType == PackageType.WebSocket);
 			return ins.CloneBuffer();
 		}
 		public bool Unpack(IPackage pkg)
@@ -1483,7 +1481,7 @@ public class Response
 			OutputStream outs = new OutputStream(pkg.Body);
 			if (!outs.EOB)
 			{
-				this.spaceDesc = outs.ReadString(pkg.Type == PackageType.PKG_TCP);
+				this.spaceDesc = outs.ReadString(pkg.Type == PackageType.WebSocket);
 			}
 
 			return true;
@@ -1541,7 +1539,7 @@ public class Response
 		public byte[] Pack(PackageType pkgType)
 		{
 			InputStream ins = new InputStream();
-			ins.WriteString(this.spaceDesc, pkgType == PackageType.PKG_TCP);
+			ins.WriteString(this.spaceDesc, pkgType == PackageType.WebSocket);
 			return ins.CloneBuffer();
 		}
 		public bool Unpack(IPackage pkg)
@@ -1553,7 +1551,7 @@ public class Response
 			OutputStream outs = new OutputStream(pkg.Body);
 			if (!outs.EOB)
 			{
-				this.spaceDesc = outs.ReadString(pkg.Type == PackageType.PKG_TCP);
+				this.spaceDesc = outs.ReadString(pkg.Type == PackageType.WebSocket);
 			}
 
 			return true;
@@ -1612,7 +1610,7 @@ public class Response
 		public byte[] Pack(PackageType pkgType)
 		{
 			InputStream ins = new InputStream();
-			if (pkgType == PackageType.PKG_TCP)
+			if (pkgType == PackageType.WebSocket)
 			{
 				ins.WriteTwoPartsInt64(this.uid, true, 100000000);
 			}
@@ -1620,7 +1618,7 @@ public class Response
 			{
 				ins.WriteInt64(this.uid, false);
 			}
-			ins.WriteInt32(this.seat, pkgType == PackageType.PKG_TCP);
+			ins.WriteInt32(this.seat, pkgType == PackageType.WebSocket);
 			return ins.CloneBuffer();
 		}
 		public bool Unpack(IPackage pkg)
@@ -1632,7 +1630,7 @@ public class Response
 			OutputStream outs = new OutputStream(pkg.Body);
 			if (!outs.EOB)
 			{
-			if (pkg.Type == PackageType.PKG_TCP)
+			if (pkg.Type == PackageType.WebSocket)
 			{
 				this.uid = outs.ReadTwoPartsInt64(true, 100000000);
 			}
@@ -1643,7 +1641,7 @@ public class Response
 			}
 			if (!outs.EOB)
 			{
-				this.seat = outs.ReadInt32(pkg.Type == PackageType.PKG_TCP);
+				this.seat = outs.ReadInt32(pkg.Type == PackageType.WebSocket);
 			}
 
 			return true;
@@ -1702,7 +1700,7 @@ public class Response
 		public byte[] Pack(PackageType pkgType)
 		{
 			InputStream ins = new InputStream();
-			if (pkgType == PackageType.PKG_TCP)
+			if (pkgType == PackageType.WebSocket)
 			{
 				ins.WriteTwoPartsInt64(this.uid, true, 100000000);
 			}
@@ -1710,7 +1708,7 @@ public class Response
 			{
 				ins.WriteInt64(this.uid, false);
 			}
-			ins.WriteInt32(this.seat, pkgType == PackageType.PKG_TCP);
+			ins.WriteInt32(this.seat, pkgType == PackageType.WebSocket);
 			return ins.CloneBuffer();
 		}
 		public bool Unpack(IPackage pkg)
@@ -1722,7 +1720,7 @@ public class Response
 			OutputStream outs = new OutputStream(pkg.Body);
 			if (!outs.EOB)
 			{
-			if (pkg.Type == PackageType.PKG_TCP)
+			if (pkg.Type == PackageType.WebSocket)
 			{
 				this.uid = outs.ReadTwoPartsInt64(true, 100000000);
 			}
@@ -1733,7 +1731,7 @@ public class Response
 			}
 			if (!outs.EOB)
 			{
-				this.seat = outs.ReadInt32(pkg.Type == PackageType.PKG_TCP);
+				this.seat = outs.ReadInt32(pkg.Type == PackageType.WebSocket);
 			}
 
 			return true;
@@ -1793,7 +1791,7 @@ public class Response
 		public byte[] Pack(PackageType pkgType)
 		{
 			InputStream ins = new InputStream();
-			if (pkgType == PackageType.PKG_TCP)
+			if (pkgType == PackageType.WebSocket)
 			{
 				ins.WriteTwoPartsInt64(this.uid, true, 100000000);
 			}
@@ -1801,9 +1799,9 @@ public class Response
 			{
 				ins.WriteInt64(this.uid, false);
 			}
-			ins.WriteInt32(this.seat, pkgType == PackageType.PKG_TCP);
-			// uid and seat come first, then game with a length prefix, except under PKG_IM.
-			ins.WriteStream(GameTypes.Common.GAMEDATA_PACKER.Pack(pkgType, this.game), (uint)pkgType != 0, pkgType == PackageType.PKG_TCP);
+			ins.WriteInt32(this.seat, pkgType == PackageType.WebSocket);
+			// uid and seat come first, then game with a length prefix, except under Default.
+			ins.WriteStream(GameTypes.Common.GAMEDATA_PACKER.Pack(pkgType, this.game), (uint)pkgType != 0, pkgType == PackageType.WebSocket);
 			return ins.CloneBuffer();
 		}
 		public bool Unpack(IPackage pkg)
@@ -1815,7 +1813,7 @@ public class Response
 			OutputStream outs = new OutputStream(pkg.Body);
 			if (!outs.EOB)
 			{
-			if (pkg.Type == PackageType.PKG_TCP)
+			if (pkg.Type == PackageType.WebSocket)
 			{
 				this.uid = outs.ReadTwoPartsInt64(true, 100000000);
 			}
@@ -1826,14 +1824,14 @@ public class Response
 			}
 			if (!outs.EOB)
 			{
-				this.seat = outs.ReadInt32(pkg.Type == PackageType.PKG_TCP);
+				this.seat = outs.ReadInt32(pkg.Type == PackageType.WebSocket);
 			}
 			// game is left at its default instance when the body ends after seat.
 			if (!outs.EOB)
 			{
-			if (pkg.Type != PackageType.PKG_IM)
+			if (pkg.Type != PackageType.Default)
 			{
-				int len = outs.ReadInt32(pkg.Type == PackageType.PKG_TCP);
+				int len = outs.ReadInt32(pkg.Type == PackageType.WebSocket);
 				this.game = GameTypes.Common.GAMEDATA_PACKER.Unpack(pkg.Type, outs.ReadStream(len));
 			}
 			else
@@ -1956,7 +1954,7 @@ public class Response
 		public byte[] Pack(PackageType pkgType)
 		{
 			InputStream ins = new InputStream();
-			if (pkgType == PackageType.PKG_TCP)
+			if (pkgType == PackageType.WebSocket)
 			{
 				ins.WriteTwoPartsInt64(this.uid, true, 100000000);
 			}
@@ -1964,8 +1962,8 @@ public class Response
 			{
 				ins.WriteInt64(this.uid, false);
 			}
-			ins.WriteInt32(this.seat, pkgType == PackageType.PKG_TCP);
-			ins.WriteStream(GameTypes.Common.GAMEDATA_PACKER.Pack(pkgType, this.game), (uint)pkgType != 0, pkgType == PackageType.PKG_TCP);
+			ins.WriteInt32(this.seat, pkgType == PackageType.WebSocket);
+			ins.WriteStream(GameTypes.Common.GAMEDATA_PACKER.Pack(pkgType, this.game), (uint)pkgType != 0, pkgType == PackageType.WebSocket);
 			return ins.CloneBuffer();
 		}
 		public bool Unpack(IPackage pkg)
@@ -1978,7 +1976,7 @@ public class Response
 			OutputStream outs = new OutputStream(pkg.Body);
 			if (!outs.EOB)
 			{
-			if (pkg.Type == PackageType.PKG_TCP)
+			if (pkg.Type == PackageType.WebSocket)
 			{
 				this.uid = outs.ReadTwoPartsInt64(true, 100000000);
 			}
@@ -1989,13 +1987,13 @@ public class Response
 			}
 			if (!outs.EOB)
 			{
-				this.seat = outs.ReadInt32(pkg.Type == PackageType.PKG_TCP);
+				this.seat = outs.ReadInt32(pkg.Type == PackageType.WebSocket);
 			}
 			if (!outs.EOB)
 			{
-			if (pkg.Type != PackageType.PKG_IM)
+			if (pkg.Type != PackageType.Default)
 			{
-				int len = outs.ReadInt32(pkg.Type == PackageType.PKG_TCP);
+				int len = outs.ReadInt32(pkg.Type == PackageType.WebSocket);
 				this.game = GameTypes.Common.GAMEDATA_PACKER.Unpack(pkg.Type, outs.ReadStream(len));
 			}
 			else
@@ -2059,7 +2057,7 @@ public class Response
 		public byte[] Pack(PackageType pkgType)
 		{
 			InputStream ins = new InputStream();
-			ins.WriteStream(GameTypes.Common.GAMEDATA_PACKER.Pack(pkgType, this.data), (uint)pkgType != 0, pkgType == PackageType.PKG_TCP);
+			ins.WriteStream(GameTypes.Common.GAMEDATA_PACKER.Pack(pkgType, this.data), (uint)pkgType != 0, pkgType == PackageType.WebSocket);
 			return ins.CloneBuffer();
 		}
 		public bool Unpack(IPackage pkg)
@@ -2071,9 +2069,9 @@ public class Response
 			OutputStream outs = new OutputStream(pkg.Body);
 			if (!outs.EOB)
 			{
-			if (pkg.Type != PackageType.PKG_IM)
+			if (pkg.Type != PackageType.Default)
 			{
-				int len = outs.ReadInt32(pkg.Type == PackageType.PKG_TCP);
+				int len = outs.ReadInt32(pkg.Type == PackageType.WebSocket);
 				this.data = GameTypes.Common.GAMEDATA_PACKER.Unpack(pkg.Type, outs.ReadStream(len));
 			}
 			else
@@ -2140,8 +2138,8 @@ public class Response
 			InputStream ins = new InputStream();
 			// data is prefixed before recordID, so a mis-sized data slice on a non-IM type does
 			// not move where recordID is read from.
-			ins.WriteStream(GameTypes.Common.GAMEDATA_PACKER.Pack(pkgType, this.data), (uint)pkgType != 0, pkgType == PackageType.PKG_TCP);
-			ins.WriteString(this.recordID, pkgType == PackageType.PKG_TCP);
+			ins.WriteStream(GameTypes.Common.GAMEDATA_PACKER.Pack(pkgType, this.data), (uint)pkgType != 0, pkgType == PackageType.WebSocket);
+			ins.WriteString(this.recordID, pkgType == PackageType.WebSocket);
 			return ins.CloneBuffer();
 		}
 		public bool Unpack(IPackage pkg)
@@ -2153,9 +2151,9 @@ public class Response
 			OutputStream outs = new OutputStream(pkg.Body);
 			if (!outs.EOB)
 			{
-			if (pkg.Type != PackageType.PKG_IM)
+			if (pkg.Type != PackageType.Default)
 			{
-				int len = outs.ReadInt32(pkg.Type == PackageType.PKG_TCP);
+				int len = outs.ReadInt32(pkg.Type == PackageType.WebSocket);
 				this.data = GameTypes.Common.GAMEDATA_PACKER.Unpack(pkg.Type, outs.ReadStream(len));
 			}
 			else
@@ -2165,7 +2163,7 @@ public class Response
 			}
 			if (!outs.EOB)
 			{
-				this.recordID = outs.ReadString(pkg.Type == PackageType.PKG_TCP);
+				this.recordID = outs.ReadString(pkg.Type == PackageType.WebSocket);
 			}
 
 			return true;
@@ -2295,7 +2293,7 @@ public class Response
 		public byte[] Pack(PackageType pkgType)
 		{
 			InputStream ins = new InputStream();
-			if (pkgType == PackageType.PKG_TCP)
+			if (pkgType == PackageType.WebSocket)
 			{
 				ins.WriteTwoPartsInt64(this.uid, true, 100000000);
 			}
@@ -2303,8 +2301,8 @@ public class Response
 			{
 				ins.WriteInt64(this.uid, false);
 			}
-			ins.WriteString(this.expenseType, pkgType == PackageType.PKG_TCP);
-			ins.WriteInt32(this.reward, pkgType == PackageType.PKG_TCP);
+			ins.WriteString(this.expenseType, pkgType == PackageType.WebSocket);
+			ins.WriteInt32(this.reward, pkgType == PackageType.WebSocket);
 			return ins.CloneBuffer();
 		}
 		public bool Unpack(IPackage pkg)
@@ -2316,7 +2314,7 @@ public class Response
 			OutputStream outs = new OutputStream(pkg.Body);
 			if (!outs.EOB)
 			{
-			if (pkg.Type == PackageType.PKG_TCP)
+			if (pkg.Type == PackageType.WebSocket)
 			{
 				this.uid = outs.ReadTwoPartsInt64(true, 100000000);
 			}
@@ -2327,11 +2325,11 @@ public class Response
 			}
 			if (!outs.EOB)
 			{
-				this.expenseType = outs.ReadString(pkg.Type == PackageType.PKG_TCP);
+				this.expenseType = outs.ReadString(pkg.Type == PackageType.WebSocket);
 			}
 			if (!outs.EOB)
 			{
-				this.reward = outs.ReadInt32(pkg.Type == PackageType.PKG_TCP);
+				this.reward = outs.ReadInt32(pkg.Type == PackageType.WebSocket);
 			}
 
 			return true;
@@ -2465,7 +2463,7 @@ public class Response
 		public byte[] Pack(PackageType pkgType)
 		{
 			InputStream ins = new InputStream();
-			ins.WriteStream(CommonTypes.Common.QUESTINFO_PACKER.Pack(pkgType, this.info), (uint)pkgType != 0, pkgType == PackageType.PKG_TCP);
+			ins.WriteStream(CommonTypes.Common.QUESTINFO_PACKER.Pack(pkgType, this.info), (uint)pkgType != 0, pkgType == PackageType.WebSocket);
 			return ins.CloneBuffer();
 		}
 		public bool Unpack(IPackage pkg)
@@ -2477,9 +2475,9 @@ public class Response
 			OutputStream outs = new OutputStream(pkg.Body);
 			if (!outs.EOB)
 			{
-			if (pkg.Type != PackageType.PKG_IM)
+			if (pkg.Type != PackageType.Default)
 			{
-				int len = outs.ReadInt32(pkg.Type == PackageType.PKG_TCP);
+				int len = outs.ReadInt32(pkg.Type == PackageType.WebSocket);
 				this.info = CommonTypes.Common.QUESTINFO_PACKER.Unpack(pkg.Type, outs.ReadStream(len));
 			}
 			else
@@ -2543,7 +2541,7 @@ public class Response
 		public byte[] Pack(PackageType pkgType)
 		{
 			InputStream ins = new InputStream();
-			ins.WriteInt32(this.quest, pkgType == PackageType.PKG_TCP);
+			ins.WriteInt32(this.quest, pkgType == PackageType.WebSocket);
 			return ins.CloneBuffer();
 		}
 		public bool Unpack(IPackage pkg)
@@ -2555,7 +2553,7 @@ public class Response
 			OutputStream outs = new OutputStream(pkg.Body);
 			if (!outs.EOB)
 			{
-				this.quest = outs.ReadInt32(pkg.Type == PackageType.PKG_TCP);
+				this.quest = outs.ReadInt32(pkg.Type == PackageType.WebSocket);
 			}
 
 			return true;
@@ -2614,7 +2612,7 @@ public class Response
 		public byte[] Pack(PackageType pkgType)
 		{
 			InputStream ins = new InputStream();
-			ins.WriteInt32(this.quest, pkgType == PackageType.PKG_TCP);
+			ins.WriteInt32(this.quest, pkgType == PackageType.WebSocket);
 			ins.WriteStream(CommonTypes.Common.REWARDLIST_PACKER.Pack(pkgType, this.rewards), false, false);
 			return ins.CloneBuffer();
 		}
@@ -2627,7 +2625,7 @@ public class Response
 			OutputStream outs = new OutputStream(pkg.Body);
 			if (!outs.EOB)
 			{
-				this.quest = outs.ReadInt32(pkg.Type == PackageType.PKG_TCP);
+				this.quest = outs.ReadInt32(pkg.Type == PackageType.WebSocket);
 			}
 			if (!outs.EOB)
 			{
@@ -2690,7 +2688,7 @@ public class Response
 		public byte[] Pack(PackageType pkgType)
 		{
 			InputStream ins = new InputStream();
-			if (pkgType == PackageType.PKG_TCP)
+			if (pkgType == PackageType.WebSocket)
 			{
 				ins.WriteTwoPartsInt64(this.uid, true, 100000000);
 			}
@@ -2698,7 +2696,7 @@ public class Response
 			{
 				ins.WriteInt64(this.uid, false);
 			}
-			ins.WriteInt32(this.memberID, pkgType == PackageType.PKG_TCP);
+			ins.WriteInt32(this.memberID, pkgType == PackageType.WebSocket);
 			return ins.CloneBuffer();
 		}
 		public bool Unpack(IPackage pkg)
@@ -2710,7 +2708,7 @@ public class Response
 			OutputStream outs = new OutputStream(pkg.Body);
 			if (!outs.EOB)
 			{
-			if (pkg.Type == PackageType.PKG_TCP)
+			if (pkg.Type == PackageType.WebSocket)
 			{
 				this.uid = outs.ReadTwoPartsInt64(true, 100000000);
 			}
@@ -2721,7 +2719,7 @@ public class Response
 			}
 			if (!outs.EOB)
 			{
-				this.memberID = outs.ReadInt32(pkg.Type == PackageType.PKG_TCP);
+				this.memberID = outs.ReadInt32(pkg.Type == PackageType.WebSocket);
 			}
 
 			return true;
@@ -2780,7 +2778,7 @@ public class Response
 		public byte[] Pack(PackageType pkgType)
 		{
 			InputStream ins = new InputStream();
-			if (pkgType == PackageType.PKG_TCP)
+			if (pkgType == PackageType.WebSocket)
 			{
 				ins.WriteTwoPartsInt64(this.sender, true, 100000000);
 			}
@@ -2788,7 +2786,7 @@ public class Response
 			{
 				ins.WriteInt64(this.sender, false);
 			}
-			ins.WriteString(this.voiceID, pkgType == PackageType.PKG_TCP);
+			ins.WriteString(this.voiceID, pkgType == PackageType.WebSocket);
 			return ins.CloneBuffer();
 		}
 		public bool Unpack(IPackage pkg)
@@ -2800,7 +2798,7 @@ public class Response
 			OutputStream outs = new OutputStream(pkg.Body);
 			if (!outs.EOB)
 			{
-			if (pkg.Type == PackageType.PKG_TCP)
+			if (pkg.Type == PackageType.WebSocket)
 			{
 				this.sender = outs.ReadTwoPartsInt64(true, 100000000);
 			}
@@ -2811,7 +2809,7 @@ public class Response
 			}
 			if (!outs.EOB)
 			{
-				this.voiceID = outs.ReadString(pkg.Type == PackageType.PKG_TCP);
+				this.voiceID = outs.ReadString(pkg.Type == PackageType.WebSocket);
 			}
 
 			return true;
@@ -2873,12 +2871,12 @@ public class Response
 		public byte[] Pack(PackageType pkgType)
 		{
 			InputStream ins = new InputStream();
-			ins.WriteInt32(this.score, pkgType == PackageType.PKG_TCP);
+			ins.WriteInt32(this.score, pkgType == PackageType.WebSocket);
 			ins.WriteBool(this.upgrade);
 			ins.WriteBool(this.downgrade);
-			// newRank sits between two bools. Under PKG_IM its packer reads from the shared
+			// newRank sits between two bools. Under Default its packer reads from the shared
 			// stream, so protect is read from wherever that packer stops.
-			ins.WriteStream(CommonTypes.Common.RANKMATCHRANK_PACKER.Pack(pkgType, this.newRank), (uint)pkgType != 0, pkgType == PackageType.PKG_TCP);
+			ins.WriteStream(CommonTypes.Common.RANKMATCHRANK_PACKER.Pack(pkgType, this.newRank), (uint)pkgType != 0, pkgType == PackageType.WebSocket);
 			ins.WriteBool(this.protect);
 			return ins.CloneBuffer();
 		}
@@ -2891,7 +2889,7 @@ public class Response
 			OutputStream outs = new OutputStream(pkg.Body);
 			if (!outs.EOB)
 			{
-				this.score = outs.ReadInt32(pkg.Type == PackageType.PKG_TCP);
+				this.score = outs.ReadInt32(pkg.Type == PackageType.WebSocket);
 			}
 			if (!outs.EOB)
 			{
@@ -2903,9 +2901,9 @@ public class Response
 			}
 			if (!outs.EOB)
 			{
-			if (pkg.Type != PackageType.PKG_IM)
+			if (pkg.Type != PackageType.Default)
 			{
-				int len = outs.ReadInt32(pkg.Type == PackageType.PKG_TCP);
+				int len = outs.ReadInt32(pkg.Type == PackageType.WebSocket);
 				this.newRank = CommonTypes.Common.RANKMATCHRANK_PACKER.Unpack(pkg.Type, outs.ReadStream(len));
 			}
 			else
@@ -3047,7 +3045,7 @@ public class Response
 		{
 			InputStream ins = new InputStream();
 			ins.WriteStream(CommonTypes.Common.PROPTYPE_PACKER.Pack(pkgType, this.prop), false, false);
-			ins.WriteInt32(this.count, pkgType == PackageType.PKG_TCP);
+			ins.WriteInt32(this.count, pkgType == PackageType.WebSocket);
 			return ins.CloneBuffer();
 		}
 		public bool Unpack(IPackage pkg)
@@ -3063,7 +3061,7 @@ public class Response
 			}
 			if (!outs.EOB)
 			{
-				this.count = outs.ReadInt32(pkg.Type == PackageType.PKG_TCP);
+				this.count = outs.ReadInt32(pkg.Type == PackageType.WebSocket);
 			}
 
 			return true;
@@ -3179,7 +3177,7 @@ public class Response
 		public byte[] Pack(PackageType pkgType)
 		{
 			InputStream ins = new InputStream();
-			ins.WriteInt32(this.tick, pkgType == PackageType.PKG_TCP);
+			ins.WriteInt32(this.tick, pkgType == PackageType.WebSocket);
 			return ins.CloneBuffer();
 		}
 		public bool Unpack(IPackage pkg)
@@ -3191,7 +3189,7 @@ public class Response
 			OutputStream outs = new OutputStream(pkg.Body);
 			if (!outs.EOB)
 			{
-				this.tick = outs.ReadInt32(pkg.Type == PackageType.PKG_TCP);
+				this.tick = outs.ReadInt32(pkg.Type == PackageType.WebSocket);
 			}
 
 			return true;
