@@ -680,5 +680,209 @@ public class QuestInfoChainList : List<QuestInfoChain> {
 		for(int i = 0; i < count; i ++) this.Add(initVal);
 	}
 }
+public sealed class QUESTINFOCHAINLIST_PACKER {
+	public static InputStream Pack(PackageType pkgType,QuestInfoChainList v) {
+		InputStream stream = new InputStream();
+		if(v.Count >= 0) {
+			stream.WriteInt32(v.Count,pkgType == PackageType.WebSocket);
+			foreach(QuestInfoChain item in v) {
+				stream.WriteStream(QUESTINFOCHAIN_PACKER.Pack(pkgType,item),pkgType != PackageType.Default,pkgType == PackageType.WebSocket);
+			}
+		}
+		return stream;
+	}
+	public static QuestInfoChainList Unpack(PackageType pkgType,OutputStream stream) {
+		int num = stream.ReadInt32(pkgType == PackageType.WebSocket);
+		if(num < 0) throw new ArgumentOutOfRangeException("num");
+		QuestInfoChainList v = new QuestInfoChainList();
+		for(int i = 0; i < num; i ++) {
+			if(pkgType != PackageType.Default) {
+				int cbSize = stream.ReadInt32(pkgType == PackageType.WebSocket);
+				v.Add(QUESTINFOCHAIN_PACKER.Unpack(pkgType,stream.ReadStream(cbSize)));
+			}else {
+				v.Add(QUESTINFOCHAIN_PACKER.Unpack(pkgType,stream));
+			}
+		}
+		return v;
+	}
+}
+#endregion
+#region class RCPlayerRecordList
+[Serializable()]
+[DataContract()]
+public class RCPlayerRecordList : List<RCPlayerRecord> {
+	public RCPlayerRecordList() : base() {}
+	public RCPlayerRecordList(int capacity) : base(capacity) {}
+	public RCPlayerRecordList(IEnumerable<RCPlayerRecord> collection) : base(collection) {}
+	public RCPlayerRecordList(int count,RCPlayerRecord initVal) : base(count) {
+		for(int i = 0; i < count; i ++) this.Add(initVal);
+	}
+}
+public sealed class RCPLAYERRECORDLIST_PACKER {
+	public static InputStream Pack(PackageType pkgType,RCPlayerRecordList v) {
+		InputStream stream = new InputStream();
+		if(v.Count >= 0) {
+			stream.WriteInt32(v.Count,pkgType == PackageType.WebSocket);
+			foreach(RCPlayerRecord item in v) {
+				stream.WriteStream(RCPLAYERRECORD_PACKER.Pack(pkgType,item),pkgType != PackageType.Default,pkgType == PackageType.WebSocket);
+			}
+		}
+		return stream;
+	}
+	public static RCPlayerRecordList Unpack(PackageType pkgType,OutputStream stream) {
+		int num = stream.ReadInt32(pkgType == PackageType.WebSocket);
+		if(num < 0) throw new ArgumentOutOfRangeException("num");
+		RCPlayerRecordList v = new RCPlayerRecordList();
+		for(int i = 0; i < num; i ++) {
+			if(pkgType != PackageType.Default) {
+				int cbSize = stream.ReadInt32(pkgType == PackageType.WebSocket);
+				v.Add(RCPLAYERRECORD_PACKER.Unpack(pkgType,stream.ReadStream(cbSize)));
+			}else {
+				v.Add(RCPLAYERRECORD_PACKER.Unpack(pkgType,stream));
+			}
+		}
+		return v;
+	}
+}
+#endregion
+#region class RCGameRecordList
+[Serializable()]
+[DataContract()]
+public class RCGameRecordList : List<RCGameRecordEntry> {
+	public RCGameRecordList() : base() {}
+	public RCGameRecordList(int capacity) : base(capacity) {}
+	public RCGameRecordList(IEnumerable<RCGameRecordEntry> collection) : base(collection) {}
+	public RCGameRecordList(int count,RCGameRecordEntry initVal) : base(count) {
+		for(int i = 0; i < count; i ++) this.Add(initVal);
+	}
+}
+public sealed class RCGAMERECORDLIST_PACKER {
+	public static InputStream Pack(PackageType pkgType,RCGameRecordList v) {
+		InputStream stream = new InputStream();
+		if(v.Count >= 0) {
+			stream.WriteInt32(v.Count,pkgType == PackageType.WebSocket);
+			foreach(RCGameRecordEntry item in v) {
+				stream.WriteStream(RCGAMERECORDENTRY_PACKER.Pack(pkgType,item),pkgType != PackageType.Default,pkgType == PackageType.WebSocket);
+			}
+		}
+		return stream;
+	}
+	public static RCGameRecordList Unpack(PackageType pkgType,OutputStream stream) {
+		int num = stream.ReadInt32(pkgType == PackageType.WebSocket);
+		if(num < 0) throw new ArgumentOutOfRangeException("num");
+		RCGameRecordList v = new RCGameRecordList();
+		for(int i = 0; i < num; i ++) {
+			if(pkgType != PackageType.Default) {
+				int cbSize = stream.ReadInt32(pkgType == PackageType.WebSocket);
+				v.Add(RCGAMERECORDENTRY_PACKER.Unpack(pkgType,stream.ReadStream(cbSize)));
+			}else {
+				v.Add(RCGAMERECORDENTRY_PACKER.Unpack(pkgType,stream));
+			}
+		}
+		return v;
+	}
+}
+#endregion
+#region class CustomPhraseList
+[Serializable()]
+[DataContract()]
+public class CustomPhraseList : List<CustomPhrase> {
+	public CustomPhraseList() : base() {}
+	public CustomPhraseList(int capacity) : base(capacity) {}
+	public CustomPhraseList(IEnumerable<CustomPhrase> collection) : base(collection) {}
+	public CustomPhraseList(int count,CustomPhrase initVal) : base(count) {
+		for(int i = 0; i < count; i ++) this.Add(initVal);
+	}
+}
+public sealed class CUSTOMPHRASELIST_PACKER {
+	public static InputStream Pack(PackageType pkgType,CustomPhraseList v) {
+		InputStream stream = new InputStream();
+		if(v.Count >= 0) {
+			stream.WriteInt32(v.Count,pkgType == PackageType.WebSocket);
+			foreach(CustomPhrase item in v) {
+				stream.WriteStream(CUSTOMPHRASE_PACKER.Pack(pkgType,item),pkgType != PackageType.Default,pkgType == PackageType.WebSocket);
+			}
+		}
+		return stream;
+	}
+	public static CustomPhraseList Unpack(PackageType pkgType,OutputStream stream) {
+		int num = stream.ReadInt32(pkgType == PackageType.WebSocket);
+		if(num < 0) throw new ArgumentOutOfRangeException("num");
+		CustomPhraseList v = new CustomPhraseList();
+		for(int i = 0; i < num; i ++) {
+			if(pkgType != PackageType.Default) {
+				int cbSize = stream.ReadInt32(pkgType == PackageType.WebSocket);
+				v.Add(CUSTOMPHRASE_PACKER.Unpack(pkgType,stream.ReadStream(cbSize)));
+			}else {
+				v.Add(CUSTOMPHRASE_PACKER.Unpack(pkgType,stream));
+			}
+		}
+		return v;
+	}
+}
+#endregion
+#region class DeviceInfo
+[Serializable()]
+[DataContract()]
+public class DeviceInfo {
+}
+public sealed class DEVICEINFO_PACKER {
+	public static InputStream Pack(PackageType pkgType,DeviceInfo v) {
+		InputStream stream = new InputStream();
+		return stream;
+	}
+	public static DeviceInfo Unpack(PackageType pkgType,OutputStream stream) {
+		DeviceInfo v = new DeviceInfo();
+		return v;
+	}
+}
+#endregion
+#region class AuthInfo
+[Serializable()]
+[DataContract()]
+public class AuthInfo {
+}
+public sealed class AUTHINFO_PACKER {
+	public static InputStream Pack(PackageType pkgType,AuthInfo v) {
+		InputStream stream = new InputStream();
+		return stream;
+	}
+	public static AuthInfo Unpack(PackageType pkgType,OutputStream stream) {
+		AuthInfo v = new AuthInfo();
+		return v;
+	}
+}
+#endregion
+#region class SpaceEntrance
+[Serializable()]
+[DataContract()]
+public class SpaceEntrance {
+}
+public sealed class SPACEENTRANCE_PACKER {
+	public static InputStream Pack(PackageType pkgType,SpaceEntrance v) {
+		InputStream stream = new InputStream();
+		return stream;
+	}
+	public static SpaceEntrance Unpack(PackageType pkgType,OutputStream stream) {
+		SpaceEntrance v = new SpaceEntrance();
+		return v;
+	}
+}
+#endregion
+#region class AccountBrief
+[Serializable()]
+[DataContract()]
+public class AccountBrief {
+}
+public sealed class ACCOUNTBRIEF_PACKER {
+	public static InputStream Pack(PackageType pkgType,AccountBrief v) {
+		InputStream stream = new InputStream();
+		return stream;
+	}
+	public static AccountBrief Unpack(PackageType pkgType,OutputStream stream) {
+		AccountBrief v = new AccountBrief();
+		return v;
+	}
+}
 #endregion
 }

@@ -1,11 +1,28 @@
 using System;
 
+using System.Runtime.Serialization;
+
 using Mirage.Common.Packages;
 using Mirage.Common.Streams;
 
 
 namespace CommonTypes.Common
 {
+	[Serializable, DataContract]
+	public class ResultEntry
+	{
+		[DataMember] public long	UID = 0;
+		[DataMember] public int		Seat = 0;
+		[DataMember] public WinLose	Type = WinLose.Undefined;
+		[DataMember] public int		Platform = 0;
+		[DataMember] public long	Credits = 0;
+		[DataMember] public int		Score = 0;
+		[DataMember] public int		TaxBase = 0;
+		[DataMember] public int		Grade = 0;
+		[DataMember] public int		SeasonScore = 0;
+	}
+
+
 	public sealed class RESULTENTRY_PACKER
 	{
 		/// <summary>

@@ -1,0 +1,7 @@
+namespace JallaLio.Utils.Cryptor
+{
+    public interface ISecureCryptography
+    {
+        string Encrypt(string text);
+    }
+}
