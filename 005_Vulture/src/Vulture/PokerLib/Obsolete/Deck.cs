@@ -16,7 +16,7 @@ namespace Vulture.PokerLib.Obsolete
         private static PokerCard[] _cards;
 
         /// <summary>
-        /// Ids are handed out in build order. Each suit from CS_CLUB to CS_SPADE takes 13
+        /// Ids are handed out in build order. Each suit from CS_DIAMOND to CS_SPADE takes 13
         /// consecutive ids (3 to K, then A, then 2), and the two jokers take the last slots, 52 and
         /// 53.
         /// </summary>
@@ -30,7 +30,7 @@ namespace Vulture.PokerLib.Obsolete
 
             // 扑克ID是随着生成牌而递增
             byte id = 0;
-            for (var suit = CardSuit.CS_CLUB; suit <= CardSuit.CS_SPADE; suit++)
+            for (var suit = CardSuit.CS_DIAMOND; suit <= CardSuit.CS_SPADE; suit++)
             {
                 // 3 -- K
                 for (var point = CardPoint.CP_3; point <= CardPoint.CP_KING; point++)
