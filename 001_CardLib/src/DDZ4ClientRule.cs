@@ -765,12 +765,12 @@ namespace CardLib
                                                                   where @group.Count() >= 2 && !keyList.Contains(@group.Key)
                                                                   orderby @group.Key % 13
                                                                   select @group).ToList();
-                    // Windows are built only when more pair keys are found than keyCount.
-                    if (doubleCardGroup.Count > keyCount)
+                    // Windows are built only when at least keyCount pair keys are found.
+                    if (doubleCardGroup.Count >= keyCount)
                     {
                         // The window slides down from the highest pair key. It is kept when its
                         // span equals keyCount - 1; for example, 3 pairs need a span of 2.
-                        for (int u = keyCount, m = doubleCardGroup.Count - 1; m >= u; m--)
+                        for (int u = keyCount, m = doubleCardGroup.Count - 1; m >= u - 1; m--)
                         {
                             int v = m, n = m + 1 - u;
                             if (doubleCardGroup[m].Key % 13 - doubleCardGroup[n].Key % 13 == u - 1)
