@@ -20,7 +20,7 @@ namespace GuanDanLogic
 
 			for (int i = 0; ( i < 2 ); ++i)
 			{
-				_groupLevel[i] = CardPoint.Two;
+				_groupLevel[i] = CardPoint.CP_2;
 				_tryAceTimes[i] = 0;
 			}
 
@@ -278,20 +278,20 @@ namespace GuanDanLogic
 			// otherwise. For example, a team on level 5 that wins with rate 3 moves to level 8.
 			int gameRate = GetGameRate();
 			int currentGroup = GetGroupIndex(_gameInfo.WinnerIndex);
-			// Ace is stored as CardPoint.A, so it is mapped to 14 for arithmetic and mapped back
+			// Ace is stored as CardPoint.CP_ACE, so it is mapped to 14 for arithmetic and mapped back
 			// afterward.
 			int groupLevel = (int)_groupLevel[currentGroup];
-			if (groupLevel == (int)CardPoint.A)
+			if (groupLevel == (int)CardPoint.CP_ACE)
 				groupLevel = 14;
 			// _currentGroup still holds the team whose level was played last hand; this check
 			// tells whether that team was playing at the finishing level.
 			int prevMaxGroup = (int)_groupLevel[_currentGroup];	// 前一局打到的最高牌
-			if( prevMaxGroup == (int)CardPoint.A )
+			if( prevMaxGroup == (int)CardPoint.CP_ACE )
 				prevMaxGroup = 14;
 			if( prevMaxGroup == FinishLevel )
 			{
 				// The team at the finishing level lost. In return mode a failed try is counted,
-				// and when the limit is reached that team drops back to Two.
+				// and when the limit is reached that team drops back to CP_2.
 				if (currentGroup != _currentGroup)
 				{
 					if (ReturnMode)
@@ -299,7 +299,7 @@ namespace GuanDanLogic
 						_tryAceTimes[_currentGroup]++;
 						if (_tryAceTimes[_currentGroup] >= TryAceLimit)
 						{
-							_groupLevel[_currentGroup] = CardPoint.Two;
+							_groupLevel[_currentGroup] = CardPoint.CP_2;
 							_tryAceTimes[_currentGroup] = 0;
 						}
 					}
@@ -308,7 +308,7 @@ namespace GuanDanLogic
 					if (groupLevel > FinishLevel)
 						groupLevel = FinishLevel;
 					if (groupLevel >= 14)
-						groupLevel = (int)CardPoint.A;
+						groupLevel = (int)CardPoint.CP_ACE;
 				}
 				else
 				{
@@ -320,9 +320,9 @@ namespace GuanDanLogic
 							// This branch uses a fixed limit of 3, not TryAceLimit.
 							if (_tryAceTimes[_currentGroup] >= 3)
 							{
-								_groupLevel[_currentGroup] = CardPoint.Two;
+								_groupLevel[_currentGroup] = CardPoint.CP_2;
 								_tryAceTimes[_currentGroup] = 0;
-								groupLevel = (int)CardPoint.Two;
+								groupLevel = (int)CardPoint.CP_2;
 							}
 						}
 						else
@@ -350,7 +350,7 @@ namespace GuanDanLogic
 				if (groupLevel > FinishLevel)
 					groupLevel = FinishLevel;
 				// Levels at 14 or above are stored here as 1, while the branches above store
-				// CardPoint.A.
+				// CardPoint.CP_ACE.
 				if (groupLevel >= 14)
 					groupLevel = 1;
 			}
@@ -539,7 +539,7 @@ namespace GuanDanLogic
 				var markCardPoint = _groupLevel[_currentGroup];
 				// The wild card is the heart of the current team's level; the rule checker and the
 				// tribute checks all compare against this same instance.
-				_baidaCard = new PokerCard(0, CardSuit.H, markCardPoint);
+				_baidaCard = new PokerCard(0, CardSuit.CS_HEART, markCardPoint);
 				_pRuleChecker.BaidaCard = _baidaCard;
 				if (JinGongMode)
 				{
@@ -554,7 +554,7 @@ namespace GuanDanLogic
 			{
 				_currentGroup = GetGroupIndex(_gameInfo.MarkCardOwnerIndex);
 				var markCardPoint = _groupLevel[_currentGroup];
-				_baidaCard = new PokerCard(0, CardSuit.H, markCardPoint);
+				_baidaCard = new PokerCard(0, CardSuit.CS_HEART, markCardPoint);
 				_pRuleChecker.BaidaCard = _baidaCard;
 
 				StartPlayCards(_gameInfo.MarkCardOwnerIndex);
@@ -566,9 +566,9 @@ namespace GuanDanLogic
 			_currentGroup = GetGroupIndex( _gameInfo.MarkCardOwnerIndex );
 			// This forces the mark owner's team to level J before play starts; the level of the
 			// other team is left as it is.
-			_groupLevel[_currentGroup] = CardPoint.J;
+			_groupLevel[_currentGroup] = CardPoint.CP_JACK;
 			var markCardPoint = _groupLevel[_currentGroup];
-			_baidaCard = new PokerCard(0, CardSuit.H, markCardPoint);
+			_baidaCard = new PokerCard(0, CardSuit.CS_HEART, markCardPoint);
 			_pRuleChecker.BaidaCard = _baidaCard;
 			StartPlayCards(_gameInfo.MarkCardOwnerIndex);
 		}
@@ -867,7 +867,7 @@ namespace GuanDanLogic
 			}
 			PokerCard pPokerCard = Deck.Instance.GetCard(cardID);
 			//十以下的普通牌就不检查了
-			if (!(pPokerCard.Point == _baidaCard.Point || pPokerCard.Point == CardPoint.A || (int)pPokerCard.Point > 10))
+			if (!(pPokerCard.Point == _baidaCard.Point || pPokerCard.Point == CardPoint.CP_ACE || (int)pPokerCard.Point > 10))
 			{
 				return true;
 			}

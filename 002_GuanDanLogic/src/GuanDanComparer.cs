@@ -39,7 +39,7 @@ namespace GuanDanLogic
         /// The ace test runs first, so an ace wildcard rank still ranks 14 here, not 15.
         /// </summary>
         int GetCardPoint(CardPoint point) {
-            if (point == CardPoint.CP_A)
+            if (point == CardPoint.CP_ACE)
                 return 14;
             else if (point == _baidaCard.Point)
                 return 15;

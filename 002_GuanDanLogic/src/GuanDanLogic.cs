@@ -109,16 +109,16 @@ namespace GuanDanLogic
 				return 1;
 			}
 			int myPoint = (int)KeyCard.Point;
-			// An Ace key means the high Ace, so it is lifted to POINT_A_HIGH before comparing. A
+			// An Ace key means the high Ace, so it is lifted to CP_MAX before comparing. A
 			// low-Ace run's key is never the Ace itself.
-			if (myPoint == (int)CardPoint.POINT_A)
+			if (myPoint == (int)CardPoint.CP_ACE)
 			{
-				myPoint = (int)CardPoint.POINT_A_HIGH;
+				myPoint = (int)CardPoint.CP_MAX;
 			}
 			int oppoPoint = (int)pOneHand.KeyCard.Point;
-			if (oppoPoint == (int)CardPoint.POINT_A)
+			if (oppoPoint == (int)CardPoint.CP_ACE)
 			{
-				oppoPoint = (int)CardPoint.POINT_A_HIGH;
+				oppoPoint = (int)CardPoint.CP_MAX;
 			}
 			return CountCompareValue(myPoint, oppoPoint);
 		}
@@ -144,7 +144,7 @@ namespace GuanDanLogic
 				{
 					return false;
 				}
-				if (tmp.Point == CardPoint.POINT_A)
+				if (tmp.Point == CardPoint.CP_ACE)
 				{
 					listAceCardIDs.Add(_cardsWithoutBaida[idx]);
 					continue;
@@ -175,7 +175,7 @@ namespace GuanDanLogic
 						return true;
 					}
 					//A用作1
-					int maxPoint = (int)minCard.Point - (int)CardPoint.POINT_2;
+					int maxPoint = (int)minCard.Point - (int)CardPoint.CP_2;
 					if (maxPoint <= nBaidaCount)
 					{
 						// The top of a low-Ace run is the highest real card plus the unused wild
@@ -229,11 +229,11 @@ namespace GuanDanLogic
 		//花色验证
 		private bool CheckSameColor(CardIdList cards)
 		{
-			CardSuit key = CardSuit.SUIT_NONE;
+			CardSuit key = CardSuit.Undefined;
 			for (int index = 0; index < cards.Count; ++index)
 			{
 				PokerCard card = Deck.Instance.GetCard(cards[index]);
-				if (key == CardSuit.SUIT_NONE)
+				if (key == CardSuit.Undefined)
 				{
 					key = card.Suit;
 				}
@@ -279,7 +279,7 @@ namespace GuanDanLogic
 				{
 					return false;
 				}
-				if (tmpCard.Point == CardPoint.POINT_A)
+				if (tmpCard.Point == CardPoint.CP_ACE)
 				{
 					listAceCardIDs.Add(_cardsWithoutBaida[i]);
 					continue;
@@ -372,13 +372,13 @@ namespace GuanDanLogic
 
 					// A top of K means the Ace pair sits above, making A the key. A top of 3 means
 					// the Ace sits below 2, making 3 the key.
-					if (tmpCard.Point == CardPoint.POINT_K)
+					if (tmpCard.Point == CardPoint.CP_KING)
 					{
 						//A用作14
 						KeyCard = Deck.Instance.GetCard(listAceCardIDs[0]);
 						return true;
 					}
-					if (tmpCard.Point == CardPoint.POINT_3)
+					if (tmpCard.Point == CardPoint.CP_3)
 					{
 						//A用作1
 						KeyCard = tmpCard;
@@ -388,16 +388,16 @@ namespace GuanDanLogic
 
 				if (totalSameCount == 1)
 				{
-					if (preCard.Point == CardPoint.POINT_K || preCard.Point == CardPoint.POINT_Q)
+					if (preCard.Point == CardPoint.CP_KING || preCard.Point == CardPoint.CP_QUEEN)
 					{
 						//A用作14
 						KeyCard = Deck.Instance.GetCard(listAceCardIDs[0]);
 						return true;
 					}
-					if (preCard.Point == CardPoint.POINT_2 || preCard.Point == CardPoint.POINT_3)
+					if (preCard.Point == CardPoint.CP_2 || preCard.Point == CardPoint.CP_3)
 					{
 						//A用作1
-						KeyCard = new PokerCard(0, preCard.Suit, CardPoint.POINT_3);
+						KeyCard = new PokerCard(0, preCard.Suit, CardPoint.CP_3);
 						return true;
 					}
 					return false;
@@ -424,9 +424,9 @@ namespace GuanDanLogic
 					}
 					PokerCard card = Deck.Instance.GetCard(listOtherCardIDs[0]);
 					// Two pairs plus two wild cards become the next pair up. Above K that is A.
-					if (card.Point == CardPoint.POINT_K)
+					if (card.Point == CardPoint.CP_KING)
 					{
-						KeyCard = new PokerCard(0, card.Suit, CardPoint.POINT_A);
+						KeyCard = new PokerCard(0, card.Suit, CardPoint.CP_ACE);
 						return true;
 					}
 					CardPoint keyPoint = (CardPoint)((int)card.Point + 1);
@@ -450,14 +450,14 @@ namespace GuanDanLogic
 				return 1;
 			}
 			int myPoint = (int)KeyCard.Point;
-			if (myPoint == (int)CardPoint.POINT_A)
+			if (myPoint == (int)CardPoint.CP_ACE)
 			{
-				myPoint = (int)CardPoint.POINT_A_HIGH;
+				myPoint = (int)CardPoint.CP_MAX;
 			}
 			int oppoPoint = (int)pOneHand.KeyCard.Point;
-			if (oppoPoint == (int)CardPoint.POINT_A)
+			if (oppoPoint == (int)CardPoint.CP_ACE)
 			{
-				oppoPoint = (int)CardPoint.POINT_A_HIGH;
+				oppoPoint = (int)CardPoint.CP_MAX;
 			}
 			return CountCompareValue(myPoint, oppoPoint);
 		}
@@ -500,7 +500,7 @@ namespace GuanDanLogic
 				{
 					return false;
 				}
-				if (tmpCard.Point == CardPoint.POINT_A)
+				if (tmpCard.Point == CardPoint.CP_ACE)
 				{
 					listAceCardIDs.Add(_cardsWithoutBaida[i]);
 					continue;
@@ -530,12 +530,12 @@ namespace GuanDanLogic
 				PokerCard firstCard = Deck.Instance.GetCard(listOtherCardIDs[0]);
 				// The Ace triple pairs with K, making A the key. With 2, the Ace counts low and 2
 				// becomes the key.
-				if (firstCard.Point == CardPoint.POINT_K)
+				if (firstCard.Point == CardPoint.CP_KING)
 				{
 					KeyCard = Deck.Instance.GetCard(listAceCardIDs[0]);
 					return true;
 				}
-				if (firstCard.Point == CardPoint.POINT_2)
+				if (firstCard.Point == CardPoint.CP_2)
 				{
 					KeyCard = firstCard;
 					return true;
@@ -600,14 +600,14 @@ namespace GuanDanLogic
 				return 1;
 			}
 			int myPoint = (int)KeyCard.Point;
-			if (myPoint == (int)CardPoint.POINT_A)
+			if (myPoint == (int)CardPoint.CP_ACE)
 			{
-				myPoint = (int)CardPoint.POINT_A_HIGH;
+				myPoint = (int)CardPoint.CP_MAX;
 			}
 			int oppoPoint = (int)pOneHand.KeyCard.Point;
-			if (oppoPoint == (int)CardPoint.POINT_A)
+			if (oppoPoint == (int)CardPoint.CP_ACE)
 			{
-				oppoPoint = (int)CardPoint.POINT_A_HIGH;
+				oppoPoint = (int)CardPoint.CP_MAX;
 			}
 			return CountCompareValue(myPoint, oppoPoint);
 		}

@@ -95,7 +95,7 @@ namespace GuanDanLogic
 
         /// <summary>
         /// Checks that the list splits into groups of iSkip equal points, with adjacent groups
-        /// differing. A CP_SPECIAL head ends the check early as a pass.
+        /// differing. An Undefined head ends the check early as a pass.
         /// </summary>
         protected Boolean CheckCardGroupDiffer(CardIdList cardIDs, int iSkip) {
             if (cardIDs.Count == 0 || iSkip == 0 || iSkip > cardIDs.Count || cardIDs.Count % iSkip != 0)
@@ -110,7 +110,7 @@ namespace GuanDanLogic
                         return false;
                 }
                 PokerCard card1 = Deck.Instance.GetCard(cardIDs[skip]);
-                if (headCard.Point == CardPoint.CP_SPECIAL)//如果是没有扑克牌
+                if (headCard.Point == CardPoint.Undefined)//如果是没有扑克牌
                     return true;
                 if (headCard.Point == card1.Point)
                     return false;
@@ -119,7 +119,7 @@ namespace GuanDanLogic
             //尾
             for (int i = 1; i < iSkip; ++i) {
                 PokerCard card1 = Deck.Instance.GetCard(cardIDs[skip - iSkip + i]);
-                if (headCard.Point != CardPoint.CP_SPECIAL && headCard.Point != card1.Point)
+                if (headCard.Point != CardPoint.Undefined && headCard.Point != card1.Point)
                     return false;
             }
             return true;
@@ -134,7 +134,7 @@ namespace GuanDanLogic
                 PokerCard card = Deck.Instance.GetCard(cards[i]);
                 if (card == null)
                     return false;
-                if (pCard.Point == CardPoint.CP_SPECIAL)
+                if (pCard.Point == CardPoint.Undefined)
                 {
                     if (pCard.Suit != card.Suit)
                         return false;
@@ -184,7 +184,7 @@ namespace GuanDanLogic
             //尾
             for (int i = 1; i < iSkip; ++i) {
                 PokerCard card1 = Deck.Instance.GetCard(cardIDs[skip - iSkip + i]);
-                if (headCard.Point != CardPoint.CP_SPECIAL && headCard.Point != card1.Point) {
+                if (headCard.Point != CardPoint.Undefined && headCard.Point != card1.Point) {
                     baidaCount = baidaCount - 1;
                     if (baidaCount < 0)
                         return false;

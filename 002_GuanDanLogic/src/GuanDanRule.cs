@@ -41,7 +41,7 @@ namespace GuanDanLogic
                     bigjokerList.Add(card);
                 else if (card.IsSmallJoker())
                     jokerList.Add(card);
-                else if (card.Point == CardPoint.CP_A)
+                else if (card.Point == CardPoint.CP_ACE)
                     sortList[12].Add(card);
                 else {
                     // Assumes CardPoint values 2 to 13 for two to king, so index 0 is the two;
@@ -109,7 +109,7 @@ namespace GuanDanLogic
                     bigjokerList.Add(card);
                 else if (card.IsSmallJoker())
                     jokerList.Add(card);
-                else if (card.Point == CardPoint.CP_A)
+                else if (card.Point == CardPoint.CP_ACE)
                     sortList[12].Add(card);
                 else {
                     int index = (int)card.Point - 2;
