@@ -834,7 +834,7 @@ namespace GuanDanLogic
 					// seated just after second place does not pay second place.
 					int prevNextIndex = (_gameInfo.SecondIndex + 1) % 4;
 					//判断顺时针和逆时针
-					if(_jinGongInfos[1].toIndex == prevNextIndex)
+					if(_jinGongInfos[1].fromIndex == prevNextIndex)
 					{
 						_jinGongInfos[1].toIndex = _gameInfo.FirstIndex;
 						_jinGongInfos[0].toIndex = _gameInfo.SecondIndex;
