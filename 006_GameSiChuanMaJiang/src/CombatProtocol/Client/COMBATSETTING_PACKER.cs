@@ -1,7 +1,31 @@
+using System;
+using System.Runtime.Serialization;
+
 using Mirage.Common.Packages;
 using Mirage.Common.Streams;
 
 namespace CombatProtocol.Client {
+	[Serializable]
+	[DataContract]
+	public class CombatSetting {
+		[DataMember] public string OpenningDesc = string.Empty;
+		[DataMember] public string TotalCombatDesc = string.Empty;
+		[DataMember] public int SignUpFee = 0;
+		[DataMember] public int StartRemainTime = 0;
+		[DataMember] public int SignedCombaters = 0;
+		[DataMember] public int MinCombaters = 0;
+		[DataMember] public int MaxCombaters = 0;
+		[DataMember] public PhaseDataList Phases = new PhaseDataList();
+		[DataMember] public CombatRewardList Rewards = new CombatRewardList();
+		[DataMember] public CoreTypes.Common.StringList Specs = new CoreTypes.Common.StringList();
+		[DataMember] public CommonTypes.Common.ChargeUnits SignUpUnit = CommonTypes.Common.ChargeUnits.Undefined;
+		[DataMember] public string DisplayName = string.Empty;
+		[DataMember] public CommonTypes.Common.RankingClasses CombatClass = CommonTypes.Common.RankingClasses.Undefined;
+		[DataMember] public float DiscountRate = 0;
+		[DataMember] public int SignUpBeforeStartTime = 0;
+		[DataMember] public bool SignUpAsCheckIn = false;
+		[DataMember] public string RankingURL = string.Empty;
+	}
 	/// <summary>
 	/// Packer for struct type  CombatSetting, generated automatically.
 	/// Please DONOT change anything manually.

@@ -8,6 +8,8 @@ namespace FreeGameProtocol.Client
 	using System.Collections.Generic;
 	using System.Runtime.Serialization;
 
+	// Left out of the build: the DataDefine.cs copy of this enum is the one built.
+#if FREEGAMEPROTOCOL_DUPLICATE_ENUMS
 	/// <summary>
 	/// Codes travel as one signed byte, so every value here must stay within -128 to 127.
 	/// </summary>
@@ -24,6 +26,7 @@ namespace FreeGameProtocol.Client
 		WrongCabinPassword = 10,
 		HasEnterOtherCabin = 11
 	}
+#endif
 	/// <summary>
 	/// Writes a single sbyte; the reader must read exactly one sbyte back to stay aligned.
 	/// </summary>
@@ -37,6 +40,8 @@ namespace FreeGameProtocol.Client
 			return (FreeGameCode)stream.ReadSByte();
 		}
 	}
+	// Left out of the build: the DataDefine.cs copy of this enum is the one built.
+#if FREEGAMEPROTOCOL_DUPLICATE_ENUMS
 	/// <summary>
 	/// Packed as one signed byte like FreeGameCode, so values must fit in -128 to 127.
 	/// </summary>
@@ -45,6 +50,7 @@ namespace FreeGameProtocol.Client
 		Eating = 1,
 		Ready = 2
 	}
+#endif
 	public sealed class CABINSTATE_PACKER {
 		public static InputStream Pack(PackageType pkgType, CabinState v) {
 			InputStream stream = new InputStream();
