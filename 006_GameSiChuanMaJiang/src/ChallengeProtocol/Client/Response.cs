@@ -6,7 +6,6 @@ using Mirage.Common.Packages;
 using Mirage.Common.Interfaces;
 using Mirage.Client.Net.Connections;
 
-using AntiCheatCode = AntiCheatProtocol.Client.AntiCheatCode;
 
 namespace ChallengeProtocol.Client
 {
