@@ -33,7 +33,7 @@ namespace Vulture.PokerLib.Obsolete
             for (var suit = CardSuit.CS_CLUB; suit <= CardSuit.CS_SPADE; suit++)
             {
                 // 3 -- K
-                for (var point = CardPoint.CP_3; point <= CardPoint.CP_K; point++)
+                for (var point = CardPoint.CP_3; point <= CardPoint.CP_KING; point++)
                 {
                     _cards[id] = new PokerCard(id, suit, point);
                     id++;
