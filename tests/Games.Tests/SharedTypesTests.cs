@@ -13,11 +13,12 @@ namespace Games.Tests
     {
         public static IEnumerable<object[]> Packers() =>
             from t in typeof(RESULTENTRY_PACKER).Assembly.GetTypes()
-            where t.Name.EndsWith("_PACKER") && (t.Namespace == "CommonTypes.Common" || t.Namespace == "CoreTypes.Common" || t.Namespace == "GameTypes.Common")
+            where t.Name.EndsWith("_PACKER")
             from f in Wire.Framings
             orderby t.FullName
             select new object[] { t.FullName, f };
 
+        // Every packer of the library, the ones no message carries too.
         [Theory]
         [MemberData(nameof(Packers))]
         public void EveryPackerReadsBackWhatItWrote(string packer, PackageType pkgType)

@@ -145,11 +145,14 @@ namespace Games.Tests
         public static IPackage Frame(PackageType pkgType, IMessage msg) =>
             Packet.ExtractPackage(pkgType, Packet.Pack(pkgType, msg));
 
-        // Each request, filled, framed and taken apart, unpacks into a new instance equal to it.
-        public static void RequestsRoundTrip(IEnumerable<Type> requests, PackageType pkgType)
+        // Each request of a protocol's Request class, filled, framed and taken apart, unpacks into
+        // a new instance equal to it and refuses another request's package; Request.IsKnownMsg
+        // knows each one and refuses an unknown ID.
+        public static void RequestsRoundTrip(Type request, PackageType pkgType)
         {
-            List<Type> list = requests.ToList();
+            List<Type> list = Messages(request).ToList();
             Assert.NotEmpty(list);
+            MethodInfo known = request.GetMethod("IsKnownMsg");
             foreach (Type t in list)
             {
                 IMessage msg = (IMessage)Fill(t);
@@ -158,7 +161,11 @@ namespace Games.Tests
                 IMessage back = (IMessage)Activator.CreateInstance(t);
                 Assert.True(back.Unpack(pkg), t.Name + ".Unpack refused its own package");
                 Same(msg, back, t.Name);
+                Assert.True((bool)known.Invoke(null, new object[] { msg.ID }), t.Name + " not a known request");
+                IMessage other = (IMessage)Activator.CreateInstance(list.FirstOrDefault(o => o != t) ?? typeof(Body));
+                Assert.False(other.Unpack(pkg), other.Name + " took the package of " + t.Name);
             }
+            Assert.False((bool)known.Invoke(null, new object[] { Unknown }));
         }
 
         // Each response, filled and framed, is dispatched to the handler overload for its class
@@ -191,25 +198,30 @@ namespace Games.Tests
                 Assert.True((bool)known.Invoke(null, new object[] { msg.ID }), t.Name + " not known");
                 Assert.Equal(msg.Name, (string)name.Invoke(null, new object[] { pkg }));
             }
-            uint unknown = 0x0BADF00D;
-            Assert.DoesNotContain(unknown, list.Select(t => ((IMessage)Activator.CreateInstance(t)).ID));
-            IPackage stray = Packet.ExtractPackage(pkgType, Packet.Pack(pkgType, new Raw(unknown)));
+            Assert.DoesNotContain(Unknown, list.Select(t => ((IMessage)Activator.CreateInstance(t)).ID));
+            IPackage stray = Frame(pkgType, new Body(Unknown, new byte[] { 1, 2, 3 }));
             Assert.False((bool)dispatch.Invoke(null, new[] { conn, stray, Recorder.Create(handler) }));
             Assert.False((bool)dispatchState.Invoke(null, new[] { conn, stray, Recorder.Create(stateHandler), "state" }));
-            Assert.False((bool)known.Invoke(null, new object[] { unknown }));
+            Assert.False((bool)known.Invoke(null, new object[] { Unknown }));
             Assert.Equal(string.Empty, (string)name.Invoke(null, new object[] { stray }));
         }
 
-        private sealed class Connection : IConnection { }
+        public const uint Unknown = 0x0BADF00D;
 
-        private sealed class Raw : IMessage
-        {
-            public Raw(uint id) { ID = id; }
-            public uint ID { get; }
-            public string Name => "Raw";
-            public byte[] Pack(PackageType pkgType) => new byte[] { 1, 2, 3 };
-            public bool Unpack(IPackage pkg) => true;
-        }
+        public sealed class Connection : IConnection { }
+    }
+
+    // A message with a given ID and body, to frame bytes that no message class writes (a body cut
+    // short, or another message's ID).
+    public sealed class Body : IMessage
+    {
+        private readonly byte[] bytes;
+        public Body() : this(Wire.Unknown, new byte[0]) { }
+        public Body(uint id, byte[] bytes) { ID = id; this.bytes = bytes; }
+        public uint ID { get; }
+        public string Name => "Body";
+        public byte[] Pack(PackageType pkgType) => bytes;
+        public bool Unpack(IPackage pkg) => pkg.MessageID == ID;
     }
 
     // A handler made at run time: it records every call made on it.
