@@ -16,17 +16,6 @@ namespace Games.Tests
 {
     public class FrameworkTests
     {
-        // A message whose body is the given bytes, as any protocol message hands its packed body over.
-        private sealed class BytesMessage : IMessage
-        {
-            private readonly byte[] _data;
-            public BytesMessage(uint id, byte[] data) { ID = id; _data = data; }
-            public uint ID { get; private set; }
-            public string Name { get { return "Bytes"; } }
-            public byte[] Pack(PackageType pkgType) { return _data; }
-            public bool Unpack(IPackage pkg) { return false; }
-        }
-
         private static byte[] Seq(int n) { return Enumerable.Range(0, n).Select(i => (byte)(i * 7)).ToArray(); }
 
         // ---------- framing ----------
@@ -37,7 +26,7 @@ namespace Games.Tests
         [InlineData(PackageType.WebSocket)]
         public void Packet_PackThenExtract_KeepsIdBodyAndMagicHandshake(PackageType type)
         {
-            var msg = new BytesMessage(0x01020304, Seq(300));
+            var msg = new Body(0x01020304, Seq(300));
             byte[] wire = Packet.Pack(type, msg);
 
             var received = new List<IPackage> { Packet.ExtractPackage(type, wire) };
@@ -62,7 +51,7 @@ namespace Games.Tests
         public void Packet_WireLayout_LengthsAndIdsInDocumentedByteOrder()
         {
             Assert.True(BitConverter.IsLittleEndian);
-            var msg = new BytesMessage(0x01020304, Seq(300));
+            var msg = new Body(0x01020304, Seq(300));
 
             // Simple: native two-byte length of the inner envelope (4 + 300 = 0x0130), 0xFF, type; native ID.
             byte[] simple = Packet.Pack(PackageType.Simple, msg);
@@ -93,7 +82,7 @@ namespace Games.Tests
         [Fact]
         public void Packet_RefusesUnknownTypesAndOversizedBodies()
         {
-            var msg = new BytesMessage(9, Seq(10));
+            var msg = new Body(9, Seq(10));
             byte[] wire = Packet.Pack(PackageType.Simple, msg);
 
             Assert.Throws<ArgumentException>(() => Packet.Pack((PackageType)7, msg));
@@ -105,16 +94,15 @@ namespace Games.Tests
             }
 
             // The outer length (inner header + body) must fit in 65535.
-            Assert.Equal(4 + 65535, Packet.Pack(PackageType.Simple, new BytesMessage(9, new byte[65535 - 4])).Length);
-            Assert.Throws<Exception>(() => Packet.Pack(PackageType.Simple, new BytesMessage(9, new byte[65536 - 4])));
-            Assert.Throws<Exception>(() => Packet.Pack(PackageType.Default, new BytesMessage(9, new byte[70000])));
+            Assert.Equal(4 + 65535, Packet.Pack(PackageType.Simple, new Body(9, new byte[65535 - 4])).Length);
+            Assert.Throws<Exception>(() => Packet.Pack(PackageType.Simple, new Body(9, new byte[65536 - 4])));
+            Assert.Throws<Exception>(() => Packet.Pack(PackageType.Default, new Body(9, new byte[70000])));
         }
 
         [Fact]
         public void MagicMessage_RefusesOtherWordOtherIdOrEmptyBody()
         {
-            IPackage Frame(uint id, byte[] body) =>
-                Packet.ExtractPackage(PackageType.Simple, Packet.Pack(PackageType.Simple, new BytesMessage(id, body)));
+            IPackage Frame(uint id, byte[] body) => Wire.Frame(PackageType.Simple, new Body(id, body));
             byte[] Word(string w) { var s = new InputStream(); s.WriteString(w, false); return s.CloneBuffer(); }
 
             var magic = new MagicMessage();

@@ -26,16 +26,11 @@ namespace Games.Tests
         public static object Fill(Type t, int depth = 0)
         {
             object o = Activator.CreateInstance(t);
-            FillMembers(o, depth);
-            return o;
-        }
-
-        public static void FillMembers(object o, int depth = 0)
-        {
-            foreach (FieldInfo f in Fields(o.GetType()))
+            foreach (FieldInfo f in Fields(t))
             {
                 f.SetValue(o, Value(f.FieldType, f.GetValue(o), depth));
             }
+            return o;
         }
 
         private static IEnumerable<FieldInfo> Fields(Type t) =>
@@ -138,9 +133,6 @@ namespace Games.Tests
 
         public static IEnumerable<Type> Messages(Type container) =>
             container.GetNestedTypes().Where(t => typeof(IMessage).IsAssignableFrom(t) && !t.IsAbstract);
-
-        public static IEnumerable<Type> Messages(Assembly asm, string ns) =>
-            asm.GetTypes().Where(t => t.Namespace == ns && !t.IsNested && typeof(IMessage).IsAssignableFrom(t) && !t.IsAbstract);
 
         public static IPackage Frame(PackageType pkgType, IMessage msg) =>
             Packet.ExtractPackage(pkgType, Packet.Pack(pkgType, msg));
