@@ -29,12 +29,9 @@ namespace Games.Tests
             var msg = new Body(0x01020304, Seq(300));
             byte[] wire = Packet.Pack(type, msg);
 
-            var received = new List<IPackage> { Packet.ExtractPackage(type, wire) };
-            if (type != PackageType.Default)
-            {
-                // A receiver reads the four outer bytes first; they name the inner layout.
-                received.Add(Packet.CreatePackage(wire.Take(PacketHeader.HeaderLength).ToArray(), wire, 4, wire.Length - 4));
-            }
+            // A receiver reads the four outer bytes first; they name the inner layout.
+            var received = new List<IPackage> { Packet.ExtractPackage(type, wire),
+                Packet.CreatePackage(wire.Take(PacketHeader.HeaderLength).ToArray(), wire, 4, wire.Length - 4) };
             foreach (IPackage pkg in received)
             {
                 Assert.Equal(type, pkg.Type);
@@ -70,7 +67,10 @@ namespace Games.Tests
             byte[] def = Packet.Pack(PackageType.Default, msg);
             Assert.Equal(4 + 8 + 300, def.Length);
             Assert.Equal(new byte[] { 0x00, 0x00, 0x01, 0x34 }, def.Take(4).ToArray());
-            Assert.Equal(0x134, PacketHeader.GetBodyLength(def, 0, PackageType.Default));
+            var defHeader = new PacketHeader();
+            defHeader.Read(def.Take(4).ToArray(), 0, 4);
+            Assert.Equal(PackageType.Default, defHeader.PackageType);
+            Assert.Equal(0x134, defHeader.BodyLength);
             Assert.Equal(new byte[] { 0x04, 0x03, 0x02, 0x01 }, def.Skip(8).Take(4).ToArray());
 
             // Unknown falls back to Default framing.
@@ -258,6 +258,12 @@ namespace Games.Tests
                 Assert.Equal(new[] { 4 }, back.Values);
 
                 Assert.Null(JsonSample.FromFile(Path.Combine(dir, "missing.json")));
+
+                // A bare file name is written in the current directory.
+                string bare = Path.GetFileName(dir) + ".json";
+                new JsonSample { Name = "bare" }.ToFile(bare);
+                Assert.Equal("bare", JsonSample.FromFile(bare).Name);
+                File.Delete(bare);
             }
             finally
             {

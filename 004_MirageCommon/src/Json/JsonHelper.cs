@@ -132,9 +132,10 @@ namespace Mirage.Common.Json
         /// <param name="entity">对象实体</param>
         public static void ToJsonFile(string filePath, object entity, Encoding encoding)
         {
-            // Create missing parent directories first so the StreamWriter can open the file.
+            // Create missing parent directories first so the StreamWriter can open the file; a bare
+            // file name is written in the current directory.
             var dirPath = Path.GetDirectoryName(filePath);
-            if (!Directory.Exists(dirPath))
+            if (!String.IsNullOrEmpty(dirPath) && !Directory.Exists(dirPath))
             {
                 Directory.CreateDirectory(dirPath);
             }

@@ -41,8 +41,8 @@ namespace Mirage.Common.Packets
         // <param name="buffer"></param>
         public static PackageType GetPackageType(byte[] buffer, int offset)
         {
-            PackageType pkgType = PackageType.Simple;
-            // Only a 0xFF third byte makes the fourth byte a type; otherwise the type is Simple.
+            PackageType pkgType = PackageType.Default;
+            // Only a 0xFF third byte makes the fourth byte a type; otherwise the type is Default.
             if (buffer[offset + 2] == 0xFF)
             {
                 pkgType = (PackageType)buffer[offset + 3];
