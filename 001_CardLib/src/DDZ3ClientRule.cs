@@ -788,10 +788,11 @@ namespace CardLib
                         if (remainGroup.Count >= keyList.Count)
                         {
                             // Each hint pairs two different remaining ranks as wings. With four
-                            // remaining ranks this gives 4*3/2 = 6 wing choices for each body.
+                            // remaining ranks this gives 4*3/2 = 6 wing choices for each body; the
+                            // 14 and the 15 together are skipped, as IsPlaneWithWingsSingle refuses them.
                             for (int i = 0; i < remainGroup.Count - 1; i++)
                             {
-                                for (int j = i + 1; j < remainGroup.Count; j++)
+                                for (int j = i + 1; j < remainGroup.Count && remainGroup[i].Key + remainGroup[j].Key < 29; j++)
                                 {
                                     List<Card> totalWithAdd = new List<Card>();
                                     totalWithAdd.Add(remainGroup[i].ElementAt(0));
@@ -1428,7 +1429,8 @@ namespace CardLib
                                 remainCards.Add(cardTmp);
                             }
                         }
-                        if (remainCards.Count >= cardVals.Count)
+                        // The 14 and the 15 together are refused as wings by IsPlaneWithWingsSingle.
+                        if (remainCards.Count >= cardVals.Count && remainCards.Take(cardVals.Count).Count(card => card.CardValue > 13) < 2)
                         {
                             for (int j = 0; j < cardVals.Count; j++)
                             {
@@ -1573,7 +1575,8 @@ namespace CardLib
                         }
 
                     }
-                    if (addGroup.Count > 1)
+                    // The 14 and the 15 together are refused as kickers, as in IsQuarticWithSingleSingle.
+                    if (addGroup.Count > 1 && addGroup[0].CardValue + addGroup[1].CardValue < 29)
                     {
                         satisfyResult.Add(addGroup[0]);
                         satisfyResult.Add(addGroup[1]);

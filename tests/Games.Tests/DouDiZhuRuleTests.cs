@@ -107,6 +107,7 @@ namespace Games.Tests
         [InlineData("3 3 4 4 5 5", "4 4 5 5 6 6 7", "4 4 5 5 6 6")]
         [InlineData("3 3 3 4 4 4", "5 5 5 6 6 6", "5 5 5 6 6 6")]
         [InlineData("3 3 3 4 4 4 5 6", "7 7 7 8 8 8 3 9", "3 7 7 7 8 8 8 9")]
+        [InlineData("3 3 3 4 4 4 5 6", "7 7 7 8 8 8 X D", "X D")]
         [InlineData("3 3 3 4 4 4 5 5 6 6", "7 7 7 8 8 8 3 3 9 9", "3 3 7 7 7 8 8 8 9 9")]
         [InlineData("3 3 3 3 4 5", "6 6 6 6 7 8", "6 6 6 6 7 8|6 6 6 6")]
         [InlineData("3 3 3 3 4 4 5 5", "6 6 6 6 7 7 8 8", "6 6 6 6 7 7 8 8|6 6 6 6")]
@@ -132,10 +133,14 @@ namespace Games.Tests
         [InlineData("3 3 3 4 4 4 5 5 9 9", "3 3 3 4 4 4 5 5 9 9")]
         [InlineData("8 8 8 8 3 5", "3 5 8 8 8 8")]
         [InlineData("8 8 8 8 3 3 5 5", "3 3 5 5 8 8 8 8")]
+        [InlineData("3 3 3 4 4 4 X D", "3 3 3 4 4 4")]
+        [InlineData("3 3 3 3 X D", "3 3 3 3")]
         [InlineData("", null)]
         public void DDZ3_GetMaxLengthAvailableCards(string hand, string expected)
         {
-            Assert.Equal(expected, Show(DDZ3ClientRule.GetMaxLengthAvailableCards(C(hand))));
+            List<Card> suggestion = DDZ3ClientRule.GetMaxLengthAvailableCards(C(hand));
+            Assert.Equal(expected, Show(suggestion));
+            if (suggestion != null) Assert.NotEqual(OneHandType.HT_NONE, DDZ3ClientRule.GetOneHandCardInfo(suggestion).Type);
         }
 
         // ---------- DDZ4ClientRule ----------
