@@ -32,6 +32,7 @@ namespace GuanDanLogic
 			_firstPlayerIndex = _currentPlayerIndex = _lastPlayerIndex = -1;
 			_passCount = 0;
 			_lastHandOutIsBomb = false;
+			ClearLastOneHandCard();
 			for (int i = 0; ( i < _playerCardIDs.Count ); ++i)
 				_playerCardIDs[i].Clear();
 
@@ -316,9 +317,10 @@ namespace GuanDanLogic
 					{
 						if (gameRate < 2)
 						{
+							// A failed try leaves the team at its level until TryAceLimit sends it back to CP_2.
 							_tryAceTimes[_currentGroup]++;
-							// This branch uses a fixed limit of 3, not TryAceLimit.
-							if (_tryAceTimes[_currentGroup] >= 3)
+							groupLevel = (int)_groupLevel[_currentGroup];
+							if (_tryAceTimes[_currentGroup] >= TryAceLimit)
 							{
 								_groupLevel[_currentGroup] = CardPoint.CP_2;
 								_tryAceTimes[_currentGroup] = 0;
@@ -331,7 +333,7 @@ namespace GuanDanLogic
 					else
 						groupLevel += gameRate;
 
-					if( groupLevel >= FinishLevel )
+					if( groupLevel > FinishLevel )
 					{
 						//完成
 						//如果需要继续打，这里将返回设置为初始值，
@@ -579,11 +581,19 @@ namespace GuanDanLogic
 				return;
 			InitRandom(randSeed);
 			CardIdList gameCardIDs = new CardIdList();
-			// This builds ids 0..53 only (one deck); the preset cards are removed from that pool
+			// Two decks, as DealCards(randSeed) deals; the preset cards are removed from that pool
 			// before dealing.
-			for( byte i = 0; i < 54; ++i )
-				gameCardIDs.Add( i );
+			gameCardIDs = Deck.Instance.GetGameCards(2, null);
 
+            int current_winner_index = _gameInfo.WinnerIndex;
+			if (current_winner_index == -1)
+			{
+				current_winner_index = _random.Next(4);
+			}
+			if (_gameInfo.MarkCardOwnerIndex == -1)
+			{
+				_gameInfo.MarkCardOwnerIndex = current_winner_index;
+			}
 			int treatCardIDCount = treatCardIDs.Count;
 			if (treatCardIDCount > 0)
 			{
@@ -605,15 +615,6 @@ namespace GuanDanLogic
 						}
 					}
 				}
-			}
-            int current_winner_index = _gameInfo.WinnerIndex;
-			if (current_winner_index == -1)
-			{
-				current_winner_index = _random.Next(4);
-			}
-			if (_gameInfo.MarkCardOwnerIndex == -1)
-			{
-				_gameInfo.MarkCardOwnerIndex = current_winner_index;
 			}
 			int left_size = gameCardIDs.Count;
 			if (left_size > 0)
@@ -653,6 +654,10 @@ namespace GuanDanLogic
 				SetMarkCard(cards[randomIndex]);
 				SetMarkOwner(_gameInfo.MarkCardOwnerIndex);
 			}
+			// The current team and its wild card, as DealRemainedCards sets them.
+			_currentGroup = GetGroupIndex(_gameInfo.WinnerIndex != -1 ? _gameInfo.WinnerIndex : _gameInfo.MarkCardOwnerIndex);
+			_baidaCard = new PokerCard(0, CardSuit.CS_HEART, _groupLevel[_currentGroup]);
+			_pRuleChecker.BaidaCard = _baidaCard;
 
 			if( _gameInfo.WinnerIndex != -1 && JinGongMode)
 				StartChangeCards();
@@ -867,7 +872,7 @@ namespace GuanDanLogic
 			}
 			PokerCard pPokerCard = Deck.Instance.GetCard(cardID);
 			//十以下的普通牌就不检查了
-			if (!(pPokerCard.Point == _baidaCard.Point || pPokerCard.Point == CardPoint.CP_ACE || (int)pPokerCard.Point > 10))
+			if (!(pPokerCard.Point == _baidaCard.Point || pPokerCard.Point == CardPoint.CP_ACE || (int)pPokerCard.Point > 10 || pPokerCard.Point == CardPoint.Undefined))
 			{
 				return true;
 			}

@@ -104,10 +104,14 @@ namespace Games.Tests
 
         // ---- GameLogic ----
 
-        static GameLogic Dealt()
+        // A null preset deals with DealCards(seed); otherwise the mark owner is given the preset cards.
+        static GameLogic Dealt(string preset = null)
         {
             var g = new GameLogic { FinishLevel = 14 };
-            g.DealCards(7);
+            if (preset == null)
+                g.DealCards(7);
+            else
+                g.DealCards(7, Ids(preset));
             return g;
         }
 
@@ -132,19 +136,26 @@ namespace Games.Tests
             return lead;
         }
 
-        [Fact]
-        public void DealCards_SeededGivesEachPlayer27()
+        [Theory]
+        [InlineData(null)]
+        [InlineData("")]
+        [InlineData("bj bj sj SA")]
+        public void DealCards_SeededGivesEachPlayer27(string preset)
         {
-            var g = Dealt();
+            var g = Dealt(preset);
             var hands = Enumerable.Range(0, 4).Select(i => g.GetPlayerCardIDs(i).ToList()).ToList();
             Assert.All(hands, h => Assert.Equal(27, h.Count));
             Assert.Equal(Enumerable.Range(0, 54).SelectMany(i => new[] { (byte)i, (byte)i }).OrderBy(b => b),
                          hands.SelectMany(h => h).OrderBy(b => b));
-            Assert.Equal(hands[1], Dealt().GetPlayerCardIDs(1).ToList());
+            Assert.Equal(hands[1], Dealt(preset).GetPlayerCardIDs(1).ToList());
+            var ownerHand = g.GetPlayerCardIDs(g.MarkCardOwner).ToList();
+            Assert.All(Ids(preset ?? ""), id => Assert.True(ownerHand.Remove(id)));
             Assert.Contains(g.MarkCard, g.GetPlayerCardIDs(g.MarkCardOwner));
             Assert.Equal(g.MarkCardOwner, g.CurrentPlayer);
             Assert.Equal(EGamePhase.Playing, g.EGamePhase);
             Assert.Equal(new PokerCard(0, CardSuit.CS_HEART, CardPoint.CP_2), g.BaidaCard);
+            int lead = PlayGame(g, 3);
+            Assert.Equal(5, g.GetGroupLevel(g.GetGroupIndex(lead)));
         }
 
         [Fact]
@@ -208,6 +219,9 @@ namespace Games.Tests
             {
                 g.Reset();
                 g.DealCards(game);
+                // The last round's last hand is gone.
+                Assert.Equal(OneHandType.HT_NONE, g.GetLastOneHandType());
+                Assert.Empty(g.LastOneHandCards);
                 group = g.GetGroupIndex(PlayGame(g, 3));
                 if (game == 4)
                 {
@@ -217,6 +231,23 @@ namespace Games.Tests
             }
             Assert.True(g.IsFinish);
             Assert.Equal(4, g.GetGroupLevel(group));   // 14 + 3 - 14 + 1
+        }
+
+        [Fact]
+        public void GameOver_ReturnModeWinsAtAceWithRateOneAreFailedTries()
+        {
+            var g = new GameLogic { FinishLevel = 14, ReturnMode = true, TryAceLimit = 2 };
+            int group = -1;
+            for (int game = 1; game <= 6; ++game)
+            {
+                g.Reset();
+                g.DealCards(game);
+                group = g.GetGroupIndex(PlayGame(g, game <= 4 ? 3 : 1));
+                if (game == 5)
+                    Assert.Equal((int)CardPoint.CP_ACE, g.GetGroupLevel(group));   // one failed try stays at A
+            }
+            Assert.False(g.IsFinish);
+            Assert.Equal(2, g.GetGroupLevel(group));   // TryAceLimit failed tries send it back
         }
 
         // After a double win (leader first, partner second) both losers pay tribute.
@@ -245,6 +276,7 @@ namespace Games.Tests
 
             Assert.False(g.CheckTuiGongCard(s(0), Id("SQ")));   // above ten only if lowest
             Assert.True(g.CheckTuiGongCard(s(0), Id("C6")));
+            Assert.False(g.CheckTuiGongCard(s(0), Id("bj")));   // a joker is a high card too
             int payer0 = receiver1 == 0 ? s(1) : s(3);
             var back = new JinGongInfo { fromIndex = s(0), cardID = Id("C6") };
             Assert.True(g.PlayersTuiGong(back));
