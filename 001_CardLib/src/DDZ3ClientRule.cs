@@ -788,12 +788,14 @@ namespace CardLib
                         if (remainGroup.Count >= keyList.Count)
                         {
                             // Each hint pairs two different remaining ranks as wings. With four
-                            // remaining ranks this gives 4*3/2 = 6 wing choices for each body; the
-                            // 14 and the 15 together are skipped, as IsPlaneWithWingsSingle refuses them.
+                            // remaining ranks this gives 4*3/2 = 6 wing choices for each body.
                             for (int i = 0; i < remainGroup.Count - 1; i++)
                             {
-                                for (int j = i + 1; j < remainGroup.Count && remainGroup[i].Key + remainGroup[j].Key < 29; j++)
+                                for (int j = i + 1; j < remainGroup.Count; j++)
                                 {
+                                    // The 14 and the 15 together are skipped, as IsPlaneWithWingsSingle refuses them.
+                                    if (remainGroup[i].Key + remainGroup[j].Key >= 29)
+                                        continue;
                                     List<Card> totalWithAdd = new List<Card>();
                                     totalWithAdd.Add(remainGroup[i].ElementAt(0));
                                     totalWithAdd.Add(remainGroup[j].ElementAt(0));
