@@ -787,18 +787,20 @@ namespace CardLib
                         }).ToList();
                         if (remainGroup.Count >= keyList.Count)
                         {
-                            // Each hint pairs two different remaining ranks as wings. With four
-                            // remaining ranks this gives 4*3/2 = 6 wing choices for each body.
+                            // Each hint takes one wing per triple: a remaining rank i and the
+                            // ranks from j on. With two triples and four remaining ranks this
+                            // gives 4*3/2 = 6 wing choices for each body.
                             for (int i = 0; i < remainGroup.Count - 1; i++)
                             {
-                                for (int j = i + 1; j < remainGroup.Count; j++)
+                                for (int j = i + 1; j + keyList.Count - 2 < remainGroup.Count; j++)
                                 {
-                                    // The 14 and the 15 together are skipped, as IsPlaneWithWingsSingle refuses them.
-                                    if (remainGroup[i].Key + remainGroup[j].Key >= 29)
-                                        continue;
                                     List<Card> totalWithAdd = new List<Card>();
                                     totalWithAdd.Add(remainGroup[i].ElementAt(0));
-                                    totalWithAdd.Add(remainGroup[j].ElementAt(0));
+                                    for (int k = j; k < j + keyList.Count - 1; k++)
+                                        totalWithAdd.Add(remainGroup[k].ElementAt(0));
+                                    // The 14 and the 15 together are skipped, as IsPlaneWithWingsSingle refuses them.
+                                    if (totalWithAdd.Count(card => card.CardValue >= 14) == 2)
+                                        continue;
                                     wingResult.Add(totalWithAdd);
                                 }
                             }
@@ -885,17 +887,21 @@ namespace CardLib
                         }).ToList();
                         if (remainGroup.Count >= keyList.Count)
                         {
-                            // Each hint adds two different pairs. With three eligible ranks that
-                            // is three wing choices.
+                            // Each hint adds one pair per triple: a rank i and the ranks from j
+                            // on. With two triples and three eligible ranks that is three wing
+                            // choices.
                             for (int i = 0; i < remainGroup.Count - 1; i++)
                             {
-                                for (int j = i + 1; j < remainGroup.Count; j++)
+                                for (int j = i + 1; j + keyList.Count - 2 < remainGroup.Count; j++)
                                 {
                                     List<Card> totalWithAdd = new List<Card>();
                                     totalWithAdd.Add(remainGroup[i].ElementAt(0));
                                     totalWithAdd.Add(remainGroup[i].ElementAt(1));
-                                    totalWithAdd.Add(remainGroup[j].ElementAt(0));
-                                    totalWithAdd.Add(remainGroup[j].ElementAt(1));
+                                    for (int k = j; k < j + keyList.Count - 1; k++)
+                                    {
+                                        totalWithAdd.Add(remainGroup[k].ElementAt(0));
+                                        totalWithAdd.Add(remainGroup[k].ElementAt(1));
+                                    }
                                     wingResult.Add(totalWithAdd);
                                 }
                             }

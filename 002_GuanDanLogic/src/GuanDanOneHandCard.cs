@@ -182,7 +182,8 @@ namespace GuanDanLogic
             }
 
             //尾
-            for (int i = 1; i < iSkip; ++i) {
+            // Positions past the real cards are the wild cards that complete the last group.
+            for (int i = 1; i < iSkip && skip - iSkip + i < cardIDs.Count; ++i) {
                 PokerCard card1 = Deck.Instance.GetCard(cardIDs[skip - iSkip + i]);
                 if (headCard.Point != CardPoint.Undefined && headCard.Point != card1.Point) {
                     baidaCount = baidaCount - 1;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Runtime.Serialization;
+using System.Text;
 using Mirage.Common.Extensions;
 using Mirage.Common.Interfaces;
 using Mirage.Common.Json;
@@ -264,6 +265,13 @@ namespace Games.Tests
                 new JsonSample { Name = "bare" }.ToFile(bare);
                 Assert.Equal("bare", JsonSample.FromFile(bare).Name);
                 File.Delete(bare);
+
+                // Another encoding is the file's encoding, and the text stays the JSON.
+                var wide = new JsonSample { Name = "名字", Values = new[] { 7 } };
+                wide.ToFile(path, Encoding.Unicode);
+                Assert.Equal(wide.ToJson(), File.ReadAllText(path, Encoding.Unicode));
+                Assert.Equal("名字", JsonSample.FromFile(path).Name);
+                Assert.Equal(wide.ToJson(), JsonHelper.ToJson(wide, Encoding.Unicode));
             }
             finally
             {
@@ -279,6 +287,9 @@ namespace Games.Tests
             Assert.Equal(expected + nl, JsonHelper.FormatJson("{\"a\":[1,2]}"));
             Assert.Equal(nl + expected, JsonHelper.FormatJson("{\"a\":[1,2]}", true));
             Assert.Null(JsonHelper.FormatJson(null));
+            // Commas, brackets and escaped quotes inside a string value stay as they are.
+            string text = "{\"a\":\"x,{y}[\\\"z\\\"]\"}";
+            Assert.Equal(string.Join(nl, "{", "  \"a\":\"x,{y}[\\\"z\\\"]\"", "}") + nl, JsonHelper.FormatJson(text));
         }
 
         // ---------- extensions ----------

@@ -102,6 +102,27 @@ namespace Games.Tests
                                                       rule.GetOneHandCard(Ids(second), false))));
         }
 
+        // Reaches the protected straight-group check as a hand type would, on the cards left
+        // after the wild cards (level 7) are taken out.
+        class GroupProbe : GuanDanOneHandCard
+        {
+            public bool Straight(string cards, int iSkip)
+            {
+                BaidaCard = Deck.Instance.GetCard(CardSuit.CS_HEART, CardPoint.CP_7);
+                RemoveBDCards(Ids(cards));
+                return CheckCardGroupStraight(_cardsWithoutBaida, iSkip, out _);
+            }
+        }
+
+        [Theory]
+        [InlineData("S5 C5 S4 C4 S3 H7", 2, true)]   // the wild card completes the last pair
+        [InlineData("S5 C5 S4 C4 H4 H7", 3, true)]   // ... or the first triple
+        [InlineData("S6 C6 S4 C4 S3 C3", 2, false)]  // a gap with no wild card
+        public void CheckCardGroupStraight_WildCardsFillTheGroups(string cards, int iSkip, bool straight)
+        {
+            Assert.Equal(straight, new GroupProbe().Straight(cards, iSkip));
+        }
+
         // ---- GameLogic ----
 
         // A null preset deals with DealCards(seed); otherwise the mark owner is given the preset cards.

@@ -67,9 +67,10 @@ namespace Mirage.Common.Json
                 // Rewind after writing so the reader starts at the first serialized byte.
                 ms.Position = 0;
 
-                // Disposing the reader also disposes the memory stream; the outer using disposes
-                // it again, which MemoryStream allows.
-                using (var sr = new StreamReader(ms, encoding))
+                // The serializer writes UTF-8, so the bytes are read back as UTF-8 whatever the
+                // encoding. Disposing the reader also disposes the memory stream; the outer using
+                // disposes it again, which MemoryStream allows.
+                using (var sr = new StreamReader(ms, Encoding.UTF8))
                 {
                     return sr.ReadToEnd();
                 }
@@ -145,15 +146,15 @@ namespace Mirage.Common.Json
                 var dcj = new DataContractJsonSerializer(entity.GetType());
                 dcj.WriteObject(ms, entity);
 
-                // Overwrites any existing file. This constructor writes UTF-8 without a byte-order
-                // mark.
-                using (var sw = new StreamWriter(filePath))
+                // Overwrites any existing file in the given encoding. UTF-8 is written without a
+                // byte-order mark; another encoding writes its own, so FromFile reads it back.
+                using (var sw = new StreamWriter(filePath, false, encoding is UTF8Encoding ? new UTF8Encoding() : encoding))
                 {
                     ms.Flush();
                     // Rewind so the whole serialized output is copied.
                     ms.Position = 0;
 
-                    using (var sr = new StreamReader(ms, encoding))
+                    using (var sr = new StreamReader(ms, Encoding.UTF8))
                     {
                         sw.Write(sr.ReadToEnd());
                     }
@@ -175,7 +176,16 @@ namespace Mirage.Common.Json
             {
                 var indent = 0;
 
-                var chars = unformatted.Select(ch => new { ch, inQuote = ch == '"' });
+                // A character is in a quote from an opening '"' to its closing one; an escaped '"'
+                // does not end the string.
+                var inString = false;
+                var escaped = false;
+                var chars = unformatted.Select(ch =>
+                {
+                    if (ch == '"' && !escaped) inString = !inString;
+                    escaped = !escaped && inString && ch == '\\';
+                    return new { ch, inQuote = inString || ch == '"' };
+                });
 
                 // The queries are lazy. The ToArray below pulls each character through all three
                 // Select steps before the next one, so the shared indent counter changes in text
@@ -184,11 +194,11 @@ namespace Mirage.Common.Json
 
                 // The depth is raised before the padding is built, so the line after '{' or '[' is
                 // indented one level deeper.
-                var openChars = lineBreaks.Select(c => new { c, openChar = c.b.ch == '{' || c.b.ch == '[' ? c.b.ch + NEW_LINE + string.Join("", Enumerable.Repeat(INDENT, ++indent).ToArray()) : c.b.ch.ToString() });
+                var openChars = lineBreaks.Select(c => new { c, openChar = !c.b.inQuote && (c.b.ch == '{' || c.b.ch == '[') ? c.b.ch + NEW_LINE + string.Join("", Enumerable.Repeat(INDENT, ++indent).ToArray()) : c.b.ch.ToString() });
 
                 // The depth is lowered first, so the closing bracket sits on its own line at the
                 // outer level.
-                var closeChars = openChars.Select(c => new { c, closeChar = c.c.b.ch == '}' || c.c.b.ch == ']' ? NEW_LINE + string.Join("", Enumerable.Repeat(INDENT, --indent).ToArray()) + c.c.b.ch : c.c.b.ch.ToString() });
+                var closeChars = openChars.Select(c => new { c, closeChar = !c.c.b.inQuote && (c.c.b.ch == '}' || c.c.b.ch == ']') ? NEW_LINE + string.Join("", Enumerable.Repeat(INDENT, --indent).ToArray()) + c.c.b.ch : c.c.b.ch.ToString() });
 
                 var formattedString = string.Join("",
                     closeChars.Select(cc =>
